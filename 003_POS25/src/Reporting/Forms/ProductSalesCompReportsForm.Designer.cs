@@ -1,0 +1,642 @@
+namespace POS2_5.Reporting.Forms {
+    partial class ProductSalesCompReportsForm {
+        private void InitializeComponent() {
+            components = new System.ComponentModel.Container();
+            DevExpress.XtraPivotGrid.PivotGridFormatRule pivotGridFormatRule1 = new DevExpress.XtraPivotGrid.PivotGridFormatRule();
+            DevExpress.XtraEditors.FormatConditionRuleValue formatConditionRuleValue1 = new DevExpress.XtraEditors.FormatConditionRuleValue();
+            DevExpress.XtraPivotGrid.FormatRuleTotalTypeSettings formatRuleTotalTypeSettings1 = new DevExpress.XtraPivotGrid.FormatRuleTotalTypeSettings();
+            DevExpress.XtraPivotGrid.PivotGridFormatRule pivotGridFormatRule2 = new DevExpress.XtraPivotGrid.PivotGridFormatRule();
+            DevExpress.XtraEditors.FormatConditionRuleValue formatConditionRuleValue2 = new DevExpress.XtraEditors.FormatConditionRuleValue();
+            DevExpress.XtraPivotGrid.FormatRuleTotalTypeSettings formatRuleTotalTypeSettings2 = new DevExpress.XtraPivotGrid.FormatRuleTotalTypeSettings();
+            DevExpress.XtraPivotGrid.PivotGridFormatRule pivotGridFormatRule3 = new DevExpress.XtraPivotGrid.PivotGridFormatRule();
+            DevExpress.XtraEditors.FormatConditionRuleValue formatConditionRuleValue3 = new DevExpress.XtraEditors.FormatConditionRuleValue();
+            DevExpress.XtraPivotGrid.FormatRuleTotalTypeSettings formatRuleTotalTypeSettings3 = new DevExpress.XtraPivotGrid.FormatRuleTotalTypeSettings();
+            DevExpress.XtraPivotGrid.PivotGridFormatRule pivotGridFormatRule4 = new DevExpress.XtraPivotGrid.PivotGridFormatRule();
+            DevExpress.XtraEditors.FormatConditionRuleValue formatConditionRuleValue4 = new DevExpress.XtraEditors.FormatConditionRuleValue();
+            DevExpress.XtraPivotGrid.FormatRuleTotalTypeSettings formatRuleTotalTypeSettings4 = new DevExpress.XtraPivotGrid.FormatRuleTotalTypeSettings();
+            DevExpress.XtraPivotGrid.PivotGridFormatRule pivotGridFormatRule5 = new DevExpress.XtraPivotGrid.PivotGridFormatRule();
+            DevExpress.XtraEditors.FormatConditionRuleIconSet formatConditionRuleIconSet1 = new DevExpress.XtraEditors.FormatConditionRuleIconSet();
+            DevExpress.XtraEditors.FormatConditionIconSet formatConditionIconSet1 = new DevExpress.XtraEditors.FormatConditionIconSet();
+            DevExpress.XtraEditors.FormatConditionIconSetIcon formatConditionIconSetIcon1 = new DevExpress.XtraEditors.FormatConditionIconSetIcon();
+            DevExpress.XtraEditors.FormatConditionIconSetIcon formatConditionIconSetIcon2 = new DevExpress.XtraEditors.FormatConditionIconSetIcon();
+            DevExpress.XtraEditors.FormatConditionIconSetIcon formatConditionIconSetIcon3 = new DevExpress.XtraEditors.FormatConditionIconSetIcon();
+            DevExpress.XtraPivotGrid.FormatRuleTotalTypeSettings formatRuleTotalTypeSettings5 = new DevExpress.XtraPivotGrid.FormatRuleTotalTypeSettings();
+            DevExpress.XtraPivotGrid.PivotGridFormatRule pivotGridFormatRule6 = new DevExpress.XtraPivotGrid.PivotGridFormatRule();
+            DevExpress.XtraEditors.FormatConditionRuleIconSet formatConditionRuleIconSet2 = new DevExpress.XtraEditors.FormatConditionRuleIconSet();
+            DevExpress.XtraEditors.FormatConditionIconSet formatConditionIconSet2 = new DevExpress.XtraEditors.FormatConditionIconSet();
+            DevExpress.XtraEditors.FormatConditionIconSetIcon formatConditionIconSetIcon4 = new DevExpress.XtraEditors.FormatConditionIconSetIcon();
+            DevExpress.XtraEditors.FormatConditionIconSetIcon formatConditionIconSetIcon5 = new DevExpress.XtraEditors.FormatConditionIconSetIcon();
+            DevExpress.XtraEditors.FormatConditionIconSetIcon formatConditionIconSetIcon6 = new DevExpress.XtraEditors.FormatConditionIconSetIcon();
+            DevExpress.XtraPivotGrid.FormatRuleTotalTypeSettings formatRuleTotalTypeSettings6 = new DevExpress.XtraPivotGrid.FormatRuleTotalTypeSettings();
+            fieldUnitPrice2 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldQuantity1 = new DevExpress.XtraPivotGrid.PivotGridField();
+            tablePanel1 = new DevExpress.Utils.Layout.TablePanel();
+            pivotReportInventory = new DevExpress.XtraPivotGrid.PivotGridControl();
+            bsDataList = new System.Windows.Forms.BindingSource(components);
+            fieldBrand = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCategory = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldColor = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCost = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustEmail = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustFax = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustFirstName = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustLastName = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustMobile = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustomerCompany = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustomerStoreCredit = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustPhone = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldDepartment = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldDescription = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldDescription2 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldDescription3 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldDescription4 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldDiscountAmount = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldDisplayName = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldEmpFirstName = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldEmpLastName = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldEmpUsername = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldEndDate = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldIsTaxable = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldLastCost = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldMargin = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldMarginPerc = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldMsrp = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldNotes = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldOrigPrice = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldProductUdf1 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldProductUdf2 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldProductUdf3 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldProductUdf4 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldProductUdf5 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldProductUdf6 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldQuantity = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldSize1 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldSize2 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldSkuExtended = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldTax = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldTotalLineItemPrice = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldTransactionNumber = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldTransactionStatus = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldTransactionType = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldUnitPrice = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldWorkstationName = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldEndDate1 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldEndDate2 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldEndDate3 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldEndDate4 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldUnitPrice1 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldOrigPrice1 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldDiscountAmount1 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCost1 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldEndDate5 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustId = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustAddress1 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustAddress2 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustCity = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustCityStateZip = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustCountry = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustFullName = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustState = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCustZip = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldStoreAddress1 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldStoreAddress2 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldStoreCity = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldStoreState = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldStoreZip = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldStateTaxAmount = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCountyTaxAmount = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldCityTaxAmount = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldFoodTaxAmount = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldSpecialTaxAmount = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldTobaccoTaxAmount = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldReturnType = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldPromotionName = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldTransactionAge = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldTransactionNumber1 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldReturnReason = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldEndDate6 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldPrimaryVendor = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldSku = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldSubCategory = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldEndDate7 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldStyleDescription = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldUnitPrice3 = new DevExpress.XtraPivotGrid.PivotGridField();
+            fieldEndDate8 = new DevExpress.XtraPivotGrid.PivotGridField();
+            stackPanel1 = new DevExpress.Utils.Layout.StackPanel();
+            layoutWidget1 = new RT_CoreUi.Widgets.LayoutWidget();
+            groupDateRange = new DevExpress.XtraEditors.GroupControl();
+            radioDateRange = new DevExpress.XtraEditors.RadioGroup();
+            groupControl1 = new DevExpress.XtraEditors.GroupControl();
+            chkTopShowOthers = new DevExpress.XtraEditors.CheckEdit();
+            lookupTopFieldName = new DevExpress.XtraEditors.LookUpEdit();
+            bsFieldNames = new System.Windows.Forms.BindingSource(components);
+            spinTopCount = new DevExpress.XtraEditors.SpinEdit();
+            labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            btnRefreshData = new RT_CoreUi.Controls.SimpleButton_Question(components);
+            btnShowFieldList = new RT_CoreUi.Controls.SimpleButton_Question(components);
+            btnPrintGrid = new RT_CoreUi.Controls.SimpleButton_Question(components);
+            progressPanel1 = new DevExpress.XtraWaitForm.ProgressPanel();
+            bgwFetchData = new System.ComponentModel.BackgroundWorker();
+            ((System.ComponentModel.ISupportInitialize)tablePanel1).BeginInit();
+            tablePanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)pivotReportInventory).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)bsDataList).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)stackPanel1).BeginInit();
+            stackPanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)groupDateRange).BeginInit();
+            groupDateRange.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)radioDateRange.Properties).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)groupControl1).BeginInit();
+            groupControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)chkTopShowOthers.Properties).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lookupTopFieldName.Properties).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)bsFieldNames).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)spinTopCount.Properties).BeginInit();
+            SuspendLayout();
+            // 
+            // fieldUnitPrice2
+            // 
+            fieldUnitPrice2.Appearance.Cell.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldUnitPrice2.Appearance.Cell.Options.UseFont = true;
+            fieldUnitPrice2.Appearance.CellGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldUnitPrice2.Appearance.CellGrandTotal.Options.UseFont = true;
+            fieldUnitPrice2.Appearance.CellTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldUnitPrice2.Appearance.CellTotal.Options.UseFont = true;
+            fieldUnitPrice2.Appearance.Header.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldUnitPrice2.Appearance.Header.Options.UseFont = true;
+            fieldUnitPrice2.Appearance.Value.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldUnitPrice2.Appearance.Value.Options.UseFont = true;
+            fieldUnitPrice2.Appearance.ValueGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldUnitPrice2.Appearance.ValueGrandTotal.Options.UseFont = true;
+            fieldUnitPrice2.Appearance.ValueTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldUnitPrice2.Appearance.ValueTotal.Options.UseFont = true;
+            fieldUnitPrice2.Area = DevExpress.XtraPivotGrid.PivotArea.DataArea;
+            fieldUnitPrice2.AreaIndex = 1;
+            fieldUnitPrice2.Caption = "Sold Total %Var";
+            fieldUnitPrice2.CellFormat.FormatString = "P";
+            fieldUnitPrice2.CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            fieldUnitPrice2.FieldName = "UnitPrice";
+            fieldUnitPrice2.Name = "fieldUnitPrice2";
+            fieldUnitPrice2.Visible = false;
+            // 
+            // fieldQuantity1
+            // 
+            fieldQuantity1.Appearance.Cell.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldQuantity1.Appearance.Cell.Options.UseFont = true;
+            fieldQuantity1.Appearance.CellGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldQuantity1.Appearance.CellGrandTotal.Options.UseFont = true;
+            fieldQuantity1.Appearance.CellTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldQuantity1.Appearance.CellTotal.Options.UseFont = true;
+            fieldQuantity1.Appearance.Header.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldQuantity1.Appearance.Header.Options.UseFont = true;
+            fieldQuantity1.Appearance.Value.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldQuantity1.Appearance.Value.Options.UseFont = true;
+            fieldQuantity1.Appearance.ValueGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldQuantity1.Appearance.ValueGrandTotal.Options.UseFont = true;
+            fieldQuantity1.Appearance.ValueTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldQuantity1.Appearance.ValueTotal.Options.UseFont = true;
+            fieldQuantity1.Area = DevExpress.XtraPivotGrid.PivotArea.DataArea;
+            fieldQuantity1.AreaIndex = 1;
+            fieldQuantity1.Caption = "Quantity %Var";
+            fieldQuantity1.FieldName = "Quantity";
+            fieldQuantity1.Name = "fieldQuantity1";
+            fieldQuantity1.SummaryDisplayType = DevExpress.Data.PivotGrid.PivotSummaryDisplayType.PercentVariation;
+            // 
+            // tablePanel1
+            // 
+            tablePanel1.Columns.AddRange(new DevExpress.Utils.Layout.TablePanelColumn[] { new DevExpress.Utils.Layout.TablePanelColumn(DevExpress.Utils.Layout.TablePanelEntityStyle.Relative, 75F), new DevExpress.Utils.Layout.TablePanelColumn(DevExpress.Utils.Layout.TablePanelEntityStyle.Absolute, 252F) });
+            tablePanel1.Controls.Add(pivotReportInventory);
+            tablePanel1.Controls.Add(stackPanel1);
+            tablePanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            tablePanel1.Location = new System.Drawing.Point(0, 0);
+            tablePanel1.Name = "tablePanel1";
+            tablePanel1.Rows.AddRange(new DevExpress.Utils.Layout.TablePanelRow[] { new DevExpress.Utils.Layout.TablePanelRow(DevExpress.Utils.Layout.TablePanelEntityStyle.Absolute, 26F) });
+            tablePanel1.Size = new System.Drawing.Size(1042, 571);
+            tablePanel1.TabIndex = 2;
+            // 
+            // pivotReportInventory
+            // 
+            tablePanel1.SetColumn(pivotReportInventory, 0);
+            pivotReportInventory.DataSource = bsDataList;
+            pivotReportInventory.Dock = System.Windows.Forms.DockStyle.Fill;
+            pivotReportInventory.Fields.AddRange(new DevExpress.XtraPivotGrid.PivotGridField[] { fieldBrand, fieldCategory, fieldColor, fieldCost, fieldCustEmail, fieldCustFax, fieldCustFirstName, fieldCustLastName, fieldCustMobile, fieldCustomerCompany, fieldCustomerStoreCredit, fieldCustPhone, fieldDepartment, fieldDescription, fieldDescription2, fieldDescription3, fieldDescription4, fieldDiscountAmount, fieldDisplayName, fieldEmpFirstName, fieldEmpLastName, fieldEmpUsername, fieldEndDate, fieldIsTaxable, fieldLastCost, fieldMargin, fieldMarginPerc, fieldMsrp, fieldNotes, fieldOrigPrice, fieldProductUdf1, fieldProductUdf2, fieldProductUdf3, fieldProductUdf4, fieldProductUdf5, fieldProductUdf6, fieldQuantity, fieldSize1, fieldSize2, fieldSkuExtended, fieldTax, fieldTotalLineItemPrice, fieldTransactionNumber, fieldTransactionStatus, fieldTransactionType, fieldUnitPrice, fieldWorkstationName, fieldEndDate1, fieldEndDate2, fieldEndDate3, fieldEndDate4, fieldUnitPrice1, fieldOrigPrice1, fieldDiscountAmount1, fieldCost1, fieldEndDate5, fieldCustId, fieldCustAddress1, fieldCustAddress2, fieldCustCity, fieldCustCityStateZip, fieldCustCountry, fieldCustFullName, fieldCustState, fieldCustZip, fieldStoreAddress1, fieldStoreAddress2, fieldStoreCity, fieldStoreState, fieldStoreZip, fieldStateTaxAmount, fieldCountyTaxAmount, fieldCityTaxAmount, fieldFoodTaxAmount, fieldSpecialTaxAmount, fieldTobaccoTaxAmount, fieldReturnType, fieldPromotionName, fieldTransactionAge, fieldTransactionNumber1, fieldReturnReason, fieldEndDate6, fieldQuantity1, fieldUnitPrice2, fieldPrimaryVendor, fieldSku, fieldSubCategory, fieldEndDate7, fieldStyleDescription, fieldUnitPrice3, fieldEndDate8 });
+            pivotGridFormatRule1.Measure = this.fieldUnitPrice2;
+            pivotGridFormatRule1.Name = "Format0";
+            formatConditionRuleValue1.Appearance.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
+            formatConditionRuleValue1.Appearance.Options.UseForeColor = true;
+            formatConditionRuleValue1.Condition = DevExpress.XtraEditors.FormatCondition.Greater;
+            formatConditionRuleValue1.Value1 = new decimal(new int[] { 0, 0, 0, 0 });
+            pivotGridFormatRule1.Rule = formatConditionRuleValue1;
+            pivotGridFormatRule1.Settings = formatRuleTotalTypeSettings1;
+            pivotGridFormatRule2.Measure = this.fieldUnitPrice2;
+            pivotGridFormatRule2.Name = "Format1";
+            formatConditionRuleValue2.Appearance.ForeColor = System.Drawing.Color.Red;
+            formatConditionRuleValue2.Appearance.Options.UseForeColor = true;
+            formatConditionRuleValue2.Condition = DevExpress.XtraEditors.FormatCondition.Less;
+            formatConditionRuleValue2.Value1 = new decimal(new int[] { 0, 0, 0, 0 });
+            pivotGridFormatRule2.Rule = formatConditionRuleValue2;
+            pivotGridFormatRule2.Settings = formatRuleTotalTypeSettings2;
+            pivotGridFormatRule3.Measure = this.fieldQuantity1;
+            pivotGridFormatRule3.Name = "Format2";
+            formatConditionRuleValue3.Appearance.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
+            formatConditionRuleValue3.Appearance.Options.UseForeColor = true;
+            formatConditionRuleValue3.Condition = DevExpress.XtraEditors.FormatCondition.Greater;
+            formatConditionRuleValue3.Value1 = new decimal(new int[] { 0, 0, 0, 0 });
+            pivotGridFormatRule3.Rule = formatConditionRuleValue3;
+            pivotGridFormatRule3.Settings = formatRuleTotalTypeSettings3;
+            pivotGridFormatRule4.Measure = this.fieldQuantity1;
+            pivotGridFormatRule4.Name = "Format3";
+            formatConditionRuleValue4.Appearance.ForeColor = System.Drawing.Color.Red;
+            formatConditionRuleValue4.Appearance.Options.UseForeColor = true;
+            formatConditionRuleValue4.Condition = DevExpress.XtraEditors.FormatCondition.Less;
+            formatConditionRuleValue4.Value1 = new decimal(new int[] { 0, 0, 0, 0 });
+            pivotGridFormatRule4.Rule = formatConditionRuleValue4;
+            pivotGridFormatRule4.Settings = formatRuleTotalTypeSettings4;
+            pivotGridFormatRule5.Enabled = false;
+            pivotGridFormatRule5.Measure = this.fieldUnitPrice2;
+            pivotGridFormatRule5.Name = "Format4";
+            formatConditionIconSet1.CategoryName = "Positive/Negative";
+            formatConditionIconSetIcon1.PredefinedName = "Triangles3_3.png";
+            formatConditionIconSetIcon1.Value = new decimal(new int[] { -1, -1, -1, int.MinValue });
+            formatConditionIconSetIcon1.ValueComparison = DevExpress.XtraEditors.FormatConditionComparisonType.GreaterOrEqual;
+            formatConditionIconSetIcon2.PredefinedName = "Triangles3_2.png";
+            formatConditionIconSetIcon2.ValueComparison = DevExpress.XtraEditors.FormatConditionComparisonType.GreaterOrEqual;
+            formatConditionIconSetIcon3.PredefinedName = "Triangles3_1.png";
+            formatConditionIconSet1.Icons.Add(formatConditionIconSetIcon1);
+            formatConditionIconSet1.Icons.Add(formatConditionIconSetIcon2);
+            formatConditionIconSet1.Icons.Add(formatConditionIconSetIcon3);
+            formatConditionIconSet1.Name = "PositiveNegativeTriangles";
+            formatConditionIconSet1.ValueType = DevExpress.XtraEditors.FormatConditionValueType.Number;
+            formatConditionRuleIconSet1.IconSet = formatConditionIconSet1;
+            pivotGridFormatRule5.Rule = formatConditionRuleIconSet1;
+            pivotGridFormatRule5.Settings = formatRuleTotalTypeSettings5;
+            pivotGridFormatRule6.Measure = this.fieldQuantity1;
+            pivotGridFormatRule6.Name = "Format5";
+            formatConditionIconSet2.CategoryName = "Positive/Negative";
+            formatConditionIconSetIcon4.PredefinedName = "Triangles3_3.png";
+            formatConditionIconSetIcon4.Value = new decimal(new int[] { -1, -1, -1, int.MinValue });
+            formatConditionIconSetIcon4.ValueComparison = DevExpress.XtraEditors.FormatConditionComparisonType.GreaterOrEqual;
+            formatConditionIconSetIcon5.PredefinedName = "Triangles3_2.png";
+            formatConditionIconSetIcon5.ValueComparison = DevExpress.XtraEditors.FormatConditionComparisonType.GreaterOrEqual;
+            formatConditionIconSetIcon6.PredefinedName = "Triangles3_1.png";
+            formatConditionIconSet2.Icons.Add(formatConditionIconSetIcon4);
+            formatConditionIconSet2.Icons.Add(formatConditionIconSetIcon5);
+            formatConditionIconSet2.Icons.Add(formatConditionIconSetIcon6);
+            formatConditionIconSet2.Name = "PositiveNegativeTriangles";
+            formatConditionIconSet2.ValueType = DevExpress.XtraEditors.FormatConditionValueType.Number;
+            formatConditionRuleIconSet2.IconSet = formatConditionIconSet2;
+            pivotGridFormatRule6.Rule = formatConditionRuleIconSet2;
+            pivotGridFormatRule6.Settings = formatRuleTotalTypeSettings6;
+            pivotReportInventory.FormatRules.Add(pivotGridFormatRule1);
+            pivotReportInventory.FormatRules.Add(pivotGridFormatRule2);
+            pivotReportInventory.FormatRules.Add(pivotGridFormatRule3);
+            pivotReportInventory.FormatRules.Add(pivotGridFormatRule4);
+            pivotReportInventory.FormatRules.Add(pivotGridFormatRule5);
+            pivotReportInventory.FormatRules.Add(pivotGridFormatRule6);
+            pivotReportInventory.Location = new System.Drawing.Point(3, 3);
+            pivotReportInventory.Name = "pivotReportInventory";
+            tablePanel1.SetRow(pivotReportInventory, 0);
+            pivotReportInventory.Size = new System.Drawing.Size(784, 565);
+            pivotReportInventory.TabIndex = 1;
+            pivotReportInventory.CustomSummary += pivotReportInventory_CustomSummary;
+            pivotReportInventory.CustomFieldSort += this.pivotReportInventory_CustomFieldSort;
+            pivotReportInventory.FieldAreaChanged += new DevExpress.XtraPivotGrid.PivotFieldEventHandler(this.pivotReportInventory_FieldAreaChanged);
+            pivotReportInventory.FieldWidthChanged += new DevExpress.XtraPivotGrid.PivotFieldEventHandler(this.pivotReportInventory_FieldWidthChanged);
+            pivotReportInventory.FieldVisibleChanged += new DevExpress.XtraPivotGrid.PivotFieldEventHandler(this.pivotReportInventory_FieldVisibleChanged);
+            pivotReportInventory.FieldAreaIndexChanged += new DevExpress.XtraPivotGrid.PivotFieldEventHandler(this.pivotReportInventory_FieldAreaIndexChanged);
+            pivotReportInventory.FieldValueDisplayText += this.pivotReportInventory_FieldValueDisplayText;
+            pivotReportInventory.CustomCellDisplayText += this.pivotReportInventory_CustomCellDisplayText;
+            pivotReportInventory.CustomCellValue += this.pivotReportInventory_CustomCellValue;
+            pivotReportInventory.CustomAppearance += this.pivotReportInventory_CustomAppearance;
+            pivotReportInventory.ActiveFilterCriteriaChanged += new System.EventHandler(this.pivotReportInventory_ActiveFilterCriteriaChanged);
+            // 
+            // bsDataList
+            // 
+            bsDataList.DataSource = typeof(EntityServices.ViewModels.viewProductSalesViewModel);
+            // 
+            // fieldBrand
+            // 
+            fieldBrand.Appearance.Cell.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldBrand.Appearance.Cell.Options.UseFont = true;
+            fieldBrand.Appearance.CellGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldBrand.Appearance.CellGrandTotal.Options.UseFont = true;
+            fieldBrand.Appearance.CellTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldBrand.Appearance.CellTotal.Options.UseFont = true;
+            fieldBrand.Appearance.Header.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldBrand.Appearance.Header.Options.UseFont = true;
+            fieldBrand.Appearance.Value.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldBrand.Appearance.Value.Options.UseFont = true;
+            fieldBrand.Appearance.ValueGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldBrand.Appearance.ValueGrandTotal.Options.UseFont = true;
+            fieldBrand.Appearance.ValueTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldBrand.Appearance.ValueTotal.Options.UseFont = true;
+            fieldBrand.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+            fieldBrand.AreaIndex = 0;
+            fieldBrand.FieldName = "Brand";
+            fieldBrand.Name = "fieldBrand";
+            fieldBrand.Options.AllowEdit = false;
+            fieldBrand.Visible = false;
+            // 
+            // fieldCategory
+            // 
+            fieldCategory.Appearance.Cell.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCategory.Appearance.Cell.Options.UseFont = true;
+            fieldCategory.Appearance.CellGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCategory.Appearance.CellGrandTotal.Options.UseFont = true;
+            fieldCategory.Appearance.CellTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCategory.Appearance.CellTotal.Options.UseFont = true;
+            fieldCategory.Appearance.Header.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCategory.Appearance.Header.Options.UseFont = true;
+            fieldCategory.Appearance.Value.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCategory.Appearance.Value.Options.UseFont = true;
+            fieldCategory.Appearance.ValueGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCategory.Appearance.ValueGrandTotal.Options.UseFont = true;
+            fieldCategory.Appearance.ValueTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCategory.Appearance.ValueTotal.Options.UseFont = true;
+            fieldCategory.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+            fieldCategory.AreaIndex = 0;
+            fieldCategory.FieldName = "Category";
+            fieldCategory.Name = "fieldCategory";
+            fieldCategory.Options.AllowEdit = false;
+            fieldCategory.Visible = false;
+            // 
+            // fieldColor
+            // 
+            fieldColor.Appearance.Cell.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldColor.Appearance.Cell.Options.UseFont = true;
+            fieldColor.Appearance.CellGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldColor.Appearance.CellGrandTotal.Options.UseFont = true;
+            fieldColor.Appearance.CellTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldColor.Appearance.CellTotal.Options.UseFont = true;
+            fieldColor.Appearance.Header.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldColor.Appearance.Header.Options.UseFont = true;
+            fieldColor.Appearance.Value.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldColor.Appearance.Value.Options.UseFont = true;
+            fieldColor.Appearance.ValueGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldColor.Appearance.ValueGrandTotal.Options.UseFont = true;
+            fieldColor.Appearance.ValueTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldColor.Appearance.ValueTotal.Options.UseFont = true;
+            fieldColor.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+            fieldColor.AreaIndex = 0;
+            fieldColor.FieldName = "Color";
+            fieldColor.Name = "fieldColor";
+            fieldColor.Options.AllowEdit = false;
+            fieldColor.Visible = false;
+            // 
+            // fieldCost
+            // 
+            fieldCost.Appearance.Cell.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCost.Appearance.Cell.Options.UseFont = true;
+            fieldCost.Appearance.CellGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCost.Appearance.CellGrandTotal.Options.UseFont = true;
+            fieldCost.Appearance.CellTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCost.Appearance.CellTotal.Options.UseFont = true;
+            fieldCost.Appearance.Header.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCost.Appearance.Header.Options.UseFont = true;
+            fieldCost.Appearance.Value.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCost.Appearance.Value.Options.UseFont = true;
+            fieldCost.Appearance.ValueGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCost.Appearance.ValueGrandTotal.Options.UseFont = true;
+            fieldCost.Appearance.ValueTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCost.Appearance.ValueTotal.Options.UseFont = true;
+            fieldCost.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+            fieldCost.AreaIndex = 0;
+            fieldCost.FieldName = "Cost";
+            fieldCost.Name = "fieldCost";
+            fieldCost.Options.AllowEdit = false;
+            fieldCost.Visible = false;
+            // 
+            // fieldCustEmail
+            // 
+            fieldCustEmail.Appearance.Cell.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustEmail.Appearance.Cell.Options.UseFont = true;
+            fieldCustEmail.Appearance.CellGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustEmail.Appearance.CellGrandTotal.Options.UseFont = true;
+            fieldCustEmail.Appearance.CellTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustEmail.Appearance.CellTotal.Options.UseFont = true;
+            fieldCustEmail.Appearance.Header.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustEmail.Appearance.Header.Options.UseFont = true;
+            fieldCustEmail.Appearance.Value.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustEmail.Appearance.Value.Options.UseFont = true;
+            fieldCustEmail.Appearance.ValueGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustEmail.Appearance.ValueGrandTotal.Options.UseFont = true;
+            fieldCustEmail.Appearance.ValueTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustEmail.Appearance.ValueTotal.Options.UseFont = true;
+            fieldCustEmail.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+            fieldCustEmail.AreaIndex = 0;
+            fieldCustEmail.FieldName = "CustEmail";
+            fieldCustEmail.Name = "fieldCustEmail";
+            fieldCustEmail.Options.AllowEdit = false;
+            fieldCustEmail.Visible = false;
+            // 
+            // fieldCustFax
+            // 
+            fieldCustFax.Appearance.Cell.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustFax.Appearance.Cell.Options.UseFont = true;
+            fieldCustFax.Appearance.CellGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustFax.Appearance.CellGrandTotal.Options.UseFont = true;
+            fieldCustFax.Appearance.CellTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustFax.Appearance.CellTotal.Options.UseFont = true;
+            fieldCustFax.Appearance.Header.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustFax.Appearance.Header.Options.UseFont = true;
+            fieldCustFax.Appearance.Value.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustFax.Appearance.Value.Options.UseFont = true;
+            fieldCustFax.Appearance.ValueGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustFax.Appearance.ValueGrandTotal.Options.UseFont = true;
+            fieldCustFax.Appearance.ValueTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustFax.Appearance.ValueTotal.Options.UseFont = true;
+            fieldCustFax.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+            fieldCustFax.AreaIndex = 0;
+            fieldCustFax.FieldName = "CustFax";
+            fieldCustFax.Name = "fieldCustFax";
+            fieldCustFax.Options.AllowEdit = false;
+            fieldCustFax.Visible = false;
+            // 
+            // fieldCustFirstName
+            // 
+            fieldCustFirstName.Appearance.Cell.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustFirstName.Appearance.Cell.Options.UseFont = true;
+            fieldCustFirstName.Appearance.CellGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustFirstName.Appearance.CellGrandTotal.Options.UseFont = true;
+            fieldCustFirstName.Appearance.CellTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustFirstName.Appearance.CellTotal.Options.UseFont = true;
+            fieldCustFirstName.Appearance.Header.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustFirstName.Appearance.Header.Options.UseFont = true;
+            fieldCustFirstName.Appearance.Value.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustFirstName.Appearance.Value.Options.UseFont = true;
+            fieldCustFirstName.Appearance.ValueGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustFirstName.Appearance.ValueGrandTotal.Options.UseFont = true;
+            fieldCustFirstName.Appearance.ValueTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustFirstName.Appearance.ValueTotal.Options.UseFont = true;
+            fieldCustFirstName.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+            fieldCustFirstName.AreaIndex = 0;
+            fieldCustFirstName.FieldName = "CustFirstName";
+            fieldCustFirstName.Name = "fieldCustFirstName";
+            fieldCustFirstName.Options.AllowEdit = false;
+            fieldCustFirstName.Visible = false;
+            // 
+            // fieldCustLastName
+            // 
+            fieldCustLastName.Appearance.Cell.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustLastName.Appearance.Cell.Options.UseFont = true;
+            fieldCustLastName.Appearance.CellGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustLastName.Appearance.CellGrandTotal.Options.UseFont = true;
+            fieldCustLastName.Appearance.CellTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustLastName.Appearance.CellTotal.Options.UseFont = true;
+            fieldCustLastName.Appearance.Header.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustLastName.Appearance.Header.Options.UseFont = true;
+            fieldCustLastName.Appearance.Value.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustLastName.Appearance.Value.Options.UseFont = true;
+            fieldCustLastName.Appearance.ValueGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustLastName.Appearance.ValueGrandTotal.Options.UseFont = true;
+            fieldCustLastName.Appearance.ValueTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustLastName.Appearance.ValueTotal.Options.UseFont = true;
+            fieldCustLastName.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+            fieldCustLastName.AreaIndex = 0;
+            fieldCustLastName.FieldName = "CustLastName";
+            fieldCustLastName.Name = "fieldCustLastName";
+            fieldCustLastName.Options.AllowEdit = false;
+            fieldCustLastName.Visible = false;
+            // 
+            // fieldCustMobile
+            // 
+            fieldCustMobile.Appearance.Cell.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustMobile.Appearance.Cell.Options.UseFont = true;
+            fieldCustMobile.Appearance.CellGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustMobile.Appearance.CellGrandTotal.Options.UseFont = true;
+            fieldCustMobile.Appearance.CellTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustMobile.Appearance.CellTotal.Options.UseFont = true;
+            fieldCustMobile.Appearance.Header.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustMobile.Appearance.Header.Options.UseFont = true;
+            fieldCustMobile.Appearance.Value.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustMobile.Appearance.Value.Options.UseFont = true;
+            fieldCustMobile.Appearance.ValueGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustMobile.Appearance.ValueGrandTotal.Options.UseFont = true;
+            fieldCustMobile.Appearance.ValueTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustMobile.Appearance.ValueTotal.Options.UseFont = true;
+            fieldCustMobile.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+            fieldCustMobile.AreaIndex = 0;
+            fieldCustMobile.FieldName = "CustMobile";
+            fieldCustMobile.Name = "fieldCustMobile";
+            fieldCustMobile.Options.AllowEdit = false;
+            fieldCustMobile.Visible = false;
+            // 
+            // fieldCustomerCompany
+            // 
+            fieldCustomerCompany.Appearance.Cell.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustomerCompany.Appearance.Cell.Options.UseFont = true;
+            fieldCustomerCompany.Appearance.CellGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustomerCompany.Appearance.CellGrandTotal.Options.UseFont = true;
+            fieldCustomerCompany.Appearance.CellTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustomerCompany.Appearance.CellTotal.Options.UseFont = true;
+            fieldCustomerCompany.Appearance.Header.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustomerCompany.Appearance.Header.Options.UseFont = true;
+            fieldCustomerCompany.Appearance.Value.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustomerCompany.Appearance.Value.Options.UseFont = true;
+            fieldCustomerCompany.Appearance.ValueGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustomerCompany.Appearance.ValueGrandTotal.Options.UseFont = true;
+            fieldCustomerCompany.Appearance.ValueTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustomerCompany.Appearance.ValueTotal.Options.UseFont = true;
+            fieldCustomerCompany.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+            fieldCustomerCompany.AreaIndex = 0;
+            fieldCustomerCompany.Caption = "Cust Company";
+            fieldCustomerCompany.FieldName = "CustomerCompany";
+            fieldCustomerCompany.Name = "fieldCustomerCompany";
+            fieldCustomerCompany.Options.AllowEdit = false;
+            fieldCustomerCompany.Visible = false;
+            // 
+            // fieldCustomerStoreCredit
+            // 
+            fieldCustomerStoreCredit.Appearance.Cell.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustomerStoreCredit.Appearance.Cell.Options.UseFont = true;
+            fieldCustomerStoreCredit.Appearance.CellGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustomerStoreCredit.Appearance.CellGrandTotal.Options.UseFont = true;
+            fieldCustomerStoreCredit.Appearance.CellTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustomerStoreCredit.Appearance.CellTotal.Options.UseFont = true;
+            fieldCustomerStoreCredit.Appearance.Header.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustomerStoreCredit.Appearance.Header.Options.UseFont = true;
+            fieldCustomerStoreCredit.Appearance.Value.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustomerStoreCredit.Appearance.Value.Options.UseFont = true;
+            fieldCustomerStoreCredit.Appearance.ValueGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustomerStoreCredit.Appearance.ValueGrandTotal.Options.UseFont = true;
+            fieldCustomerStoreCredit.Appearance.ValueTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustomerStoreCredit.Appearance.ValueTotal.Options.UseFont = true;
+            fieldCustomerStoreCredit.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+            fieldCustomerStoreCredit.AreaIndex = 0;
+            fieldCustomerStoreCredit.Caption = "Cust Store Credit";
+            fieldCustomerStoreCredit.FieldName = "CustomerStoreCredit";
+            fieldCustomerStoreCredit.Name = "fieldCustomerStoreCredit";
+            fieldCustomerStoreCredit.Options.AllowEdit = false;
+            fieldCustomerStoreCredit.Visible = false;
+            // 
+            // fieldCustPhone
+            // 
+            fieldCustPhone.Appearance.Cell.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustPhone.Appearance.Cell.Options.UseFont = true;
+            fieldCustPhone.Appearance.CellGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustPhone.Appearance.CellGrandTotal.Options.UseFont = true;
+            fieldCustPhone.Appearance.CellTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustPhone.Appearance.CellTotal.Options.UseFont = true;
+            fieldCustPhone.Appearance.Header.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustPhone.Appearance.Header.Options.UseFont = true;
+            fieldCustPhone.Appearance.Value.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustPhone.Appearance.Value.Options.UseFont = true;
+            fieldCustPhone.Appearance.ValueGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustPhone.Appearance.ValueGrandTotal.Options.UseFont = true;
+            fieldCustPhone.Appearance.ValueTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldCustPhone.Appearance.ValueTotal.Options.UseFont = true;
+            fieldCustPhone.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+            fieldCustPhone.AreaIndex = 0;
+            fieldCustPhone.FieldName = "CustPhone";
+            fieldCustPhone.Name = "fieldCustPhone";
+            fieldCustPhone.Options.AllowEdit = false;
+            fieldCustPhone.Visible = false;
+            // 
+            // fieldDepartment
+            // 
+            fieldDepartment.Appearance.Cell.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldDepartment.Appearance.Cell.Options.UseFont = true;
+            fieldDepartment.Appearance.CellGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldDepartment.Appearance.CellGrandTotal.Options.UseFont = true;
+            fieldDepartment.Appearance.CellTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldDepartment.Appearance.CellTotal.Options.UseFont = true;
+            fieldDepartment.Appearance.Header.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldDepartment.Appearance.Header.Options.UseFont = true;
+            fieldDepartment.Appearance.Value.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldDepartment.Appearance.Value.Options.UseFont = true;
+            fieldDepartment.Appearance.ValueGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldDepartment.Appearance.ValueGrandTotal.Options.UseFont = true;
+            fieldDepartment.Appearance.ValueTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldDepartment.Appearance.ValueTotal.Options.UseFont = true;
+            fieldDepartment.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+            fieldDepartment.AreaIndex = 0;
+            fieldDepartment.FieldName = "Department";
+            fieldDepartment.Name = "fieldDepartment";
+            fieldDepartment.Options.AllowEdit = false;
+            fieldDepartment.Visible = false;
+            // 
+            // fieldDescription
+            // 
+            fieldDescription.Appearance.Cell.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldDescription.Appearance.Cell.Options.UseFont = true;
+            fieldDescription.Appearance.CellGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldDescription.Appearance.CellGrandTotal.Options.UseFont = true;
+            fieldDescription.Appearance.CellTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldDescription.Appearance.CellTotal.Options.UseFont = true;
+            fieldDescription.Appearance.Header.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldDescription.Appearance.Header.Options.UseFont = true;
+            fieldDescription.Appearance.Value.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldDescription.Appearance.Value.Options.UseFont = true;
+            fieldDescription.Appearance.ValueGrandTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldDescription.Appearance.ValueGrandTotal.Options.UseFont = true;
+            fieldDescription.Appearance.ValueTotal.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            fieldDescription.Appearance.ValueTotal.Options.UseFont = true;
+            fieldDescription.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
+        }
+    }
+}

@@ -1,0 +1,234 @@
+namespace POS2_5.TenderScreens
+{
+    partial class OfflineCreditTenderForm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OfflineCreditTenderForm));
+            this.tablePanel1 = new DevExpress.Utils.Layout.TablePanel();
+            this.stackPanel1 = new DevExpress.Utils.Layout.StackPanel();
+            this.btnVisa = new DevExpress.XtraEditors.CheckButton();
+            this.btnDiscover = new DevExpress.XtraEditors.CheckButton();
+            this.btnAmex = new DevExpress.XtraEditors.CheckButton();
+            this.btnMastercard = new DevExpress.XtraEditors.CheckButton();
+            this.txtCheckNumber = new DevExpress.XtraEditors.TextEdit();
+            this.txtAmount = new DevExpress.XtraEditors.TextEdit();
+            this.lblCheckNumber = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.kaypad1 = new POS2_5.UserControls.Kaypad();
+            ((System.ComponentModel.ISupportInitialize)(this.tablePanel1)).BeginInit();
+            this.tablePanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.stackPanel1)).BeginInit();
+            this.stackPanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCheckNumber.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtAmount.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // tablePanel1
+            // 
+            this.tablePanel1.Columns.AddRange(new DevExpress.Utils.Layout.TablePanelColumn[] {
+            new DevExpress.Utils.Layout.TablePanelColumn(DevExpress.Utils.Layout.TablePanelEntityStyle.Absolute, 25F),
+            new DevExpress.Utils.Layout.TablePanelColumn(DevExpress.Utils.Layout.TablePanelEntityStyle.Relative, 55F),
+            new DevExpress.Utils.Layout.TablePanelColumn(DevExpress.Utils.Layout.TablePanelEntityStyle.Absolute, 50F)});
+            this.tablePanel1.Controls.Add(this.stackPanel1);
+            this.tablePanel1.Controls.Add(this.kaypad1);
+            this.tablePanel1.Controls.Add(this.txtCheckNumber);
+            this.tablePanel1.Controls.Add(this.txtAmount);
+            this.tablePanel1.Controls.Add(this.lblCheckNumber);
+            this.tablePanel1.Controls.Add(this.labelControl1);
+            this.tablePanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tablePanel1.Location = new System.Drawing.Point(0, 0);
+            this.tablePanel1.Name = "tablePanel1";
+            this.tablePanel1.Rows.AddRange(new DevExpress.Utils.Layout.TablePanelRow[] {
+            new DevExpress.Utils.Layout.TablePanelRow(DevExpress.Utils.Layout.TablePanelEntityStyle.Absolute, 26F),
+            new DevExpress.Utils.Layout.TablePanelRow(DevExpress.Utils.Layout.TablePanelEntityStyle.Absolute, 26F),
+            new DevExpress.Utils.Layout.TablePanelRow(DevExpress.Utils.Layout.TablePanelEntityStyle.Absolute, 26F)});
+            this.tablePanel1.Size = new System.Drawing.Size(483, 361);
+            this.tablePanel1.TabIndex = 0;
+            // 
+            // stackPanel1
+            // 
+            this.tablePanel1.SetColumn(this.stackPanel1, 2);
+            this.stackPanel1.Controls.Add(this.btnVisa);
+            this.stackPanel1.Controls.Add(this.btnDiscover);
+            this.stackPanel1.Controls.Add(this.btnAmex);
+            this.stackPanel1.Controls.Add(this.btnMastercard);
+            this.stackPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.stackPanel1.LayoutDirection = DevExpress.Utils.Layout.StackPanelLayoutDirection.TopDown;
+            this.stackPanel1.Location = new System.Drawing.Point(328, 3);
+            this.stackPanel1.Name = "stackPanel1";
+            this.tablePanel1.SetRow(this.stackPanel1, 0);
+            this.tablePanel1.SetRowSpan(this.stackPanel1, 3);
+            this.stackPanel1.Size = new System.Drawing.Size(152, 355);
+            this.stackPanel1.TabIndex = 5;
+            // 
+            // btnVisa
+            // 
+            this.btnVisa.GroupIndex = 1;
+            this.btnVisa.ImageOptions.Image = global::POS2_5.Properties.Resources.visa_logo_7;
+            this.btnVisa.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnVisa.Location = new System.Drawing.Point(6, 3);
+            this.btnVisa.Name = "btnVisa";
+            this.btnVisa.Size = new System.Drawing.Size(140, 70);
+            this.btnVisa.TabIndex = 4;
+            this.btnVisa.TabStop = false;
+            this.btnVisa.CheckedChanged += new System.EventHandler(this.btnVisa_CheckedChanged);
+            // 
+            // btnDiscover
+            // 
+            this.btnDiscover.GroupIndex = 1;
+            this.btnDiscover.ImageOptions.Image = global::POS2_5.Properties.Resources.discover_logo_1;
+            this.btnDiscover.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnDiscover.Location = new System.Drawing.Point(6, 79);
+            this.btnDiscover.Name = "btnDiscover";
+            this.btnDiscover.Size = new System.Drawing.Size(140, 70);
+            this.btnDiscover.TabIndex = 5;
+            this.btnDiscover.TabStop = false;
+            this.btnDiscover.CheckedChanged += new System.EventHandler(this.btnDiscover_CheckedChanged);
+            // 
+            // btnAmex
+            // 
+            this.btnAmex.GroupIndex = 1;
+            this.btnAmex.ImageOptions.Image = global::POS2_5.Properties.Resources.american_express_logo_5;
+            this.btnAmex.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnAmex.Location = new System.Drawing.Point(6, 155);
+            this.btnAmex.Name = "btnAmex";
+            this.btnAmex.Size = new System.Drawing.Size(140, 70);
+            this.btnAmex.TabIndex = 6;
+            this.btnAmex.TabStop = false;
+            this.btnAmex.CheckedChanged += new System.EventHandler(this.btnAmex_CheckedChanged);
+            // 
+            // btnMastercard
+            // 
+            this.btnMastercard.GroupIndex = 1;
+            this.btnMastercard.ImageOptions.Image = global::POS2_5.Properties.Resources.mastercard_logo_8;
+            this.btnMastercard.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnMastercard.Location = new System.Drawing.Point(6, 231);
+            this.btnMastercard.Name = "btnMastercard";
+            this.btnMastercard.Size = new System.Drawing.Size(140, 70);
+            this.btnMastercard.TabIndex = 7;
+            this.btnMastercard.TabStop = false;
+            this.btnMastercard.CheckedChanged += new System.EventHandler(this.btnMastercard_CheckedChanged);
+            // 
+            // txtCheckNumber
+            // 
+            this.tablePanel1.SetColumn(this.txtCheckNumber, 1);
+            this.txtCheckNumber.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtCheckNumber.Location = new System.Drawing.Point(99, 45);
+            this.txtCheckNumber.Name = "txtCheckNumber";
+            this.txtCheckNumber.Properties.Appearance.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCheckNumber.Properties.Appearance.Options.UseFont = true;
+            this.tablePanel1.SetRow(this.txtCheckNumber, 1);
+            this.txtCheckNumber.Size = new System.Drawing.Size(223, 36);
+            this.txtCheckNumber.TabIndex = 3;
+            this.txtCheckNumber.Enter += new System.EventHandler(this.txtCheckNumber_Enter);
+            // 
+            // txtAmount
+            // 
+            this.tablePanel1.SetColumn(this.txtAmount, 1);
+            this.txtAmount.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtAmount.Location = new System.Drawing.Point(99, 3);
+            this.txtAmount.Name = "txtAmount";
+            this.txtAmount.Properties.Appearance.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtAmount.Properties.Appearance.Options.UseFont = true;
+            this.txtAmount.Properties.AppearanceDisabled.BackColor = System.Drawing.Color.White;
+            this.txtAmount.Properties.AppearanceDisabled.ForeColor = System.Drawing.Color.Black;
+            this.txtAmount.Properties.AppearanceDisabled.Options.UseBackColor = true;
+            this.txtAmount.Properties.AppearanceDisabled.Options.UseForeColor = true;
+            this.txtAmount.Properties.ReadOnly = true;
+            this.txtAmount.Properties.UseReadOnlyAppearance = false;
+            this.tablePanel1.SetRow(this.txtAmount, 0);
+            this.txtAmount.Size = new System.Drawing.Size(223, 36);
+            this.txtAmount.TabIndex = 2;
+            this.txtAmount.TabStop = false;
+            this.txtAmount.EditValueChanged += new System.EventHandler(this.txtAmount_EditValueChanged);
+            this.txtAmount.Enter += new System.EventHandler(this.txtAmount_Enter);
+            // 
+            // lblCheckNumber
+            // 
+            this.lblCheckNumber.Appearance.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCheckNumber.Appearance.Options.UseFont = true;
+            this.tablePanel1.SetColumn(this.lblCheckNumber, 0);
+            this.lblCheckNumber.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblCheckNumber.Location = new System.Drawing.Point(3, 45);
+            this.lblCheckNumber.Name = "lblCheckNumber";
+            this.tablePanel1.SetRow(this.lblCheckNumber, 1);
+            this.lblCheckNumber.Size = new System.Drawing.Size(90, 36);
+            this.lblCheckNumber.TabIndex = 1;
+            this.lblCheckNumber.Text = "Check Number";
+            // 
+            // labelControl1
+            // 
+            this.labelControl1.Appearance.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelControl1.Appearance.Options.UseFont = true;
+            this.tablePanel1.SetColumn(this.labelControl1, 0);
+            this.labelControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.labelControl1.Location = new System.Drawing.Point(3, 3);
+            this.labelControl1.Name = "labelControl1";
+            this.tablePanel1.SetRow(this.labelControl1, 0);
+            this.labelControl1.Size = new System.Drawing.Size(90, 36);
+            this.labelControl1.TabIndex = 0;
+            this.labelControl1.Text = "Amount";
+            // 
+            // kaypad1
+            // 
+            this.kaypad1.AutoSize = true;
+            this.kaypad1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tablePanel1.SetColumn(this.kaypad1, 0);
+            this.tablePanel1.SetColumnSpan(this.kaypad1, 2);
+            this.kaypad1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.kaypad1.Location = new System.Drawing.Point(3, 87);
+            this.kaypad1.Name = "kaypad1";
+            this.tablePanel1.SetRow(this.kaypad1, 2);
+            this.kaypad1.Size = new System.Drawing.Size(319, 271);
+            this.kaypad1.TabIndex = 4;
+            // 
+            // OfflineCreditTenderForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(483, 361);
+            this.Controls.Add(this.tablePanel1);
+            this.IconOptions.Icon = ((System.Drawing.Icon)(resources.GetObject("OfflineCreditTenderForm.IconOptions.Icon")));
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.MinimumSize = new System.Drawing.Size(491, 397);
+            this.Name = "OfflineCreditTenderForm";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Enter Check Information";
+            ((System.ComponentModel.ISupportInitialize)(this.tablePanel1)).EndInit();
+            this.tablePanel1.ResumeLayout(false);
+            this.tablePanel1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.stackPanel1)).EndInit();
+            this.stackPanel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtCheckNumber.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtAmount.Properties)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        private DevExpress.Utils.Layout.TablePanel tablePanel1;
+        private POS2_5.UserControls.Kaypad kaypad1;
+        private DevExpress.XtraEditors.TextEdit txtCheckNumber;
+        private DevExpress.XtraEditors.TextEdit txtAmount;
+        private DevExpress.XtraEditors.LabelControl lblCheckNumber;
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.Utils.Layout.StackPanel stackPanel1;
+        private DevExpress.XtraEditors.CheckButton btnVisa;
+        private DevExpress.XtraEditors.CheckButton btnDiscover;
+        private DevExpress.XtraEditors.CheckButton btnAmex;
+        private DevExpress.XtraEditors.CheckButton btnMastercard;
+    }
+}

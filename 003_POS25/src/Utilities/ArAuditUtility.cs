@@ -1,0 +1,61 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using EntityServices;
+using EntityServices.Services;
+using IdeaBlade.Persistence;
+using DevExpress.Utils.CommonDialogs.Internal;
+using RT2_5.Models;
+using EntityServices.Utilities;
+using EntityServices.Core;
+using POS2_5.ViewModels;
+using RT2_5.Models.Unmapped;
+using Newtonsoft.Json;
+using RT2_5.Models.Interfaces;
+using dto=RT2_5.Models.Dtos;
+
+namespace POS2_5.Utilities
+{
+    /// <summary>
+    /// Builds account balance audit records for charges and payments made against a customer
+    /// account in a transaction.
+    /// </summary>
+    public static class ArAuditUtility
+
+    {
+        #region Methods
+
+        /// <summary>
+        /// Returns the audit unsaved. On any failure it logs the exception and returns null, so
+        /// callers must check for null.
+        /// </summary>
+        public static ArAudit CreateArAuditRecord(Transaction transaction, Customer customer, decimal chargeAmount, decimal paymentAmount)
+        {
+            try
+            {
+                GlobalPM globalPm = GlobalPM.Instance;
+                ArAudit arAudit = ArAudit.Create(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.CompanyCode, (ILoggingService)LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
+                arAudit.InitialBalance = customer.ARBalance;
+                arAudit.ChargeAmount = chargeAmount;
+                arAudit.PaymentAmount = paymentAmount;
+                // Derived from the customer's balance before this transaction. For example, 100.00
+                // + 25.00 - 40.00 gives 85.00.
+                arAudit.ResultingBalance = arAudit.InitialBalance + arAudit.ChargeAmount - arAudit.PaymentAmount;
+                arAudit.InvGroupId = globalPm.InvGroupId;
+                arAudit.WorkstationId = globalPm.Workstation.WorkstationId;
+                arAudit.EmployeeId = globalPm.Employee.EmployeeId;
+                arAudit.CustomerCode = customer.CustomerCode;
+                arAudit.TransactionId = transaction.Id;
+                arAudit.LocalTimeStamp = DateTime.Now;
+                return arAudit;
+            }
+            catch (Exception ex)
+            {
+                LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
+            }
+            return null;
+        }
+
+        #endregion Methods
+    }
+}
