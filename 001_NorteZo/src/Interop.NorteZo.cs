@@ -181,7 +181,7 @@ namespace NorteZo
         
         public void Dispose()
         {
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -244,6 +244,8 @@ namespace NorteZo
         [DispId(10)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string ProcessRatingTansaction([MarshalAs(UnmanagedType.BStr)] string XMLCommand, short ProcessControl, [MarshalAs(UnmanagedType.BStr)] string ClientServerPassword, [MarshalAs(UnmanagedType.BStr)] string UserTraceData);
+
+        public virtual extern event _DObdeRaEvents_DisplayMessageEventHandler DisplayMessage;
     }
     
     /// <summary>

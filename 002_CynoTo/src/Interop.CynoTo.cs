@@ -263,6 +263,8 @@ namespace CynoTo
         public virtual extern void CancelRequest();
         [DispId(5), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string ProcessEasyCheckout([In, MarshalAs(UnmanagedType.BStr)] string XMLCommand);
+        public virtual extern event _DDsiEMVXEvents_DisplayMessageEventHandler DisplayMessage;
+        public virtual extern event _DDsiEMVXEvents_ProgressReportingEventHandler ProgressReporting;
     }
 
     [ComVisible(false)]
