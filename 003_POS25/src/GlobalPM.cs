@@ -44,8 +44,6 @@ using RT_CoreUi.Interfaces;
 using RT_CoreUi.Models;
 using RT_CoreUi.Models.Configuration;
 using POS2_5.Properties;
-using POS2_5.UserControls_2_5.StoreUserControls;
-using POS2_5.UserControls_2_5.Transactions;
 using POS2_5.ViewModels;
 using Timer = System.Timers.Timer;
 using Unmapped = RT2_5.Models.Unmapped;
@@ -1713,7 +1711,7 @@ Please check your network connection, or try again later. Error: " + dde.Message
                             var keyName = urlPartsList.LastOrDefault() ?? string.Empty;
                             if (!string.IsNullOrWhiteSpace(keyName))
                             {
-                                var client = new AmazonS3Client(_awss3.AccessKey, _awss3.SecretAccessKey, Amazon.RegionEndpoint.USEast1);
+                                var client = new AmazonS3Client(_awss3.AccessKey, _awss3.SecretAccessKey, new Amazon.S3.AmazonS3Config { ServiceURL = POS2_5.Properties.Settings.Default.S3ServiceUrl, ForcePathStyle = POS2_5.Properties.Settings.Default.S3ForcePathStyle });
                                 var getUrl = RT_CoreUi.AWS.AWSImageTools.GeneratePreSignedURL(_awss3.S3BucketName, keyName, client);
                                 if (!string.IsNullOrWhiteSpace(getUrl))
                                 {

@@ -100,7 +100,7 @@ namespace POS2_5.Customers
                                 try
                                 {
                                     _vm.ImageUrl = await AWSImageTools.UploadImageOnly(wholePath, s3Key, new Amazon.S3.AmazonS3Client(_awsSettings.AccessKey,
-                                                                                _awsSettings.SecretAccessKey, Amazon.RegionEndpoint.USEast1),
+                                                                                _awsSettings.SecretAccessKey, new Amazon.S3.AmazonS3Config { ServiceURL = POS2_5.Properties.Settings.Default.S3ServiceUrl, ForcePathStyle = POS2_5.Properties.Settings.Default.S3ForcePathStyle }),
                                                                                 _awsSettings.S3BucketName, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
                                 }
                                 catch (Exception ex)

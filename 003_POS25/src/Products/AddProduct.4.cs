@@ -337,7 +337,7 @@ namespace POS2_5.Products
                         try
                         {
                             //upload our image to the S3 Bucket for this company.
-                            string imageUrl = await AWSImageTools.UploadImageOnly(wholePath, s3Key, new AmazonS3Client(_awsSettings.AccessKey, _awsSettings.SecretAccessKey, RegionEndpoint.USEast1), _awsSettings.S3BucketName, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
+                            string imageUrl = await AWSImageTools.UploadImageOnly(wholePath, s3Key, new AmazonS3Client(_awsSettings.AccessKey, _awsSettings.SecretAccessKey, new Amazon.S3.AmazonS3Config { ServiceURL = POS2_5.Properties.Settings.Default.S3ServiceUrl, ForcePathStyle = POS2_5.Properties.Settings.Default.S3ForcePathStyle }), _awsSettings.S3BucketName, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
 
                             //now we need to create a new ProductImage Entity to be added to our other ADD/UPDATE entities to push to server to our Products Table
                             //for further update/deletion of product images from S3 later.

@@ -383,7 +383,7 @@ namespace POS2_5.Products
                                 new AmazonS3Client(
                                     _awsSettings.AccessKey,
                                     _awsSettings.SecretAccessKey,
-                                    Amazon.RegionEndpoint.USEast1),
+                                    new Amazon.S3.AmazonS3Config { ServiceURL = POS2_5.Properties.Settings.Default.S3ServiceUrl, ForcePathStyle = POS2_5.Properties.Settings.Default.S3ForcePathStyle }),
                                     _awsSettings.S3BucketName,
                                 LoggingService.Instance
                                 ,

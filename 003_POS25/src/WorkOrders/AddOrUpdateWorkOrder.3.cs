@@ -390,7 +390,7 @@ namespace POS2_5.WorkOrders
                                 var s3Obj = await AWSImageTools.UploadImageOnly(dialog.FileName,
                                                                       key,
                                                                        new AmazonS3Client(awsSettings.AccessKey, 
-                                                                       awsSettings.SecretAccessKey, RegionEndpoint.USEast1),
+                                                                       awsSettings.SecretAccessKey, new Amazon.S3.AmazonS3Config { ServiceURL = POS2_5.Properties.Settings.Default.S3ServiceUrl, ForcePathStyle = POS2_5.Properties.Settings.Default.S3ForcePathStyle }),
                                                                        awsSettings.S3BucketName, LoggingService.Instance,
                                                                       GlobalPM.Instance.ExCoreInfo);
                                 // A null upload result adds no image and shows no message.

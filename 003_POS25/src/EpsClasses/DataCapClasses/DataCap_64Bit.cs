@@ -13,7 +13,7 @@ namespace POS2_5.EpsClasses.DataCapClasses
 {
     /// <summary>
     /// Static helper that owns the one local listener process for the whole application and posts
-    /// card XML to it over HTTP on port 5522.
+    /// card XML to it over HTTP on the port of the DataCapListenerPort setting.
     /// </summary>
     public class DataCap_64Bit
     {
@@ -129,9 +129,8 @@ namespace POS2_5.EpsClasses.DataCapClasses
                     if (arg_srvlist != "") arg_srvlist = "-srvlist:" + arg_srvlist;
 
                     if (arg_srvlist != "") arg_min = arg_min + " " + arg_srvlist;
-                    // This port has to match the hard-coded :5522 URLs in SendInitXml and
-                    // CreatePost_M1_O2.
-                    arg_min = arg_min + " -port:5522";
+                    // SendInitXml and CreatePost_M1_O2 post to the same port setting.
+                    arg_min = arg_min + " -port:" + Properties.Settings.Default.DataCapListenerPort;
                     dataCapListener.StartInfo.Arguments = arg_min;
                     dataCapListener.StartInfo.UseShellExecute = false;
                     dataCapListener.Start();
@@ -242,7 +241,7 @@ namespace POS2_5.EpsClasses.DataCapClasses
 
                 StreamWriter writer = null;
 
-                var objRequest = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:5522/method1");
+                var objRequest = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + Properties.Settings.Default.DataCapListenerPort + "/method1");
                 objRequest.Method = "POST";
                 objRequest.ContentLength = postData.Length;
                 objRequest.ContentType = "text/xml; charset=utf-8";
@@ -348,7 +347,7 @@ namespace POS2_5.EpsClasses.DataCapClasses
 
                 StreamWriter writer = null;
 
-                var objRequest = (HttpWebRequest)WebRequest.Create("http://" + ipAddress + ":5522/method1");
+                var objRequest = (HttpWebRequest)WebRequest.Create("http://" + ipAddress + ":" + Properties.Settings.Default.DataCapListenerPort + "/method1");
                 checkpoint = "created objRequest";
                 objRequest.Method = "POST";
                 objRequest.ContentLength = postData.Length;
