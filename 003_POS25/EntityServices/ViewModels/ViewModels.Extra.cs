@@ -1,0 +1,7 @@
+namespace EntityServices.ViewModels
+{
+    public partial class FillRequestSoViewModel
+    {
+        public string TransactionNumber { get; set; }
+    }
+}

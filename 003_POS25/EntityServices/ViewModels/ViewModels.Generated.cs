@@ -1,0 +1,3825 @@
+using System;
+using System.Collections.Generic;
+using IdeaBlade.Persistence;
+using RT2_5.Models;
+
+namespace EntityServices.ViewModels
+{
+    public partial class AddOrUpdateWorkOrderViewModel : BaseViewModel
+    {
+        public AddOrUpdateWorkOrderViewModel()
+        {
+        }
+
+        public AddOrUpdateWorkOrderViewModel(object customer)
+        {
+            Set(nameof(Customer), customer);
+        }
+
+        public EntityList<WorkOrderProperty> WorkOrderProperties { get; set; }
+
+        public string Saved { get; set; }
+
+        public string WorkOrderStatus { get; set; }
+
+        public long Id { get; set; }
+
+        public string WorkOrderNum { get; set; }
+
+        public Customer Customer { get; set; }
+
+        public DateTime StartDate { get; set; }
+
+        public List<ProductViewModel> WorkOrderProducts { get; set; }
+
+        public EntityList<WorkOrderDetail> WorkOrderDetails { get; set; }
+
+        public string Notes { get; set; }
+
+        public EntityList<WorkOrderTechnician> WorkOrderTechnicians { get; set; }
+
+        public bool IsNew { get; set; }
+
+        public long TransactionId { get; set; }
+
+        public DateTime? DueDate { get; set; }
+
+        public List<EmployeeBaseViewModel> Employees { get; set; }
+
+        public DateTime EndDate { get; set; }
+
+        public Transaction Transaction { get; set; }
+
+        public string WorkOrderStatuses { get; set; }
+
+        public string WODStatuses { get; set; }
+
+        public List<CommentViewModel> Comments { get; set; }
+
+        public string Images { get; set; }
+    }
+
+    public partial class AddressViewModel : BaseViewModel
+    {
+        public AddressViewModel()
+        {
+        }
+
+        public AddressViewModel(object add)
+        {
+            CopyFrom(add);
+        }
+
+        public string Address1 { get; set; }
+
+        public string Address2 { get; set; }
+
+        public string City { get; set; }
+
+        public string State { get; set; }
+
+        public string Zip { get; set; }
+
+        public string RecipientName { get; set; }
+
+        public string CustomerCompanyName { get; set; }
+
+        public string Nickname { get; set; }
+    }
+
+    public partial class BrandViewModel : BaseViewModel
+    {
+        public BrandViewModel()
+        {
+        }
+
+        public BrandViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+
+        public string BrandCode { get; set; }
+    }
+
+    public partial class BuildReceiptPrintViewModel : BaseViewModel
+    {
+        public BuildReceiptPrintViewModel()
+        {
+        }
+    }
+
+    public partial class BundleViewModel : BaseViewModel
+    {
+        public BundleViewModel()
+        {
+        }
+
+        public BundleViewModel(object bundleDetail)
+        {
+            CopyFrom(bundleDetail);
+        }
+
+        public decimal Value { get; set; }
+
+        public string BundleItems { get; set; }
+    }
+
+    public partial class CashDrawerCountViewModel : BaseViewModel
+    {
+        public CashDrawerCountViewModel()
+        {
+        }
+    }
+
+    public partial class CategoryViewModel : BaseViewModel
+    {
+        public CategoryViewModel()
+        {
+        }
+
+        public CategoryViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+    }
+
+    public partial class CommentViewModel : BaseViewModel
+    {
+        public CommentViewModel()
+        {
+        }
+
+        public CommentViewModel(object comment)
+        {
+            Set(nameof(Comment), comment);
+        }
+
+        public bool IsMarkedForDeletion { get; set; }
+
+        public string Comment { get; set; }
+
+        public long WorkOrderId { get; set; }
+    }
+
+    public partial class CommissionViewModel : BaseViewModel
+    {
+        public CommissionViewModel()
+        {
+        }
+
+        public CommissionViewModel(object comm)
+        {
+            CopyFrom(comm);
+        }
+
+        public CommissionViewModel(object cashier, object usedCommissionRate, object productId, object totalLineItemPrice, object m, object uOMQty)
+        {
+            CopyFrom(cashier);
+            CopyFrom(usedCommissionRate);
+            CopyFrom(productId);
+            CopyFrom(totalLineItemPrice);
+            CopyFrom(m);
+            CopyFrom(uOMQty);
+        }
+
+        public decimal CommissionAmount { get; set; }
+
+        public decimal CommissionRate { get; set; }
+
+        public long EmployeeId { get; set; }
+
+        public decimal SplitPercent { get; set; }
+
+        public decimal UnitPrice { get; set; }
+
+        public decimal SpiffAmount { get; set; }
+
+        public bool Selected { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public int IsReturnItem { get; set; }
+
+        public long BundleId { get; set; }
+
+        public decimal Price { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public bool IsSpecialOrder { get; set; }
+
+        public bool IsNew { get; set; }
+
+        public long Id { get; set; }
+
+        public bool? PickedUp { get; set; }
+
+        public bool Received { get; set; }
+
+        public string EmployeeUserName { get; set; }
+    }
+
+    public partial class CouponViewModel : BaseViewModel
+    {
+        public CouponViewModel()
+        {
+        }
+
+        public long Id { get; set; }
+
+        public int MaxApplyOnTransaction { get; set; }
+
+        public bool IsDollar { get; set; }
+
+        public decimal CouponDollarAmount { get; set; }
+
+        public decimal CouponPercentValue { get; set; }
+
+        public string Name { get; set; }
+    }
+
+    public partial class CustomerAddressViewModel : BaseViewModel
+    {
+        public CustomerAddressViewModel()
+        {
+        }
+
+        public CustomerAddressViewModel(object cust, object fullName)
+        {
+            CopyFrom(cust);
+            CopyFrom(fullName);
+        }
+
+        public long Id { get; set; }
+    }
+
+    public partial class CustomerBaseViewModel : BaseViewModel
+    {
+        public CustomerBaseViewModel()
+        {
+        }
+
+        public CustomerBaseViewModel(object cust)
+        {
+            CopyFrom(cust);
+        }
+
+        public CustomerBaseViewModel(object customer, object loadChildren)
+        {
+            CopyFrom(customer);
+            CopyFrom(loadChildren);
+        }
+
+        public long CustomerCode { get; set; }
+
+        public bool IsNullEntity { get; set; }
+
+        public string Email { get; set; }
+
+        public string FullName { get; set; }
+
+        public string Phone { get; set; }
+
+        public long CustomerId { get; set; }
+
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
+
+        public string Suffix { get; set; }
+
+        public string Fax { get; set; }
+
+        public string Mobile { get; set; }
+
+        public string Notes { get; set; }
+
+        public string AccountNumber { get; set; }
+
+        public decimal? StoreCredit { get; set; }
+
+        public DateTime ModifyDate { get; set; }
+
+        public decimal ARBalance { get; set; }
+
+        public bool IsWholesaler { get; set; }
+
+        public bool AREnabled { get; set; }
+
+        public bool ARFinanceAllowed { get; set; }
+
+        public bool IsTaxExempt { get; set; }
+
+        public int PriceLevel { get; set; }
+
+        public string CustomerCompany { get; set; }
+
+        public string UDF1 { get; set; }
+
+        public string UDF2 { get; set; }
+
+        public string UDF3 { get; set; }
+
+        public string UDF4 { get; set; }
+
+        public string UDF5 { get; set; }
+
+        public string UDF6 { get; set; }
+
+        public string UDF7 { get; set; }
+
+        public string UDF8 { get; set; }
+
+        public string LoyaltyId { get; set; }
+
+        public string LoyaltyLookup { get; set; }
+
+        public string PrimaryAddress1 { get; set; }
+
+        public string PrimaryAddress2 { get; set; }
+
+        public string PrimaryCity { get; set; }
+
+        public string PrimaryState { get; set; }
+
+        public string PrimaryZip { get; set; }
+
+        public List<AddressViewModel> Addresses { get; set; }
+
+        public bool IsPrimary { get; set; }
+
+        public long CompanyCode { get; set; }
+
+        public DateTime CreateDate { get; set; }
+
+        public decimal ARLimit { get; set; }
+
+        public bool IsGlobalDisc { get; set; }
+
+        public decimal GlobalDiscPerc { get; set; }
+
+        public bool UsePriceLevel { get; set; }
+
+        public string B2BAccountNumber { get; set; }
+
+        public string BillingTerms { get; set; }
+
+        public bool CashEnabled { get; set; }
+
+        public bool CheckEnabled { get; set; }
+
+        public bool CreditCardEnabled { get; set; }
+
+        public bool GiftCardEnabled { get; set; }
+
+        public decimal LastARPayment { get; set; }
+
+        public bool HasLimit { get; set; }
+
+        public string InvGroupIdCreate { get; set; }
+
+        public bool IsCatgDisc { get; set; }
+
+        public bool IsWebCustomer { get; set; }
+
+        public bool? IsCompanyOwner { get; set; }
+
+        public string Occupation { get; set; }
+
+        public string ReferalName { get; set; }
+
+        public string ReferalType { get; set; }
+
+        public long CustomerCompanyId { get; set; }
+
+        public string TaxCertificateNum { get; set; }
+
+        public string CustomerAddressEntities { get; set; }
+
+        public string RT_CoreUi { get; set; }
+
+        public string EntityList { get; set; }
+
+        public string RdbQuery { get; set; }
+
+        public string EntityQueryOp { get; set; }
+
+        public string Entity { get; set; }
+
+        public bool Inactive { get; set; }
+
+        public bool RtLoyaltyEnabled { get; set; }
+
+        public bool IsFarmer { get; set; }
+
+        public string ImageUrl { get; set; }
+
+        public bool UsePriceBook { get; set; }
+
+        public string Address1 { get; set; }
+
+        public string Address2 { get; set; }
+
+        public string City { get; set; }
+
+        public string Country { get; set; }
+
+        public string Zip { get; set; }
+
+        public string Nickname { get; set; }
+    }
+
+    public partial class CustomerCompanyViewModel : BaseViewModel
+    {
+        public CustomerCompanyViewModel()
+        {
+        }
+    }
+
+    public partial class CustomerFacingDisplayViewModel : BaseViewModel
+    {
+        public CustomerFacingDisplayViewModel()
+        {
+        }
+
+        public CustomerFacingDisplayViewModel(object workstationName, object displayName, object settings)
+        {
+            CopyFrom(workstationName);
+            CopyFrom(displayName);
+            CopyFrom(settings);
+        }
+
+        public string Items { get; set; }
+
+        public string ActivityLog { get; set; }
+
+        public string PoleDisplaySettings { get; set; }
+
+        public string InactiveImages { get; set; }
+
+        public Customer Customer { get; set; }
+    }
+
+    public partial class DamagedOrDefectiveViewModel : BaseViewModel
+    {
+        public DamagedOrDefectiveViewModel()
+        {
+        }
+
+        public DamagedOrDefectiveViewModel(object firstItem)
+        {
+            CopyFrom(firstItem);
+        }
+
+        public List<DefectiveItemViewModel> DefectiveItems { get; set; }
+
+        public decimal Quantity { get; set; }
+    }
+
+    public partial class DataCapSettingsViewModel : BaseViewModel
+    {
+        public DataCapSettingsViewModel()
+        {
+        }
+
+        public DataCapSettingsViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+
+        public string Provider { get; set; }
+    }
+
+    public partial class DefectiveItemViewModel : BaseViewModel
+    {
+        public DefectiveItemViewModel()
+        {
+        }
+
+        public DefectiveItemViewModel(object defItem)
+        {
+            CopyFrom(defItem);
+        }
+    }
+
+    public partial class DepartmentSalesViewModel : BaseViewModel
+    {
+        public DepartmentSalesViewModel()
+        {
+        }
+
+        public DepartmentSalesViewModel(object t)
+        {
+            CopyFrom(t);
+        }
+    }
+
+    public partial class DepartmentViewModel : BaseViewModel
+    {
+        public DepartmentViewModel()
+        {
+        }
+
+        public DepartmentViewModel(object department)
+        {
+            CopyFrom(department);
+        }
+    }
+
+    public partial class EmailConfigViewModel : BaseViewModel
+    {
+        public EmailConfigViewModel()
+        {
+        }
+
+        public EmailConfigViewModel(object clientId)
+        {
+            CopyFrom(clientId);
+        }
+
+        public EmailConfigViewModel(object c, object clientId)
+        {
+            CopyFrom(c);
+            CopyFrom(clientId);
+        }
+
+        public string SmtpEmailAddress { get; set; }
+
+        public long ProviderId { get; set; }
+
+        public string EmbedReceipt { get; set; }
+    }
+
+    public partial class EmployeeBaseViewModel : BaseViewModel
+    {
+        public EmployeeBaseViewModel()
+        {
+        }
+
+        public EmployeeBaseViewModel(object employee)
+        {
+            CopyFrom(employee);
+        }
+
+        public string TransactionNumber { get; set; }
+
+        public long EmployeeId { get; set; }
+
+        public string UserName { get; set; }
+
+        public string MustChangePassword { get; set; }
+    }
+
+    public partial class FieldNamesViewModel : BaseViewModel
+    {
+        public FieldNamesViewModel()
+        {
+        }
+
+        public FieldNamesViewModel(object name, object caption, object fieldName)
+        {
+            CopyFrom(name);
+            CopyFrom(caption);
+            CopyFrom(fieldName);
+        }
+    }
+
+    public partial class FillRequestSoViewModel : BaseViewModel
+    {
+        public FillRequestSoViewModel()
+        {
+        }
+
+        public long PurchaseOrderId { get; set; }
+    }
+
+    public partial class HourlySalesViewModel : BaseViewModel
+    {
+        public HourlySalesViewModel()
+        {
+        }
+
+        public HourlySalesViewModel(object hr)
+        {
+            CopyFrom(hr);
+        }
+    }
+
+    public partial class InvGroupCategoryTaxRuleViewModel : BaseViewModel
+    {
+        public InvGroupCategoryTaxRuleViewModel()
+        {
+        }
+
+        public InvGroupCategoryTaxRuleViewModel(object companyCode, object i)
+        {
+            CopyFrom(companyCode);
+            CopyFrom(i);
+        }
+
+        public long? CategoryCode { get; set; }
+
+        public bool IsFarmRule { get; set; }
+    }
+
+    public partial class InvGroupViewModel : BaseViewModel
+    {
+        public InvGroupViewModel()
+        {
+        }
+
+        public InvGroupViewModel(object invGroup, object loggingService, object loggingLevel)
+        {
+            CopyFrom(invGroup);
+            CopyFrom(loggingService);
+            CopyFrom(loggingLevel);
+        }
+    }
+
+    public partial class InvStoreQtyProductViewModel : BaseViewModel
+    {
+        public InvStoreQtyProductViewModel()
+        {
+        }
+
+        public InvStoreQtyProductViewModel(object product)
+        {
+            CopyFrom(product);
+        }
+
+        public InvStoreQtyProductViewModel(object selectedCatalogProduct, object bbb)
+        {
+            CopyFrom(selectedCatalogProduct);
+            CopyFrom(bbb);
+        }
+
+        public long ProductId { get; set; }
+
+        public string Sku { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public string Description { get; set; }
+
+        public decimal StoreQuantity { get; set; }
+    }
+
+    public partial class LoadIntoReceivingViewModel : BaseViewModel
+    {
+        public LoadIntoReceivingViewModel()
+        {
+        }
+    }
+
+    public partial class LoadIntoTransferViewModel : BaseViewModel
+    {
+        public LoadIntoTransferViewModel()
+        {
+        }
+    }
+
+    public partial class ManageDamagedOrDefectiveViewModel : BaseViewModel
+    {
+        public ManageDamagedOrDefectiveViewModel()
+        {
+        }
+
+        public string DefectiveProducts { get; set; }
+    }
+
+    public partial class NotificationViewModel : BaseViewModel
+    {
+        public NotificationViewModel()
+        {
+        }
+    }
+
+    public partial class OctopusOrdersControlViewModel : BaseViewModel
+    {
+        public OctopusOrdersControlViewModel()
+        {
+        }
+
+        public string Orders { get; set; }
+
+        public string SelectedOrder { get; set; }
+    }
+
+    public partial class POInvoiceViewModel : BaseViewModel
+    {
+        public POInvoiceViewModel()
+        {
+        }
+
+        public POInvoiceViewModel(object poInvoice)
+        {
+            CopyFrom(poInvoice);
+        }
+
+        public string InvoiceNumber { get; set; }
+
+        public DateTime InvoiceReceivedOn { get; set; }
+
+        public string Notes { get; set; }
+    }
+
+    public partial class PivotSalesScreenViewModel : BaseViewModel
+    {
+        public PivotSalesScreenViewModel()
+        {
+        }
+
+        public PivotSalesScreenViewModel(object loggingService, object loggingLevel)
+        {
+            CopyFrom(loggingService);
+            CopyFrom(loggingLevel);
+        }
+
+        public string TransactionCreated { get; set; }
+
+        public string TransactionType { get; set; }
+
+        public Transaction Transaction { get; set; }
+
+        public string OutOfStateTaxExemption { get; set; }
+
+        public bool IsWholesale { get; set; }
+
+        public string SelectedCustomer { get; set; }
+
+        public string QbArInvoiceBlob { get; set; }
+
+        public string SelectedBillToAddress { get; set; }
+
+        public string SelectedShipToAddress { get; set; }
+
+        public List<ProductViewModel> CartItems { get; set; }
+
+        public decimal TotalTax { get; set; }
+
+        public decimal SubTotal { get; set; }
+
+        public decimal TotalDiscounts { get; set; }
+
+        public decimal Total { get; set; }
+
+        public List<EmployeeBaseViewModel> Employees { get; set; }
+    }
+
+    public partial class PriceBookEntryViewModel : BaseViewModel
+    {
+        public PriceBookEntryViewModel()
+        {
+        }
+
+        public PriceBookEntryViewModel(object item, object customerCode)
+        {
+            CopyFrom(item);
+            CopyFrom(customerCode);
+        }
+
+        public bool IsNew { get; set; }
+
+        public string Address1 { get; set; }
+
+        public string Address2 { get; set; }
+
+        public string City { get; set; }
+
+        public string Country { get; set; }
+
+        public string State { get; set; }
+
+        public string Zip { get; set; }
+
+        public bool IsPrimary { get; set; }
+
+        public string NickName { get; set; }
+
+        public string SaveMe { get; set; }
+
+        public long Id { get; set; }
+
+        public bool MarkedForDeletion { get; set; }
+
+        public long ProductId { get; set; }
+
+        public decimal CustomerPrice { get; set; }
+
+        public bool UsePercentCalc { get; set; }
+
+        public decimal PercentOffCatalog { get; set; }
+
+        public decimal CalculatedPrice { get; set; }
+    }
+
+    public partial class PrintableWorkOrderViewModel : BaseViewModel
+    {
+        public PrintableWorkOrderViewModel()
+        {
+        }
+
+        public long Id { get; set; }
+
+        public string Intake { get; set; }
+
+        public int WorkOrderNumber { get; set; }
+
+        public string WorkOrderStatus { get; set; }
+
+        public string WorkOrderDisclaimer { get; set; }
+
+        public string CompanyName { get; set; }
+
+        public string InvGroupName { get; set; }
+
+        public string InvGroupAddress { get; set; }
+
+        public DateTime StartDate { get; set; }
+
+        public string InvGroupPhone { get; set; }
+
+        public string CustomerName { get; set; }
+
+        public string CustomerPhone { get; set; }
+
+        public string WorkOrderNotes { get; set; }
+
+        public string WoDetails { get; set; }
+
+        public string Properties { get; set; }
+
+        public string CustomerCompany { get; set; }
+
+        public string CustomerEmail { get; set; }
+
+        public string UserDefinedDetails { get; set; }
+
+        public long ServicedItemId { get; set; }
+
+        public string ServicedItemIdNumber { get; set; }
+
+        public string ServicedItemDescription1 { get; set; }
+
+        public string ServicedItemDescription2 { get; set; }
+
+        public string ServicedItemDescription3 { get; set; }
+
+        public string ServicedItemDescription4 { get; set; }
+
+        public decimal ServicedItemDesc1LabelValue { get; set; }
+
+        public decimal ServicedItemDesc2LabelValue { get; set; }
+
+        public decimal ServicedItemDesc3LabelValue { get; set; }
+
+        public decimal ServicedItemDesc4LabelValue { get; set; }
+
+        public string Images { get; set; }
+
+        public long InvGroupId { get; set; }
+    }
+
+    public partial class ProcessPromotionModernViewModel : BaseViewModel
+    {
+        public ProcessPromotionModernViewModel()
+        {
+        }
+
+        public bool IsNonDiscount { get; set; }
+
+        public bool IsPriceOverride { get; set; }
+
+        public decimal DiscountPercent { get; set; }
+
+        public bool IsComboPromo { get; set; }
+
+        public bool IsWholeReceiptPromo { get; set; }
+
+        public string PromotionApplied { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public long BundleId { get; set; }
+
+        public bool IsArPayment { get; set; }
+
+        public int IsReturnItem { get; set; }
+
+        public bool IsLabor { get; set; }
+
+        public bool IsGiftCard { get; set; }
+
+        public string CouponApplied { get; set; }
+
+        public decimal DiscountAmount { get; set; }
+
+        public bool IsPackagePromo { get; set; }
+
+        public string PriceExt { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public long ProductId { get; set; }
+
+        public long? PromotionId { get; set; }
+
+        public decimal Price { get; set; }
+
+        public decimal PriceAfterDiscount { get; set; }
+
+        public bool IsPromoTag { get; set; }
+
+        public string PriceOverride { get; set; }
+
+        public string PromoTag { get; set; }
+
+        public long? DepartmentCode { get; set; }
+
+        public long? CategoryCode { get; set; }
+
+        public long BrandId { get; set; }
+
+        public string Sku { get; set; }
+    }
+
+    public partial class ProcessPromotionViewModel : BaseViewModel
+    {
+        public ProcessPromotionViewModel()
+        {
+        }
+
+        public string CartItemGuid { get; set; }
+
+        public string PromoTag { get; set; }
+
+        public long ProductId { get; set; }
+
+        public long? DepartmentCode { get; set; }
+
+        public long? CategoryCode { get; set; }
+
+        public string Brand { get; set; }
+
+        public string Sku { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public string PromotionApplied { get; set; }
+
+        public string PromotionGuid { get; set; }
+
+        public decimal DiscountPercent { get; set; }
+
+        public decimal DiscountAmount { get; set; }
+
+        public string DiscountReason { get; set; }
+
+        public long? PromotionId { get; set; }
+
+        public decimal Price { get; set; }
+
+        public bool IsNonDiscount { get; set; }
+
+        public bool IsUOM { get; set; }
+
+        public bool IsArPayment { get; set; }
+
+        public int IsReturnItem { get; set; }
+
+        public bool IsGiftCard { get; set; }
+
+        public bool IsLabor { get; set; }
+
+        public string CouponApplied { get; set; }
+
+        public long BundleId { get; set; }
+
+        public long BrandId { get; set; }
+
+        public long PkId { get; set; }
+
+        public bool IsPackagePromo { get; set; }
+
+        public bool IsWholeReceiptPromo { get; set; }
+
+        public string PriceExt { get; set; }
+
+        public bool IsComboPromo { get; set; }
+
+        public bool IsItemPromo { get; set; }
+
+        public decimal PriceAfterDiscount { get; set; }
+
+        public bool IsPromoTag { get; set; }
+
+        public bool IsPriceOverride { get; set; }
+
+        public string PriceOverride { get; set; }
+    }
+
+    public partial class ProductBarcodeViewModel : BaseViewModel
+    {
+        public ProductBarcodeViewModel()
+        {
+        }
+
+        public ProductBarcodeViewModel(object result)
+        {
+            CopyFrom(result);
+        }
+
+        public long ProductId { get; set; }
+
+        public string Barcode { get; set; }
+
+        public string SkuExtended { get; set; }
+    }
+
+    public partial class ProductBaseViewModel : BaseViewModel
+    {
+        public ProductBaseViewModel()
+        {
+        }
+    }
+
+    public partial class ProductImageTempViewModel : BaseViewModel
+    {
+        public ProductImageTempViewModel()
+        {
+        }
+
+        public ProductImageTempViewModel(object img)
+        {
+            CopyFrom(img);
+        }
+    }
+
+    public partial class ProductImageViewModel : BaseViewModel
+    {
+        public ProductImageViewModel()
+        {
+        }
+    }
+
+    public partial class ProductSearchResultsViewModel : BaseViewModel
+    {
+        public ProductSearchResultsViewModel()
+        {
+        }
+
+        public long Id { get; set; }
+
+        public string Color { get; set; }
+
+        public string Description { get; set; }
+
+        public string Description2 { get; set; }
+
+        public string Description3 { get; set; }
+
+        public string Description4 { get; set; }
+
+        public decimal Price { get; set; }
+
+        public string PrimaryVendor { get; set; }
+
+        public string Size1 { get; set; }
+
+        public string Size2 { get; set; }
+
+        public string Sku { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public string UDF1 { get; set; }
+
+        public string UDF2 { get; set; }
+
+        public string UDF3 { get; set; }
+
+        public string UDF4 { get; set; }
+
+        public string UDF5 { get; set; }
+
+        public string UDF6 { get; set; }
+
+        public string Udf7 { get; set; }
+
+        public string UDF8 { get; set; }
+
+        public decimal StoreQty { get; set; }
+    }
+
+    public partial class ProductSelectionViewModel : BaseViewModel
+    {
+        public ProductSelectionViewModel()
+        {
+        }
+
+        public string ProductsToSelect { get; set; }
+    }
+
+    public partial class ProductStatusViewModel : BaseViewModel
+    {
+        public ProductStatusViewModel()
+        {
+        }
+
+        public ProductStatusViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+    }
+
+    public partial class ProductViewModel : BaseViewModel
+    {
+        public ProductViewModel()
+        {
+        }
+
+        public ProductViewModel(object p)
+        {
+            CopyFrom(p);
+        }
+
+        public long ProductId { get; set; }
+
+        public bool IsUOM { get; set; }
+
+        public decimal? VariableMaxPrice { get; set; }
+
+        public decimal? VariableMinPrice { get; set; }
+
+        public bool IsVariablePrice { get; set; }
+
+        public string Sku { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public string Description { get; set; }
+
+        public string Description2 { get; set; }
+
+        public string Description3 { get; set; }
+
+        public string Description4 { get; set; }
+
+        public string UDF1 { get; set; }
+
+        public string UDF2 { get; set; }
+
+        public string UDF3 { get; set; }
+
+        public string UDF4 { get; set; }
+
+        public string UDF5 { get; set; }
+
+        public string UDF6 { get; set; }
+
+        public string UDF7 { get; set; }
+
+        public string UDF8 { get; set; }
+
+        public string Size1 { get; set; }
+
+        public string Size1Description { get; set; }
+
+        public string Size2 { get; set; }
+
+        public string Size2Description { get; set; }
+
+        public string Color { get; set; }
+
+        public string Department { get; set; }
+
+        public long? DepartmentCode { get; set; }
+
+        public string Category { get; set; }
+
+        public long? CategoryCode { get; set; }
+
+        public string SubCategory { get; set; }
+
+        public string SubCategoryCode { get; set; }
+
+        public string Brand { get; set; }
+
+        public long BrandId { get; set; }
+
+        public string MSRP { get; set; }
+
+        public decimal CatalogPrice { get; set; }
+
+        public decimal Margin { get; set; }
+
+        public string PrimaryImage { get; set; }
+
+        public bool NonCommission { get; set; }
+
+        public long ProductStatusId { get; set; }
+
+        public bool AllowOnSalesOrder { get; set; }
+
+        public bool? AllowOnTransfer { get; set; }
+
+        public bool? AllowOnServiceOrder { get; set; }
+
+        public bool? AllowOnSalesPo { get; set; }
+
+        public bool AllowOnSales { get; set; }
+
+        public bool AllowOnNormPo { get; set; }
+
+        public bool IsTaxable { get; set; }
+
+        public bool IsTobacco { get; set; }
+
+        public bool IsFood { get; set; }
+
+        public bool IsNonInventory { get; set; }
+
+        public bool IsNonReturnable { get; set; }
+
+        public bool SupplementalTaxRequired { get; set; }
+
+        public bool IsAgeRestricted { get; set; }
+
+        public int MinAgeRestriction { get; set; }
+
+        public bool EnableSN { get; set; }
+
+        public bool EnforceSN { get; set; }
+
+        public long PrimaryVendorId { get; set; }
+
+        public string PrimaryVendor { get; set; }
+
+        public string PrimaryVendorItemNum { get; set; }
+
+        public bool IsFlashItem { get; set; }
+
+        public bool IsCaseProduct { get; set; }
+
+        public decimal Price { get; set; }
+
+        public decimal AverageCost { get; set; }
+
+        public string Notes { get; set; }
+
+        public int CapturedDLNumber { get; set; }
+
+        public string CapturedDOB { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public decimal UOMQty { get; set; }
+
+        public string AgeValidated { get; set; }
+
+        public string WeightUnit { get; set; }
+
+        public string VariablePriceSet { get; set; }
+
+        public string UOMSet { get; set; }
+
+        public string Guid { get; set; }
+
+        public string FullProductDescription { get; set; }
+
+        public decimal DiscountAmount { get; set; }
+
+        public decimal PriceAfterDiscount { get; set; }
+
+        public decimal Tax { get; set; }
+
+        public int IsReturnItem { get; set; }
+
+        public List<PromotionViewModel> Promotions { get; set; }
+
+        public long Id { get; set; }
+
+        public decimal OrigCalculatedPrice { get; set; }
+
+        public bool CustomerPriceBookUsed { get; set; }
+
+        public bool IsNonDiscount { get; set; }
+
+        public decimal DiscountPercent { get; set; }
+
+        public string DiscountReason { get; set; }
+
+        public string DiscountFromCustomer { get; set; }
+
+        public bool IsGiftCard { get; set; }
+
+        public bool IsArPayment { get; set; }
+
+        public string SerialNumber { get; set; }
+
+        public bool AllowAllocate { get; set; }
+
+        public long? TransactionDetailId { get; set; }
+
+        public string TransactionDetail { get; set; }
+
+        public string PriceExt { get; set; }
+
+        public long LineItemCustomerCode { get; set; }
+
+        public string DeleteMe { get; set; }
+
+        public decimal SplitPercent { get; set; }
+
+        public decimal UnitPrice { get; set; }
+
+        public decimal CommissionAmount { get; set; }
+
+        public decimal CommissionRate { get; set; }
+
+        public bool IsNew { get; set; }
+
+        public long EmployeeId { get; set; }
+
+        public decimal SpiffAmount { get; set; }
+
+        public long BundleId { get; set; }
+
+        public string BundleGUID { get; set; }
+
+        public decimal TaxRate { get; set; }
+
+        public long? CouponId { get; set; }
+
+        public List<CommissionViewModel> Commissions { get; set; }
+
+        public string Spiffs { get; set; }
+
+        public long? PromotionId { get; set; }
+
+        public decimal AppliedTaxRate { get; set; }
+
+        public string PriceLevelUsed { get; set; }
+
+        public bool IsLabor { get; set; }
+
+        public long? OrigTransactionDetailId { get; set; }
+
+        public long ReturnTypeId { get; set; }
+
+        public string ReturnReason { get; set; }
+
+        public string Barcode { get; set; }
+
+        public long FlashVendorId { get; set; }
+
+        public decimal EarningLoyaltyPoints { get; set; }
+
+        public bool Selected { get; set; }
+
+        public bool IsSpecialOrder { get; set; }
+
+        public bool? PickedUp { get; set; }
+
+        public bool Received { get; set; }
+
+        public bool OnWorkOrder { get; set; }
+
+        public decimal SelectedQty { get; set; }
+
+        public string CommEmployee { get; set; }
+
+        public bool AllowTaxRecalc { get; set; }
+
+        public decimal StateTaxRate { get; set; }
+
+        public decimal CityTaxRate { get; set; }
+
+        public decimal CountyTaxRate { get; set; }
+
+        public decimal SpecialTaxRate { get; set; }
+
+        public decimal FoodTaxRate { get; set; }
+
+        public decimal TobaccoTaxRate { get; set; }
+
+        public decimal WholesaleTaxRate { get; set; }
+
+        public decimal AltTaxRate { get; set; }
+
+        public long OrigTransactionId { get; set; }
+
+        public decimal? DeptLoyaltyMultiplier { get; set; }
+
+        public bool ApplyRestockingFee { get; set; }
+
+        public string ReturnRequiresManager { get; set; }
+
+        public long ManagerOverrideId { get; set; }
+
+        public int WorkOrderNumber { get; set; }
+
+        public string LineItemCustomerName { get; set; }
+
+        public string LineItemCustomerPhone { get; set; }
+
+        public string AddSequenceNum { get; set; }
+
+        public DateTime PickedUpOn { get; set; }
+
+        public string ImageUrl { get; set; }
+
+        public long TransactionShippingDetailId { get; set; }
+
+        public bool IsShipped { get; set; }
+
+        public long SpecialPO_Id { get; set; }
+
+        public long WorkOrderId { get; set; }
+
+        public bool ManualPriceChange { get; set; }
+
+        public long LabelLayoutId { get; set; }
+
+        public decimal LastCost { get; set; }
+
+        public decimal LastPrice { get; set; }
+
+        public string MfgPartNum { get; set; }
+
+        public decimal MinAdvertisedPrice { get; set; }
+
+        public bool IsStyleItem { get; set; }
+
+        public bool IsWebFeatured { get; set; }
+
+        public bool IsWebItem { get; set; }
+
+        public bool IsWebPublished { get; set; }
+
+        public string ItemDimensions { get; set; }
+
+        public string InternalNotes { get; set; }
+
+        public bool Inactive { get; set; }
+
+        public decimal WholesalePrice { get; set; }
+
+        public bool UseStorePrice { get; set; }
+
+        public decimal AvailableQuantity { get; set; }
+
+        public long TransactionId { get; set; }
+
+        public string PromotionApplied { get; set; }
+
+        public string CouponApplied { get; set; }
+
+        public decimal StorePrice { get; set; }
+
+        public decimal Orig_VarPrice { get; set; }
+
+        public decimal SupplementalTaxRate { get; set; }
+
+        public bool UseAltTaxRate { get; set; }
+
+        public string PromoTag { get; set; }
+
+        public DateTime ReceivedOn { get; set; }
+
+        public string Set { get; set; }
+
+        public string Original { get; set; }
+
+        public decimal Value { get; set; }
+
+        public string Methods { get; set; }
+
+        public string Entity { get; set; }
+
+        public string PharmacyItem { get; set; }
+
+        public string Article { get; set; }
+
+        public string CartItemGuid { get; set; }
+
+        public string PromotionGuid { get; set; }
+
+        public string LineCustomerViewModel { get; set; }
+
+        public string QuantityToAdd { get; set; }
+
+        public bool IsNullEntity { get; set; }
+
+        public string ItemNotes { get; set; }
+
+        public string WorkOrderStatus { get; set; }
+
+        public DateTime EndDate { get; set; }
+
+        public string Quantity_Int { get; set; }
+
+        public decimal CalculatedPrice { get; set; }
+
+        public string RT_CoreUi { get; set; }
+
+        public decimal Orig_CatalogPrice { get; set; }
+
+        public decimal Orig_AverageCost { get; set; }
+
+        public decimal Orig_VendorCost { get; set; }
+
+        public decimal VendorCost { get; set; }
+
+        public string Key { get; set; }
+
+        public bool PageVisible { get; set; }
+
+        public long InvStoreQtyId { get; set; }
+
+        public decimal StoreQuantity { get; set; }
+
+        public decimal UOMStoreQty { get; set; }
+
+        public DateTime ModifyDate { get; set; }
+
+        public Product Product { get; set; }
+
+        public long InvGroupId { get; set; }
+
+        public string PrimaryKey { get; set; }
+
+        public DateTime CreateDate { get; set; }
+
+        public string RowState { get; set; }
+
+        public long? UomBaseProductId { get; set; }
+
+        public decimal UomBaseQtyMultiplier { get; set; }
+    }
+
+    public partial class PromotionViewModel : BaseViewModel
+    {
+        public PromotionViewModel()
+        {
+        }
+
+        public PromotionViewModel(object promo)
+        {
+            CopyFrom(promo);
+        }
+
+        public PromotionViewModel(object first, object items)
+        {
+            CopyFrom(first);
+            CopyFrom(items);
+        }
+
+        public decimal DiscountAmount { get; set; }
+
+        public decimal DiscountPercent { get; set; }
+
+        public string Name { get; set; }
+
+        public string PromotionGuid { get; set; }
+
+        public long Id { get; set; }
+
+        public string PackageDetails { get; set; }
+
+        public decimal PackagePrice { get; set; }
+
+        public int MaxApplyCount { get; set; }
+
+        public decimal Price { get; set; }
+
+        public bool IsComboPromo { get; set; }
+
+        public bool IsPromoTag { get; set; }
+
+        public string PromoTag { get; set; }
+
+        public bool IsItemPromo { get; set; }
+
+        public long ProductId { get; set; }
+
+        public bool IsDepartmentPromo { get; set; }
+
+        public long? DepartmentCode { get; set; }
+
+        public bool IsCategoryPromo { get; set; }
+
+        public long? CategoryCode { get; set; }
+
+        public bool IsBrandPromo { get; set; }
+
+        public long BrandId { get; set; }
+
+        public bool IsStylePromo { get; set; }
+
+        public string StyleSku { get; set; }
+
+        public decimal MaxDiscountQuantity { get; set; }
+
+        public decimal MinPurchaseQuantity { get; set; }
+
+        public bool ExcludeMinPurchaseFromDiscount { get; set; }
+
+        public string PriceOverride { get; set; }
+
+        public bool IsPriceOverride { get; set; }
+
+        public bool IsComboItemPromo { get; set; }
+
+        public long ComboProductId { get; set; }
+
+        public bool IsComboDepartmentPromo { get; set; }
+
+        public string ComboDepartmentCode { get; set; }
+
+        public bool IsComboCategoryPromo { get; set; }
+
+        public string ComboCategoryCode { get; set; }
+
+        public bool IsComboBrandPromo { get; set; }
+
+        public long ComboBrandId { get; set; }
+
+        public bool IsComboStylePromo { get; set; }
+
+        public string ComboStyleSku { get; set; }
+
+        public long PkId { get; set; }
+
+        public string PromotionApplied { get; set; }
+
+        public bool IsNonDiscount { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public long BundleId { get; set; }
+
+        public bool IsArPayment { get; set; }
+
+        public int IsReturnItem { get; set; }
+
+        public bool IsLabor { get; set; }
+
+        public bool IsGiftCard { get; set; }
+
+        public string CouponApplied { get; set; }
+
+        public bool IsPackagePromo { get; set; }
+
+        public bool IsWholeReceiptPromo { get; set; }
+
+        public string PriceExt { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public long? PromotionId { get; set; }
+
+        public decimal PriceAfterDiscount { get; set; }
+
+        public string Sku { get; set; }
+
+        public decimal MinPurchaseAmount { get; set; }
+
+        public decimal MaxDiscountAmount { get; set; }
+
+        public string Constructors { get; set; }
+    }
+
+    public partial class PurchaseOrderBaseViewModel : BaseViewModel
+    {
+        public PurchaseOrderBaseViewModel()
+        {
+        }
+
+        public PurchaseOrderBaseViewModel(object purchaseOrder)
+        {
+            CopyFrom(purchaseOrder);
+        }
+
+        public PurchaseOrderBaseViewModel(object item, object list, object destinationInvGroup, object billingInvGroup, object creatingInvGroup, object creatingWorkstation, object lockingEmployee, object lockingWorkstation)
+        {
+            CopyFrom(item);
+            CopyFrom(list);
+            CopyFrom(destinationInvGroup);
+            CopyFrom(billingInvGroup);
+            CopyFrom(creatingInvGroup);
+            CopyFrom(creatingWorkstation);
+            CopyFrom(lockingEmployee);
+            CopyFrom(lockingWorkstation);
+        }
+    }
+
+    public partial class PurchaseOrderDetailBaseViewModel : BaseViewModel
+    {
+        public PurchaseOrderDetailBaseViewModel()
+        {
+        }
+
+        public PurchaseOrderDetailBaseViewModel(object purchaseOrderDetail, object costStringFormatter)
+        {
+            CopyFrom(purchaseOrderDetail);
+            CopyFrom(costStringFormatter);
+        }
+
+        public PurchaseOrderDetailBaseViewModel(object poFullDetail, object creatingWorkstation, object costStringFormatter)
+        {
+            CopyFrom(poFullDetail);
+            CopyFrom(creatingWorkstation);
+            CopyFrom(costStringFormatter);
+        }
+
+        public string OrderQuantityDisplay { get; set; }
+
+        public decimal QuantityReceived { get; set; }
+
+        public string QuantityRemaining { get; set; }
+    }
+
+    public partial class PurchasedProductsViewModel : BaseViewModel
+    {
+        public PurchasedProductsViewModel()
+        {
+        }
+
+        public long ProductId { get; set; }
+    }
+
+    public partial class QB_UnPaidInvoiceViewModel : BaseViewModel
+    {
+        public QB_UnPaidInvoiceViewModel()
+        {
+        }
+
+        public QB_UnPaidInvoiceViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+    }
+
+    public partial class ReceiptTenderDisplayViewModel : BaseViewModel
+    {
+        public ReceiptTenderDisplayViewModel()
+        {
+        }
+
+        public ReceiptTenderDisplayViewModel(object rTender)
+        {
+            CopyFrom(rTender);
+        }
+
+        public string TenderType { get; set; }
+
+        public decimal Amount { get; set; }
+
+        public decimal TenderAmount { get; set; }
+
+        public long Id { get; set; }
+    }
+
+    public partial class ReceiptTenderViewModel : BaseViewModel
+    {
+        public ReceiptTenderViewModel()
+        {
+        }
+
+        public ReceiptTenderViewModel(object tender)
+        {
+            CopyFrom(tender);
+        }
+
+        public decimal Amount { get; set; }
+
+        public string TenderType { get; set; }
+    }
+
+    public partial class ReceiveWithoutPurchaseOrderViewModel : BaseViewModel
+    {
+        public ReceiveWithoutPurchaseOrderViewModel()
+        {
+        }
+
+        public ReceiveWithoutPurchaseOrderViewModel(object companyInfo, object invGroup, object workstation, object employee, object arg4, object storeAbvName, object getNextRecei)
+        {
+            CopyFrom(companyInfo);
+            CopyFrom(invGroup);
+            CopyFrom(workstation);
+            CopyFrom(employee);
+            CopyFrom(arg4);
+            CopyFrom(storeAbvName);
+            CopyFrom(getNextRecei);
+        }
+
+        public string EmployeeName { get; set; }
+
+        public string InvGroupName { get; set; }
+
+        public long ReceivingNum { get; set; }
+
+        public string WorkstationName { get; set; }
+
+        public string ProductsToOrder { get; set; }
+
+        public long InvGroupId { get; set; }
+    }
+
+    public partial class ReceivingDetailViewModel : BaseViewModel
+    {
+        public ReceivingDetailViewModel()
+        {
+        }
+
+        public ReceivingDetailViewModel(object pod, object userCanSeeCost, object costFormatString, object printerLayout)
+        {
+            CopyFrom(pod);
+            CopyFrom(userCanSeeCost);
+            CopyFrom(costFormatString);
+            CopyFrom(printerLayout);
+        }
+
+        public decimal Cost { get; set; }
+
+        public decimal FreightSpreadAmount { get; set; }
+
+        public decimal DiscountSpreadAmount { get; set; }
+
+        public decimal QuantityReceived { get; set; }
+
+        public decimal OrderQuantity { get; set; }
+
+        public string ByPalletOnly { get; set; }
+
+        public string QuantityReceived_Pallet { get; set; }
+
+        public decimal CaseCost { get; set; }
+
+        public string QtyOnPallet { get; set; }
+
+        public decimal OrderCaseQty { get; set; }
+
+        public long ReceivingId { get; set; }
+
+        public long TransferId { get; set; }
+
+        public long? TransactionDetailId { get; set; }
+
+        public long TransactionId { get; set; }
+
+        public long TransferDetailId { get; set; }
+
+        public long Id { get; set; }
+
+        public long ProductId { get; set; }
+
+        public Product Product { get; set; }
+
+        public string SerialNumber { get; set; }
+
+        public string ProductSku { get; set; }
+
+        public string ProductSkuExtended { get; set; }
+
+        public string ProductDescription { get; set; }
+
+        public string ProductSize1 { get; set; }
+
+        public string ProductSize2 { get; set; }
+
+        public string ProductColor { get; set; }
+
+        public string Sku { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public string Description { get; set; }
+
+        public string Size1 { get; set; }
+
+        public string Size2 { get; set; }
+
+        public string Color { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public bool EnforceSN { get; set; }
+
+        public bool EnableSN { get; set; }
+
+        public bool EnableSNPromptAddItem { get; set; }
+
+        public bool EnableSNPromptTender { get; set; }
+    }
+
+    public partial class ReceivingViewModel : BaseViewModel
+    {
+        public ReceivingViewModel()
+        {
+        }
+
+        public ReceivingViewModel(object first, object items, object canSeeCost, object costFormatString, object printerLayout)
+        {
+            CopyFrom(first);
+            CopyFrom(items);
+            CopyFrom(canSeeCost);
+            CopyFrom(costFormatString);
+            CopyFrom(printerLayout);
+        }
+
+        public long ReceivingId { get; set; }
+
+        public long Id { get; set; }
+
+        public string Key { get; set; }
+
+        public long ProductId { get; set; }
+
+        public Product Product { get; set; }
+
+        public string SerialNumber { get; set; }
+
+        public string ProductSku { get; set; }
+
+        public string ProductSkuExtended { get; set; }
+
+        public string ProductDescription { get; set; }
+
+        public string ProductSize1 { get; set; }
+
+        public string ProductSize2 { get; set; }
+
+        public string ProductColor { get; set; }
+
+        public decimal QuantityReceived { get; set; }
+
+        public string Sku { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public string Description { get; set; }
+
+        public string Size1 { get; set; }
+
+        public string Size2 { get; set; }
+
+        public string Color { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public long TransferDetailId { get; set; }
+    }
+
+    public partial class ReturnItemViewModel : BaseViewModel
+    {
+        public ReturnItemViewModel()
+        {
+        }
+
+        public long ProductId { get; set; }
+
+        public string FlashBarcode { get; set; }
+
+        public string FlashItemDescription { get; set; }
+
+        public string FlashDepartment { get; set; }
+
+        public long? FlashDepartmentCode { get; set; }
+
+        public decimal Price { get; set; }
+
+        public decimal Cost { get; set; }
+
+        public string Notes { get; set; }
+
+        public bool IsTaxable { get; set; }
+
+        public string Returnable { get; set; }
+
+        public string Commissionable { get; set; }
+
+        public string FlashSize1 { get; set; }
+
+        public string FlashSize2 { get; set; }
+
+        public string FlashColor { get; set; }
+
+        public long FlashVendorId { get; set; }
+
+        public long? CategoryCode { get; set; }
+
+        public decimal? DeptLoyaltyMultiplier { get; set; }
+
+        public long TaxRateId { get; set; }
+
+        public bool IsFlashItem { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public long? OrigTransactionDetailId { get; set; }
+
+        public decimal Tax { get; set; }
+
+        public decimal StateTaxRate { get; set; }
+
+        public decimal CityTaxRate { get; set; }
+
+        public decimal CountyTaxRate { get; set; }
+
+        public decimal SpecialTaxRate { get; set; }
+
+        public decimal FoodTaxRate { get; set; }
+
+        public decimal TobaccoTaxRate { get; set; }
+
+        public decimal WholesaleTaxRate { get; set; }
+
+        public decimal AltTaxRate { get; set; }
+
+        public decimal RecordedTaxRate { get; set; }
+
+        public decimal DiscountAmount { get; set; }
+
+        public decimal DiscountPercent { get; set; }
+
+        public string ReturnReason { get; set; }
+
+        public long ReturnTypeId { get; set; }
+
+        public long OrigTransactionId { get; set; }
+
+        public bool IsUOM { get; set; }
+
+        public long? UomBaseProductId { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public bool ApplyRestockingFee { get; set; }
+
+        public string ReturnRequiresManager { get; set; }
+
+        public long ManagerOverrideId { get; set; }
+
+        public string SerialNumber { get; set; }
+
+        public long SerialNumberId { get; set; }
+    }
+
+    public partial class SO_To_WO_ViewModel : BaseViewModel
+    {
+        public SO_To_WO_ViewModel()
+        {
+        }
+
+        public bool IsMarkedForDeletion { get; set; }
+
+        public decimal Price { get; set; }
+
+        public decimal DiscountAmount { get; set; }
+
+        public decimal Tax { get; set; }
+
+        public decimal TotalHours { get; set; }
+
+        public decimal TenderAmount { get; set; }
+
+        public long Id { get; set; }
+
+        public long? CategoryCode { get; set; }
+
+        public long LineCustomerId { get; set; }
+
+        public long ProductId { get; set; }
+
+        public long CustomerCode { get; set; }
+
+        public long EmployeeId { get; set; }
+
+        public decimal UOMQty { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public long? TransactionDetailId { get; set; }
+
+        public decimal OrigPrice { get; set; }
+
+        public string Notes { get; set; }
+
+        public decimal Discount { get; set; }
+
+        public string PrimaryVendor { get; set; }
+
+        public long PrimaryVendorId { get; set; }
+
+        public string SkuExt { get; set; }
+
+        public string Description { get; set; }
+
+        public bool FlashIsTaxable { get; set; }
+
+        public string FlashIsCommissionable { get; set; }
+
+        public string FlashIsReturnable { get; set; }
+    }
+
+    public partial class SalesByEmployeeViewModel : BaseViewModel
+    {
+        public SalesByEmployeeViewModel()
+        {
+        }
+
+        public SalesByEmployeeViewModel(object proc)
+        {
+            CopyFrom(proc);
+        }
+    }
+
+    public partial class SalesOrderScreenViewModel : BaseViewModel
+    {
+        public SalesOrderScreenViewModel()
+        {
+        }
+    }
+
+    public partial class SearchStylesViewModel : BaseViewModel
+    {
+        public SearchStylesViewModel()
+        {
+        }
+
+        public SearchStylesViewModel(object vendor, object vendorId, object location)
+        {
+            Set(nameof(Vendor), vendor);
+            CopyFrom(vendorId);
+            Set(nameof(Location), location);
+        }
+
+        public List<StyleViewModel> Styles { get; set; }
+
+        public string SelectedItems { get; set; }
+
+        public Vendor Vendor { get; set; }
+
+        public string Location { get; set; }
+    }
+
+    public partial class SelectProductCatalogViewModel : BaseViewModel
+    {
+        public SelectProductCatalogViewModel()
+        {
+        }
+
+        public SelectProductCatalogViewModel(object product)
+        {
+            CopyFrom(product);
+        }
+    }
+
+    public partial class SerialNumberPrintViewModel : BaseViewModel
+    {
+        public SerialNumberPrintViewModel()
+        {
+        }
+
+        public SerialNumberPrintViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+    }
+
+    public partial class ServicedItemAuditViewModel : BaseViewModel
+    {
+        public ServicedItemAuditViewModel()
+        {
+        }
+
+        public ServicedItemAuditViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+    }
+
+    public partial class ServicedItemViewModel : BaseViewModel
+    {
+        public ServicedItemViewModel()
+        {
+        }
+
+        public ServicedItemViewModel(object model)
+        {
+            CopyFrom(model);
+        }
+    }
+
+    public partial class SimpleCartItemViewModel : BaseViewModel
+    {
+        public SimpleCartItemViewModel()
+        {
+        }
+
+        public SimpleCartItemViewModel(object companySettings)
+        {
+            CopyFrom(companySettings);
+        }
+
+        public SimpleCartItemViewModel(object companySettings, object vd)
+        {
+            CopyFrom(companySettings);
+            CopyFrom(vd);
+        }
+
+        public SimpleCartItemViewModel(object companySettings, object product, object invsq)
+        {
+            CopyFrom(companySettings);
+            CopyFrom(product);
+            CopyFrom(invsq);
+        }
+
+        public SimpleCartItemViewModel(object companySettings, object details, object productCatalog, object invsqs)
+        {
+            CopyFrom(companySettings);
+            CopyFrom(details);
+            CopyFrom(productCatalog);
+            CopyFrom(invsqs);
+        }
+
+        public decimal Quantity { get; set; }
+
+        public bool IsNonDiscount { get; set; }
+
+        public int IsReturnItem { get; set; }
+
+        public decimal DiscountAmount { get; set; }
+
+        public decimal DiscountPercent { get; set; }
+
+        public string Notes { get; set; }
+
+        public string FullProductDescription { get; set; }
+
+        public decimal LastQuantity { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public EntityList<TransactionDetail> TransactionDetails { get; set; }
+
+        public bool IsUOM { get; set; }
+
+        public bool EnforceSN { get; set; }
+
+        public bool IsNonInventory { get; set; }
+
+        public long Id { get; set; }
+
+        public decimal StoreQuantity { get; set; }
+
+        public string Description { get; set; }
+
+        public bool IsGiftCard { get; set; }
+
+        public string EpsCardResponse { get; set; }
+
+        public bool EnableSN { get; set; }
+
+        public string CartItemGuid { get; set; }
+
+        public string PromotionApplied { get; set; }
+
+        public string PromotionGuid { get; set; }
+
+        public string DiscountReason { get; set; }
+
+        public long? PromotionId { get; set; }
+
+        public long? CategoryCode { get; set; }
+
+        public string PriceExt { get; set; }
+
+        public string Guid { get; set; }
+
+        public long ProductId { get; set; }
+
+        public decimal PriceAfterDiscount { get; set; }
+
+        public decimal Price { get; set; }
+
+        public decimal CatalogPrice { get; set; }
+
+        public decimal Tax { get; set; }
+
+        public string Department { get; set; }
+
+        public bool IsAgeRestricted { get; set; }
+
+        public string AgeValidated { get; set; }
+
+        public List<PromotionViewModel> Promotions { get; set; }
+
+        public string Index { get; set; }
+
+        public string VisibleOnMenu { get; set; }
+
+        public int MinAgeRestriction { get; set; }
+
+        public int CapturedDLNumber { get; set; }
+
+        public string CapturedDOB { get; set; }
+
+        public string PrimaryVendor { get; set; }
+
+        public bool IsFlashItem { get; set; }
+
+        public long FlashVendorId { get; set; }
+
+        public string Name { get; set; }
+
+        public bool IsTaxable { get; set; }
+
+        public bool IsVariablePrice { get; set; }
+
+        public string VariablePriceSet { get; set; }
+
+        public string UOMSet { get; set; }
+
+        public string WeightUnit { get; set; }
+
+        public decimal VarMinPrice { get; set; }
+
+        public decimal VarMaxPrice { get; set; }
+
+        public decimal UOMQty { get; set; }
+
+        public bool ShowSize { get; set; }
+
+        public string FormattedSize { get; set; }
+
+        public bool ShowColor { get; set; }
+
+        public string Color { get; set; }
+
+        public bool ShowPrice { get; set; }
+
+        public bool ShowSKU { get; set; }
+
+        public bool ShowImage { get; set; }
+
+        public string ImageUrl { get; set; }
+
+        public string TileSize { get; set; }
+
+        public string ColorARGB { get; set; }
+
+        public string FontColorARGB { get; set; }
+
+        public decimal StateTaxRate { get; set; }
+
+        public decimal CountyTaxRate { get; set; }
+
+        public decimal CityTaxRate { get; set; }
+
+        public decimal SpecialTaxRate { get; set; }
+
+        public decimal FoodTaxRate { get; set; }
+
+        public decimal TobaccoTaxRate { get; set; }
+
+        public decimal SupplementalTaxRate { get; set; }
+
+        public bool IsARPayment { get; set; }
+
+        public long? OrigTransactionDetailId { get; set; }
+
+        public long ReturnTypeId { get; set; }
+
+        public string ReturnReason { get; set; }
+
+        public bool IsNew { get; set; }
+
+        public string SerialNumber { get; set; }
+
+        public string Sku { get; set; }
+
+        public long? CouponId { get; set; }
+
+        public string CouponApplied { get; set; }
+
+        public string Description2 { get; set; }
+
+        public string Description3 { get; set; }
+
+        public string Description4 { get; set; }
+
+        public string Size1 { get; set; }
+
+        public string Size2 { get; set; }
+
+        public string Category { get; set; }
+
+        public string Subcategory { get; set; }
+
+        public string UDF1 { get; set; }
+
+        public string UDF2 { get; set; }
+
+        public string UDF3 { get; set; }
+
+        public string UDF4 { get; set; }
+
+        public string UDF5 { get; set; }
+
+        public string UDF6 { get; set; }
+
+        public string UDF7 { get; set; }
+
+        public string UDF8 { get; set; }
+
+        public string PrimaryImage { get; set; }
+
+        public long LineItemCustomerCode { get; set; }
+
+        public string Identifier { get; set; }
+
+        public bool ManualPriceChange { get; set; }
+
+        public bool UseAltTaxRate { get; set; }
+
+        public bool IsTobacco { get; set; }
+
+        public bool IsFood { get; set; }
+
+        public string SupplementalTaxReq { get; set; }
+
+        public decimal AltTaxRate { get; set; }
+
+        public decimal AppliedTaxRate { get; set; }
+
+        public bool NonCommission { get; set; }
+
+        public decimal AverageCost { get; set; }
+
+        public string Barcode { get; set; }
+
+        public string Brand { get; set; }
+
+        public long BrandId { get; set; }
+
+        public long? DepartmentCode { get; set; }
+
+        public decimal? DeptLoyaltyMultiplier { get; set; }
+
+        public bool IsLabor { get; set; }
+
+        public bool CustomerPriceBookUsed { get; set; }
+
+        public bool IsNonReturnable { get; set; }
+
+        public long ManagerOverrideId { get; set; }
+
+        public string LineItemCustomerPhone { get; set; }
+
+        public string LineItemCustomerName { get; set; }
+
+        public string PriceLevelUsed { get; set; }
+
+        public string PromoTag { get; set; }
+
+        public decimal SpiffAmount { get; set; }
+
+        public bool IsSpecialOrder { get; set; }
+
+        public bool AllowPriceLevels { get; set; }
+
+        public bool UseStorePrice { get; set; }
+
+        public decimal StorePrice { get; set; }
+
+        public bool? PickedUp { get; set; }
+
+        public bool Received { get; set; }
+
+        public string ReceivedBy { get; set; }
+
+        public DateTime ReceivedOn { get; set; }
+
+        public string CommEmployee { get; set; }
+
+        public string InternalNotes { get; set; }
+
+        public decimal OrigPrice { get; set; }
+
+        public long SpecialFillReqDetailId { get; set; }
+
+        public long SpecialPOId { get; set; }
+    }
+
+    public partial class SpeedMenuFormViewModel : BaseViewModel
+    {
+        public SpeedMenuFormViewModel()
+        {
+        }
+
+        public SpeedMenuFormViewModel(object items)
+        {
+            CopyFrom(items);
+        }
+
+        public string SelectedProducts { get; set; }
+
+        public string SpeedMenu { get; set; }
+    }
+
+    public partial class SpeedMenuPageItemViewModel : BaseViewModel
+    {
+        public SpeedMenuPageItemViewModel()
+        {
+        }
+
+        public string Description { get; set; }
+
+        public bool ShowSize { get; set; }
+
+        public string FormattedSize { get; set; }
+
+        public bool ShowColor { get; set; }
+
+        public string Color { get; set; }
+
+        public bool ShowPrice { get; set; }
+
+        public decimal Price { get; set; }
+
+        public bool ShowSKU { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public bool ShowImage { get; set; }
+
+        public string ImageUrl { get; set; }
+
+        public string TileSize { get; set; }
+
+        public long ProductId { get; set; }
+
+        public string ColorARGB { get; set; }
+
+        public string FontColorARGB { get; set; }
+
+        public decimal StateTaxRate { get; set; }
+
+        public decimal CountyTaxRate { get; set; }
+
+        public decimal CityTaxRate { get; set; }
+
+        public decimal SpecialTaxRate { get; set; }
+
+        public decimal FoodTaxRate { get; set; }
+
+        public decimal TobaccoTaxRate { get; set; }
+
+        public decimal SupplementalTaxRate { get; set; }
+
+        public long Id { get; set; }
+
+        public string CapturedDOB { get; set; }
+
+        public int CapturedDLNumber { get; set; }
+
+        public bool IsARPayment { get; set; }
+
+        public int IsReturnItem { get; set; }
+
+        public long? OrigTransactionDetailId { get; set; }
+
+        public decimal CatalogPrice { get; set; }
+
+        public bool IsUOM { get; set; }
+
+        public decimal UOMQty { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public long ReturnTypeId { get; set; }
+
+        public string ReturnReason { get; set; }
+
+        public decimal Tax { get; set; }
+
+        public decimal PriceAfterDiscount { get; set; }
+
+        public bool IsNew { get; set; }
+
+        public EntityList<TransactionDetail> TransactionDetails { get; set; }
+    }
+
+    public partial class SpeedMenuPageViewModel : BaseViewModel
+    {
+        public SpeedMenuPageViewModel()
+        {
+        }
+
+        public string PageItems { get; set; }
+
+        public string PageName { get; set; }
+    }
+
+    public partial class SpeedMenuViewModel : BaseViewModel
+    {
+        public SpeedMenuViewModel()
+        {
+        }
+
+        public SpeedMenuViewModel(object tempList)
+        {
+            CopyFrom(tempList);
+        }
+
+        public string Pages { get; set; }
+    }
+
+    public partial class StoreProductQuantitiesViewModel : BaseViewModel
+    {
+        public StoreProductQuantitiesViewModel()
+        {
+        }
+
+        public StoreProductQuantitiesViewModel(object proc)
+        {
+            CopyFrom(proc);
+        }
+    }
+
+    public partial class StoreSalesByHourViewModel : BaseViewModel
+    {
+        public StoreSalesByHourViewModel()
+        {
+        }
+
+        public StoreSalesByHourViewModel(object invGroupId, object entity)
+        {
+            CopyFrom(invGroupId);
+            CopyFrom(entity);
+        }
+
+        public StoreSalesByHourViewModel(object invGroupId, object displayName, object saleYear, object saleMonth, object saleDay, object salesHour)
+        {
+            CopyFrom(invGroupId);
+            CopyFrom(displayName);
+            CopyFrom(saleYear);
+            CopyFrom(saleMonth);
+            CopyFrom(saleDay);
+            CopyFrom(salesHour);
+        }
+    }
+
+    public partial class StoreTimecardViewModel : BaseViewModel
+    {
+        public StoreTimecardViewModel()
+        {
+        }
+
+        public StoreTimecardViewModel(object invGroup, object loggingService, object loggingLevel)
+        {
+            CopyFrom(invGroup);
+            CopyFrom(loggingService);
+            CopyFrom(loggingLevel);
+        }
+
+        public string TimecardEntities { get; set; }
+
+        public string Timecards { get; set; }
+
+        public string SelectedTimecard { get; set; }
+    }
+
+    public partial class StoreTopProductSalesViewModel : BaseViewModel
+    {
+        public StoreTopProductSalesViewModel()
+        {
+        }
+
+        public StoreTopProductSalesViewModel(object proc)
+        {
+            CopyFrom(proc);
+        }
+    }
+
+    public partial class StyleQuantitySelectionViewModel : BaseViewModel
+    {
+        public StyleQuantitySelectionViewModel()
+        {
+        }
+
+        public StyleQuantitySelectionViewModel(object productId, object description, object sku, object skuExtended, object size1, object size2, object color, object storeQty, object companyQty, object qtySoldInRange, object onOrderQty, object companyOnOrderQ)
+        {
+            CopyFrom(productId);
+            CopyFrom(description);
+            Set(nameof(Sku), sku);
+            CopyFrom(skuExtended);
+            CopyFrom(size1);
+            CopyFrom(size2);
+            CopyFrom(color);
+            CopyFrom(storeQty);
+            CopyFrom(companyQty);
+            CopyFrom(qtySoldInRange);
+            CopyFrom(onOrderQty);
+            CopyFrom(companyOnOrderQ);
+        }
+
+        public decimal SelectedQty { get; set; }
+
+        public string Sku { get; set; }
+    }
+
+    public partial class StyleViewModel : BaseViewModel
+    {
+        public StyleViewModel()
+        {
+        }
+
+        public string Sku { get; set; }
+    }
+
+    public partial class SubCategoryViewModel : BaseViewModel
+    {
+        public SubCategoryViewModel()
+        {
+        }
+
+        public SubCategoryViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+    }
+
+    public partial class TaxRateViewModel : BaseViewModel
+    {
+        public TaxRateViewModel()
+        {
+        }
+
+        public TaxRateViewModel(object currentLocationTaxRate)
+        {
+            CopyFrom(currentLocationTaxRate);
+        }
+    }
+
+    public partial class TechnicianWorkLoadViewModel : BaseViewModel
+    {
+        public TechnicianWorkLoadViewModel()
+        {
+        }
+
+        public TechnicianWorkLoadViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+    }
+
+    public partial class TenderFormViewModel : BaseViewModel
+    {
+        public TenderFormViewModel()
+        {
+        }
+
+        public decimal AmountPaid { get; set; }
+
+        public decimal ChangeDue { get; set; }
+
+        public string AmountRemaining { get; set; }
+
+        public decimal TotalDiscounts { get; set; }
+
+        public string Payments { get; set; }
+
+        public decimal SalesOrderMinDeposit { get; set; }
+
+        public bool IsFullyPaid { get; set; }
+
+        public decimal AmountDue { get; set; }
+
+        public string ReceiptTenderEntities { get; set; }
+    }
+
+    public partial class TimeCardBaseViewModel : BaseViewModel
+    {
+        public TimeCardBaseViewModel()
+        {
+        }
+
+        public TimeCardBaseViewModel(object tc)
+        {
+            CopyFrom(tc);
+        }
+    }
+
+    public partial class TimecardLaborViewModel : BaseViewModel
+    {
+        public TimecardLaborViewModel()
+        {
+        }
+
+        public TimecardLaborViewModel(object card)
+        {
+            CopyFrom(card);
+        }
+
+        public decimal TodaysLaborCost { get; set; }
+    }
+
+    public partial class TransactionAuditViewModel : BaseViewModel
+    {
+        public TransactionAuditViewModel()
+        {
+        }
+
+        public TransactionAuditViewModel(object a)
+        {
+            CopyFrom(a);
+        }
+    }
+
+    public partial class TransactionDetailViewModel : BaseViewModel
+    {
+        public TransactionDetailViewModel()
+        {
+        }
+
+        public long ProductId { get; set; }
+
+        public decimal UnitPrice { get; set; }
+
+        public string SerialNumbers { get; set; }
+
+        public string SerialNumber { get; set; }
+
+        public long Id { get; set; }
+
+        public string Key { get; set; }
+
+        public long ReceivingId { get; set; }
+
+        public long TransferId { get; set; }
+
+        public long? TransactionDetailId { get; set; }
+
+        public long TransactionId { get; set; }
+
+        public long TransferDetailId { get; set; }
+
+        public long SerialNumberId { get; set; }
+
+        public Product Product { get; set; }
+
+        public string ProductSku { get; set; }
+
+        public string ProductSkuExtended { get; set; }
+
+        public string ProductDescription { get; set; }
+
+        public string ProductSize1 { get; set; }
+
+        public string ProductSize2 { get; set; }
+
+        public string ProductColor { get; set; }
+
+        public decimal QuantityReceived { get; set; }
+
+        public string Sku { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public string Description { get; set; }
+
+        public string Size1 { get; set; }
+
+        public string Size2 { get; set; }
+
+        public string Color { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public bool EnforceSN { get; set; }
+
+        public bool EnableSN { get; set; }
+
+        public bool EnableSNPromptAddItem { get; set; }
+
+        public bool EnableSNPromptTender { get; set; }
+
+        public string BinInfo { get; set; }
+
+        public long WorkOrderId { get; set; }
+
+        public string WorkOrderHeaderStatus { get; set; }
+
+        public bool IsBillAddress { get; set; }
+
+        public bool IsShipAddress { get; set; }
+
+        public long TransactionTypeId { get; set; }
+
+        public long InvGroupId { get; set; }
+
+        public string DocTrailer { get; set; }
+    }
+
+    public partial class TransactionShippingDetailViewModel : BaseViewModel
+    {
+        public TransactionShippingDetailViewModel()
+        {
+        }
+
+        public long Id { get; set; }
+    }
+
+    public partial class TransactionViewModel : BaseViewModel
+    {
+        public TransactionViewModel()
+        {
+        }
+
+        public TransactionViewModel(object trans, object printLayout, object consolidateReceiptItems, object arg3)
+        {
+            CopyFrom(trans);
+            CopyFrom(printLayout);
+            CopyFrom(consolidateReceiptItems);
+            CopyFrom(arg3);
+        }
+
+        public TransactionViewModel(object transaction, object layout, object consolidateReceiptItems, object arg3, object arg4)
+        {
+            CopyFrom(transaction);
+            CopyFrom(layout);
+            CopyFrom(consolidateReceiptItems);
+            CopyFrom(arg3);
+            CopyFrom(arg4);
+        }
+
+        public TransactionViewModel(object first, object tList, object username, object printerLayout, object arg4, object arg5)
+        {
+            CopyFrom(first);
+            CopyFrom(tList);
+            CopyFrom(username);
+            CopyFrom(printerLayout);
+            CopyFrom(arg4);
+            CopyFrom(arg5);
+        }
+
+        public string LogString { get; set; }
+
+        public EntityList<TransactionDetail> TransactionDetails { get; set; }
+
+        public bool PrintUsernameOnReceipt { get; set; }
+
+        public string TransactionDetailsConsolidated { get; set; }
+
+        public long ProductId { get; set; }
+
+        public decimal UnitPrice { get; set; }
+
+        public string SerialNumbers { get; set; }
+
+        public string SerialNumber { get; set; }
+
+        public long Id { get; set; }
+
+        public bool ShowArBalanceOnReceipt { get; set; }
+
+        public string HideTotalDiscounts { get; set; }
+
+        public DateTime EndDate { get; set; }
+
+        public decimal CashAdvantageAmt { get; set; }
+
+        public long CustomerCode { get; set; }
+
+        public string ShippingDetails { get; set; }
+
+        public string Key { get; set; }
+
+        public long TransactionTypeId { get; set; }
+
+        public decimal Amount { get; set; }
+
+        public long WorkOrderId { get; set; }
+
+        public string WorkOrderHeaderStatus { get; set; }
+
+        public bool IsBillAddress { get; set; }
+
+        public long TransactionId { get; set; }
+
+        public bool IsShipAddress { get; set; }
+
+        public long InvGroupId { get; set; }
+
+        public string DocTrailer { get; set; }
+
+        public decimal Notes1LabelValue { get; set; }
+
+        public decimal Notes2LabelValue { get; set; }
+
+        public decimal Notes3LabelValue { get; set; }
+
+        public decimal Notes4LabelValue { get; set; }
+
+        public decimal NotesLongLabelValue { get; set; }
+
+        public string CustomerBillingTerms { get; set; }
+
+        public string CustomerCompany { get; set; }
+
+        public string CustomerNotes { get; set; }
+
+        public EntityList<ReceiptTender> ReceiptTenders { get; set; }
+
+        public string EpsResponses { get; set; }
+
+        public string VoidedTenders { get; set; }
+
+        public string TransactionType { get; set; }
+
+        public decimal Total { get; set; }
+
+        public decimal TotalPayments { get; set; }
+
+        public decimal AmountDue { get; set; }
+
+        public string ReceiptTitleText { get; set; }
+
+        public int ReturnItemCount { get; set; }
+
+        public int SalesItemCount { get; set; }
+
+        public string CustomerAddress1 { get; set; }
+
+        public string CustomerAddress2 { get; set; }
+
+        public string CustomerCity { get; set; }
+
+        public string CustomerState { get; set; }
+
+        public string CustomerZip { get; set; }
+
+        public string TransactionNumber { get; set; }
+
+        public string CustomerName { get; set; }
+
+        public decimal? StoreCredit { get; set; }
+
+        public string CustomerEmail { get; set; }
+
+        public bool IsNullEntity { get; set; }
+
+        public long? VoidedBy { get; set; }
+
+        public DateTime VoidedDate { get; set; }
+
+        public bool IsVoided { get; set; }
+
+        public string VoidedReason { get; set; }
+
+        public string TransactionStatus { get; set; }
+
+        public long? ModifiedBy { get; set; }
+
+        public string CustomerPhone { get; set; }
+
+        public DateTime StartDate { get; set; }
+    }
+
+    public partial class TransferBaseViewModel : BaseViewModel
+    {
+        public TransferBaseViewModel()
+        {
+        }
+
+        public long SourceInvGroupId { get; set; }
+
+        public EntityList<TransferDetail> TransferDetails { get; set; }
+
+        public long DestinationInvGroupId { get; set; }
+
+        public long Id { get; set; }
+
+        public string SourceInvGroupName { get; set; }
+
+        public long TransferNum { get; set; }
+
+        public string Notes { get; set; }
+
+        public string DestinationInvGroupName { get; set; }
+
+        public bool IsShipped { get; set; }
+
+        public bool IsCanceled { get; set; }
+
+        public long ReceivingId { get; set; }
+
+        public long ProductId { get; set; }
+
+        public Product Product { get; set; }
+
+        public string SerialNumber { get; set; }
+
+        public string ProductSku { get; set; }
+
+        public string ProductSkuExtended { get; set; }
+
+        public string ProductDescription { get; set; }
+
+        public string ProductSize1 { get; set; }
+
+        public string ProductSize2 { get; set; }
+
+        public string ProductColor { get; set; }
+
+        public decimal QuantityReceived { get; set; }
+
+        public string Sku { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public string Description { get; set; }
+
+        public string Size1 { get; set; }
+
+        public string Size2 { get; set; }
+
+        public string Color { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public long TransferDetailId { get; set; }
+
+        public string Key { get; set; }
+    }
+
+    public partial class TransferDefectiveViewModel : BaseViewModel
+    {
+        public TransferDefectiveViewModel()
+        {
+        }
+
+        public TransferDefectiveViewModel(object item, object newInvGroup, object loggingLevel, object userName, object recievingDocumentReferenceNumber, object tr)
+        {
+            CopyFrom(item);
+            CopyFrom(newInvGroup);
+            CopyFrom(loggingLevel);
+            CopyFrom(userName);
+            CopyFrom(recievingDocumentReferenceNumber);
+            CopyFrom(tr);
+        }
+
+        public decimal Quantity { get; set; }
+    }
+
+    public partial class TransferDetailBaseViewModel : BaseViewModel
+    {
+        public TransferDetailBaseViewModel()
+        {
+        }
+
+        public TransferDetailBaseViewModel(object tf, object arg1, object arg2)
+        {
+            CopyFrom(tf);
+            CopyFrom(arg1);
+            CopyFrom(arg2);
+        }
+
+        public long TransferDetailId { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public bool IsUOM { get; set; }
+
+        public string UOMQuantityRequested { get; set; }
+
+        public long ProductId { get; set; }
+
+        public string QuantityRequested { get; set; }
+
+        public string QuantityShipped { get; set; }
+
+        public bool PrintLabels { get; set; }
+
+        public long Id { get; set; }
+
+        public string QtyScanned { get; set; }
+
+        public long ReceivingId { get; set; }
+
+        public long TransferId { get; set; }
+
+        public long? TransactionDetailId { get; set; }
+
+        public long TransactionId { get; set; }
+
+        public Product Product { get; set; }
+
+        public string SerialNumber { get; set; }
+
+        public string ProductSku { get; set; }
+
+        public string ProductSkuExtended { get; set; }
+
+        public string ProductDescription { get; set; }
+
+        public string ProductSize1 { get; set; }
+
+        public string ProductSize2 { get; set; }
+
+        public string ProductColor { get; set; }
+
+        public decimal QuantityReceived { get; set; }
+
+        public string Sku { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public string Description { get; set; }
+
+        public string Size1 { get; set; }
+
+        public string Size2 { get; set; }
+
+        public string Color { get; set; }
+
+        public bool EnforceSN { get; set; }
+
+        public bool EnableSN { get; set; }
+
+        public bool EnableSNPromptAddItem { get; set; }
+
+        public bool EnableSNPromptTender { get; set; }
+    }
+
+    public partial class TransferStyleQtySelectionViewModel : BaseViewModel
+    {
+        public TransferStyleQtySelectionViewModel()
+        {
+        }
+
+        public TransferStyleQtySelectionViewModel(object productId, object description, object sku, object skuExtended, object size1, object size2, object color, object fromStoreQty, object toStoreQty)
+        {
+            CopyFrom(productId);
+            CopyFrom(description);
+            CopyFrom(sku);
+            CopyFrom(skuExtended);
+            CopyFrom(size1);
+            CopyFrom(size2);
+            CopyFrom(color);
+            CopyFrom(fromStoreQty);
+            CopyFrom(toStoreQty);
+        }
+    }
+
+    public partial class VendorProductOrderViewModel : BaseViewModel
+    {
+        public VendorProductOrderViewModel()
+        {
+        }
+
+        public VendorProductOrderViewModel(object p)
+        {
+            CopyFrom(p);
+        }
+
+        public VendorProductOrderViewModel(object prodVendor, object invGroupId, object displayName, object canSeeCost)
+        {
+            CopyFrom(prodVendor);
+            CopyFrom(invGroupId);
+            CopyFrom(displayName);
+            CopyFrom(canSeeCost);
+        }
+
+        public VendorProductOrderViewModel(object item, object arg1, object arg2, object arg3, object arg4)
+        {
+            CopyFrom(item);
+            CopyFrom(arg1);
+            CopyFrom(arg2);
+            CopyFrom(arg3);
+            CopyFrom(arg4);
+        }
+
+        public decimal Quantity { get; set; }
+
+        public string ByPalletOnly { get; set; }
+
+        public string QtyOnPallet { get; set; }
+
+        public decimal CaseQty { get; set; }
+
+        public decimal Cost { get; set; }
+
+        public decimal PalletPrice { get; set; }
+
+        public string SelectTimeStamp { get; set; }
+
+        public bool IsUOM { get; set; }
+
+        public string TotalSoldInRange { get; set; }
+
+        public string LocationName { get; set; }
+
+        public decimal CatalogPrice { get; set; }
+
+        public decimal VarMinPrice { get; set; }
+
+        public bool IsNonInventory { get; set; }
+
+        public string Description { get; set; }
+
+        public string Quantity_Int { get; set; }
+
+        public decimal UOMQuantity { get; set; }
+
+        public long ProductVendorId { get; set; }
+
+        public string Notes { get; set; }
+
+        public decimal FreightSpreadAmount { get; set; }
+
+        public decimal DiscountSpreadAmount { get; set; }
+
+        public long ProductId { get; set; }
+
+        public long ReceivingId { get; set; }
+
+        public long TransferId { get; set; }
+
+        public long? TransactionDetailId { get; set; }
+
+        public long TransactionId { get; set; }
+
+        public long TransferDetailId { get; set; }
+
+        public long Id { get; set; }
+
+        public Product Product { get; set; }
+
+        public string SerialNumber { get; set; }
+
+        public string ProductSku { get; set; }
+
+        public string ProductSkuExtended { get; set; }
+
+        public string ProductDescription { get; set; }
+
+        public string ProductSize1 { get; set; }
+
+        public string ProductSize2 { get; set; }
+
+        public string ProductColor { get; set; }
+
+        public decimal QuantityReceived { get; set; }
+
+        public string Sku { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public string Size1 { get; set; }
+
+        public string Size2 { get; set; }
+
+        public string Color { get; set; }
+
+        public bool EnforceSN { get; set; }
+
+        public bool EnableSN { get; set; }
+
+        public bool EnableSNPromptAddItem { get; set; }
+
+        public bool EnableSNPromptTender { get; set; }
+    }
+
+    public partial class VendorViewModel : BaseViewModel
+    {
+        public VendorViewModel()
+        {
+        }
+
+        public VendorViewModel(object vendor)
+        {
+            CopyFrom(vendor);
+        }
+
+        public long Id { get; set; }
+    }
+
+    public partial class WO_StockRequestViewModel : BaseViewModel
+    {
+        public WO_StockRequestViewModel()
+        {
+        }
+    }
+
+    public partial class WebQtyPushRequestViewModel : BaseViewModel
+    {
+        public WebQtyPushRequestViewModel()
+        {
+        }
+
+        public WebQtyPushRequestViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+
+        public string SkuExtended { get; set; }
+
+        public long ProductId { get; set; }
+
+        public string Key { get; set; }
+
+        public decimal TransferQuantity { get; set; }
+
+        public long InvGroupId { get; set; }
+
+        public long InvStoreQtyId { get; set; }
+    }
+
+    public partial class WorkOrderDepositViewModel : BaseViewModel
+    {
+        public WorkOrderDepositViewModel()
+        {
+        }
+
+        public WorkOrderDepositViewModel(object deposit)
+        {
+            CopyFrom(deposit);
+        }
+
+        public bool Voided { get; set; }
+
+        public string TenderType { get; set; }
+
+        public decimal TenderAmount { get; set; }
+
+        public long Id { get; set; }
+
+        public long CustomerCode { get; set; }
+
+        public string WorkOrderDepositCharges { get; set; }
+    }
+
+    public partial class WorkOrderHistoryViewModel : BaseViewModel
+    {
+        public WorkOrderHistoryViewModel()
+        {
+        }
+
+        public WorkOrderHistoryViewModel(object woHeaderRow)
+        {
+            CopyFrom(woHeaderRow);
+        }
+
+        public EntityList<WorkOrderDetail> WorkOrderDetails { get; set; }
+
+        public decimal SubTotal { get; set; }
+
+        public long WorkOrderId { get; set; }
+
+        public string WorkOrderStatus { get; set; }
+
+        public long TransactionId { get; set; }
+    }
+
+    public partial class WorkOrderImageViewModel : BaseViewModel
+    {
+        public WorkOrderImageViewModel()
+        {
+        }
+
+        public WorkOrderImageViewModel(object image)
+        {
+            CopyFrom(image);
+        }
+
+        public string Notes { get; set; }
+
+        public long Id { get; set; }
+    }
+
+    public partial class WorkOrderMinimalViewModel : BaseViewModel
+    {
+        public WorkOrderMinimalViewModel()
+        {
+        }
+
+        public int WorkOrderNumber { get; set; }
+
+        public string WorkOrderStatus { get; set; }
+
+        public string WO_CustomerName { get; set; }
+
+        public string WO_CustomerPhone { get; set; }
+
+        public string WO_CustomerEmail { get; set; }
+
+        public string WO_CustomerCompany { get; set; }
+
+        public DateTime WO_StartDate { get; set; }
+
+        public DateTime WO_DueDate { get; set; }
+
+        public string WO_Notes { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public string Description { get; set; }
+
+        public string Size1 { get; set; }
+
+        public string Size2 { get; set; }
+
+        public string Color { get; set; }
+
+        public string Department { get; set; }
+
+        public string PrimaryVendor { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public decimal UnitPrice { get; set; }
+
+        public DateTime WOD_CreateDate { get; set; }
+
+        public DateTime WOD_ModifyDate { get; set; }
+
+        public string WOD_Notes { get; set; }
+
+        public decimal Price { get; set; }
+
+        public decimal DiscountAmount { get; set; }
+
+        public string WOD_Status { get; set; }
+
+        public string Technician { get; set; }
+
+        public string LineItemCustomerName { get; set; }
+
+        public string LineItemCustomerPhone { get; set; }
+
+        public string LineItemCustomerEmail { get; set; }
+
+        public decimal TotalLineItemPrice { get; set; }
+    }
+
+    public partial class WorkOrderPropertyViewModel : BaseViewModel
+    {
+        public WorkOrderPropertyViewModel()
+        {
+        }
+
+        public WorkOrderPropertyViewModel(object prop)
+        {
+            CopyFrom(prop);
+        }
+
+        public WorkOrderPropertyViewModel(object name, object value, object companyCode)
+        {
+            CopyFrom(name);
+            CopyFrom(value);
+            CopyFrom(companyCode);
+        }
+
+        public bool IsMarkedForDeletion { get; set; }
+    }
+
+    public partial class WorkOrderTechnicianViewModel : BaseViewModel
+    {
+        public WorkOrderTechnicianViewModel()
+        {
+        }
+
+        public WorkOrderTechnicianViewModel(object emp)
+        {
+            CopyFrom(emp);
+        }
+
+        public WorkOrderTechnicianViewModel(object companyCode, object emp, object hrs)
+        {
+            CopyFrom(companyCode);
+            CopyFrom(emp);
+            CopyFrom(hrs);
+        }
+
+        public long EmployeeId { get; set; }
+
+        public string TechnicianUserName { get; set; }
+
+        public bool IsMarkedForDeletion { get; set; }
+    }
+
+    public partial class WorkOrderViewModel : BaseViewModel
+    {
+        public WorkOrderViewModel()
+        {
+        }
+
+        public WorkOrderViewModel(object wo)
+        {
+            CopyFrom(wo);
+        }
+
+        public WorkOrderViewModel(object wo, object woDetails, object props, object techs)
+        {
+            CopyFrom(wo);
+            CopyFrom(woDetails);
+            CopyFrom(props);
+            CopyFrom(techs);
+        }
+
+        public WorkOrderViewModel(object persistenceManager, object getQueryStrategy, object wo, object details, object properties, object techs, object exCoreInfo)
+        {
+            CopyFrom(persistenceManager);
+            CopyFrom(getQueryStrategy);
+            CopyFrom(wo);
+            CopyFrom(details);
+            CopyFrom(properties);
+            CopyFrom(techs);
+            CopyFrom(exCoreInfo);
+        }
+
+        public long Id { get; set; }
+
+        public string WorkOrderStatus { get; set; }
+
+        public string WorkOrderNum { get; set; }
+    }
+
+    public partial class WorkstationPrinterLayoutViewModel : BaseViewModel
+    {
+        public WorkstationPrinterLayoutViewModel()
+        {
+        }
+
+        public WorkstationPrinterLayoutViewModel(object printerLayout)
+        {
+            CopyFrom(printerLayout);
+        }
+
+        public long Id { get; set; }
+
+        public string PrinterName { get; set; }
+
+        public bool IsEnabled { get; set; }
+
+        public long WorkstationId { get; set; }
+
+        public long PrinterLayoutId { get; set; }
+    }
+
+    public partial class ZoutViewModel : BaseViewModel
+    {
+        public ZoutViewModel()
+        {
+        }
+
+        public DateTime StartTime { get; set; }
+
+        public DateTime EndTime { get; set; }
+
+        public long WorkstationId { get; set; }
+
+        public decimal DepartmentSales { get; set; }
+
+        public decimal HourlySales { get; set; }
+    }
+
+    public partial class viewCashDrawerCountViewModel : BaseViewModel
+    {
+        public viewCashDrawerCountViewModel()
+        {
+        }
+
+        public viewCashDrawerCountViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+    }
+
+    public partial class viewCustomerSalesHistoryTotalsViewModel : BaseViewModel
+    {
+        public viewCustomerSalesHistoryTotalsViewModel()
+        {
+        }
+
+        public viewCustomerSalesHistoryTotalsViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+    }
+
+    public partial class viewDashboardByHourViewModel : BaseViewModel
+    {
+        public viewDashboardByHourViewModel()
+        {
+        }
+
+        public viewDashboardByHourViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+
+        public viewDashboardByHourViewModel(object invGroupId, object i)
+        {
+            CopyFrom(invGroupId);
+            CopyFrom(i);
+        }
+
+        public string SaleDateHour { get; set; }
+
+        public DateTime EndDate { get; set; }
+    }
+
+    public partial class viewEpsHistoryViewModel : BaseViewModel
+    {
+        public viewEpsHistoryViewModel()
+        {
+        }
+
+        public viewEpsHistoryViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+    }
+
+    public partial class viewInvStoreQtyAuditViewModel : BaseViewModel
+    {
+        public viewInvStoreQtyAuditViewModel()
+        {
+        }
+
+        public viewInvStoreQtyAuditViewModel(object prod)
+        {
+            CopyFrom(prod);
+        }
+    }
+
+    public partial class viewProductSalesByDateViewModel : BaseViewModel
+    {
+        public viewProductSalesByDateViewModel()
+        {
+        }
+
+        public viewProductSalesByDateViewModel(object companyCode, object invGroupId, object sDateString, object workstationName)
+        {
+            CopyFrom(companyCode);
+            CopyFrom(invGroupId);
+            CopyFrom(sDateString);
+            CopyFrom(workstationName);
+        }
+
+        public string SaleDateHour { get; set; }
+
+        public DateTime EndDate { get; set; }
+    }
+
+    public partial class viewProductSalesViewModel : BaseViewModel
+    {
+        public viewProductSalesViewModel()
+        {
+        }
+    }
+
+    public partial class viewSerialNumberAuditViewModel : BaseViewModel
+    {
+        public viewSerialNumberAuditViewModel()
+        {
+        }
+
+        public viewSerialNumberAuditViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+    }
+
+    public partial class viewTimeCardViewModel : BaseViewModel
+    {
+        public viewTimeCardViewModel()
+        {
+        }
+
+        public viewTimeCardViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+    }
+
+    public partial class viewTransactionTenderViewModel : BaseViewModel
+    {
+        public viewTransactionTenderViewModel()
+        {
+        }
+
+        public viewTransactionTenderViewModel(object s)
+        {
+            CopyFrom(s);
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract class AppPermissionDataRow : Entity
+    {
+        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(AppPermission), "Id", typeof(long), true);
+
+        protected AppPermissionDataRow(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+
+        public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
+    }
+
+    public class AppPermission : AppPermissionDataRow
+    {
+        protected AppPermission(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+    }
+}

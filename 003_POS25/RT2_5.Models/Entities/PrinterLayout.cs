@@ -1,0 +1,32 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract class PrinterLayoutDataRow : Entity
+    {
+        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(PrinterLayout), "Id", typeof(long), true);
+        public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(PrinterLayout), "Name", typeof(string));
+        public static readonly EntityColumn PrinterTypeIdEntityColumn = new EntityColumn(typeof(PrinterLayout), "PrinterTypeId", typeof(long));
+        public static readonly EntityColumn ShowSkuExtEntityColumn = new EntityColumn(typeof(PrinterLayout), "ShowSkuExt", typeof(bool));
+
+        protected PrinterLayoutDataRow(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+
+        public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
+        public string Name { get { return GetColumnValue<string>(NameEntityColumn); } set { SetColumnValue(NameEntityColumn, value); } }
+        public long PrinterTypeId { get { return GetColumnValue<long>(PrinterTypeIdEntityColumn); } set { SetColumnValue(PrinterTypeIdEntityColumn, value); } }
+        public bool ShowSkuExt { get { return GetColumnValue<bool>(ShowSkuExtEntityColumn); } set { SetColumnValue(ShowSkuExtEntityColumn, value); } }
+    }
+
+    public class PrinterLayout : PrinterLayoutDataRow
+    {
+        protected PrinterLayout(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+    }
+}

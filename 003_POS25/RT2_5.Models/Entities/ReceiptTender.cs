@@ -1,0 +1,83 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+using RT2_5.Models.Interfaces;
+using RT2_5.Models.Unmapped;
+
+namespace RT2_5.Models
+{
+    public abstract class ReceiptTenderDataRow : Entity
+    {
+        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(ReceiptTender), "Id", typeof(long), true);
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(ReceiptTender), "CompanyCode", typeof(long));
+        public static readonly EntityColumn AmountEntityColumn = new EntityColumn(typeof(ReceiptTender), "Amount", typeof(decimal));
+        public static readonly EntityColumn CashAdvantageAmtEntityColumn = new EntityColumn(typeof(ReceiptTender), "CashAdvantageAmt", typeof(decimal));
+        public static readonly EntityColumn CheckNumberEntityColumn = new EntityColumn(typeof(ReceiptTender), "CheckNumber", typeof(string));
+        public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(ReceiptTender), "CreateDate", typeof(DateTime));
+        public static readonly EntityColumn EmployeeIdEntityColumn = new EntityColumn(typeof(ReceiptTender), "EmployeeId", typeof(long));
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(ReceiptTender), "InvGroupId", typeof(long));
+        public static readonly EntityColumn IsRefundedEntityColumn = new EntityColumn(typeof(ReceiptTender), "IsRefunded", typeof(bool));
+        public static readonly EntityColumn ReasonEntityColumn = new EntityColumn(typeof(ReceiptTender), "Reason", typeof(string));
+        public static readonly EntityColumn TenderEntityColumn = new EntityColumn(typeof(ReceiptTender), "Tender", typeof(string));
+        public static readonly EntityColumn TenderIdEntityColumn = new EntityColumn(typeof(ReceiptTender), "TenderId", typeof(long));
+        public static readonly EntityColumn TenderTimeStampEntityColumn = new EntityColumn(typeof(ReceiptTender), "TenderTimeStamp", typeof(DateTime));
+        public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(ReceiptTender), "TransactionId", typeof(long));
+        public static readonly EntityColumn WorkstationIdEntityColumn = new EntityColumn(typeof(ReceiptTender), "WorkstationId", typeof(long));
+
+        protected ReceiptTenderDataRow(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+
+        public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
+        public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
+        public decimal Amount { get { return GetColumnValue<decimal>(AmountEntityColumn); } set { SetColumnValue(AmountEntityColumn, value); } }
+        public decimal CashAdvantageAmt { get { return GetColumnValue<decimal>(CashAdvantageAmtEntityColumn); } set { SetColumnValue(CashAdvantageAmtEntityColumn, value); } }
+        public string CheckNumber { get { return GetColumnValue<string>(CheckNumberEntityColumn); } set { SetColumnValue(CheckNumberEntityColumn, value); } }
+        public DateTime CreateDate { get { return GetColumnValue<DateTime>(CreateDateEntityColumn); } set { SetColumnValue(CreateDateEntityColumn, value); } }
+        public long EmployeeId { get { return GetColumnValue<long>(EmployeeIdEntityColumn); } set { SetColumnValue(EmployeeIdEntityColumn, value); } }
+        public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
+        public bool IsRefunded { get { return GetColumnValue<bool>(IsRefundedEntityColumn); } set { SetColumnValue(IsRefundedEntityColumn, value); } }
+        public string Reason { get { return GetColumnValue<string>(ReasonEntityColumn); } set { SetColumnValue(ReasonEntityColumn, value); } }
+        public string Tender { get { return GetColumnValue<string>(TenderEntityColumn); } set { SetColumnValue(TenderEntityColumn, value); } }
+        public long TenderId { get { return GetColumnValue<long>(TenderIdEntityColumn); } set { SetColumnValue(TenderIdEntityColumn, value); } }
+        public DateTime TenderTimeStamp { get { return GetColumnValue<DateTime>(TenderTimeStampEntityColumn); } set { SetColumnValue(TenderTimeStampEntityColumn, value); } }
+        public long TransactionId { get { return GetColumnValue<long>(TransactionIdEntityColumn); } set { SetColumnValue(TransactionIdEntityColumn, value); } }
+        public long WorkstationId { get { return GetColumnValue<long>(WorkstationIdEntityColumn); } set { SetColumnValue(WorkstationIdEntityColumn, value); } }
+    }
+
+    public class ReceiptTender : ReceiptTenderDataRow
+    {
+        protected ReceiptTender(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+
+        public static ReceiptTender Create(PersistenceManager pm, long companyCode, long invGroupId, long workstationId, long employeeId, long transactionId, long tenderId, string tender, decimal amount, ILoggingService logger, ExCoreInfo exCoreInfo)
+        {
+            ReceiptTender entity = pm.CreateEntity<ReceiptTender>();
+            entity.CompanyCode = companyCode;
+            entity.InvGroupId = invGroupId;
+            entity.WorkstationId = workstationId;
+            entity.EmployeeId = employeeId;
+            entity.TransactionId = transactionId;
+            entity.TenderId = tenderId;
+            entity.Tender = tender;
+            entity.Amount = amount;
+            entity.CreateDate = DateTime.Now;
+            entity.TenderTimeStamp = DateTime.Now;
+            pm.AddEntity(entity);
+            ModelLog.Created(logger, entity, exCoreInfo?.LoggingLevel);
+            return entity;
+        }
+
+        public static ReceiptTender Create(PersistenceManager pm, long companyCode, long invGroupId, long workstationId, long employeeId, long transactionId, long tenderId, string tender, decimal amount)
+        {
+            return Create(pm, companyCode, invGroupId, workstationId, employeeId, transactionId, tenderId, tender, amount, null, null);
+        }
+
+        public Transaction Transaction { get { return GetParent<Transaction>(TransactionIdEntityColumn); } }
+        public TenderType TenderType { get { return GetParent<TenderType>(TenderIdEntityColumn); } }
+        public EntityList<ReceiptCharge> ReceiptCharges { get { return GetChildren<ReceiptCharge>(ReceiptCharge.ReceiptTenderIdEntityColumn); } }
+    }
+}

@@ -1,0 +1,45 @@
+namespace RT2_5.Models.Unmapped
+{
+    /// <summary>The values of one store quantity change, for InvStoreQtyAudit.Create.</summary>
+    public class InvStoreQtyAuditParams
+    {
+        public InvStoreQtyAuditParams(long companyCode)
+        {
+            CompanyCode = companyCode;
+        }
+
+        public long CompanyCode { get; }
+
+        public long InvGroupId { get; set; }
+
+        public long WorkstationId { get; set; }
+
+        public long ProductId { get; set; }
+
+        public long? ProductVendorId { get; set; }
+
+        public long InvStoreQtyId { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public decimal UOM_Quantity { get; set; }
+
+        public decimal PreviousQty { get; set; }
+
+        public decimal UOM_PreviousQty { get; set; }
+
+        public bool Increment { get; set; }
+
+        public long CreatedBy { get; set; }
+
+        public decimal AverageCost { get; set; }
+
+        public decimal CatalogPrice { get; set; }
+
+        public long ReasonId { get; set; }
+
+        public long QtyType { get; set; }
+
+        public string DocType { get; set; }
+    }
+}

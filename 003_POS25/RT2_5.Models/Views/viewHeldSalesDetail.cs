@@ -1,0 +1,28 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract class viewHeldSalesDetailDataRow : Entity
+    {
+        public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(viewHeldSalesDetail), "TransactionId", typeof(long));
+        public static readonly EntityColumn TransactionTypeEntityColumn = new EntityColumn(typeof(viewHeldSalesDetail), "TransactionType", typeof(string));
+
+        protected viewHeldSalesDetailDataRow(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+
+        public long TransactionId { get { return GetColumnValue<long>(TransactionIdEntityColumn); } set { SetColumnValue(TransactionIdEntityColumn, value); } }
+        public string TransactionType { get { return GetColumnValue<string>(TransactionTypeEntityColumn); } set { SetColumnValue(TransactionTypeEntityColumn, value); } }
+    }
+
+    public class viewHeldSalesDetail : viewHeldSalesDetailDataRow
+    {
+        protected viewHeldSalesDetail(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract class viewProductLastSoldDataRow : Entity
+    {
+        public static readonly EntityColumn LastSoldEntityColumn = new EntityColumn(typeof(viewProductLastSold), "LastSold", typeof(string));
+        public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewProductLastSold), "ProductId", typeof(long));
+
+        protected viewProductLastSoldDataRow(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+
+        public string LastSold { get { return GetColumnValue<string>(LastSoldEntityColumn); } set { SetColumnValue(LastSoldEntityColumn, value); } }
+        public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
+    }
+
+    public class viewProductLastSold : viewProductLastSoldDataRow
+    {
+        protected viewProductLastSold(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+    }
+}

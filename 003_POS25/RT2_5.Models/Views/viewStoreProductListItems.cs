@@ -1,0 +1,28 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract class viewStoreProductListItemsDataRow : Entity
+    {
+        public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(viewStoreProductListItems), "ModifyDate", typeof(DateTime));
+        public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewStoreProductListItems), "ProductId", typeof(long));
+
+        protected viewStoreProductListItemsDataRow(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+
+        public DateTime ModifyDate { get { return GetColumnValue<DateTime>(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
+        public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
+    }
+
+    public class viewStoreProductListItems : viewStoreProductListItemsDataRow
+    {
+        protected viewStoreProductListItems(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract class viewTimeCardDataRow : Entity
+    {
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewTimeCard), "CompanyCode", typeof(long));
+        public static readonly EntityColumn ClockOutDateTimeEntityColumn = new EntityColumn(typeof(viewTimeCard), "ClockOutDateTime", typeof(DateTime));
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewTimeCard), "InvGroupId", typeof(long));
+
+        protected viewTimeCardDataRow(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+
+        public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
+        public DateTime ClockOutDateTime { get { return GetColumnValue<DateTime>(ClockOutDateTimeEntityColumn); } set { SetColumnValue(ClockOutDateTimeEntityColumn, value); } }
+        public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
+    }
+
+    public class viewTimeCard : viewTimeCardDataRow
+    {
+        protected viewTimeCard(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+    }
+}

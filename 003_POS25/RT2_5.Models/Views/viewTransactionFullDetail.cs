@@ -1,0 +1,68 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract class viewTransactionFullDetailDataRow : Entity
+    {
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CompanyCode", typeof(long));
+        public static readonly EntityColumn CashierEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "Cashier", typeof(long));
+        public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CreatedBy", typeof(long));
+        public static readonly EntityColumn CustomerFirstNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerFirstName", typeof(string));
+        public static readonly EntityColumn CustomerPhoneEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerPhone", typeof(string));
+        public static readonly EntityColumn DepartmentEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "Department", typeof(string));
+        public static readonly EntityColumn EndDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "EndDate", typeof(DateTime));
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "InvGroupId", typeof(long));
+        public static readonly EntityColumn IsVoidedEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "IsVoided", typeof(bool));
+        public static readonly EntityColumn LineCustPhoneEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LineCustPhone", typeof(string));
+        public static readonly EntityColumn LineItemCustomerCodeEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LineItemCustomerCode", typeof(long));
+        public static readonly EntityColumn LineItemCustomerFirstNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LineItemCustomerFirstName", typeof(string));
+        public static readonly EntityColumn LineItemCustomerLastNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LineItemCustomerLastName", typeof(string));
+        public static readonly EntityColumn LineItemCustomerSuffixEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LineItemCustomerSuffix", typeof(string));
+        public static readonly EntityColumn StartDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "StartDate", typeof(DateTime));
+        public static readonly EntityColumn TotalLineItemPriceEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TotalLineItemPrice", typeof(decimal));
+        public static readonly EntityColumn TransactionDetailIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionDetailId", typeof(long));
+        public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionId", typeof(long));
+        public static readonly EntityColumn TransactionNumberEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionNumber", typeof(string));
+        public static readonly EntityColumn TransactionStatusEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionStatus", typeof(string));
+        public static readonly EntityColumn TransactionTypeIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionTypeId", typeof(long));
+        public static readonly EntityColumn VoidedDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "VoidedDate", typeof(DateTime));
+
+        protected viewTransactionFullDetailDataRow(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+
+        public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
+        public long? Cashier { get { return GetColumnValue<long?>(CashierEntityColumn); } set { SetColumnValue(CashierEntityColumn, value); } }
+        public long CreatedBy { get { return GetColumnValue<long>(CreatedByEntityColumn); } set { SetColumnValue(CreatedByEntityColumn, value); } }
+        public string CustomerFirstName { get { return GetColumnValue<string>(CustomerFirstNameEntityColumn); } set { SetColumnValue(CustomerFirstNameEntityColumn, value); } }
+        public string CustomerPhone { get { return GetColumnValue<string>(CustomerPhoneEntityColumn); } set { SetColumnValue(CustomerPhoneEntityColumn, value); } }
+        public string Department { get { return GetColumnValue<string>(DepartmentEntityColumn); } set { SetColumnValue(DepartmentEntityColumn, value); } }
+        public DateTime EndDate { get { return GetColumnValue<DateTime>(EndDateEntityColumn); } set { SetColumnValue(EndDateEntityColumn, value); } }
+        public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
+        public bool IsVoided { get { return GetColumnValue<bool>(IsVoidedEntityColumn); } set { SetColumnValue(IsVoidedEntityColumn, value); } }
+        public string LineCustPhone { get { return GetColumnValue<string>(LineCustPhoneEntityColumn); } set { SetColumnValue(LineCustPhoneEntityColumn, value); } }
+        public long? LineItemCustomerCode { get { return GetColumnValue<long?>(LineItemCustomerCodeEntityColumn); } set { SetColumnValue(LineItemCustomerCodeEntityColumn, value); } }
+        public string LineItemCustomerFirstName { get { return GetColumnValue<string>(LineItemCustomerFirstNameEntityColumn); } set { SetColumnValue(LineItemCustomerFirstNameEntityColumn, value); } }
+        public string LineItemCustomerLastName { get { return GetColumnValue<string>(LineItemCustomerLastNameEntityColumn); } set { SetColumnValue(LineItemCustomerLastNameEntityColumn, value); } }
+        public string LineItemCustomerSuffix { get { return GetColumnValue<string>(LineItemCustomerSuffixEntityColumn); } set { SetColumnValue(LineItemCustomerSuffixEntityColumn, value); } }
+        public DateTime StartDate { get { return GetColumnValue<DateTime>(StartDateEntityColumn); } set { SetColumnValue(StartDateEntityColumn, value); } }
+        public decimal TotalLineItemPrice { get { return GetColumnValue<decimal>(TotalLineItemPriceEntityColumn); } set { SetColumnValue(TotalLineItemPriceEntityColumn, value); } }
+        public long TransactionDetailId { get { return GetColumnValue<long>(TransactionDetailIdEntityColumn); } set { SetColumnValue(TransactionDetailIdEntityColumn, value); } }
+        public long TransactionId { get { return GetColumnValue<long>(TransactionIdEntityColumn); } set { SetColumnValue(TransactionIdEntityColumn, value); } }
+        public string TransactionNumber { get { return GetColumnValue<string>(TransactionNumberEntityColumn); } set { SetColumnValue(TransactionNumberEntityColumn, value); } }
+        public string TransactionStatus { get { return GetColumnValue<string>(TransactionStatusEntityColumn); } set { SetColumnValue(TransactionStatusEntityColumn, value); } }
+        public long TransactionTypeId { get { return GetColumnValue<long>(TransactionTypeIdEntityColumn); } set { SetColumnValue(TransactionTypeIdEntityColumn, value); } }
+        public DateTime VoidedDate { get { return GetColumnValue<DateTime>(VoidedDateEntityColumn); } set { SetColumnValue(VoidedDateEntityColumn, value); } }
+    }
+
+    public class viewTransactionFullDetail : viewTransactionFullDetailDataRow
+    {
+        protected viewTransactionFullDetail(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+    }
+}

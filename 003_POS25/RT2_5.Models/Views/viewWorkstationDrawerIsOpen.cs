@@ -1,0 +1,26 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract class viewWorkstationDrawerIsOpenDataRow : Entity
+    {
+        public static readonly EntityColumn DrawerIsOpenEntityColumn = new EntityColumn(typeof(viewWorkstationDrawerIsOpen), "DrawerIsOpen", typeof(string));
+
+        protected viewWorkstationDrawerIsOpenDataRow(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+
+        public string DrawerIsOpen { get { return GetColumnValue<string>(DrawerIsOpenEntityColumn); } set { SetColumnValue(DrawerIsOpenEntityColumn, value); } }
+    }
+
+    public class viewWorkstationDrawerIsOpen : viewWorkstationDrawerIsOpenDataRow
+    {
+        protected viewWorkstationDrawerIsOpen(DataRowBuilder rowBuilder)
+            : base(rowBuilder)
+        {
+        }
+    }
+}

@@ -1,0 +1,270 @@
+// Stands in for the DevExpress WinForms suite (page documents of DevExpress.XtraPrinting: print, preview, PDF export).
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraPrinting.Native
+{
+    public class TableData
+    {
+        public List<string> Headers { get; } = new List<string>();
+        public List<float> Widths { get; } = new List<float>();
+        public List<string[]> Rows { get; } = new List<string[]>();
+        public string Footer { get; set; }
+    }
+
+    public class DocumentPage
+    {
+        public List<Action<Graphics>> Items { get; } = new List<Action<Graphics>>();
+        public void Draw(Graphics g) { foreach (var i in Items) i(g); }
+    }
+
+    public class PageDocument
+    {
+        public string Name { get; set; } = "Document";
+        public SizeF PageSize { get; set; } = new SizeF(850, 1100);
+        public bool Landscape { get; set; }
+        public List<DocumentPage> Pages { get; } = new List<DocumentPage>();
+        SizeF OrientedSize { get { return Landscape ? new SizeF(PageSize.Height, PageSize.Width) : PageSize; } }
+
+        public static string OutputFolder
+        {
+            get
+            {
+                string folder = ConfigurationManager.AppSettings["PrinterOutputFolder"];
+                if (string.IsNullOrWhiteSpace(folder))
+                    folder = Path.Combine(Path.GetTempPath(), "POS25-printer");
+                Directory.CreateDirectory(folder);
+                return folder;
+            }
+        }
+
+        PrintDocument CreatePrintDocument(string printerName)
+        {
+            int index = 0;
+            var pd = new PrintDocument { DocumentName = Name };
+            if (!string.IsNullOrEmpty(printerName))
+                pd.PrinterSettings.PrinterName = printerName;
+            pd.DefaultPageSettings.Landscape = Landscape;
+            pd.DefaultPageSettings.PaperSize = new PaperSize("Custom", (int)PageSize.Width, (int)PageSize.Height);
+            pd.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
+            pd.OriginAtMargins = false;
+            pd.BeginPrint += (s, e) => index = 0;
+            pd.PrintPage += (s, e) =>
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Display;
+                if (index < Pages.Count)
+                    Pages[index++].Draw(e.Graphics);
+                e.HasMorePages = index < Pages.Count;
+            };
+            return pd;
+        }
+
+        static bool PrinterAvailable(string printerName)
+        {
+            try
+            {
+                if (PrinterSettings.InstalledPrinters.Count == 0)
+                    return false;
+                var ps = new PrinterSettings();
+                if (!string.IsNullOrEmpty(printerName))
+                    ps.PrinterName = printerName;
+                return ps.IsValid;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        public string Print(string printerName)
+        {
+            if (!PrinterAvailable(printerName))
+            {
+                string safe = new string((Name + "-" + (string.IsNullOrEmpty(printerName) ? "default" : printerName)).Select(c => Path.GetInvalidFileNameChars().Contains(c) ? '_' : c).ToArray());
+                string path = Path.Combine(OutputFolder, safe + "-" + DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + ".pdf");
+                ExportToPdf(path);
+                return path;
+            }
+            using (var pd = CreatePrintDocument(printerName))
+                pd.Print();
+            return null;
+        }
+
+        public void PrintDialog(IWin32Window owner)
+        {
+            using (var dlg = new PrintDialog { UseEXDialog = true })
+            {
+                dlg.PrinterSettings = new PrinterSettings();
+                if (dlg.ShowDialog(owner) == DialogResult.OK)
+                    Print(dlg.PrinterSettings.PrinterName);
+            }
+        }
+
+        public void ShowPreview(IWin32Window owner, bool modal)
+        {
+            var dlg = new PrintPreviewDialog { Document = CreatePrintDocument(null), Width = 900, Height = 700, Text = Name };
+            dlg.PrintPreviewControl.StartPage = 0;
+            if (modal)
+            {
+                dlg.ShowDialog(owner);
+                dlg.Dispose();
+            }
+            else
+            {
+                dlg.FormClosed += (s, e) => dlg.Dispose();
+                dlg.Show(owner);
+            }
+        }
+
+        public Bitmap RenderPage(int index, float dpi)
+        {
+            var size = OrientedSize;
+            var bmp = new Bitmap(Math.Max(1, (int)(size.Width * dpi / 100f)), Math.Max(1, (int)(size.Height * dpi / 100f)));
+            bmp.SetResolution(dpi, dpi);
+            using (var g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.White);
+                g.PageUnit = GraphicsUnit.Pixel;
+                g.ScaleTransform(dpi / 100f, dpi / 100f);
+                g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+                Pages[index].Draw(g);
+            }
+            return bmp;
+        }
+
+        public void ExportToImage(string path)
+        {
+            using (var bmp = RenderPage(0, 150))
+                bmp.Save(path, ImageFormat.Png);
+        }
+
+        public void ExportToPdf(string path)
+        {
+            using (var fs = File.Create(path))
+                ExportToPdf(fs);
+        }
+
+        public void ExportToPdf(Stream stream)
+        {
+            var offsets = new List<long>();
+            var w = new BinaryWriter(stream, Encoding.ASCII);
+            long start = stream.Position;
+            Action<string> write = s => w.Write(Encoding.ASCII.GetBytes(s));
+            Action beginObj = () => { w.Flush(); offsets.Add(stream.Position - start); write((offsets.Count) + " 0 obj\n"); };
+            write("%PDF-1.4\n");
+            int pageCount = Math.Max(1, Pages.Count);
+            beginObj();
+            write("<< /Type /Catalog /Pages 2 0 R >>\nendobj\n");
+            beginObj();
+            write("<< /Type /Pages /Kids [" + string.Join(" ", Enumerable.Range(0, pageCount).Select(i => (3 + i * 3) + " 0 R")) + "] /Count " + pageCount + " >>\nendobj\n");
+            var size = OrientedSize;
+            float pw = size.Width * 0.72f, ph = size.Height * 0.72f;
+            for (int i = 0; i < pageCount; i++)
+            {
+                byte[] jpeg;
+                int iw, ih;
+                if (Pages.Count == 0)
+                    Pages.Add(new DocumentPage());
+                using (var bmp = RenderPage(i, 150))
+                using (var ms = new MemoryStream())
+                {
+                    iw = bmp.Width;
+                    ih = bmp.Height;
+                    var codec = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid);
+                    var ep = new EncoderParameters(1);
+                    ep.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 90L);
+                    bmp.Save(ms, codec, ep);
+                    jpeg = ms.ToArray();
+                }
+                int pageObj = 3 + i * 3;
+                beginObj();
+                write(string.Format(System.Globalization.CultureInfo.InvariantCulture, "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {0:0.##} {1:0.##}] /Resources << /XObject << /Im{2} {3} 0 R >> >> /Contents {4} 0 R >>\nendobj\n", pw, ph, i, pageObj + 1, pageObj + 2));
+                beginObj();
+                write("<< /Type /XObject /Subtype /Image /Width " + iw + " /Height " + ih + " /ColorSpace /DeviceRGB /BitsPerComponent 8 /Filter /DCTDecode /Length " + jpeg.Length + " >>\nstream\n");
+                w.Write(jpeg);
+                write("\nendstream\nendobj\n");
+                string content = string.Format(System.Globalization.CultureInfo.InvariantCulture, "q {0:0.##} 0 0 {1:0.##} 0 0 cm /Im{2} Do Q", pw, ph, i);
+                beginObj();
+                write("<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream\nendobj\n");
+            }
+            w.Flush();
+            long xref = stream.Position - start;
+            write("xref\n0 " + (offsets.Count + 1) + "\n0000000000 65535 f \n");
+            foreach (var o in offsets)
+                write(o.ToString("0000000000") + " 00000 n \n");
+            write("trailer\n<< /Size " + (offsets.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
+            w.Flush();
+        }
+
+        public static PageDocument FromTable(TableData table, string title, PageHeaderFooter headerFooter, bool landscape, Font font)
+        {
+            var doc = new PageDocument { Name = string.IsNullOrEmpty(title) ? "Grid" : title.Split('\n')[0].Trim(), Landscape = landscape };
+            var size = landscape ? new SizeF(1100, 850) : new SizeF(850, 1100);
+            float margin = 50, y = 0, rowH = 18;
+            font = font ?? new Font("Arial", 8f);
+            var bold = new Font(font, FontStyle.Bold);
+            float total = table.Widths.Sum();
+            float scale = total <= 0 ? 1 : Math.Min(1f, (size.Width - 2 * margin) / total);
+            var widths = table.Widths.Select(x => x * scale).ToList();
+            DocumentPage page = null;
+            int pageNo = 0;
+            var pages = new List<DocumentPage>();
+            Func<List<string>, string> join = l => string.Join("  ", l.Where(s => !string.IsNullOrEmpty(s)));
+            Action newPage = () =>
+            {
+                page = new DocumentPage();
+                pages.Add(page);
+                pageNo++;
+                y = margin;
+                var hdr = headerFooter != null ? join(headerFooter.Header.Content) : title;
+                if (!string.IsNullOrEmpty(hdr))
+                {
+                    var hf = headerFooter?.Header.Font ?? new Font(font.FontFamily, 12f, FontStyle.Bold);
+                    string text = hdr;
+                    float top = y;
+                    page.Items.Add(g => g.DrawString(text, hf, Brushes.Black, new RectangleF(margin, top, size.Width - 2 * margin, 60), new StringFormat { Alignment = StringAlignment.Center }));
+                    y += 60;
+                }
+                float x = margin, hy = y;
+                for (int i = 0; i < table.Headers.Count; i++)
+                {
+                    var r = new RectangleF(x, hy, widths[i], rowH);
+                    string h = table.Headers[i];
+                    page.Items.Add(g => { g.FillRectangle(Brushes.Gainsboro, r); g.DrawRectangle(Pens.Gray, r.X, r.Y, r.Width, r.Height); g.DrawString(h, bold, Brushes.Black, r); });
+                    x += widths[i];
+                }
+                y += rowH;
+            };
+            newPage();
+            foreach (var row in table.Rows.Concat(string.IsNullOrEmpty(table.Footer) ? new string[0][] : new[] { new[] { table.Footer } }))
+            {
+                if (y + rowH > size.Height - margin - 30)
+                    newPage();
+                float x = margin, ry = y;
+                for (int i = 0; i < row.Length && i < Math.Max(1, widths.Count); i++)
+                {
+                    var r = new RectangleF(x, ry, row.Length == 1 ? widths.Sum() : widths[i], rowH);
+                    string cell = row[i];
+                    page.Items.Add(g => { g.DrawRectangle(Pens.LightGray, r.X, r.Y, r.Width, r.Height); g.DrawString(cell, font, Brushes.Black, r); });
+                    x += i < widths.Count ? widths[i] : 0;
+                }
+                y += rowH;
+            }
+            for (int i = 0; i < pages.Count; i++)
+            {
+                var footer = headerFooter != null ? join(headerFooter.Footer.Content.Select(s => s.Replace("[Page # of Pages #]", (i + 1) + " of " + pages.Count).Replace("[Date Printed]", DateTime.Now.ToShortDateString())).ToList()) : (i + 1) + " / " + pages.Count;
+                pages[i].Items.Add(g => g.DrawString(footer, font, Brushes.Black, new RectangleF(margin, size.Height - margin - 20, size.Width - 2 * margin, 20), new StringFormat { Alignment = StringAlignment.Center }));
+            }
+            doc.Pages.AddRange(pages);
+            return doc;
+        }
+    }
+}

@@ -1,0 +1,262 @@
+// Stands in for IdeaBlade (DevForce classic) persistence: the database's views, computed from the store's tables.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+
+namespace IdeaBlade.Persistence
+{
+    /// <summary>
+    /// A view of the data store: a base table, left-joined (first match) to the tables it looks up. A column of the
+    /// view is, in this order: an explicit mapping; an alias followed by a column of that source (EASInvGroupId is
+    /// EAS.InvGroupId); the first source holding a column of that name; the Id of the source whose table name
+    /// followed by "Id" it is (TransactionId is the Transaction's Id); else null.
+    /// </summary>
+    internal sealed class StoreView
+    {
+        private static readonly Dictionary<string, StoreView> _views = new Dictionary<string, StoreView>(StringComparer.OrdinalIgnoreCase);
+        private readonly List<Source> _sources = new List<Source>();
+        private readonly Dictionary<string, Func<Func<string, string, object>, object>> _maps =
+            new Dictionary<string, Func<Func<string, string, object>, object>>(StringComparer.OrdinalIgnoreCase);
+
+        private StoreView(string table, string alias)
+        {
+            _sources.Add(new Source { Table = table, Alias = alias });
+        }
+
+        static StoreView()
+        {
+            Define("viewCustomerAddress", "CustomerAddress", "a").Join("Customer", "c", "a.CustomerCode", "c.CustomerCode");
+            Define("viewCustomerByStore", "Customer", "c").Join("CustomerAddress", "a", "c.CustomerCode", "a.CustomerCode", "IsPrimary")
+                .Map("InvGroupId", "c.InvGroupIdCreate");
+            Define("viewCustomerFullNames", "Customer", "c").Map("FullName", FullName("c"));
+            Define("viewCustomerLite", "Customer", "c").Map("FullName", FullName("c"));
+            Define("viewCustomerPriceBook", "CustomerPriceBook", "b").Join("Product", "p", "b.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
+            Define("viewCustomerPrimaryDetail", "Customer", "c").Join("CustomerAddress", "a", "c.CustomerCode", "a.CustomerCode", "IsPrimary")
+                .Map("CompanyName", "c.CustomerCompany").Map("IsBillAddress", "a.IsBilling").Map("IsShipAddress", "a.IsShipping");
+            Define("viewEmployeeAssignedStore", "EmployeeAssignStore", "EAS").Join("Employee", "Employee", "EAS.EmployeeId", "Employee.EmployeeId")
+                .Join("InvGroup", "InvGroup", "EAS.InvGroupId", "InvGroup.InvGroupId");
+            Define("viewEmployeeUsername", "Employee", "e");
+            Define("viewGetDefectiveQtys", "DefectiveItem", "d").Join("Product", "p", "d.ProductId", "p.Id");
+            Define("viewHeldSalesDetail", "Transaction", "t").Join("TransactionType", "tt", "t.TransactionTypeId", "tt.Id")
+                .Join("Customer", "Customer", "t.CustomerCode", "Customer.CustomerCode").Map("TransactionType", "tt.Display");
+            Define("viewInvGroupBarcodeSearch", "ProductBarcode", "b").Join("Product", "p", "b.ProductId", "p.Id");
+            Define("viewInvGroupDetails", "InvGroup", "g");
+            Define("viewInvStoreQty", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id");
+            Define("viewInvStoreQtyProductDetail", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
+            Define("viewPOSCustomerTransactions", "Transaction", "t").Join("TransactionType", "tt", "t.TransactionTypeId", "tt.Id")
+                .Map("LineItemCustomerCode", "t.CustomerCode").Map("TransactionType", "tt.Display");
+            Define("viewPOSFindTransaction", "Transaction", "t").Join("Customer", "Customer", "t.CustomerCode", "Customer.CustomerCode");
+            Define("viewProductCatalog", "Product", "p").Join("Department", "Department", "p.DepartmentId", "Department.Id")
+                .Map("CatalogPrice", "p.Price").Map("DepartmentName", "Department.Description");
+            Define("viewProductCompanyQty", "Product", "p")
+                .Map("OnHandQty", Sum("InvStoreQty", "ProductId", "p.Id", "StoreQuantity"))
+                .Map("UOMOnHandQty", Sum("InvStoreQty", "ProductId", "p.Id", "UOMStoreQty"));
+            Define("viewProductListHO", "Product", "p").Map("CatalogPrice", "p.Price");
+            Define("viewProductListLite", "Product", "p").Map("CatalogPrice", "p.Price");
+            Define("viewProductPriceBook", "Product", "p").Map("CatalogPrice", "p.Price");
+            Define("viewProductRecoverTransaction", "Product", "p").Map("Category", "p.CategoryCode").Map("Department", "p.DepartmentCode");
+            Define("viewProductSkuExtendedList", "Product", "p");
+            Define("viewProductVendorProductId", "ProductVendor", "ProductVendor").Join("Product", "Product", "ProductVendor.ProductId", "Product.Id")
+                .Map("IsPrimaryVendor", r => Equals(Text(r("ProductVendor", "VendorId")), Text(r("Product", "PrimaryVendorId"))));
+            Define("viewProductVendorSimple", "ProductVendor", "ProductVendor").Join("Product", "Product", "ProductVendor.ProductId", "Product.Id")
+                .Join("Vendor", "Vendor", "ProductVendor.VendorId", "Vendor.VendorId").Map("AllowOnNormPo", r => true);
+            Define("viewProductsForTransfer", "Product", "p").Map("CatalogPrice", "p.Price");
+            Define("viewPurchaseOrderFullDetail", "PurchaseOrder", "PO").Join("Vendor", "Vendor", "PO.VendorId", "Vendor.VendorId")
+                .Map("PODestInvGroupId", "PO.DestinationInvGroupId");
+            Define("viewPurchaseOrdersFullDetail", "PurchaseOrderDetail", "POD").Join("PurchaseOrder", "PO", "POD.PurchaseOrderId", "PO.Id")
+                .Join("ProductVendor", "PV", "POD.ProductVendorId", "PV.Id").Join("Product", "Product", "PV.ProductId", "Product.Id")
+                .Join("Vendor", "Vendor", "PO.VendorId", "Vendor.VendorId").Map("PODestInvGroupId", "PO.DestinationInvGroupId");
+            Define("viewQtyAdjust", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Join("InvGroup", "g", "q.InvGroupId", "g.InvGroupId")
+                .Map("CatalogPrice", "p.Price").Map("StoreName", "g.RecDisplayName").Map("Category", "p.CategoryCode").Map("Department", "p.DepartmentCode");
+            Define("viewQtyOtherStores", "InvStoreQty", "q").Join("InvGroup", "g", "q.InvGroupId", "g.InvGroupId").Join("Product", "p", "q.ProductId", "p.Id")
+                .Map("StoreName", "g.RecDisplayName");
+            Define("viewReceivingFullDetail", "ReceivingDetail", "RD").Join("Receiving", "Receiving", "RD.ReceivingId", "Receiving.Id")
+                .Join("ProductVendor", "PV", "RD.ProductVendorId", "PV.Id").Join("Product", "Product", "PV.ProductId", "Product.Id")
+                .Join("Vendor", "Vendor", "PV.VendorId", "Vendor.VendorId").Map("CompanyName", "Vendor.Name");
+            Define("viewSimpleInvGroupQtyList", "InvStoreQty", "q");
+            Define("viewStoreProductListItems", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
+            Define("viewTechnicianWorkLoad", "WorkOrderTechnician", "t").Join("WorkOrder", "WorkOrder", "t.WorkOrderId", "WorkOrder.Id")
+                .Join("Employee", "Technician", "t.EmployeeId", "Technician.EmployeeId").Map("TechnicianId", "t.EmployeeId");
+            Define("viewTimeCard", "Timecard", "t").Join("Employee", "Employee", "t.EmployeeId", "Employee.EmployeeId");
+            Define("viewTransQtysToDeduct", "TransactionDetail", "d").Join("Product", "p", "d.ProductId", "p.Id");
+            Define("viewTransactionBinInfo", "TransactionDetail", "d");
+            Define("viewTransactionFullDetail", "Transaction", "t").Join("Customer", "Customer", "t.CustomerCode", "Customer.CustomerCode");
+            Define("viewTransactionSummary", "Transaction", "t");
+            Define("viewTransferFullDetail", "TransferDetail", "TD").Join("Transfer", "Transfer", "TD.TransferId", "Transfer.Id")
+                .Join("Product", "Product", "TD.ProductId", "Product.Id");
+            Define("viewUomQtyProductDetail", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id");
+            Define("viewUomSubItemQty", "InvStoreQty", "q").Map("InvStoreQtyId", "q.Id").Map("EffectiveStoreQty", "q.StoreQuantity");
+            Define("viewVendorLookup", "Vendor", "v");
+            Define("viewWODMinimal", "WorkOrderDetail", "WOD").Join("WorkOrder", "WO", "WOD.WorkOrderId", "WO.Id")
+                .Join("Product", "Product", "WOD.ProductId", "Product.Id").Join("Customer", "WOCustomer", "WO.CustomerCode", "WOCustomer.CustomerCode")
+                .Map("WODStatus", "WOD.Status").Map("WorkOrderStatus", "WO.WorkOrderStatus").Map("WOCustomerName", FullName("WOCustomer"))
+                .Map("CustomerCode", "WO.CustomerCode");
+            Define("viewWorkOrderDetailFull", "WorkOrderDetail", "wod").Join("TransactionDetail", "td", "wod.TransactionDetailId", "td.Id")
+                .Join("Product", "Product", "wod.ProductId", "Product.Id").Map("CatalogPrice", "Product.Price");
+            Define("viewWorkOrderDetailsLite", "WorkOrderDetail", "wod");
+            Define("viewWorkOrderLite", "WorkOrder", "wo").Join("Transaction", "t", "wo.TransactionId", "t.Id").Map("WOStartDate", "wo.StartDate");
+            Define("viewWorkOrderPrint", "WorkOrderDetail", "WorkOrderDetail").Join("WorkOrder", "WorkOrder", "WorkOrderDetail.WorkOrderId", "WorkOrder.Id")
+                .Join("Product", "Product", "WorkOrderDetail.ProductId", "Product.Id").Join("Customer", "Customer", "WorkOrder.CustomerCode", "Customer.CustomerCode");
+            Define("viewWorkOrderProperty", "WorkOrderProperty", "p");
+            Define("viewWorkOrderTechLite", "WorkOrderTechnician", "t").Join("Employee", "e", "t.EmployeeId", "e.EmployeeId");
+        }
+
+        private static StoreView Define(string name, string table, string alias)
+        {
+            var view = new StoreView(table, alias);
+            _views[name] = view;
+            return view;
+        }
+
+        public static StoreView Find(string name)
+        {
+            return _views.TryGetValue(name, out StoreView view) ? view : null;
+        }
+
+        /// <summary>Left-joins a table on fromAlias.column = alias.column; with a flag column, rows where it is set come first.</summary>
+        private StoreView Join(string table, string alias, string from, string to, string preferFlag = null)
+        {
+            _sources.Add(new Source { Table = table, Alias = alias, From = from, To = to.Substring(to.IndexOf('.') + 1), Prefer = preferFlag });
+            return this;
+        }
+
+        private StoreView Map(string column, string aliasColumn)
+        {
+            int dot = aliasColumn.IndexOf('.');
+            string alias = aliasColumn.Substring(0, dot);
+            string source = aliasColumn.Substring(dot + 1);
+            _maps[column] = read => read(alias, source);
+            return this;
+        }
+
+        private StoreView Map(string column, Func<Func<string, string, object>, object> value)
+        {
+            _maps[column] = value;
+            return this;
+        }
+
+        private static Func<Func<string, string, object>, object> FullName(string alias)
+        {
+            return read => (Text(read(alias, "FirstName")) + " " + Text(read(alias, "LastName"))).Trim();
+        }
+
+        /// <summary>The sum of a column over a table's rows whose key column holds the value of alias.column.</summary>
+        private static Func<Func<string, string, object>, object> Sum(string table, string keyColumn, string aliasColumn, string column)
+        {
+            int dot = aliasColumn.IndexOf('.');
+            return read =>
+            {
+                var store = (DataStore)read(null, "#store");
+                string key = Text(read(aliasColumn.Substring(0, dot), aliasColumn.Substring(dot + 1)));
+                return store.Rows(store.FindTable(table))
+                    .Where(r => r.RowState != DataRowState.Deleted && r.Table.Columns.Contains(keyColumn) && Text(r[keyColumn]) == key)
+                    .Sum(r => ValueConvert.To(r[column], typeof(decimal)) is decimal d ? d : 0m);
+            };
+        }
+
+        private static string Text(object value)
+        {
+            return ValueConvert.IsNull(value) ? string.Empty : Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The view's rows, with the columns of the entity type.</summary>
+        public DataTable Compute(DataStore store, EntitySchema schema)
+        {
+            var result = new DataTable(schema.TableName) { Locale = CultureInfo.InvariantCulture };
+            foreach (EntityColumn column in schema.Columns)
+            {
+                result.Columns.Add(column.ColumnName, column.DataType);
+            }
+            var tables = _sources.ToDictionary(s => s.Alias, s => store.FindTable(s.Table), StringComparer.OrdinalIgnoreCase);
+            var lookups = new Dictionary<string, Dictionary<string, DataRow>>(StringComparer.OrdinalIgnoreCase);
+            foreach (Source source in _sources.Skip(1))
+            {
+                var index = new Dictionary<string, DataRow>();
+                IEnumerable<DataRow> rows = store.Rows(tables[source.Alias]).Where(r => r.RowState != DataRowState.Deleted && r.Table.Columns.Contains(source.To));
+                if (source.Prefer != null)
+                {
+                    rows = rows.OrderByDescending(r => r.Table.Columns.Contains(source.Prefer) && ValueConvert.To(r[source.Prefer], typeof(bool)) is bool b && b);
+                }
+                foreach (DataRow row in rows)
+                {
+                    string key = Text(row[source.To]);
+                    if (!index.ContainsKey(key))
+                    {
+                        index.Add(key, row);
+                    }
+                }
+                lookups[source.Alias] = index;
+            }
+            List<Func<Func<string, string, object>, object>> resolvers = schema.Columns.Select(c => Resolver(c.ColumnName, tables)).ToList();
+            foreach (DataRow baseRow in store.Rows(tables[_sources[0].Alias]).Where(r => r.RowState != DataRowState.Deleted))
+            {
+                var current = new Dictionary<string, DataRow>(StringComparer.OrdinalIgnoreCase) { { _sources[0].Alias, baseRow } };
+                object Read(string alias, string column)
+                {
+                    if (alias == null)
+                    {
+                        return store;
+                    }
+                    return current.TryGetValue(alias, out DataRow row) && row != null && row.Table.Columns.Contains(column) ? row[column] : DBNull.Value;
+                }
+                foreach (Source source in _sources.Skip(1))
+                {
+                    int dot = source.From.IndexOf('.');
+                    string key = Text(Read(source.From.Substring(0, dot), source.From.Substring(dot + 1)));
+                    lookups[source.Alias].TryGetValue(key, out DataRow joined);
+                    current[source.Alias] = joined;
+                }
+                result.Rows.Add(schema.Columns.Select((c, i) => ValueConvert.To(resolvers[i](Read), c.DataType)).ToArray());
+            }
+            result.AcceptChanges();
+            return result;
+        }
+
+        private Func<Func<string, string, object>, object> Resolver(string column, Dictionary<string, DataTable> tables)
+        {
+            if (_maps.TryGetValue(column, out var map))
+            {
+                return map;
+            }
+            bool Has(Source s, string name)
+            {
+                return tables[s.Alias] != null && tables[s.Alias].Columns.Contains(name);
+            }
+            foreach (Source source in _sources.Where(s => s.Alias.Length > 1).OrderByDescending(s => s.Alias.Length))
+            {
+                if (column.Length > source.Alias.Length && column.StartsWith(source.Alias, StringComparison.Ordinal)
+                    && char.IsUpper(column[source.Alias.Length]) && Has(source, column.Substring(source.Alias.Length)))
+                {
+                    string rest = column.Substring(source.Alias.Length);
+                    return read => read(source.Alias, rest);
+                }
+            }
+            foreach (Source source in _sources)
+            {
+                if (Has(source, column))
+                {
+                    return read => read(source.Alias, column);
+                }
+            }
+            foreach (Source source in _sources)
+            {
+                if (column.Equals(source.Table + "Id", StringComparison.OrdinalIgnoreCase) && Has(source, "Id"))
+                {
+                    return read => read(source.Alias, "Id");
+                }
+            }
+            return read => DBNull.Value;
+        }
+
+        private sealed class Source
+        {
+            public string Table;
+            public string Alias;
+            public string From;
+            public string To;
+            public string Prefer;
+        }
+    }
+}
