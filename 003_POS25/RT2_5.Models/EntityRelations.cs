@@ -29,6 +29,7 @@ namespace RT2_5.Models
         public static readonly EntityRelation Transfer_TransferDetail = new EntityRelation("Transfer_TransferDetail", Transfer.IdEntityColumn, TransferDetail.TransferIdEntityColumn);
         public static readonly EntityRelation CompanyInfo_CompanyLabel = new EntityRelation("CompanyInfo_CompanyLabel", CompanyInfo.CompanyCodeEntityColumn, CompanyLabel.CompanyCodeEntityColumn);
         public static readonly EntityRelation CompanyInfo_CompanySettings = new EntityRelation("CompanyInfo_CompanySettings", CompanyInfo.CompanyCodeEntityColumn, CompanySettings.CompanyCodeEntityColumn);
+        public static readonly EntityRelation CompanyInfo_InvGroup = new EntityRelation("CompanyInfo_InvGroup", CompanyInfo.CompanyCodeEntityColumn, InvGroup.CompanyCodeEntityColumn);
 
         /// <summary>Makes sure the relations above are registered (reading any static field runs the initializer).</summary>
         public static void Initialize()

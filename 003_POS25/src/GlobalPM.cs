@@ -13,6 +13,7 @@ using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Linq.Expressions;
 using System.Runtime.ExceptionServices;
+using System.Security;
 using System.Security.Permissions;
 using System.Security.Policy;
 using System.Threading;
@@ -40,16 +41,13 @@ using RT2_5.Models.RpcClasses;
 using RT2_5.Models.Unmapped;
 using RT2_5.Models.Utilities;
 using RT_CoreUi.Forms;
-using RT_CoreUi.Interfaces;
 using RT_CoreUi.Models;
-using RT_CoreUi.Models.Configuration;
 using POS2_5.Properties;
 using POS2_5.ViewModels;
 using Timer = System.Timers.Timer;
 using Unmapped = RT2_5.Models.Unmapped;
 using Amazon.S3;
 using POS2_5.Common;
-using EntityServices.Interfaces.Services;
 
 namespace POS2_5
 {

@@ -16,15 +16,12 @@ using IdeaBlade.Persistence;
 using EntityServices.Models;
 using EntityServices.Services;
 
-using TELVITRA.Models;
-
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
 using System.Security.Cryptography;
 
-using POS2_5.POS.locate;
 using DevExpress.XtraPrinting.BarCode;
 
 

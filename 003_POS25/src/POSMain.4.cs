@@ -17,7 +17,7 @@ namespace POS2_5
         /// and is re-entered recursively (SuccessfulLogin calls it for Sales or MainMenu, Logout
         /// calls it for Login). Calls made after _isExiting is set are ignored.
         /// </summary>
-        private async void MainMessagePump(POS2_5.Enums.POS_ScreenChangeEnums nextScreen, object payload)
+        private async void MainMessagePump(POS2_5.Enums.POS_ScreenChangeEnums nextScreen, object payload = null)
         {
             if(!_isExiting)
             {
@@ -203,7 +203,7 @@ namespace POS2_5
 
                             globalPM.GetInvGroupCategoryTaxRules();
 
-                            EntityServices.Models.ExCoreInfo exCoreInfo = globalPM.ExCoreInfo;
+                            RT2_5.Models.Unmapped.ExCoreInfo exCoreInfo = globalPM.ExCoreInfo;
                             EntityServices.Services.LoggingService loggingService = EntityServices.Services.LoggingService.Instance;
 
                             EntityServices.Utilities.TechnicianFunctions.ConfirmDefaultArPaymentProduct(globalPM.PersistenceManager

@@ -1,19 +1,13 @@
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using POS2_5.GlobalVariables;
-using currentUser = POS2_5.GlobalVariables.currentUser;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
 using POS2_5.Properties;
 using System.Threading;
 using System.Security.Policy;
-using DevExpress.Utils.Drawing;
-using Addins;
-using POS2_5.Controllers;
 using System.Text;
 
 namespace POS2_5

@@ -68,44 +68,7 @@ namespace EntityServices.ViewModels
         }
     }
 
-    /// <summary>A receipt or label layout a user can pick.</summary>
-    public partial class PrinterLayoutViewModel : BaseViewModel
-    {
-        public PrinterLayoutViewModel()
-        {
-        }
 
-        public PrinterLayoutViewModel(PrinterLayout layout)
-        {
-            PrinterLayout = layout;
-            CopyFrom(layout);
-        }
-
-        public PrinterLayout PrinterLayout { get; set; }
-
-        public long Id { get; set; }
-
-        public string Name { get; set; }
-
-        public override string ToString()
-        {
-            return Name;
-        }
-    }
-
-    /// <summary>A product shown in a pick list, with the quantity the user adds.</summary>
-    public partial class SelectableProductViewModel : BaseViewModel
-    {
-        public long ProductId { get; set; }
-
-        public string Sku { get; set; }
-
-        public string Description { get; set; }
-
-        public decimal Price { get; set; }
-
-        public decimal QuantityToAdd { get; set; }
-    }
 
     /// <summary>A shelf label to print for a product.</summary>
     public partial class ProductLabelViewModel : BaseViewModel
@@ -127,6 +90,8 @@ namespace EntityServices.ViewModels
 
         public string SkuExtended { get; set; }
 
+        public string Barcode { get; set; }
+
         public string Description { get; set; }
 
         public decimal Price { get; set; }
@@ -141,88 +106,9 @@ namespace EntityServices.ViewModels
         }
     }
 
-    /// <summary>The serial numbers a user enters for products being received, transferred or sold.</summary>
-    public partial class SerialNumberEntryViewModel : BaseViewModel
-    {
-        public SerialNumberEntryViewModel()
-        {
-        }
 
-        public SerialNumberEntryViewModel(long companyCode, long employeeId, long invGroupId, string actionType)
-        {
-            CompanyCode = companyCode;
-            EmployeeId = employeeId;
-            InvGroupId = invGroupId;
-            ActionType = actionType;
-        }
 
-        public long CompanyCode { get; set; }
 
-        public long EmployeeId { get; set; }
-
-        public long InvGroupId { get; set; }
-
-        /// <summary>The store a transfer goes to.</summary>
-        public long TransferInvGroupId { get; set; }
-
-        /// <summary>What is done with the serial numbers ("Received", "Transfer Received", ...), written to their audit.</summary>
-        public string ActionType { get; set; }
-
-        public List<SerialNumberEntryDetailViewModel> Details { get; set; } = new List<SerialNumberEntryDetailViewModel>();
-    }
-
-    /// <summary>One serial number to enter: the product and the document line it belongs to.</summary>
-    public partial class SerialNumberEntryDetailViewModel : BaseViewModel
-    {
-        public SerialNumberEntryDetailViewModel()
-        {
-        }
-
-        public SerialNumberEntryDetailViewModel(int rowCount)
-        {
-            RowNumber = rowCount;
-        }
-
-        public int RowNumber { get; set; }
-
-        public long ProductId { get; set; }
-
-        public string SerialNumber { get; set; }
-
-        public long? TransactionDetailId { get; set; }
-
-        public long? ReceivingDetailId { get; set; }
-
-        public long? TransferDetailId { get; set; }
-
-        public SerialNumber SerialNumberEntity { get; set; }
-    }
-
-    /// <summary>A serial number made while receiving, kept until the receiving is saved.</summary>
-    public partial class SerialNumberReceiveViewModel : BaseViewModel
-    {
-        public string SerialNumber { get; set; }
-
-        public SerialNumber SerialNumberEntity { get; set; }
-
-        public long ProductId { get; set; }
-
-        public long? ReceivingDetailId { get; set; }
-    }
-
-    /// <summary>What a customer search looks for; an empty field does not filter.</summary>
-    public partial class CustomerSearchFilterViewModel : BaseViewModel
-    {
-        public string FirstName { get; set; }
-
-        public string LastName { get; set; }
-
-        public string Phone { get; set; }
-
-        public string Mobile { get; set; }
-
-        public string Email { get; set; }
-    }
 
     public partial class DepartmentViewModel
     {

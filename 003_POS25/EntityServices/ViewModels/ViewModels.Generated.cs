@@ -5,60 +5,6 @@ using RT2_5.Models;
 
 namespace EntityServices.ViewModels
 {
-    public partial class AddOrUpdateWorkOrderViewModel : BaseViewModel
-    {
-        public AddOrUpdateWorkOrderViewModel()
-        {
-        }
-
-        public AddOrUpdateWorkOrderViewModel(object customer)
-        {
-            Set(nameof(Customer), customer);
-        }
-
-        public EntityList<WorkOrderProperty> WorkOrderProperties { get; set; }
-
-        public string Saved { get; set; }
-
-        public string WorkOrderStatus { get; set; }
-
-        public long Id { get; set; }
-
-        public string WorkOrderNum { get; set; }
-
-        public Customer Customer { get; set; }
-
-        public DateTime StartDate { get; set; }
-
-        public List<ProductViewModel> WorkOrderProducts { get; set; }
-
-        public EntityList<WorkOrderDetail> WorkOrderDetails { get; set; }
-
-        public string Notes { get; set; }
-
-        public EntityList<WorkOrderTechnician> WorkOrderTechnicians { get; set; }
-
-        public bool IsNew { get; set; }
-
-        public long TransactionId { get; set; }
-
-        public DateTime? DueDate { get; set; }
-
-        public List<EmployeeBaseViewModel> Employees { get; set; }
-
-        public DateTime EndDate { get; set; }
-
-        public Transaction Transaction { get; set; }
-
-        public string WorkOrderStatuses { get; set; }
-
-        public string WODStatuses { get; set; }
-
-        public List<CommentViewModel> Comments { get; set; }
-
-        public string Images { get; set; }
-    }
-
     public partial class AddressViewModel : BaseViewModel
     {
         public AddressViewModel()
@@ -721,49 +667,6 @@ namespace EntityServices.ViewModels
         public DateTime InvoiceReceivedOn { get; set; }
 
         public string Notes { get; set; }
-    }
-
-    public partial class PivotSalesScreenViewModel : BaseViewModel
-    {
-        public PivotSalesScreenViewModel()
-        {
-        }
-
-        public PivotSalesScreenViewModel(object loggingService, object loggingLevel)
-        {
-            CopyFrom(loggingService);
-            CopyFrom(loggingLevel);
-        }
-
-        public string TransactionCreated { get; set; }
-
-        public string TransactionType { get; set; }
-
-        public Transaction Transaction { get; set; }
-
-        public string OutOfStateTaxExemption { get; set; }
-
-        public bool IsWholesale { get; set; }
-
-        public string SelectedCustomer { get; set; }
-
-        public string QbArInvoiceBlob { get; set; }
-
-        public string SelectedBillToAddress { get; set; }
-
-        public string SelectedShipToAddress { get; set; }
-
-        public List<ProductViewModel> CartItems { get; set; }
-
-        public decimal TotalTax { get; set; }
-
-        public decimal SubTotal { get; set; }
-
-        public decimal TotalDiscounts { get; set; }
-
-        public decimal Total { get; set; }
-
-        public List<EmployeeBaseViewModel> Employees { get; set; }
     }
 
     public partial class PriceBookEntryViewModel : BaseViewModel
@@ -1443,7 +1346,7 @@ namespace EntityServices.ViewModels
 
         public long LabelLayoutId { get; set; }
 
-        public decimal LastCost { get; set; }
+        public decimal? LastCost { get; set; }
 
         public decimal LastPrice { get; set; }
 

@@ -7,6 +7,7 @@ namespace RT2_5.Models
     public abstract class AWSS3DataRow : Entity
     {
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(AWSS3), "Id", typeof(long), true);
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(AWSS3), "CompanyCode", typeof(long));
         public static readonly EntityColumn AccessKeyEntityColumn = new EntityColumn(typeof(AWSS3), "AccessKey", typeof(string));
         public static readonly EntityColumn IsDefaultEntityColumn = new EntityColumn(typeof(AWSS3), "IsDefault", typeof(bool));
         public static readonly EntityColumn S3BucketNameEntityColumn = new EntityColumn(typeof(AWSS3), "S3BucketName", typeof(string));
@@ -19,6 +20,7 @@ namespace RT2_5.Models
         }
 
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
+        public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public string AccessKey { get { return GetColumnValue<string>(AccessKeyEntityColumn); } set { SetColumnValue(AccessKeyEntityColumn, value); } }
         public bool IsDefault { get { return GetColumnValue<bool>(IsDefaultEntityColumn); } set { SetColumnValue(IsDefaultEntityColumn, value); } }
         public string S3BucketName { get { return GetColumnValue<string>(S3BucketNameEntityColumn); } set { SetColumnValue(S3BucketNameEntityColumn, value); } }

@@ -17,7 +17,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn AllowStoreCreditEntityColumn = new EntityColumn(typeof(CompanyInfo), "AllowStoreCredit", typeof(bool));
         public static readonly EntityColumn AllowStoreCreditOnARBalanceEntityColumn = new EntityColumn(typeof(CompanyInfo), "AllowStoreCreditOnARBalance", typeof(bool));
         public static readonly EntityColumn AstroLoyaltyUrlEntityColumn = new EntityColumn(typeof(CompanyInfo), "AstroLoyaltyUrl", typeof(string));
-        public static readonly EntityColumn AWSS3EntityColumn = new EntityColumn(typeof(CompanyInfo), "AWSS3", typeof(string));
         public static readonly EntityColumn BarcodeOnReceiptEntityColumn = new EntityColumn(typeof(CompanyInfo), "BarcodeOnReceipt", typeof(bool));
         public static readonly EntityColumn BypassVoidReasonEntityColumn = new EntityColumn(typeof(CompanyInfo), "BypassVoidReason", typeof(bool));
         public static readonly EntityColumn CashAdvantageEnabledEntityColumn = new EntityColumn(typeof(CompanyInfo), "CashAdvantageEnabled", typeof(bool));
@@ -56,7 +55,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn IgnoreInactivityEntityColumn = new EntityColumn(typeof(CompanyInfo), "IgnoreInactivity", typeof(bool));
         public static readonly EntityColumn IncludeDiscountInCostEntityColumn = new EntityColumn(typeof(CompanyInfo), "IncludeDiscountInCost", typeof(bool));
         public static readonly EntityColumn IncludeFreightInCostEntityColumn = new EntityColumn(typeof(CompanyInfo), "IncludeFreightInCost", typeof(bool));
-        public static readonly EntityColumn InvGroupsEntityColumn = new EntityColumn(typeof(CompanyInfo), "InvGroups", typeof(string));
         public static readonly EntityColumn InvManagementOptionEntityColumn = new EntityColumn(typeof(CompanyInfo), "InvManagementOption", typeof(int));
         public static readonly EntityColumn InvUseNaturalSortEntityColumn = new EntityColumn(typeof(CompanyInfo), "InvUseNaturalSort", typeof(bool));
         public static readonly EntityColumn LoyaltyPointsDollarValueEntityColumn = new EntityColumn(typeof(CompanyInfo), "LoyaltyPointsDollarValue", typeof(decimal));
@@ -122,7 +120,6 @@ namespace RT2_5.Models
         public bool AllowStoreCredit { get { return GetColumnValue<bool>(AllowStoreCreditEntityColumn); } set { SetColumnValue(AllowStoreCreditEntityColumn, value); } }
         public bool AllowStoreCreditOnARBalance { get { return GetColumnValue<bool>(AllowStoreCreditOnARBalanceEntityColumn); } set { SetColumnValue(AllowStoreCreditOnARBalanceEntityColumn, value); } }
         public string AstroLoyaltyUrl { get { return GetColumnValue<string>(AstroLoyaltyUrlEntityColumn); } set { SetColumnValue(AstroLoyaltyUrlEntityColumn, value); } }
-        public string AWSS3 { get { return GetColumnValue<string>(AWSS3EntityColumn); } set { SetColumnValue(AWSS3EntityColumn, value); } }
         public bool BarcodeOnReceipt { get { return GetColumnValue<bool>(BarcodeOnReceiptEntityColumn); } set { SetColumnValue(BarcodeOnReceiptEntityColumn, value); } }
         public bool BypassVoidReason { get { return GetColumnValue<bool>(BypassVoidReasonEntityColumn); } set { SetColumnValue(BypassVoidReasonEntityColumn, value); } }
         public bool CashAdvantageEnabled { get { return GetColumnValue<bool>(CashAdvantageEnabledEntityColumn); } set { SetColumnValue(CashAdvantageEnabledEntityColumn, value); } }
@@ -161,7 +158,6 @@ namespace RT2_5.Models
         public bool IgnoreInactivity { get { return GetColumnValue<bool>(IgnoreInactivityEntityColumn); } set { SetColumnValue(IgnoreInactivityEntityColumn, value); } }
         public bool IncludeDiscountInCost { get { return GetColumnValue<bool>(IncludeDiscountInCostEntityColumn); } set { SetColumnValue(IncludeDiscountInCostEntityColumn, value); } }
         public bool IncludeFreightInCost { get { return GetColumnValue<bool>(IncludeFreightInCostEntityColumn); } set { SetColumnValue(IncludeFreightInCostEntityColumn, value); } }
-        public string InvGroups { get { return GetColumnValue<string>(InvGroupsEntityColumn); } set { SetColumnValue(InvGroupsEntityColumn, value); } }
         public int InvManagementOption { get { return GetColumnValue<int>(InvManagementOptionEntityColumn); } set { SetColumnValue(InvManagementOptionEntityColumn, value); } }
         public bool InvUseNaturalSort { get { return GetColumnValue<bool>(InvUseNaturalSortEntityColumn); } set { SetColumnValue(InvUseNaturalSortEntityColumn, value); } }
         public decimal? LoyaltyPointsDollarValue { get { return GetColumnValue<decimal?>(LoyaltyPointsDollarValueEntityColumn); } set { SetColumnValue(LoyaltyPointsDollarValueEntityColumn, value); } }
@@ -219,7 +215,9 @@ namespace RT2_5.Models
         {
         }
 
+        public AWSS3 AWSS3 { get { return GetParent<AWSS3>(CompanyCodeEntityColumn, AWSS3.CompanyCodeEntityColumn); } }
         public EntityList<CompanyLabel> CompanyLabels { get { return GetChildren<CompanyLabel>(CompanyLabel.CompanyCodeEntityColumn, CompanyCodeEntityColumn); } }
         public EntityList<CompanySettings> CompanySettingses { get { return GetChildren<CompanySettings>(CompanySettings.CompanyCodeEntityColumn, CompanyCodeEntityColumn); } }
+        public EntityList<InvGroup> InvGroups { get { return GetChildren<InvGroup>(InvGroup.CompanyCodeEntityColumn, CompanyCodeEntityColumn); } }
     }
 }

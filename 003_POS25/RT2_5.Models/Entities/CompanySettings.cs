@@ -26,10 +26,10 @@ namespace RT2_5.Models
         public static readonly EntityColumn HideLoyaltyOnReceiptEntityColumn = new EntityColumn(typeof(CompanySettings), "HideLoyaltyOnReceipt", typeof(bool));
         public static readonly EntityColumn HideStoreCreditOnReceiptEntityColumn = new EntityColumn(typeof(CompanySettings), "HideStoreCreditOnReceipt", typeof(bool));
         public static readonly EntityColumn ModernSoCompleteWarnPickedUpEntityColumn = new EntityColumn(typeof(CompanySettings), "ModernSoCompleteWarnPickedUp", typeof(bool));
-        public static readonly EntityColumn PageSizePOSCustomerListEntityColumn = new EntityColumn(typeof(CompanySettings), "PageSizePOSCustomerList", typeof(string));
-        public static readonly EntityColumn PageSizePOSProductCatalogEntityColumn = new EntityColumn(typeof(CompanySettings), "PageSizePOSProductCatalog", typeof(string));
-        public static readonly EntityColumn PageSizePOSProductListEntityColumn = new EntityColumn(typeof(CompanySettings), "PageSizePOSProductList", typeof(string));
-        public static readonly EntityColumn PageSizePOSProductLookupEntityColumn = new EntityColumn(typeof(CompanySettings), "PageSizePOSProductLookup", typeof(string));
+        public static readonly EntityColumn PageSizePOSCustomerListEntityColumn = new EntityColumn(typeof(CompanySettings), "PageSizePOSCustomerList", typeof(int));
+        public static readonly EntityColumn PageSizePOSProductCatalogEntityColumn = new EntityColumn(typeof(CompanySettings), "PageSizePOSProductCatalog", typeof(int));
+        public static readonly EntityColumn PageSizePOSProductListEntityColumn = new EntityColumn(typeof(CompanySettings), "PageSizePOSProductList", typeof(int));
+        public static readonly EntityColumn PageSizePOSProductLookupEntityColumn = new EntityColumn(typeof(CompanySettings), "PageSizePOSProductLookup", typeof(int));
         public static readonly EntityColumn ShowARBalanceOnReceiptEntityColumn = new EntityColumn(typeof(CompanySettings), "ShowARBalanceOnReceipt", typeof(bool));
         public static readonly EntityColumn SORequireShipToEntityColumn = new EntityColumn(typeof(CompanySettings), "SORequireShipTo", typeof(string));
         public static readonly EntityColumn TransactionAuditOptionEntityColumn = new EntityColumn(typeof(CompanySettings), "TransactionAuditOption", typeof(int));
@@ -61,10 +61,10 @@ namespace RT2_5.Models
         public bool HideLoyaltyOnReceipt { get { return GetColumnValue<bool>(HideLoyaltyOnReceiptEntityColumn); } set { SetColumnValue(HideLoyaltyOnReceiptEntityColumn, value); } }
         public bool HideStoreCreditOnReceipt { get { return GetColumnValue<bool>(HideStoreCreditOnReceiptEntityColumn); } set { SetColumnValue(HideStoreCreditOnReceiptEntityColumn, value); } }
         public bool ModernSoCompleteWarnPickedUp { get { return GetColumnValue<bool>(ModernSoCompleteWarnPickedUpEntityColumn); } set { SetColumnValue(ModernSoCompleteWarnPickedUpEntityColumn, value); } }
-        public string PageSizePOSCustomerList { get { return GetColumnValue<string>(PageSizePOSCustomerListEntityColumn); } set { SetColumnValue(PageSizePOSCustomerListEntityColumn, value); } }
-        public string PageSizePOSProductCatalog { get { return GetColumnValue<string>(PageSizePOSProductCatalogEntityColumn); } set { SetColumnValue(PageSizePOSProductCatalogEntityColumn, value); } }
-        public string PageSizePOSProductList { get { return GetColumnValue<string>(PageSizePOSProductListEntityColumn); } set { SetColumnValue(PageSizePOSProductListEntityColumn, value); } }
-        public string PageSizePOSProductLookup { get { return GetColumnValue<string>(PageSizePOSProductLookupEntityColumn); } set { SetColumnValue(PageSizePOSProductLookupEntityColumn, value); } }
+        public int? PageSizePOSCustomerList { get { return GetColumnValue<int?>(PageSizePOSCustomerListEntityColumn); } set { SetColumnValue(PageSizePOSCustomerListEntityColumn, value); } }
+        public int? PageSizePOSProductCatalog { get { return GetColumnValue<int?>(PageSizePOSProductCatalogEntityColumn); } set { SetColumnValue(PageSizePOSProductCatalogEntityColumn, value); } }
+        public int? PageSizePOSProductList { get { return GetColumnValue<int?>(PageSizePOSProductListEntityColumn); } set { SetColumnValue(PageSizePOSProductListEntityColumn, value); } }
+        public int? PageSizePOSProductLookup { get { return GetColumnValue<int?>(PageSizePOSProductLookupEntityColumn); } set { SetColumnValue(PageSizePOSProductLookupEntityColumn, value); } }
         public bool ShowARBalanceOnReceipt { get { return GetColumnValue<bool>(ShowARBalanceOnReceiptEntityColumn); } set { SetColumnValue(ShowARBalanceOnReceiptEntityColumn, value); } }
         public string SORequireShipTo { get { return GetColumnValue<string>(SORequireShipToEntityColumn); } set { SetColumnValue(SORequireShipToEntityColumn, value); } }
         public int TransactionAuditOption { get { return GetColumnValue<int>(TransactionAuditOptionEntityColumn); } set { SetColumnValue(TransactionAuditOptionEntityColumn, value); } }

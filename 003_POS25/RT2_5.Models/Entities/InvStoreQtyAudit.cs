@@ -32,6 +32,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn UOMInitialQtyEntityColumn = new EntityColumn(typeof(InvStoreQtyAudit), "UOMInitialQty", typeof(decimal));
         public static readonly EntityColumn UOMQtyChangedEntityColumn = new EntityColumn(typeof(InvStoreQtyAudit), "UOMQtyChanged", typeof(decimal));
         public static readonly EntityColumn UOMResultingQTYEntityColumn = new EntityColumn(typeof(InvStoreQtyAudit), "UOMResultingQTY", typeof(decimal));
+        public static readonly EntityColumn WorkOrderIdEntityColumn = new EntityColumn(typeof(InvStoreQtyAudit), "WorkOrderId", typeof(long));
         public static readonly EntityColumn WorkstationIdEntityColumn = new EntityColumn(typeof(InvStoreQtyAudit), "WorkstationId", typeof(long));
 
         protected InvStoreQtyAuditDataRow(DataRowBuilder rowBuilder)
@@ -63,6 +64,7 @@ namespace RT2_5.Models
         public decimal UOMInitialQty { get { return GetColumnValue<decimal>(UOMInitialQtyEntityColumn); } set { SetColumnValue(UOMInitialQtyEntityColumn, value); } }
         public decimal UOMQtyChanged { get { return GetColumnValue<decimal>(UOMQtyChangedEntityColumn); } set { SetColumnValue(UOMQtyChangedEntityColumn, value); } }
         public decimal UOMResultingQTY { get { return GetColumnValue<decimal>(UOMResultingQTYEntityColumn); } set { SetColumnValue(UOMResultingQTYEntityColumn, value); } }
+        public long WorkOrderId { get { return GetColumnValue<long>(WorkOrderIdEntityColumn); } set { SetColumnValue(WorkOrderIdEntityColumn, value); } }
         public long WorkstationId { get { return GetColumnValue<long>(WorkstationIdEntityColumn); } set { SetColumnValue(WorkstationIdEntityColumn, value); } }
     }
 

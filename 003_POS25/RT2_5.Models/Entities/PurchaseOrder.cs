@@ -21,10 +21,8 @@ namespace RT2_5.Models
         public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(PurchaseOrder), "ModifiedBy", typeof(long));
         public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(PurchaseOrder), "ModifyDate", typeof(DateTime));
         public static readonly EntityColumn NotesEntityColumn = new EntityColumn(typeof(PurchaseOrder), "Notes", typeof(string));
-        public static readonly EntityColumn OrderStatusEntityColumn = new EntityColumn(typeof(PurchaseOrder), "OrderStatus", typeof(string));
         public static readonly EntityColumn OrderStatusIdEntityColumn = new EntityColumn(typeof(PurchaseOrder), "OrderStatusId", typeof(long));
         public static readonly EntityColumn OrderTotalEntityColumn = new EntityColumn(typeof(PurchaseOrder), "OrderTotal", typeof(decimal));
-        public static readonly EntityColumn OrderTypeEntityColumn = new EntityColumn(typeof(PurchaseOrder), "OrderType", typeof(string));
         public static readonly EntityColumn OrderTypeIdEntityColumn = new EntityColumn(typeof(PurchaseOrder), "OrderTypeId", typeof(long));
         public static readonly EntityColumn PONumberEntityColumn = new EntityColumn(typeof(PurchaseOrder), "PONumber", typeof(string));
         public static readonly EntityColumn ReferenceNumberEntityColumn = new EntityColumn(typeof(PurchaseOrder), "ReferenceNumber", typeof(string));
@@ -50,10 +48,8 @@ namespace RT2_5.Models
         public long? ModifiedBy { get { return GetColumnValue<long?>(ModifiedByEntityColumn); } set { SetColumnValue(ModifiedByEntityColumn, value); } }
         public DateTime ModifyDate { get { return GetColumnValue<DateTime>(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
         public string Notes { get { return GetColumnValue<string>(NotesEntityColumn); } set { SetColumnValue(NotesEntityColumn, value); } }
-        public string OrderStatus { get { return GetColumnValue<string>(OrderStatusEntityColumn); } set { SetColumnValue(OrderStatusEntityColumn, value); } }
         public long OrderStatusId { get { return GetColumnValue<long>(OrderStatusIdEntityColumn); } set { SetColumnValue(OrderStatusIdEntityColumn, value); } }
         public decimal OrderTotal { get { return GetColumnValue<decimal>(OrderTotalEntityColumn); } set { SetColumnValue(OrderTotalEntityColumn, value); } }
-        public string OrderType { get { return GetColumnValue<string>(OrderTypeEntityColumn); } set { SetColumnValue(OrderTypeEntityColumn, value); } }
         public long OrderTypeId { get { return GetColumnValue<long>(OrderTypeIdEntityColumn); } set { SetColumnValue(OrderTypeIdEntityColumn, value); } }
         public string PONumber { get { return GetColumnValue<string>(PONumberEntityColumn); } set { SetColumnValue(PONumberEntityColumn, value); } }
         public string ReferenceNumber { get { return GetColumnValue<string>(ReferenceNumberEntityColumn); } set { SetColumnValue(ReferenceNumberEntityColumn, value); } }

@@ -7,6 +7,7 @@ namespace RT2_5.Models
     public abstract class Shift4SettingDataRow : Entity
     {
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(Shift4Setting), "Id", typeof(long), true);
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(Shift4Setting), "CompanyCode", typeof(long));
 
         protected Shift4SettingDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
@@ -14,6 +15,7 @@ namespace RT2_5.Models
         }
 
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
+        public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
     }
 
     public class Shift4Setting : Shift4SettingDataRow

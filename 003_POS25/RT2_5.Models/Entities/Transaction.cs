@@ -13,7 +13,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn ArInvoiceBlobEntityColumn = new EntityColumn(typeof(Transaction), "ArInvoiceBlob", typeof(string));
         public static readonly EntityColumn CashAdvantageAmtEntityColumn = new EntityColumn(typeof(Transaction), "CashAdvantageAmt", typeof(decimal));
         public static readonly EntityColumn CashierEntityColumn = new EntityColumn(typeof(Transaction), "Cashier", typeof(long));
-        public static readonly EntityColumn CashierEmployeeEntityColumn = new EntityColumn(typeof(Transaction), "CashierEmployee", typeof(string));
         public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(Transaction), "CreatedBy", typeof(long));
         public static readonly EntityColumn CustomerCodeEntityColumn = new EntityColumn(typeof(Transaction), "CustomerCode", typeof(long));
         public static readonly EntityColumn CustomerTINEntityColumn = new EntityColumn(typeof(Transaction), "CustomerTIN", typeof(string));
@@ -59,7 +58,6 @@ namespace RT2_5.Models
         public string ArInvoiceBlob { get { return GetColumnValue<string>(ArInvoiceBlobEntityColumn); } set { SetColumnValue(ArInvoiceBlobEntityColumn, value); } }
         public decimal CashAdvantageAmt { get { return GetColumnValue<decimal>(CashAdvantageAmtEntityColumn); } set { SetColumnValue(CashAdvantageAmtEntityColumn, value); } }
         public long? Cashier { get { return GetColumnValue<long?>(CashierEntityColumn); } set { SetColumnValue(CashierEntityColumn, value); } }
-        public string CashierEmployee { get { return GetColumnValue<string>(CashierEmployeeEntityColumn); } set { SetColumnValue(CashierEmployeeEntityColumn, value); } }
         public long? CreatedBy { get { return GetColumnValue<long?>(CreatedByEntityColumn); } set { SetColumnValue(CreatedByEntityColumn, value); } }
         public long? CustomerCode { get { return GetColumnValue<long?>(CustomerCodeEntityColumn); } set { SetColumnValue(CustomerCodeEntityColumn, value); } }
         public string CustomerTIN { get { return GetColumnValue<string>(CustomerTINEntityColumn); } set { SetColumnValue(CustomerTINEntityColumn, value); } }
@@ -135,6 +133,7 @@ namespace RT2_5.Models
 
         public Customer Customer { get { return GetParent<Customer>(CustomerCodeEntityColumn); } }
         public TransactionType TransactionType { get { return GetParent<TransactionType>(TransactionTypeIdEntityColumn); } }
+        public Employee CashierEmployee { get { return GetParent<Employee>(CashierEntityColumn); } }
         public EntityList<TransactionDetail> TransactionDetails { get { return GetChildren<TransactionDetail>(TransactionDetail.TransactionIdEntityColumn); } }
         public EntityList<ReceiptTender> ReceiptTenders { get { return GetChildren<ReceiptTender>(ReceiptTender.TransactionIdEntityColumn); } }
         public EntityList<WorkOrder> WorkOrders { get { return GetChildren<WorkOrder>(WorkOrder.TransactionIdEntityColumn); } }

@@ -83,7 +83,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn TaxRateIdEntityColumn = new EntityColumn(typeof(TransactionDetail), "TaxRateId", typeof(long));
         public static readonly EntityColumn TobaccoTaxRateEntityColumn = new EntityColumn(typeof(TransactionDetail), "TobaccoTaxRate", typeof(decimal));
         public static readonly EntityColumn TotalLineItemPriceEntityColumn = new EntityColumn(typeof(TransactionDetail), "TotalLineItemPrice", typeof(decimal));
-        public static readonly EntityColumn TransactionDetailEntityColumn = new EntityColumn(typeof(TransactionDetail), "TransactionDetail", typeof(string));
         public static readonly EntityColumn TransactionDetailIdEntityColumn = new EntityColumn(typeof(TransactionDetail), "TransactionDetailId", typeof(long));
         public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(TransactionDetail), "TransactionId", typeof(long));
         public static readonly EntityColumn TransactionShippingDetailIdEntityColumn = new EntityColumn(typeof(TransactionDetail), "TransactionShippingDetailId", typeof(long));
@@ -148,7 +147,7 @@ namespace RT2_5.Models
         public bool IsShipped { get { return GetColumnValue<bool>(IsShippedEntityColumn); } set { SetColumnValue(IsShippedEntityColumn, value); } }
         public bool IsSpecialOrder { get { return GetColumnValue<bool>(IsSpecialOrderEntityColumn); } set { SetColumnValue(IsSpecialOrderEntityColumn, value); } }
         public bool IsVoided { get { return GetColumnValue<bool>(IsVoidedEntityColumn); } set { SetColumnValue(IsVoidedEntityColumn, value); } }
-        public long LineItemCustomerCode { get { return GetColumnValue<long>(LineItemCustomerCodeEntityColumn); } set { SetColumnValue(LineItemCustomerCodeEntityColumn, value); } }
+        public long? LineItemCustomerCode { get { return GetColumnValue<long?>(LineItemCustomerCodeEntityColumn); } set { SetColumnValue(LineItemCustomerCodeEntityColumn, value); } }
         public long ManagerOverrideId { get { return GetColumnValue<long>(ManagerOverrideIdEntityColumn); } set { SetColumnValue(ManagerOverrideIdEntityColumn, value); } }
         public bool ManualPriceChange { get { return GetColumnValue<bool>(ManualPriceChangeEntityColumn); } set { SetColumnValue(ManualPriceChangeEntityColumn, value); } }
         public DateTime ModifyDate { get { return GetColumnValue<DateTime>(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
@@ -176,10 +175,9 @@ namespace RT2_5.Models
         public decimal StateTaxRate { get { return GetColumnValue<decimal>(StateTaxRateEntityColumn); } set { SetColumnValue(StateTaxRateEntityColumn, value); } }
         public decimal SupplementalTaxRate { get { return GetColumnValue<decimal>(SupplementalTaxRateEntityColumn); } set { SetColumnValue(SupplementalTaxRateEntityColumn, value); } }
         public decimal? Tax { get { return GetColumnValue<decimal?>(TaxEntityColumn); } set { SetColumnValue(TaxEntityColumn, value); } }
-        public long TaxRateId { get { return GetColumnValue<long>(TaxRateIdEntityColumn); } set { SetColumnValue(TaxRateIdEntityColumn, value); } }
+        public long? TaxRateId { get { return GetColumnValue<long?>(TaxRateIdEntityColumn); } set { SetColumnValue(TaxRateIdEntityColumn, value); } }
         public decimal TobaccoTaxRate { get { return GetColumnValue<decimal>(TobaccoTaxRateEntityColumn); } set { SetColumnValue(TobaccoTaxRateEntityColumn, value); } }
         public decimal TotalLineItemPrice { get { return GetColumnValue<decimal>(TotalLineItemPriceEntityColumn); } set { SetColumnValue(TotalLineItemPriceEntityColumn, value); } }
-        public string TransactionDetail { get { return GetColumnValue<string>(TransactionDetailEntityColumn); } set { SetColumnValue(TransactionDetailEntityColumn, value); } }
         public long TransactionDetailId { get { return GetColumnValue<long>(TransactionDetailIdEntityColumn); } set { SetColumnValue(TransactionDetailIdEntityColumn, value); } }
         public long TransactionId { get { return GetColumnValue<long>(TransactionIdEntityColumn); } set { SetColumnValue(TransactionIdEntityColumn, value); } }
         public long TransactionShippingDetailId { get { return GetColumnValue<long>(TransactionShippingDetailIdEntityColumn); } set { SetColumnValue(TransactionShippingDetailIdEntityColumn, value); } }
@@ -189,10 +187,10 @@ namespace RT2_5.Models
         public bool UOMUsed { get { return GetColumnValue<bool>(UOMUsedEntityColumn); } set { SetColumnValue(UOMUsedEntityColumn, value); } }
         public bool VariablePriceUsed { get { return GetColumnValue<bool>(VariablePriceUsedEntityColumn); } set { SetColumnValue(VariablePriceUsedEntityColumn, value); } }
         public decimal WholesaleTaxRate { get { return GetColumnValue<decimal>(WholesaleTaxRateEntityColumn); } set { SetColumnValue(WholesaleTaxRateEntityColumn, value); } }
-        public long WorkOrderId { get { return GetColumnValue<long>(WorkOrderIdEntityColumn); } set { SetColumnValue(WorkOrderIdEntityColumn, value); } }
+        public long? WorkOrderId { get { return GetColumnValue<long?>(WorkOrderIdEntityColumn); } set { SetColumnValue(WorkOrderIdEntityColumn, value); } }
         public string WorkOrderNum { get { return GetColumnValue<string>(WorkOrderNumEntityColumn); } set { SetColumnValue(WorkOrderNumEntityColumn, value); } }
         public string WorkOrderStatus { get { return GetColumnValue<string>(WorkOrderStatusEntityColumn); } set { SetColumnValue(WorkOrderStatusEntityColumn, value); } }
-        public long WorkOrderTechId { get { return GetColumnValue<long>(WorkOrderTechIdEntityColumn); } set { SetColumnValue(WorkOrderTechIdEntityColumn, value); } }
+        public long? WorkOrderTechId { get { return GetColumnValue<long?>(WorkOrderTechIdEntityColumn); } set { SetColumnValue(WorkOrderTechIdEntityColumn, value); } }
         public long WorkstationId { get { return GetColumnValue<long>(WorkstationIdEntityColumn); } set { SetColumnValue(WorkstationIdEntityColumn, value); } }
     }
 

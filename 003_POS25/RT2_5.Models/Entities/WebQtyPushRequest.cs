@@ -12,6 +12,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(WebQtyPushRequest), "CompanyCode", typeof(long));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(WebQtyPushRequest), "InvGroupId", typeof(long));
         public static readonly EntityColumn InvStoreQtyIdEntityColumn = new EntityColumn(typeof(WebQtyPushRequest), "InvStoreQtyId", typeof(long));
+        public static readonly EntityColumn IsProcessedEntityColumn = new EntityColumn(typeof(WebQtyPushRequest), "IsProcessed", typeof(bool));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(WebQtyPushRequest), "ProductId", typeof(long));
         public static readonly EntityColumn RequestDateEntityColumn = new EntityColumn(typeof(WebQtyPushRequest), "RequestDate", typeof(DateTime));
 
@@ -24,6 +25,7 @@ namespace RT2_5.Models
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public long InvStoreQtyId { get { return GetColumnValue<long>(InvStoreQtyIdEntityColumn); } set { SetColumnValue(InvStoreQtyIdEntityColumn, value); } }
+        public bool IsProcessed { get { return GetColumnValue<bool>(IsProcessedEntityColumn); } set { SetColumnValue(IsProcessedEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
         public DateTime RequestDate { get { return GetColumnValue<DateTime>(RequestDateEntityColumn); } set { SetColumnValue(RequestDateEntityColumn, value); } }
     }

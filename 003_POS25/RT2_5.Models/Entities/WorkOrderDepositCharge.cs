@@ -16,6 +16,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn ArcEntityColumn = new EntityColumn(typeof(WorkOrderDepositCharge), "Arc", typeof(string));
         public static readonly EntityColumn CardHolderNameEntityColumn = new EntityColumn(typeof(WorkOrderDepositCharge), "CardHolderName", typeof(string));
         public static readonly EntityColumn CardTypeEntityColumn = new EntityColumn(typeof(WorkOrderDepositCharge), "CardType", typeof(string));
+        public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(WorkOrderDepositCharge), "CreateDate", typeof(DateTime));
         public static readonly EntityColumn CvmEntityColumn = new EntityColumn(typeof(WorkOrderDepositCharge), "Cvm", typeof(string));
         public static readonly EntityColumn DateEntityColumn = new EntityColumn(typeof(WorkOrderDepositCharge), "Date", typeof(string));
         public static readonly EntityColumn EmvJsonEntityColumn = new EntityColumn(typeof(WorkOrderDepositCharge), "EmvJson", typeof(string));
@@ -53,6 +54,7 @@ namespace RT2_5.Models
         public string Arc { get { return GetColumnValue<string>(ArcEntityColumn); } set { SetColumnValue(ArcEntityColumn, value); } }
         public string CardHolderName { get { return GetColumnValue<string>(CardHolderNameEntityColumn); } set { SetColumnValue(CardHolderNameEntityColumn, value); } }
         public string CardType { get { return GetColumnValue<string>(CardTypeEntityColumn); } set { SetColumnValue(CardTypeEntityColumn, value); } }
+        public DateTime CreateDate { get { return GetColumnValue<DateTime>(CreateDateEntityColumn); } set { SetColumnValue(CreateDateEntityColumn, value); } }
         public string Cvm { get { return GetColumnValue<string>(CvmEntityColumn); } set { SetColumnValue(CvmEntityColumn, value); } }
         public string Date { get { return GetColumnValue<string>(DateEntityColumn); } set { SetColumnValue(DateEntityColumn, value); } }
         public string EmvJson { get { return GetColumnValue<string>(EmvJsonEntityColumn); } set { SetColumnValue(EmvJsonEntityColumn, value); } }

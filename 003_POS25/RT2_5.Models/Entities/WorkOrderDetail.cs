@@ -49,7 +49,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn UnitPriceEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "UnitPrice", typeof(decimal));
         public static readonly EntityColumn UOMQtyEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "UOMQty", typeof(decimal));
         public static readonly EntityColumn WorkOrderIdEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "WorkOrderId", typeof(long));
-        public static readonly EntityColumn WorkOrderTechEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "WorkOrderTech", typeof(string));
         public static readonly EntityColumn WorkOrderTechIdEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "WorkOrderTechId", typeof(long));
 
         protected WorkOrderDetailDataRow(DataRowBuilder rowBuilder)
@@ -81,7 +80,7 @@ namespace RT2_5.Models
         public decimal FoodTaxRate { get { return GetColumnValue<decimal>(FoodTaxRateEntityColumn); } set { SetColumnValue(FoodTaxRateEntityColumn, value); } }
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public bool IsFlashItem { get { return GetColumnValue<bool>(IsFlashItemEntityColumn); } set { SetColumnValue(IsFlashItemEntityColumn, value); } }
-        public long? LineItemCustomerCode { get { return GetColumnValue<long?>(LineItemCustomerCodeEntityColumn); } set { SetColumnValue(LineItemCustomerCodeEntityColumn, value); } }
+        public long LineItemCustomerCode { get { return GetColumnValue<long>(LineItemCustomerCodeEntityColumn); } set { SetColumnValue(LineItemCustomerCodeEntityColumn, value); } }
         public string Notes { get { return GetColumnValue<string>(NotesEntityColumn); } set { SetColumnValue(NotesEntityColumn, value); } }
         public decimal OrigPrice { get { return GetColumnValue<decimal>(OrigPriceEntityColumn); } set { SetColumnValue(OrigPriceEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
@@ -98,7 +97,6 @@ namespace RT2_5.Models
         public decimal UnitPrice { get { return GetColumnValue<decimal>(UnitPriceEntityColumn); } set { SetColumnValue(UnitPriceEntityColumn, value); } }
         public decimal UOMQty { get { return GetColumnValue<decimal>(UOMQtyEntityColumn); } set { SetColumnValue(UOMQtyEntityColumn, value); } }
         public long WorkOrderId { get { return GetColumnValue<long>(WorkOrderIdEntityColumn); } set { SetColumnValue(WorkOrderIdEntityColumn, value); } }
-        public string WorkOrderTech { get { return GetColumnValue<string>(WorkOrderTechEntityColumn); } set { SetColumnValue(WorkOrderTechEntityColumn, value); } }
         public long WorkOrderTechId { get { return GetColumnValue<long>(WorkOrderTechIdEntityColumn); } set { SetColumnValue(WorkOrderTechIdEntityColumn, value); } }
     }
 

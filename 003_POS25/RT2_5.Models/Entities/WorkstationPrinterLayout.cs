@@ -11,6 +11,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(WorkstationPrinterLayout), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(WorkstationPrinterLayout), "CompanyCode", typeof(long));
         public static readonly EntityColumn CashDrawerCodeEntityColumn = new EntityColumn(typeof(WorkstationPrinterLayout), "CashDrawerCode", typeof(string));
+        public static readonly EntityColumn DisplayNameEntityColumn = new EntityColumn(typeof(WorkstationPrinterLayout), "DisplayName", typeof(string));
         public static readonly EntityColumn IsEnabledEntityColumn = new EntityColumn(typeof(WorkstationPrinterLayout), "IsEnabled", typeof(bool));
         public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(WorkstationPrinterLayout), "ModifiedBy", typeof(long));
         public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(WorkstationPrinterLayout), "ModifyDate", typeof(DateTime));
@@ -26,6 +27,7 @@ namespace RT2_5.Models
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public string CashDrawerCode { get { return GetColumnValue<string>(CashDrawerCodeEntityColumn); } set { SetColumnValue(CashDrawerCodeEntityColumn, value); } }
+        public string DisplayName { get { return GetColumnValue<string>(DisplayNameEntityColumn); } set { SetColumnValue(DisplayNameEntityColumn, value); } }
         public bool IsEnabled { get { return GetColumnValue<bool>(IsEnabledEntityColumn); } set { SetColumnValue(IsEnabledEntityColumn, value); } }
         public long? ModifiedBy { get { return GetColumnValue<long?>(ModifiedByEntityColumn); } set { SetColumnValue(ModifiedByEntityColumn, value); } }
         public DateTime ModifyDate { get { return GetColumnValue<DateTime>(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }

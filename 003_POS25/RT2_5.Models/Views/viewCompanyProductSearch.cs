@@ -6,6 +6,7 @@ namespace RT2_5.Models
 {
     public abstract class viewCompanyProductSearchDataRow : Entity
     {
+        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(viewCompanyProductSearch), "Id", typeof(long));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewCompanyProductSearch), "ProductId", typeof(long));
 
         protected viewCompanyProductSearchDataRow(DataRowBuilder rowBuilder)
@@ -13,6 +14,7 @@ namespace RT2_5.Models
         {
         }
 
+        public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
     }
 

@@ -7,6 +7,7 @@ namespace RT2_5.Models
     public abstract class viewCustomerPriceBookDataRow : Entity
     {
         public static readonly EntityColumn CustomerCodeEntityColumn = new EntityColumn(typeof(viewCustomerPriceBook), "CustomerCode", typeof(long));
+        public static readonly EntityColumn CustomerPriceEntityColumn = new EntityColumn(typeof(viewCustomerPriceBook), "CustomerPrice", typeof(decimal));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewCustomerPriceBook), "ProductId", typeof(long));
 
         protected viewCustomerPriceBookDataRow(DataRowBuilder rowBuilder)
@@ -15,6 +16,7 @@ namespace RT2_5.Models
         }
 
         public long CustomerCode { get { return GetColumnValue<long>(CustomerCodeEntityColumn); } set { SetColumnValue(CustomerCodeEntityColumn, value); } }
+        public decimal CustomerPrice { get { return GetColumnValue<decimal>(CustomerPriceEntityColumn); } set { SetColumnValue(CustomerPriceEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
     }
 

@@ -6,6 +6,7 @@ namespace RT2_5.Models
 {
     public abstract class viewGetDefectiveQtysDataRow : Entity
     {
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewGetDefectiveQtys), "InvGroupId", typeof(long));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewGetDefectiveQtys), "ProductId", typeof(long));
         public static readonly EntityColumn SkuExtendedEntityColumn = new EntityColumn(typeof(viewGetDefectiveQtys), "SkuExtended", typeof(string));
 
@@ -14,6 +15,7 @@ namespace RT2_5.Models
         {
         }
 
+        public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
         public string SkuExtended { get { return GetColumnValue<string>(SkuExtendedEntityColumn); } set { SetColumnValue(SkuExtendedEntityColumn, value); } }
     }

@@ -6,6 +6,7 @@ namespace RT2_5.Models
 {
     public abstract class viewHeldSalesDetailDataRow : Entity
     {
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewHeldSalesDetail), "InvGroupId", typeof(long));
         public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(viewHeldSalesDetail), "TransactionId", typeof(long));
         public static readonly EntityColumn TransactionTypeEntityColumn = new EntityColumn(typeof(viewHeldSalesDetail), "TransactionType", typeof(string));
 
@@ -14,6 +15,7 @@ namespace RT2_5.Models
         {
         }
 
+        public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public long TransactionId { get { return GetColumnValue<long>(TransactionIdEntityColumn); } set { SetColumnValue(TransactionIdEntityColumn, value); } }
         public string TransactionType { get { return GetColumnValue<string>(TransactionTypeEntityColumn); } set { SetColumnValue(TransactionTypeEntityColumn, value); } }
     }

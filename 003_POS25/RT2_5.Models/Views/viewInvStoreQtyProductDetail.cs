@@ -15,6 +15,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "Description", typeof(string));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "InvGroupId", typeof(long));
         public static readonly EntityColumn IsAgeRestrictedEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "IsAgeRestricted", typeof(bool));
+        public static readonly EntityColumn IsNonInventoryEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "IsNonInventory", typeof(bool));
         public static readonly EntityColumn IsTaxableEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "IsTaxable", typeof(bool));
         public static readonly EntityColumn IsUOMEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "IsUOM", typeof(bool));
         public static readonly EntityColumn IsVariablePriceEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "IsVariablePrice", typeof(bool));
@@ -27,6 +28,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn Size2EntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "Size2", typeof(string));
         public static readonly EntityColumn SkuEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "Sku", typeof(string));
         public static readonly EntityColumn SkuExtendedEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "SkuExtended", typeof(string));
+        public static readonly EntityColumn StoreQuantityEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "StoreQuantity", typeof(decimal));
         public static readonly EntityColumn VariableMaxPriceEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "VariableMaxPrice", typeof(decimal));
         public static readonly EntityColumn VariableMinPriceEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "VariableMinPrice", typeof(decimal));
         public static readonly EntityColumn WeightUnitEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "WeightUnit", typeof(string));
@@ -45,6 +47,7 @@ namespace RT2_5.Models
         public string Description { get { return GetColumnValue<string>(DescriptionEntityColumn); } set { SetColumnValue(DescriptionEntityColumn, value); } }
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public bool IsAgeRestricted { get { return GetColumnValue<bool>(IsAgeRestrictedEntityColumn); } set { SetColumnValue(IsAgeRestrictedEntityColumn, value); } }
+        public bool IsNonInventory { get { return GetColumnValue<bool>(IsNonInventoryEntityColumn); } set { SetColumnValue(IsNonInventoryEntityColumn, value); } }
         public bool IsTaxable { get { return GetColumnValue<bool>(IsTaxableEntityColumn); } set { SetColumnValue(IsTaxableEntityColumn, value); } }
         public bool IsUOM { get { return GetColumnValue<bool>(IsUOMEntityColumn); } set { SetColumnValue(IsUOMEntityColumn, value); } }
         public bool IsVariablePrice { get { return GetColumnValue<bool>(IsVariablePriceEntityColumn); } set { SetColumnValue(IsVariablePriceEntityColumn, value); } }
@@ -57,6 +60,7 @@ namespace RT2_5.Models
         public string Size2 { get { return GetColumnValue<string>(Size2EntityColumn); } set { SetColumnValue(Size2EntityColumn, value); } }
         public string Sku { get { return GetColumnValue<string>(SkuEntityColumn); } set { SetColumnValue(SkuEntityColumn, value); } }
         public string SkuExtended { get { return GetColumnValue<string>(SkuExtendedEntityColumn); } set { SetColumnValue(SkuExtendedEntityColumn, value); } }
+        public decimal StoreQuantity { get { return GetColumnValue<decimal>(StoreQuantityEntityColumn); } set { SetColumnValue(StoreQuantityEntityColumn, value); } }
         public decimal? VariableMaxPrice { get { return GetColumnValue<decimal?>(VariableMaxPriceEntityColumn); } set { SetColumnValue(VariableMaxPriceEntityColumn, value); } }
         public decimal? VariableMinPrice { get { return GetColumnValue<decimal?>(VariableMinPriceEntityColumn); } set { SetColumnValue(VariableMinPriceEntityColumn, value); } }
         public string WeightUnit { get { return GetColumnValue<string>(WeightUnitEntityColumn); } set { SetColumnValue(WeightUnitEntityColumn, value); } }

@@ -6,6 +6,7 @@ namespace RT2_5.Models
 {
     public abstract class viewProductLastSoldDataRow : Entity
     {
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewProductLastSold), "InvGroupId", typeof(long));
         public static readonly EntityColumn LastSoldEntityColumn = new EntityColumn(typeof(viewProductLastSold), "LastSold", typeof(string));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewProductLastSold), "ProductId", typeof(long));
 
@@ -14,6 +15,7 @@ namespace RT2_5.Models
         {
         }
 
+        public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public string LastSold { get { return GetColumnValue<string>(LastSoldEntityColumn); } set { SetColumnValue(LastSoldEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
     }

@@ -6,6 +6,7 @@ namespace RT2_5.Models
 {
     public abstract class viewProductSkuExtendedListDataRow : Entity
     {
+        public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(viewProductSkuExtendedList), "Inactive", typeof(bool));
         public static readonly EntityColumn SkuEntityColumn = new EntityColumn(typeof(viewProductSkuExtendedList), "Sku", typeof(string));
         public static readonly EntityColumn SkuExtendedEntityColumn = new EntityColumn(typeof(viewProductSkuExtendedList), "SkuExtended", typeof(string));
 
@@ -14,6 +15,7 @@ namespace RT2_5.Models
         {
         }
 
+        public bool Inactive { get { return GetColumnValue<bool>(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
         public string Sku { get { return GetColumnValue<string>(SkuEntityColumn); } set { SetColumnValue(SkuEntityColumn, value); } }
         public string SkuExtended { get { return GetColumnValue<string>(SkuExtendedEntityColumn); } set { SetColumnValue(SkuExtendedEntityColumn, value); } }
     }

@@ -6,14 +6,24 @@ namespace RT2_5.Models
 {
     public abstract class viewPromotionFullDetailDataRow : Entity
     {
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewPromotionFullDetail), "CompanyCode", typeof(long));
+        public static readonly EntityColumn EndDateEntityColumn = new EntityColumn(typeof(viewPromotionFullDetail), "EndDate", typeof(DateTime));
+        public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(viewPromotionFullDetail), "Inactive", typeof(bool));
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewPromotionFullDetail), "InvGroupId", typeof(long));
         public static readonly EntityColumn PkIdEntityColumn = new EntityColumn(typeof(viewPromotionFullDetail), "PkId", typeof(long));
+        public static readonly EntityColumn StartDateEntityColumn = new EntityColumn(typeof(viewPromotionFullDetail), "StartDate", typeof(DateTime));
 
         protected viewPromotionFullDetailDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
         {
         }
 
+        public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
+        public DateTime? EndDate { get { return GetColumnValue<DateTime?>(EndDateEntityColumn); } set { SetColumnValue(EndDateEntityColumn, value); } }
+        public bool Inactive { get { return GetColumnValue<bool>(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
+        public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public long PkId { get { return GetColumnValue<long>(PkIdEntityColumn); } set { SetColumnValue(PkIdEntityColumn, value); } }
+        public DateTime? StartDate { get { return GetColumnValue<DateTime?>(StartDateEntityColumn); } set { SetColumnValue(StartDateEntityColumn, value); } }
     }
 
     public class viewPromotionFullDetail : viewPromotionFullDetailDataRow

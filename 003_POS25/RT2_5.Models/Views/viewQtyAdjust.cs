@@ -7,6 +7,7 @@ namespace RT2_5.Models
     public abstract class viewQtyAdjustDataRow : Entity
     {
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(viewQtyAdjust), "Id", typeof(long));
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewQtyAdjust), "CompanyCode", typeof(long));
         public static readonly EntityColumn AverageCostEntityColumn = new EntityColumn(typeof(viewQtyAdjust), "AverageCost", typeof(decimal));
         public static readonly EntityColumn CatalogPriceEntityColumn = new EntityColumn(typeof(viewQtyAdjust), "CatalogPrice", typeof(decimal));
         public static readonly EntityColumn CategoryEntityColumn = new EntityColumn(typeof(viewQtyAdjust), "Category", typeof(string));
@@ -16,6 +17,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn Description2EntityColumn = new EntityColumn(typeof(viewQtyAdjust), "Description2", typeof(string));
         public static readonly EntityColumn Description3EntityColumn = new EntityColumn(typeof(viewQtyAdjust), "Description3", typeof(string));
         public static readonly EntityColumn Description4EntityColumn = new EntityColumn(typeof(viewQtyAdjust), "Description4", typeof(string));
+        public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(viewQtyAdjust), "Inactive", typeof(bool));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewQtyAdjust), "InvGroupId", typeof(long));
         public static readonly EntityColumn IsUOMEntityColumn = new EntityColumn(typeof(viewQtyAdjust), "IsUOM", typeof(bool));
         public static readonly EntityColumn PrimaryVendorEntityColumn = new EntityColumn(typeof(viewQtyAdjust), "PrimaryVendor", typeof(string));
@@ -43,6 +45,7 @@ namespace RT2_5.Models
         }
 
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
+        public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public decimal AverageCost { get { return GetColumnValue<decimal>(AverageCostEntityColumn); } set { SetColumnValue(AverageCostEntityColumn, value); } }
         public decimal CatalogPrice { get { return GetColumnValue<decimal>(CatalogPriceEntityColumn); } set { SetColumnValue(CatalogPriceEntityColumn, value); } }
         public string Category { get { return GetColumnValue<string>(CategoryEntityColumn); } set { SetColumnValue(CategoryEntityColumn, value); } }
@@ -52,6 +55,7 @@ namespace RT2_5.Models
         public string Description2 { get { return GetColumnValue<string>(Description2EntityColumn); } set { SetColumnValue(Description2EntityColumn, value); } }
         public string Description3 { get { return GetColumnValue<string>(Description3EntityColumn); } set { SetColumnValue(Description3EntityColumn, value); } }
         public string Description4 { get { return GetColumnValue<string>(Description4EntityColumn); } set { SetColumnValue(Description4EntityColumn, value); } }
+        public bool Inactive { get { return GetColumnValue<bool>(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public bool IsUOM { get { return GetColumnValue<bool>(IsUOMEntityColumn); } set { SetColumnValue(IsUOMEntityColumn, value); } }
         public string PrimaryVendor { get { return GetColumnValue<string>(PrimaryVendorEntityColumn); } set { SetColumnValue(PrimaryVendorEntityColumn, value); } }

@@ -6,6 +6,7 @@ namespace RT2_5.Models
 {
     public abstract class viewSpeedMenuPageItemsFullDetailDataRow : Entity
     {
+        public static readonly EntityColumn ImageUrlEntityColumn = new EntityColumn(typeof(viewSpeedMenuPageItemsFullDetail), "ImageUrl", typeof(string));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewSpeedMenuPageItemsFullDetail), "ProductId", typeof(long));
         public static readonly EntityColumn SpeedMenuIdEntityColumn = new EntityColumn(typeof(viewSpeedMenuPageItemsFullDetail), "SpeedMenuId", typeof(long));
 
@@ -14,6 +15,7 @@ namespace RT2_5.Models
         {
         }
 
+        public string ImageUrl { get { return GetColumnValue<string>(ImageUrlEntityColumn); } set { SetColumnValue(ImageUrlEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
         public long SpeedMenuId { get { return GetColumnValue<long>(SpeedMenuIdEntityColumn); } set { SetColumnValue(SpeedMenuIdEntityColumn, value); } }
     }

@@ -7,6 +7,7 @@ namespace RT2_5.Models
     public abstract class viewTimeCardDataRow : Entity
     {
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewTimeCard), "CompanyCode", typeof(long));
+        public static readonly EntityColumn ClockInDateTimeEntityColumn = new EntityColumn(typeof(viewTimeCard), "ClockInDateTime", typeof(DateTime));
         public static readonly EntityColumn ClockOutDateTimeEntityColumn = new EntityColumn(typeof(viewTimeCard), "ClockOutDateTime", typeof(DateTime));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewTimeCard), "InvGroupId", typeof(long));
 
@@ -16,6 +17,7 @@ namespace RT2_5.Models
         }
 
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
+        public DateTime? ClockInDateTime { get { return GetColumnValue<DateTime?>(ClockInDateTimeEntityColumn); } set { SetColumnValue(ClockInDateTimeEntityColumn, value); } }
         public DateTime ClockOutDateTime { get { return GetColumnValue<DateTime>(ClockOutDateTimeEntityColumn); } set { SetColumnValue(ClockOutDateTimeEntityColumn, value); } }
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
     }

@@ -8,6 +8,7 @@ namespace RT2_5.Models
     {
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CompanyCode", typeof(long));
         public static readonly EntityColumn CashierEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "Cashier", typeof(long));
+        public static readonly EntityColumn CashierUserNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CashierUserName", typeof(string));
         public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CreatedBy", typeof(long));
         public static readonly EntityColumn CustomerFirstNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerFirstName", typeof(string));
         public static readonly EntityColumn CustomerPhoneEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerPhone", typeof(string));
@@ -28,6 +29,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn TransactionStatusEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionStatus", typeof(string));
         public static readonly EntityColumn TransactionTypeIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionTypeId", typeof(long));
         public static readonly EntityColumn VoidedDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "VoidedDate", typeof(DateTime));
+        public static readonly EntityColumn WorkstationIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "WorkstationId", typeof(long));
 
         protected viewTransactionFullDetailDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
@@ -36,6 +38,7 @@ namespace RT2_5.Models
 
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public long? Cashier { get { return GetColumnValue<long?>(CashierEntityColumn); } set { SetColumnValue(CashierEntityColumn, value); } }
+        public string CashierUserName { get { return GetColumnValue<string>(CashierUserNameEntityColumn); } set { SetColumnValue(CashierUserNameEntityColumn, value); } }
         public long CreatedBy { get { return GetColumnValue<long>(CreatedByEntityColumn); } set { SetColumnValue(CreatedByEntityColumn, value); } }
         public string CustomerFirstName { get { return GetColumnValue<string>(CustomerFirstNameEntityColumn); } set { SetColumnValue(CustomerFirstNameEntityColumn, value); } }
         public string CustomerPhone { get { return GetColumnValue<string>(CustomerPhoneEntityColumn); } set { SetColumnValue(CustomerPhoneEntityColumn, value); } }
@@ -56,6 +59,7 @@ namespace RT2_5.Models
         public string TransactionStatus { get { return GetColumnValue<string>(TransactionStatusEntityColumn); } set { SetColumnValue(TransactionStatusEntityColumn, value); } }
         public long TransactionTypeId { get { return GetColumnValue<long>(TransactionTypeIdEntityColumn); } set { SetColumnValue(TransactionTypeIdEntityColumn, value); } }
         public DateTime VoidedDate { get { return GetColumnValue<DateTime>(VoidedDateEntityColumn); } set { SetColumnValue(VoidedDateEntityColumn, value); } }
+        public long WorkstationId { get { return GetColumnValue<long>(WorkstationIdEntityColumn); } set { SetColumnValue(WorkstationIdEntityColumn, value); } }
     }
 
     public class viewTransactionFullDetail : viewTransactionFullDetailDataRow

@@ -161,6 +161,13 @@ namespace POS2_5.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap DaldaRixwText {
+            get {
+                object obj = ResourceManager.GetObject("DaldaRixwText", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static DevExpress.Utils.Svg.SvgImage delete {
             get {
                 object obj = ResourceManager.GetObject("delete", resourceCulture);

@@ -18,7 +18,6 @@ namespace POS2_5.Sales
 {
     public partial class SalesScreen : DevExpress.XtraEditors.XtraUserControl
     {
-        private SimpleSalesScreenViewModel _vm;
 
         /// <summary>
         /// Called when the inactivity timeout fires. ContinueOn tells the caller whether a cart

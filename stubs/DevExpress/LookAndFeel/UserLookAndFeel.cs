@@ -14,9 +14,6 @@ namespace DevExpress.LookAndFeel
 
         public string SkinName { get; set; }
         public LookAndFeelStyle Style { get; set; }
-        public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
-        public string ActiveSkinName { get { return SkinName ?? "Default"; } }
 
         public event EventHandler StyleChanged;
 
@@ -39,15 +36,6 @@ namespace DevExpress.LookAndFeel
             public static Color Question { get { return Color.FromArgb(90, 90, 200); } }
         }
 
-        public static class ForeColors
-        {
-            public static Color Critical { get { return Color.FromArgb(215, 40, 40); } }
-            public static Color Warning { get { return Color.FromArgb(200, 120, 0); } }
-            public static Color Information { get { return Color.FromArgb(0, 120, 215); } }
-            public static Color Question { get { return Color.FromArgb(90, 90, 200); } }
-            public static Color DisabledText { get { return SystemColors.GrayText; } }
-            public static Color WindowText { get { return SystemColors.WindowText; } }
-        }
     }
 }
 

@@ -10,7 +10,6 @@ namespace DevExpress.Utils
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
     public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
-    public enum HKeyPrefix { Default, None, Show, Hide }
     public enum ToolTipAnchor { Default, Cursor, Object }
     public enum SvgImageColorizationMode { Default, None, CommonPalette, Full }
 
@@ -36,7 +35,6 @@ namespace DevExpress.Utils
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
         public Trimming Trimming { get; set; }
-        public HKeyPrefix HotkeyPrefix { get; set; }
 
         public ContentAlignment ToContentAlignment()
         {
@@ -72,22 +70,16 @@ namespace DevExpress.Utils
             set { font = value; OnChanged(); }
         }
 
-        Color foreColor, backColor, backColor2, borderColor;
+        Color foreColor, backColor, borderColor;
         public Color ForeColor { get { return foreColor; } set { foreColor = value; OnChanged(); } }
         public Color BackColor { get { return backColor; } set { backColor = value; OnChanged(); } }
-        public Color BackColor2 { get { return backColor2; } set { backColor2 = value; OnChanged(); } }
         public Color BorderColor { get { return borderColor; } set { borderColor = value; OnChanged(); } }
         public Color VisitedColor { get; set; }
         public Image Image { get; set; }
         public FontStyle FontStyleDelta { get; set; }
         public float FontSizeDelta { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public AppearanceOptionsEx Options { get; private set; }
         public TextOptions TextOptions { get; private set; }
-
-        public Color GetForeColor() { return ForeColor; }
-        public Color GetBackColor() { return BackColor; }
-        public Font GetFont() { return Font; }
 
         public void Assign(AppearanceObject source)
         {
@@ -96,7 +88,6 @@ namespace DevExpress.Utils
             font = source.font;
             foreColor = source.foreColor;
             backColor = source.backColor;
-            backColor2 = source.backColor2;
             borderColor = source.borderColor;
             Image = source.Image;
             Options.UseFont = source.Options.UseFont;
@@ -112,7 +103,7 @@ namespace DevExpress.Utils
         public void Reset()
         {
             font = null;
-            foreColor = backColor = backColor2 = borderColor = Color.Empty;
+            foreColor = backColor = borderColor = Color.Empty;
             Options = new AppearanceOptionsEx();
             TextOptions = new TextOptions();
             OnChanged();
@@ -198,9 +189,5 @@ namespace DevExpress.Utils
 
         public bool Handled { get; set; }
 
-        public static DXMouseEventArgs GetMouseArgs(System.Windows.Forms.MouseEventArgs e)
-        {
-            return e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
-        }
     }
 }

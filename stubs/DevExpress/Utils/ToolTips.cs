@@ -44,7 +44,6 @@ namespace DevExpress.Utils
 
     public class ToolTipController : Component
     {
-        static readonly ToolTipController defaultController = new ToolTipController();
         readonly ToolTip toolTip = new ToolTip();
         readonly List<Control> clients = new List<Control>();
         object shownObject;
@@ -55,8 +54,6 @@ namespace DevExpress.Utils
         {
             container?.Add(this);
         }
-
-        public static ToolTipController DefaultController { get { return defaultController; } }
 
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
 
@@ -208,9 +205,5 @@ namespace DevExpress.Utils
             }
         }
 
-        public void AddImage(Image image)
-        {
-            Images.Add(image);
-        }
     }
 }

@@ -58,7 +58,6 @@ namespace DevExpress.XtraEditors
         ToolTipController toolTipController;
 
         public UserLookAndFeel LookAndFeel { get; private set; }
-        public string ToolTipTitle { get; set; }
 
         public string ToolTip
         {
@@ -110,12 +109,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; private set; }
         public FormIconOptions IconOptions { get; private set; }
         public DevExpress.LookAndFeel.Helpers.FormUserLookAndFeel LookAndFeel { get; private set; }
-        public DefaultBoolean AllowMdiBar { get; set; }
-        public bool ShowMdiChildCaptionInParentTitle { get; set; }
-        public FormBorderEffect FormBorderEffect { get; set; }
     }
-
-    public enum FormBorderEffect { Default, None, Shadow, Glow }
 
     public class FormIconOptions
     {

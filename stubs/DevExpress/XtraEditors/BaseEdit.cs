@@ -27,11 +27,7 @@ namespace DevExpress.XtraEditors
         [Browsable(false)]
         public RepositoryItem Properties { get { return properties; } }
         public virtual string EditorTypeName { get { return properties.EditorTypeName; } }
-        public object OldEditValue { get { return oldEditValue; } }
-        public bool IsModified { get { return isModified; } set { isModified = value; } }
         public bool InplaceType { get; set; }
-        public string ErrorText { get; set; }
-        public bool IsEditorActive { get { return ContainsFocus; } }
 
         public bool ReadOnly
         {
@@ -185,13 +181,6 @@ namespace DevExpress.XtraEditors
         {
         }
 
-        public virtual bool DoValidate()
-        {
-            var args = new CancelEventArgs();
-            OnValidating(args);
-            return !args.Cancel;
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing)
@@ -203,11 +192,6 @@ namespace DevExpress.XtraEditors
                     properties.OwnerEdit = null;
             }
             base.Dispose(disposing);
-        }
-
-        public void SendKey(Keys key)
-        {
-            OnKeyDown(new KeyEventArgs(key));
         }
 
         protected override void OnValidating(CancelEventArgs e)
@@ -305,6 +289,7 @@ namespace DevExpress.XtraEditors
     public class TextEdit : BaseEdit
     {
         readonly TextBox box;
+        readonly Label prompt;
         bool updatingText;
 
         public TextEdit()
@@ -317,6 +302,13 @@ namespace DevExpress.XtraEditors
             box.LostFocus += (s, e) => UpdateBoxText();
             box.KeyPress += OnBoxKeyPress;
             HookInner(box);
+            prompt = new Label { ForeColor = SystemColors.GrayText, TextAlign = ContentAlignment.MiddleLeft, Visible = false };
+            prompt.Click += (s, e) => box.Focus();
+            box.Controls.Add(prompt);
+            box.TextChanged += (s, e) => UpdatePrompt();
+            box.GotFocus += (s, e) => UpdatePrompt();
+            box.LostFocus += (s, e) => UpdatePrompt();
+            box.Resize += (s, e) => UpdatePrompt();
             Controls.Add(box);
             Size = new Size(100, 20);
             OnPropertiesChanged();
@@ -324,10 +316,10 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
         protected TextBox Box { get { return box; } }
+        protected bool IsUpdatingText { get { return updatingText; } }
         public string SelectedText { get { return box.SelectedText; } set { box.SelectedText = value; } }
         public int SelectionStart { get { return box.SelectionStart; } set { box.SelectionStart = value; } }
         public int SelectionLength { get { return box.SelectionLength; } set { box.SelectionLength = value; } }
-        public int MaskBoxSelectionStart { get { return box.SelectionStart; } }
 
         protected override RepositoryItem CreateRepositoryItem()
         {
@@ -399,6 +391,17 @@ namespace DevExpress.XtraEditors
             box.BorderStyle = p.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
             var h = p.Appearance.TextOptions.HAlignment;
             box.TextAlign = h == HorzAlignment.Center ? HorizontalAlignment.Center : h == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
+            UpdatePrompt();
+        }
+
+        void UpdatePrompt()
+        {
+            if (prompt == null)
+                return;
+            prompt.Text = Properties.NullValuePrompt;
+            prompt.BackColor = box.BackColor;
+            prompt.Bounds = new Rectangle(2, 2, Math.Max(0, box.ClientSize.Width - 4), Math.Max(0, box.ClientSize.Height - 4));
+            prompt.Visible = !box.Focused && box.Text.Length == 0 && !string.IsNullOrEmpty(Properties.NullValuePrompt);
         }
 
         protected override void OnAppearanceApplied()

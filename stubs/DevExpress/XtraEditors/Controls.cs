@@ -13,7 +13,6 @@ namespace DevExpress.XtraEditors
 {
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
-    public enum LineOrientation { Default, Horizontal, Vertical }
 
     public class LabelControl : BaseStyleControl
     {
@@ -36,12 +35,9 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearancePressed { get; private set; }
         public LabelImageOptions ImageOptions { get; private set; }
         public bool LineVisible { get; set; }
-        public LineOrientation LineOrientation { get; set; }
-        public bool AllowHtmlString { get; set; }
-        public bool UseMnemonic { get; set; } = true;
         public bool ShowLineShadow { get; set; }
 
-        public new LabelAutoSizeMode AutoSizeMode
+        public LabelAutoSizeMode AutoSizeMode
         {
             get { return autoSizeMode; }
             set { autoSizeMode = value; AdjustSize(); }
@@ -174,7 +170,6 @@ namespace DevExpress.XtraEditors
     {
         public string Text { get; set; }
         public string Link { get; set; }
-        public MouseEventArgs MouseArgs { get; set; }
     }
 
     public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
@@ -184,7 +179,6 @@ namespace DevExpress.XtraEditors
         public Image Image { get; set; }
         public Image LargeImage { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
         public ImageLocation Location { get; set; }
         public ImageAlignToText ImageToTextAlignment { get; set; }
         public int ImageToTextIndent { get; set; } = 4;
@@ -218,8 +212,6 @@ namespace DevExpress.XtraEditors
         public DialogResult DialogResult { get; set; }
         public PaintStyles PaintStyle { get; set; }
         public DefaultBoolean ShowFocusRectangle { get; set; }
-        public bool AllowHtmlDraw { get; set; }
-        public bool AutoWidthInLayoutControl { get; set; }
 
         bool allowFocus;
         public bool AllowFocus
@@ -264,8 +256,18 @@ namespace DevExpress.XtraEditors
         protected override void OnKeyUp(KeyEventArgs e)
         {
             base.OnKeyUp(e);
-            if (!e.Handled && (e.KeyCode == Keys.Space || e.KeyCode == Keys.Enter))
+            if (!e.Handled && e.KeyCode == Keys.Space)
                 PerformClick();
+        }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData == Keys.Enter && Focused)
+            {
+                PerformClick();
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
         }
 
         protected override bool ProcessMnemonic(char charCode)
@@ -377,7 +379,6 @@ namespace DevExpress.XtraEditors
         bool isChecked;
 
         public int GroupIndex { get; set; } = -1;
-        public bool AllowAllUnchecked { get; set; }
 
         public event EventHandler CheckedChanged;
 
@@ -405,7 +406,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnClick(EventArgs e)
         {
-            if (!Checked || GroupIndex < 0 || AllowAllUnchecked)
+            if (!Checked || GroupIndex < 0)
                 Checked = !Checked;
             base.OnClick(e);
         }
@@ -501,8 +502,6 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject AppearanceCaption { get; private set; }
         public BaseButtonCollection CustomHeaderButtons { get; private set; }
-        public Locations CaptionLocation { get; set; }
-        public GroupStyle GroupStyle { get; set; }
         public CaptionImageOptions CaptionImageOptions { get; } = new CaptionImageOptions();
 
         bool showCaption;
@@ -588,9 +587,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public enum Locations { Default, Top, Bottom, Left, Right }
-    public enum GroupStyle { Default, Title, Light, Card, Inherited }
-
     public class CaptionImageOptions
     {
         public Image Image { get; set; }
@@ -612,7 +608,6 @@ namespace DevExpress.XtraEditors
         }
 
         public AppearanceObject Appearance { get; private set; }
-        public bool FireScrollEventOnMouseWheel { get; set; }
     }
 
     public class SplitGroupPanel : GroupControl
@@ -625,7 +620,6 @@ namespace DevExpress.XtraEditors
     }
 
     public enum SplitFixedPanel { None, Panel1, Panel2 }
-    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
 
     public class SplitContainerControl : BaseStyleControl, ISupportInitialize
     {
@@ -667,16 +661,6 @@ namespace DevExpress.XtraEditors
         {
             get { return split.FixedPanel == System.Windows.Forms.FixedPanel.Panel1 ? SplitFixedPanel.Panel1 : split.FixedPanel == System.Windows.Forms.FixedPanel.Panel2 ? SplitFixedPanel.Panel2 : SplitFixedPanel.None; }
             set { split.FixedPanel = value == SplitFixedPanel.Panel1 ? System.Windows.Forms.FixedPanel.Panel1 : value == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None; ApplyPosition(); }
-        }
-
-        public SplitPanelVisibility PanelVisibility
-        {
-            get { return split.Panel1Collapsed ? SplitPanelVisibility.Panel2 : split.Panel2Collapsed ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both; }
-            set
-            {
-                split.Panel1Collapsed = value == SplitPanelVisibility.Panel2;
-                split.Panel2Collapsed = value == SplitPanelVisibility.Panel1;
-            }
         }
 
         public int SplitterPosition
@@ -736,13 +720,10 @@ namespace DevExpress.XtraEditors
         public string Caption { get; set; }
         public DialogResult[] Buttons { get; set; }
         public int DefaultButtonIndex { get; set; }
-        public int AutoCloseOptions { get; set; }
     }
 
     public static class XtraMessageBox
     {
-        public static DefaultBoolean AllowHtmlText { get; set; }
-        public static bool SmartTextWrap { get; set; }
 
         public static DialogResult Show(string text) { return Show(null, text, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1); }
         public static DialogResult Show(string text, string caption) { return Show(null, text, caption, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1); }
@@ -848,7 +829,6 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl
     {
         public Image Image { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
     }
 
     public class GroupBoxButton : ButtonPanel.IBaseButton

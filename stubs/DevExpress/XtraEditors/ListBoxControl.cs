@@ -65,7 +65,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceHighlight { get; private set; }
         public AppearanceObject AppearanceSelected { get; private set; }
         public ItemTemplateBaseCollection Templates { get; private set; }
-        public bool HotTrackItems { get; set; }
 
         public new event ListBoxDrawItemEventHandler DrawItem;
 
@@ -97,19 +96,6 @@ namespace DevExpress.XtraEditors
             Templates[0].Draw(e.Graphics, e.Bounds, item, Font, fore, selected);
         }
 
-        public object GetItemValue(int index)
-        {
-            if (index < 0 || index >= Items.Count)
-                return null;
-            object item = Items[index];
-            return string.IsNullOrEmpty(ValueMember) ? item : FilterItemOnValue(item, ValueMember);
-        }
-
-        static object FilterItemOnValue(object item, string member)
-        {
-            var property = TypeDescriptor.GetProperties(item).Find(member, true);
-            return property == null ? item : property.GetValue(item);
-        }
     }
 }
 
@@ -126,7 +112,6 @@ namespace DevExpress.XtraEditors.TableLayout
     public class TableColumnDefinition
     {
         public TableDefinitionLength Length { get; } = new TableDefinitionLength();
-        public Padding PaddingLeft { get; set; }
     }
 
     public class TableRowDefinition

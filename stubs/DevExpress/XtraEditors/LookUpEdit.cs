@@ -84,7 +84,6 @@ namespace DevExpress.XtraEditors
         public CancellationToken CancellationToken { get; private set; }
         public Task<ICollection> QuerySuggestions { get; set; }
         public bool Cancel { get; set; }
-        public bool ClearSuggestions { get; set; }
     }
 
     public delegate void LookUpEditAutoSuggestEventHandler(object sender, LookUpEditAutoSuggestEventArgs e);
@@ -159,11 +158,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public object GetColumnValue(string fieldName)
-        {
-            return ListSourceHelper.GetValue(GetSelectedDataRow(), fieldName);
-        }
-
         protected override bool ParseBoxText(string text, out object value)
         {
             value = EditValue;
@@ -172,7 +166,7 @@ namespace DevExpress.XtraEditors
 
         async void OnTyped(object sender, EventArgs e)
         {
-            if (!Box.Focused || Box.ReadOnly || typing)
+            if (!Box.Focused || Box.ReadOnly || typing || IsUpdatingText)
                 return;
             string text = Box.Text;
             if (Properties.SearchMode == SearchMode.AutoSuggest && AutoSuggest != null)
@@ -189,7 +183,7 @@ namespace DevExpress.XtraEditors
                 {
                     result = await args.QuerySuggestions;
                 }
-                catch (OperationCanceledException)
+                catch (Exception)
                 {
                     return;
                 }
@@ -347,7 +341,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
-        public string KeyMember { get { return ValueMember; } set { ValueMember = value; } }
         public int PopupWidth { get; set; }
         public SearchMode SearchMode { get; set; }
 
@@ -379,25 +372,6 @@ namespace DevExpress.XtraEditors.Repository
                 return null;
             int index = GetIndexByKeyValue(keyValue);
             return index < 0 ? null : ListSourceHelper.GetList(DataSource)[index];
-        }
-
-        public object GetKeyValueByDisplayText(string displayText)
-        {
-            foreach (var row in ListSourceHelper.GetList(DataSource))
-                if (string.Equals(Convert.ToString(ListSourceHelper.GetValue(row, DisplayMember)), displayText, StringComparison.CurrentCultureIgnoreCase))
-                    return ListSourceHelper.GetValue(row, ValueMember);
-            return null;
-        }
-
-        public object GetDisplayValueByKeyValue(object keyValue)
-        {
-            return ListSourceHelper.GetValue(GetDataSourceRowByKeyValue(keyValue), DisplayMember);
-        }
-
-        public object GetDataSourceValue(string fieldName, int rowIndex)
-        {
-            var list = ListSourceHelper.GetList(DataSource);
-            return rowIndex >= 0 && rowIndex < list.Count ? ListSourceHelper.GetValue(list[rowIndex], fieldName) : null;
         }
 
         public override string GetDisplayText(FormatInfo format, object editValue)
@@ -432,13 +406,8 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName { get { return "LookUpEdit"; } }
         public LookUpColumnInfoCollection Columns { get; private set; }
         public bool ShowHeader { get; set; }
-        public bool ShowFooter { get; set; }
         public bool ShowLines { get; set; }
         public int DropDownRows { get; set; }
-        public int DropDownItemHeight { get; set; }
-        public BestFitMode BestFitMode { get; set; }
-        public bool AutoSearchColumnIndex { get; set; }
-        protected override BaseEdit CreateEditorInstance() { return new LookUpEdit(); }
 
         public override void Assign(RepositoryItem item)
         {
@@ -452,5 +421,4 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public enum BestFitMode { None, BestFit, BestFitResizePopup }
 }

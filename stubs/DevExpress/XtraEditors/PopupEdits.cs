@@ -233,8 +233,6 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        public DateTime DateOnly { get { return DateTime.Date; } }
-
         protected override void RaiseEditValueChanged()
         {
             base.RaiseEditValueChanged();

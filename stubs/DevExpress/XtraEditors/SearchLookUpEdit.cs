@@ -138,6 +138,5 @@ namespace DevExpress.XtraEditors.Repository
 
         public GridView View { get { return popupView; } }
 
-        protected override BaseEdit CreateEditorInstance() { return new SearchLookUpEdit(); }
     }
 }

@@ -47,7 +47,6 @@ namespace DevExpress.XtraEditors
         public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         public int Height { get; set; }
         public int Width { get; set; }
-        public Point TextLocation { get; set; }
     }
 
     public class TileItemElementCollection : Collection<TileItemElement>
@@ -251,10 +250,8 @@ namespace DevExpress.XtraEditors
             Groups = new TileGroupCollection(this);
             AppearanceItem = new TileItemAppearances();
             AppearanceText = new AppearanceObject();
-            AppearanceGroupText = new AppearanceObject();
             OptionsAdaptiveLayout = new TileControlAdaptiveLayoutOptions();
             ItemPadding = new Padding(8);
-            IndentBetweenItems = 8;
             IndentBetweenGroups = 56;
             Padding = new Padding(18);
             AutoScroll = true;
@@ -263,10 +260,8 @@ namespace DevExpress.XtraEditors
         public TileGroupCollection Groups { get; private set; }
         public TileItemAppearances AppearanceItem { get; private set; }
         public AppearanceObject AppearanceText { get; private set; }
-        public AppearanceObject AppearanceGroupText { get; private set; }
         public TileControlAdaptiveLayoutOptions OptionsAdaptiveLayout { get; private set; }
         public Padding ItemPadding { get; set; }
-        public int IndentBetweenItems { get; set; }
         public int IndentBetweenGroups { get; set; }
         public bool AllowDrag { get; set; }
         public bool AllowDragTilesBetweenGroups { get; set; }
@@ -338,7 +333,7 @@ namespace DevExpress.XtraEditors
 
         void LayoutTiles()
         {
-            int gap = IndentBetweenItems;
+            const int gap = 8;
             int cell = itemSize + gap;
             bool horizontal = orientation == Orientation.Horizontal;
             int textHeight = ShowText && !string.IsNullOrEmpty(Text) ? Font.Height + 8 : 0;

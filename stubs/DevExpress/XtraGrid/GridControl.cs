@@ -25,7 +25,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid = new DataGridView
+            Grid = new InnerGrid
             {
                 Dock = DockStyle.Fill,
                 VirtualMode = true,
@@ -68,7 +68,13 @@ namespace DevExpress.XtraGrid
             Grid.Click += (s, e) => { OnClick(e); ActiveView?.RaiseClick(e); };
             Grid.DoubleClick += (s, e) => { OnDoubleClick(e); ActiveView?.RaiseDoubleClick(e); };
             Grid.MouseDown += (s, e) => { OnMouseDown(e); ActiveView?.RaiseMouseDown(e); };
-            Grid.MouseUp += (s, e) => { OnMouseUp(e); ActiveView?.RaiseMouseUp(e); };
+            Grid.MouseUp += (s, e) =>
+            {
+                OnMouseUp(e);
+                ActiveView?.RaiseMouseUp(e);
+                if (e.Button == MouseButtons.Right && ContextMenuStrip != null)
+                    ContextMenuStrip.Show(this, e.Location);
+            };
             Grid.MouseMove += (s, e) => { OnMouseMove(e); ActiveView?.RaiseMouseMove(e); };
             Grid.KeyDown += (s, e) => { OnKeyDown(e); if (!e.Handled) ActiveView?.RaiseKeyDown(e); };
             Grid.KeyUp += (s, e) => { OnKeyUp(e); ActiveView?.RaiseKeyUp(e); };
@@ -199,6 +205,14 @@ namespace DevExpress.XtraGrid
             return pd?.GetValue(row) as IEnumerable;
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                foreach (var v in ViewCollection.OfType<ColumnView>())
+                    v.Unbind();
+            base.Dispose(disposing);
+        }
+
         public void ShowPrintPreview() { DevExpress.XtraPrinting.PrintableComponentLink.ShowTablePreview(this); }
         public void Print() { DevExpress.XtraPrinting.PrintableComponentLink.PrintTable(this); }
         public void ExportToPdf(string filePath) { DevExpress.XtraPrinting.PrintableComponentLink.ExportTablePdf(this, filePath); }
@@ -214,9 +228,22 @@ namespace DevExpress.XtraGrid
             t.Widths.AddRange(cols.Select(c => (float)c.Width));
             for (int h = 0; h < view.RowCount; h++)
                 t.Rows.Add(cols.Select(c => view.GetRowCellDisplayText(h, c)).ToArray());
-            if (view is DevExpress.XtraGrid.Views.Grid.GridView gv && gv.OptionsView.ShowFooter)
-                t.Footer = view.GetFooterText();
+            if (view is DevExpress.XtraGrid.Views.Grid.GridView gv)
+            {
+                t.AutoWidth = gv.OptionsPrint.AutoWidth;
+                if (gv.OptionsView.ShowFooter && gv.OptionsPrint.PrintFooter)
+                    t.Footer = view.GetFooterText();
+            }
             return t;
+        }
+    }
+
+    class InnerGrid : DataGridView
+    {
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg != 0x007B)
+                base.WndProc(ref m);
         }
     }
 

@@ -5,13 +5,17 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
+namespace DevExpress.Utils
+{
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
+}
+
 namespace DevExpress.XtraGrid.Views.Base
 {
     public enum ShowFilterPanelMode { Default, ShowAlways, Never }
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
     public enum GridAnimationType { Default, AnimateAllContent, AnimateFocusedItem, NeverAnimate }
     public enum ScrollVisibility { Never, Always, Auto }
-    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
 
     public class ViewBaseOptions
     {

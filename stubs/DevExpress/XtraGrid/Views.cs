@@ -125,7 +125,14 @@ namespace DevExpress.XtraGrid.Views.Base
         GridColumn editorColumn;
         public object DataSource { get { return list; } }
         public bool IsEditing { get { return GridControl != null && GridControl.Grid.IsCurrentCellInEditMode; } }
-        bool IsShown { get { return GridControl != null && GridControl.MainView == this; } }
+        bool IsShown { get { return GridControl != null && GridControl.MainView == this && !GridControl.IsDisposed; } }
+
+        internal void Unbind()
+        {
+            if (boundList != null)
+                boundList.ListChanged -= OnListChanged;
+            boundList = null;
+        }
         DataGridView Grid { get { return GridControl.Grid; } }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
@@ -482,6 +489,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            if (GridControl != null && GridControl.IsHandleCreated && GridControl.InvokeRequired)
+            {
+                GridControl.BeginInvoke(new Action(() => OnListChanged(sender, e)));
+                return;
+            }
             if (e.ListChangedType == ListChangedType.ItemChanged && rows.Count == list.Count)
             {
                 int h = rows.IndexOf(e.NewIndex);
@@ -898,9 +910,31 @@ namespace DevExpress.XtraGrid.Views.Base
                 e.Value = v is bool vb ? vb : v != null && !(v is DBNull) && Convert.ToBoolean(v);
             }
             else if (Grid.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
-                e.Value = GetRowCellDisplayText(e.RowIndex, c) is string t && t.Length > 0 ? t : c.GetCaption();
+                e.Value = ButtonText(c, e.RowIndex);
             else
                 e.Value = GetRowCellDisplayText(e.RowIndex, c);
+        }
+
+        string ButtonText(GridColumn c, int rowHandle)
+        {
+            var be = c.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit;
+            if (be != null && be.TextEditStyle != DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor)
+                return GetRowCellDisplayText(rowHandle, c);
+            var b = be?.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().FirstOrDefault(x => x.Visible);
+            if (b == null)
+                return c.GetCaption();
+            if (!string.IsNullOrEmpty(b.Caption))
+                return b.Caption;
+            switch (b.Kind)
+            {
+                case DevExpress.XtraEditors.Controls.ButtonPredefines.Delete:
+                case DevExpress.XtraEditors.Controls.ButtonPredefines.Close: return "X";
+                case DevExpress.XtraEditors.Controls.ButtonPredefines.Plus: return "+";
+                case DevExpress.XtraEditors.Controls.ButtonPredefines.Minus: return "-";
+                case DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis: return "...";
+                case DevExpress.XtraEditors.Controls.ButtonPredefines.OK: return "OK";
+                default: return c.GetCaption();
+            }
         }
 
         internal void GridCellValuePushed(DataGridViewCellValueEventArgs e)
@@ -1042,6 +1076,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 return;
             }
+            if (e.Button == MouseButtons.Right && e.RowIndex != focusedRowHandle)
+                FocusedRowHandle = e.RowIndex;
             if (e.ColumnIndex < 0 && e.Button == MouseButtons.Left && this is GridView masterView)
                 GridControl.ToggleDetail(masterView, e.RowIndex);
             var me = new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, 0);
@@ -1150,16 +1186,5 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
         }
-    }
-}
-
-namespace DevExpress.Data
-{
-    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
-
-    public class SelectionChangedEventArgs : EventArgs
-    {
-        public CollectionChangeAction Action { get; set; } = CollectionChangeAction.Refresh;
-        public int ControllerRow { get; set; }
     }
 }

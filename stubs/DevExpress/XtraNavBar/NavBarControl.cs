@@ -35,7 +35,6 @@ namespace DevExpress.XtraNavBar
 
         public string Name { get; set; }
         public object Tag { get; set; }
-        public string Hint { get; set; }
         public AppearanceObject Appearance { get; private set; }
         public AppearanceObject AppearanceHotTracked { get; private set; }
         public AppearanceObject AppearancePressed { get; private set; }
@@ -144,13 +143,9 @@ namespace DevExpress.XtraNavBar
         public NavBarGroup(string caption) : this() { Caption = caption; }
 
         public NavLinkCollection ItemLinks { get; private set; }
-        public AppearanceObject AppearanceBackground { get; } = new AppearanceObject();
         public bool Expanded { get { return expanded; } set { expanded = value; Changed(); } }
-        public NavBarGroupStyle GroupStyle { get; set; }
         public DefaultBoolean ShowIcons { get; set; }
     }
-
-    public enum NavBarGroupStyle { Default, SmallIconsText, LargeIconsText, SmallIconsList, LargeIconsList, ControlContainer }
 
     public class NavBarElementCollection<T> : Collection<T> where T : NavElement
     {
@@ -194,8 +189,6 @@ namespace DevExpress.XtraNavBar
     public class NavPaneOptions
     {
         public int ExpandedWidth { get; set; }
-        public bool ShowOverflowPanel { get; set; } = true;
-        public bool ShowExpandButton { get; set; } = true;
     }
 
     public class NavBarControl : Panel, ISupportInitialize
@@ -219,7 +212,6 @@ namespace DevExpress.XtraNavBar
         public NavPaneOptions OptionsNavPane { get; private set; }
         public NavBarAppearances Appearance { get; private set; }
         public NavBarViewKind PaintStyleKind { get; set; }
-        public DefaultBoolean AllowSelectedLink { get; set; }
 
         public event NavBarLinkEventHandler LinkClicked;
         public event NavBarGroupEventHandler ActiveGroupChanged;
@@ -356,9 +348,6 @@ namespace DevExpress.XtraNavBar
         public AppearanceObject Background { get; } = new AppearanceObject();
         public AppearanceObject GroupHeader { get; } = new AppearanceObject();
         public AppearanceObject Item { get; } = new AppearanceObject();
-        public AppearanceObject ItemHotTracked { get; } = new AppearanceObject();
-        public AppearanceObject ItemPressed { get; } = new AppearanceObject();
-        public AppearanceObject ItemDisabled { get; } = new AppearanceObject();
     }
 
     public class NavBarGroupEventArgs : EventArgs

@@ -74,9 +74,129 @@ namespace DevExpress.XtraPivotGrid
         public bool Allow { get; set; } = true;
     }
 
-    public class EditValueChangedEventArgs : EventArgs
+    public delegate void PivotCellEventHandler(object sender, PivotCellEventArgs e);
+    public delegate void PivotCellValueEventHandler(object sender, PivotCellValueEventArgs e);
+    public delegate void PivotCellDisplayTextEventHandler(object sender, PivotCellDisplayTextEventArgs e);
+    public delegate void PivotCustomAppearanceEventHandler(object sender, PivotCustomAppearanceEventArgs e);
+    public delegate void PivotFieldDisplayTextEventHandler(object sender, PivotFieldDisplayTextEventArgs e);
+    public delegate void PivotCustomDrawHeaderAreaEventHandler(object sender, PivotCustomDrawHeaderAreaEventArgs e);
+    public delegate void PivotCustomDrawFieldHeaderEventHandler(object sender, PivotCustomDrawFieldHeaderEventArgs e);
+    public delegate void PivotCustomDrawFieldValueEventHandler(object sender, PivotCustomDrawFieldValueEventArgs e);
+
+    public class PivotCellEventArgsBase : EventArgs
     {
-        public object Editor { get; internal set; }
+        internal readonly PivotGridControl Owner;
+        internal PivotCellEventArgsBase(PivotGridControl owner, int columnIndex, int rowIndex) { Owner = owner; ColumnIndex = columnIndex; RowIndex = rowIndex; }
+        public int ColumnIndex { get; private set; }
+        public int RowIndex { get; private set; }
+        public PivotGridField DataField { get { return Owner.DataFieldAt(ColumnIndex); } }
+        public PivotGridField[] GetRowFields() { return Owner.AreaFields(PivotArea.RowArea); }
+        public PivotGridField[] GetColumnFields() { return Owner.AreaFields(PivotArea.ColumnArea); }
+        public PivotGridField RowField { get { return GetRowFields().LastOrDefault(); } }
+        public PivotGridField ColumnField { get { return GetColumnFields().LastOrDefault(); } }
+        public object GetFieldValue(PivotGridField field) { return Owner.FieldValueAt(field, field.Area == PivotArea.RowArea ? RowIndex : ColumnIndex); }
+        public object GetFieldValue(PivotGridField field, int cellIndex) { return Owner.FieldValueAt(field, cellIndex); }
+        public object GetCellValue(object[] columnValues, object[] rowValues, PivotGridField dataField) { return Owner.GetCellValue(columnValues, rowValues, dataField); }
+        public PivotDrillDownDataSource CreateDrillDownDataSource() { return Owner.CreateDrillDownDataSource(ColumnIndex, RowIndex); }
+    }
+
+    public class PivotCellEventArgs : PivotCellEventArgsBase
+    {
+        internal PivotCellEventArgs(PivotGridControl owner, int columnIndex, int rowIndex) : base(owner, columnIndex, rowIndex) { }
+        public object Value { get { return Owner.CellValueAt(ColumnIndex, RowIndex); } }
+        public string DisplayText { get; internal set; }
+    }
+
+    public class PivotCellValueEventArgs : PivotCellEventArgsBase
+    {
+        internal PivotCellValueEventArgs(PivotGridControl owner, int columnIndex, int rowIndex, object value) : base(owner, columnIndex, rowIndex) { Value = value; }
+        public object Value { get; set; }
+    }
+
+    public class PivotCellDisplayTextEventArgs : PivotCellEventArgsBase
+    {
+        internal PivotCellDisplayTextEventArgs(PivotGridControl owner, int columnIndex, int rowIndex, object value, string text) : base(owner, columnIndex, rowIndex) { Value = value; DisplayText = text; }
+        public object Value { get; private set; }
+        public string DisplayText { get; set; }
+    }
+
+    public class PivotCustomAppearanceEventArgs : PivotCellEventArgsBase
+    {
+        internal PivotCustomAppearanceEventArgs(PivotGridControl owner, int columnIndex, int rowIndex, AppearanceObject appearance) : base(owner, columnIndex, rowIndex) { Appearance = appearance; }
+        public AppearanceObject Appearance { get; set; }
+    }
+
+    public class CancelPivotCellEditEventArgs : PivotCellEventArgsBase
+    {
+        internal CancelPivotCellEditEventArgs(PivotGridControl owner, int columnIndex, int rowIndex, DevExpress.XtraEditors.Repository.RepositoryItem item) : base(owner, columnIndex, rowIndex) { RepositoryItem = item; }
+        public DevExpress.XtraEditors.Repository.RepositoryItem RepositoryItem { get; private set; }
+        public bool Cancel { get; set; }
+    }
+
+    public class EditValueChangedEventArgs : PivotCellEventArgsBase
+    {
+        internal EditValueChangedEventArgs(PivotGridControl owner, int columnIndex, int rowIndex, DevExpress.XtraEditors.BaseEdit editor) : base(owner, columnIndex, rowIndex) { Editor = editor; }
+        public DevExpress.XtraEditors.BaseEdit Editor { get; private set; }
+    }
+
+    public class PivotFieldDisplayTextEventArgs : EventArgs
+    {
+        internal PivotFieldDisplayTextEventArgs(PivotGridField field, object value, string text) { Field = field; Value = value; DisplayText = text; }
+        public PivotGridField Field { get; private set; }
+        public object Value { get; private set; }
+        public string DisplayText { get; set; }
+        public bool IsColumn { get { return Field != null && Field.Area == PivotArea.ColumnArea; } }
+    }
+
+    public class PivotCustomDrawEventArgs : EventArgs
+    {
+        public bool Handled { get; set; }
+    }
+
+    public class PivotCustomDrawHeaderAreaEventArgs : PivotCustomDrawEventArgs { }
+    public class PivotCustomDrawFieldHeaderEventArgs : PivotCustomDrawEventArgs { public PivotGridField Field { get; internal set; } }
+    public class PivotCustomDrawFieldValueEventArgs : PivotCustomDrawEventArgs { public PivotGridField Field { get; internal set; } }
+
+    public class PivotGridFieldToolTips
+    {
+        public string HeaderText { get; set; }
+        public string ValueText { get; set; }
+    }
+
+    public enum PivotGridHitTest { None, HeadersArea, Value, Cell }
+
+    public class PivotFieldValueEventArgs : EventArgs
+    {
+        internal PivotFieldValueEventArgs(PivotGridField field, object value) { Field = field; Value = value; }
+        public PivotGridField Field { get; private set; }
+        public object Value { get; private set; }
+    }
+
+    public class PivotGridHitInfo
+    {
+        public Point HitPoint { get; internal set; }
+        public PivotGridHitTest HitTest { get; internal set; }
+        public PivotFieldValueEventArgs ValueInfo { get; internal set; }
+        public PivotCellEventArgs CellInfo { get; internal set; }
+        public PivotGridField HeaderField { get; internal set; }
+    }
+
+    public class PivotGridOptionsCustomization
+    {
+        public bool AllowDrag { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool AllowExpand { get; set; } = true;
+        public bool AllowCustomizationForm { get; set; } = true;
+    }
+
+    public class PivotGridOptionsLayout
+    {
+        public bool StoreAllOptions { get; set; }
+        public bool StoreAppearance { get; set; }
+        public bool StoreDataSettings { get; set; } = true;
+        public bool StoreLayoutOptions { get; set; }
+        public bool StoreVisualOptions { get; set; } = true;
     }
 
     public class PivotDrillDownDataRow
@@ -95,14 +215,7 @@ namespace DevExpress.XtraPivotGrid
         public int RowCount { get { return Count; } }
     }
 
-    public class PivotCellEventArgs : EventArgs
-    {
-        readonly PivotGridControl owner;
-        internal PivotCellEventArgs(PivotGridControl owner, int columnIndex, int rowIndex) { this.owner = owner; ColumnIndex = columnIndex; RowIndex = rowIndex; }
-        public int ColumnIndex { get; private set; }
-        public int RowIndex { get; private set; }
-        public PivotDrillDownDataSource CreateDrillDownDataSource() { return owner.CreateDrillDownDataSource(ColumnIndex, RowIndex); }
-    }
+
 
     public class PivotGridFieldOptions
     {
@@ -163,6 +276,7 @@ namespace DevExpress.XtraPivotGrid
         public PivotGridFieldAppearances Appearance { get; } = new PivotGridFieldAppearances();
         public DevExpress.XtraEditors.Repository.RepositoryItem FieldEdit { get; set; }
         public int ColumnValueLineCount { get; set; } = 1;
+        public PivotGridFieldToolTips ToolTips { get; } = new PivotGridFieldToolTips();
         public string HeaderDisplayText { get { return string.IsNullOrEmpty(Caption) ? FieldName : Caption; } }
         public object[] GetUniqueValues() { return PivotGrid == null ? new object[0] : PivotGrid.GetUniqueValues(this); }
         public override string ToString() { return HeaderDisplayText; }
@@ -234,7 +348,7 @@ namespace DevExpress.XtraPivotGrid
     {
         public bool ApplyBestFitOnFieldDragging { get; set; }
         public PivotGridBestFitMode BestFitMode { get; set; }
-        public DevExpress.XtraGrid.Views.Base.EditorShowMode EditorShowMode { get; set; }
+        public EditorShowMode EditorShowMode { get; set; }
     }
 
     public class PivotGridOptionsDataField
@@ -264,18 +378,29 @@ namespace DevExpress.XtraPivotGrid
         PropertyDescriptorCollection props;
         int init;
         List<object[]> rowKeys = new List<object[]>(), colKeys = new List<object[]>();
-        Dictionary<string, List<int>> cellRows = new Dictionary<string, List<int>>();
         List<PivotGridField> rowFields = new List<PivotGridField>(), colFields = new List<PivotGridField>(), dataFields = new List<PivotGridField>();
+        object[,] values;
+        DevExpress.XtraEditors.BaseEdit editor;
+        Point editorCell;
+        Form customization;
 
         public PivotGridControl()
         {
             Fields = new PivotGridFieldCollection(this);
             Cells = new PivotGridCells(this);
-            grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, BackgroundColor = SystemColors.Window, SelectionMode = DataGridViewSelectionMode.CellSelect, AutoGenerateColumns = false };
-            grid.CurrentCellChanged += (s, e) => { if (grid.CurrentCell != null) Cells.FocusedCell = new Point(Math.Max(0, grid.CurrentCell.ColumnIndex - rowFields.Count), grid.CurrentCell.RowIndex); };
+            grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, AllowUserToResizeRows = false, RowHeadersVisible = false, BackgroundColor = SystemColors.Window, SelectionMode = DataGridViewSelectionMode.CellSelect, AutoGenerateColumns = false };
+            grid.CurrentCellChanged += (s, e) =>
+            {
+                if (init > 0 || grid.CurrentCell == null)
+                    return;
+                Cells.FocusedCell = new Point(Math.Max(0, grid.CurrentCell.ColumnIndex - rowFields.Count), grid.CurrentCell.RowIndex);
+                FocusedCellChanged?.Invoke(this, EventArgs.Empty);
+            };
             grid.SelectionChanged += (s, e) =>
             {
-                var cells = grid.SelectedCells.Cast<DataGridViewCell>().Where(c => c.ColumnIndex >= rowFields.Count && c.RowIndex < rowKeys.Count).ToList();
+                if (init > 0)
+                    return;
+                var cells = grid.SelectedCells.Cast<DataGridViewCell>().Where(c => c.ColumnIndex >= rowFields.Count).ToList();
                 if (cells.Count == 0)
                     Cells.Selection = Rectangle.Empty;
                 else
@@ -285,10 +410,20 @@ namespace DevExpress.XtraPivotGrid
                 }
                 CellSelectionChanged?.Invoke(this, EventArgs.Empty);
             };
-            grid.CellClick += (s, e) => CellClick?.Invoke(this, e);
-            grid.CellDoubleClick += (s, e) => CellDoubleClick?.Invoke(this, e);
-            grid.ColumnWidthChanged += (s, e) => { if (init == 0 && e.Column.Tag is PivotGridField f) { f.Width = e.Column.Width; } };
-            grid.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs { Menu = new DevExpress.Utils.Menu.DXPopupMenu() }); };
+            grid.CellClick += (s, e) => { if (IsDataCell(e.ColumnIndex, e.RowIndex)) { var a = CellArgs(e.ColumnIndex, e.RowIndex); CellClick?.Invoke(this, a); ShowEditor(a.ColumnIndex, a.RowIndex); } };
+            grid.CellDoubleClick += (s, e) => { if (IsDataCell(e.ColumnIndex, e.RowIndex)) CellDoubleClick?.Invoke(this, CellArgs(e.ColumnIndex, e.RowIndex)); };
+            grid.CellFormatting += OnCellFormatting;
+            grid.Scroll += (s, e) => HideEditor();
+            grid.ColumnWidthChanged += (s, e) => { if (init == 0 && e.Column.Tag is PivotGridField f && e.Column.Index < rowFields.Count) f.Width = e.Column.Width; };
+            grid.MouseUp += (s, e) =>
+            {
+                if (e.Button != MouseButtons.Right || PopupMenuShowing == null)
+                    return;
+                var a = new PopupMenuShowingEventArgs { Menu = new DevExpress.Utils.Menu.DXPopupMenu() };
+                PopupMenuShowing(this, a);
+                if (a.Allow)
+                    a.Menu.ShowPopup(grid, e.Location);
+            };
             grid.KeyDown += (s, e) => OnKeyDown(e);
             Controls.Add(grid);
         }
@@ -300,18 +435,30 @@ namespace DevExpress.XtraPivotGrid
         public PivotGridOptionsView OptionsView { get; } = new PivotGridOptionsView();
         public PivotGridOptionsBehavior OptionsBehavior { get; } = new PivotGridOptionsBehavior();
         public PivotGridOptionsDataField OptionsDataField { get; } = new PivotGridOptionsDataField();
+        public PivotGridOptionsLayout OptionsLayout { get; } = new PivotGridOptionsLayout();
+        public PivotGridOptionsCustomization OptionsCustomization { get; } = new PivotGridOptionsCustomization();
         public PivotGridCells Cells { get; private set; }
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public string ActiveFilterString { get; set; }
         public object DataSource { get { return dataSource; } set { dataSource = value; RefreshData(); } }
         public string DataMember { get; set; }
+        public DevExpress.XtraEditors.BaseEdit ActiveEditor { get { return editor; } }
         public event PivotFieldEventHandler FieldAreaChanged, FieldAreaIndexChanged, FieldVisibleChanged, FieldWidthChanged;
         public event PivotGridCustomSummaryEventHandler CustomSummary;
         public event PivotGridCustomFieldSortEventHandler CustomFieldSort;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event EditValueChangedEventHandler EditValueChanged;
-        public event EventHandler ActiveFilterCriteriaChanged, CellSelectionChanged, GridLayout;
-        public event DataGridViewCellEventHandler CellClick, CellDoubleClick;
+        public event EventHandler ActiveFilterCriteriaChanged, CellSelectionChanged, FocusedCellChanged, GridLayout;
+        public event PivotCellEventHandler CellClick, CellDoubleClick;
+        public event PivotCellValueEventHandler CustomCellValue;
+        public event PivotCellDisplayTextEventHandler CustomCellDisplayText;
+        public event PivotCustomAppearanceEventHandler CustomAppearance;
+        public event PivotFieldDisplayTextEventHandler FieldValueDisplayText;
+        public event PivotCustomDrawHeaderAreaEventHandler CustomDrawFieldHeaderArea;
+        public event PivotCustomDrawFieldHeaderEventHandler CustomDrawFieldHeader;
+        public event PivotCustomDrawFieldValueEventHandler CustomDrawFieldValue;
+        public event EventHandler<CancelPivotCellEditEventArgs> ShowingEditor;
 
         public void BeginInit() { init++; }
         public void EndInit() { if (--init <= 0) { init = 0; RefreshData(); } }
@@ -321,6 +468,68 @@ namespace DevExpress.XtraPivotGrid
         public void BestFit(PivotGridField field) { BestFit(); }
         public void ExpandAll() { }
         public void CollapseAll() { }
+        public void CloseEditor() { PostEditor(); HideEditor(); }
+        public void DestroyCustomization() { customization?.Close(); }
+
+        public void PostEditor()
+        {
+            var ed = editor;
+            if (ed != null && !Equals(ed.EditValue, CellValueAt(editorCell.X, editorCell.Y)))
+            {
+                values[editorCell.Y, editorCell.X] = ed.EditValue;
+                EditValueChanged?.Invoke(this, new EditValueChangedEventArgs(this, editorCell.X, editorCell.Y, ed));
+            }
+        }
+
+        public PivotGridHitInfo CalcHitInfo(Point pt)
+        {
+            var info = new PivotGridHitInfo { HitPoint = pt };
+            var ht = grid.HitTest(pt.X, pt.Y);
+            if (ht.Type == DataGridViewHitTestType.ColumnHeader)
+            {
+                info.HitTest = PivotGridHitTest.HeadersArea;
+                info.HeaderField = grid.Columns[ht.ColumnIndex].Tag as PivotGridField;
+            }
+            else if (ht.Type == DataGridViewHitTestType.Cell && ht.ColumnIndex < rowFields.Count)
+            {
+                info.HitTest = PivotGridHitTest.Value;
+                var rk = RowKeyAt(ht.RowIndex);
+                info.ValueInfo = new PivotFieldValueEventArgs(rowFields[ht.ColumnIndex], rk?[ht.ColumnIndex]);
+            }
+            else if (ht.Type == DataGridViewHitTestType.Cell)
+            {
+                info.HitTest = PivotGridHitTest.Cell;
+                info.CellInfo = CellArgs(ht.ColumnIndex, ht.RowIndex);
+            }
+            return info;
+        }
+
+        public void SaveLayoutToStream(System.IO.Stream stream)
+        {
+            var root = new System.Xml.Linq.XElement("PivotLayout", Fields.Select(f => new System.Xml.Linq.XElement("Field",
+                new System.Xml.Linq.XAttribute("Name", f.Name ?? f.FieldName ?? string.Empty), new System.Xml.Linq.XAttribute("Area", f.Area), new System.Xml.Linq.XAttribute("AreaIndex", f.AreaIndex),
+                new System.Xml.Linq.XAttribute("Visible", f.Visible), new System.Xml.Linq.XAttribute("Width", f.Width), new System.Xml.Linq.XAttribute("SortOrder", f.SortOrder))));
+            root.Save(stream);
+        }
+
+        public void RestoreLayoutFromStream(System.IO.Stream stream)
+        {
+            var root = System.Xml.Linq.XElement.Load(stream);
+            init++;
+            foreach (var e in root.Elements("Field"))
+            {
+                var f = Fields.FirstOrDefault(x => (x.Name ?? x.FieldName ?? string.Empty) == (string)e.Attribute("Name"));
+                if (f == null)
+                    continue;
+                f.Area = (PivotArea)Enum.Parse(typeof(PivotArea), (string)e.Attribute("Area"));
+                f.AreaIndex = (int)e.Attribute("AreaIndex");
+                f.Visible = (bool)e.Attribute("Visible");
+                f.Width = (int)e.Attribute("Width");
+                f.SortOrder = (PivotSortOrder)Enum.Parse(typeof(PivotSortOrder), (string)e.Attribute("SortOrder"));
+            }
+            init--;
+            RefreshData();
+        }
 
         public void FieldsCustomization()
         {
@@ -328,8 +537,11 @@ namespace DevExpress.XtraPivotGrid
             foreach (var f in Fields)
                 box.Items.Add(f, f.Visible);
             box.ItemCheck += (s, e) => ((PivotGridField)box.Items[e.Index]).Visible = e.NewValue == CheckState.Checked;
+            customization?.Close();
             var form = new Form { Text = "PivotGrid Field List", FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, Size = new Size(240, 360), StartPosition = FormStartPosition.CenterParent };
             form.Controls.Add(box);
+            form.FormClosed += (s, e) => customization = null;
+            customization = form;
             form.Show(FindForm());
         }
 
@@ -364,6 +576,7 @@ namespace DevExpress.XtraPivotGrid
             object v = GetValue(index, string.IsNullOrEmpty(f.FieldName) ? f.UnboundFieldName : f.FieldName);
             if (!(v is DateTime d))
                 return v;
+            var cal = CultureInfo.CurrentCulture.Calendar;
             switch (f.GroupInterval)
             {
                 case PivotGroupInterval.Date: return d.Date;
@@ -373,8 +586,8 @@ namespace DevExpress.XtraPivotGrid
                 case PivotGroupInterval.DateMonth: return d.Month;
                 case PivotGroupInterval.DateQuarter: return (d.Month - 1) / 3 + 1;
                 case PivotGroupInterval.DateYear: return d.Year;
-                case PivotGroupInterval.DateWeekOfYear: return CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(d, CalendarWeekRule.FirstDay, DayOfWeek.Sunday);
-                case PivotGroupInterval.DateWeekYear: return d.Year * 100 + CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(d, CalendarWeekRule.FirstDay, DayOfWeek.Sunday);
+                case PivotGroupInterval.DateWeekOfYear: return cal.GetWeekOfYear(d, CalendarWeekRule.FirstDay, DayOfWeek.Sunday);
+                case PivotGroupInterval.DateWeekYear: return d.Year * 100 + cal.GetWeekOfYear(d, CalendarWeekRule.FirstDay, DayOfWeek.Sunday);
                 case PivotGroupInterval.Hour:
                 case PivotGroupInterval.DateHour: return d.Hour;
                 default: return v;
@@ -382,19 +595,21 @@ namespace DevExpress.XtraPivotGrid
         }
 
         internal object[] GetUniqueValues(PivotGridField f) { return Enumerable.Range(0, list?.Count ?? 0).Select(i => GetFieldValue(i, f)).Where(v => v != null && !(v is DBNull)).Distinct().ToArray(); }
+        internal PivotGridField[] AreaFields(PivotArea area) { return (area == PivotArea.RowArea ? rowFields : area == PivotArea.ColumnArea ? colFields : dataFields).ToArray(); }
+        int DataCount { get { return Math.Max(1, dataFields.Count); } }
+        internal PivotGridField DataFieldAt(int columnIndex) { return dataFields.Count == 0 || columnIndex < 0 ? null : dataFields[columnIndex % dataFields.Count]; }
+        object[] RowKeyAt(int rowIndex) { return rowIndex >= 0 && rowIndex < rowKeys.Count ? rowKeys[rowIndex] : null; }
+        object[] ColKeyAt(int columnIndex) { int i = columnIndex / DataCount; return columnIndex >= 0 && i < colKeys.Count && colFields.Count > 0 ? colKeys[i] : null; }
+        internal object CellValueAt(int columnIndex, int rowIndex) { return values != null && rowIndex >= 0 && columnIndex >= 0 && rowIndex < values.GetLength(0) && columnIndex < values.GetLength(1) ? values[rowIndex, columnIndex] : null; }
 
-        static string Key(object[] a, object[] b) { return string.Join("\u0001", a.Concat(b).Select(x => Convert.ToString(x, CultureInfo.InvariantCulture))); }
-
-        public PivotDrillDownDataSource CreateDrillDownDataSource(int columnIndex, int rowIndex)
+        internal object FieldValueAt(PivotGridField field, int cellIndex)
         {
-            var rk = rowIndex >= 0 && rowIndex < rowKeys.Count ? rowKeys[rowIndex] : null;
-            int ci = dataFields.Count == 0 ? columnIndex : columnIndex / Math.Max(1, dataFields.Count);
-            var ck = ci >= 0 && ci < colKeys.Count ? colKeys[ci] : null;
-            var rows = Enumerable.Range(0, list?.Count ?? 0).Where(i => (rk == null || Matches(i, rowFields, rk)) && (ck == null || Matches(i, colFields, ck))).ToList();
-            return new PivotDrillDownDataSource(rows.Select(i => new PivotDrillDownDataRow(this, i)).ToList());
+            int pos = rowFields.IndexOf(field);
+            if (pos >= 0)
+                return RowKeyAt(cellIndex)?[pos];
+            pos = colFields.IndexOf(field);
+            return pos >= 0 ? ColKeyAt(cellIndex)?[pos] : null;
         }
-
-        public PivotDrillDownDataSource CreateDrillDownDataSource() { return new PivotDrillDownDataSource(Enumerable.Range(0, list?.Count ?? 0).Select(i => new PivotDrillDownDataRow(this, i)).ToList()); }
 
         bool Matches(int i, List<PivotGridField> fields, object[] key)
         {
@@ -404,16 +619,34 @@ namespace DevExpress.XtraPivotGrid
             return true;
         }
 
-        List<object[]> Keys(List<PivotGridField> fields)
+        List<int> CellRows(int columnIndex, int rowIndex)
+        {
+            var rk = RowKeyAt(rowIndex);
+            var ck = ColKeyAt(columnIndex);
+            return Enumerable.Range(0, list?.Count ?? 0).Where(i => (rk == null || Matches(i, rowFields, rk)) && (ck == null || Matches(i, colFields, ck))).ToList();
+        }
+
+        public PivotDrillDownDataSource CreateDrillDownDataSource(int columnIndex, int rowIndex) { return Wrap(CellRows(columnIndex, rowIndex)); }
+        public PivotDrillDownDataSource CreateDrillDownDataSource() { return Wrap(Enumerable.Range(0, list?.Count ?? 0).ToList()); }
+        PivotDrillDownDataSource Wrap(List<int> rows) { return new PivotDrillDownDataSource(rows.Select(i => new PivotDrillDownDataRow(this, i)).ToList()); }
+
+        internal object GetCellValue(object[] columnValues, object[] rowValues, PivotGridField dataField)
+        {
+            var rows = Enumerable.Range(0, list?.Count ?? 0).Where(i => Matches(i, colFields, columnValues ?? new object[0]) && Matches(i, rowFields, rowValues ?? new object[0])).ToList();
+            return rows.Count == 0 || dataField == null ? null : Summarize(dataField, rows);
+        }
+
+        static string Key(object[] a) { return string.Join("\u0001", a.Select(x => Convert.ToString(x, CultureInfo.InvariantCulture))); }
+
+        List<object[]> GroupKeys(List<PivotGridField> fields)
         {
             var keys = new List<object[]>();
-            var seen = new HashSet<string>();
             var firstIndex = new Dictionary<string, int>();
             for (int i = 0; i < (list?.Count ?? 0); i++)
             {
                 var k = fields.Select(f => GetFieldValue(i, f)).ToArray();
-                string s = Key(k, new object[0]);
-                if (seen.Add(s))
+                string s = Key(k);
+                if (!firstIndex.ContainsKey(s))
                 {
                     keys.Add(k);
                     firstIndex[s] = i;
@@ -430,7 +663,7 @@ namespace DevExpress.XtraPivotGrid
                     bool handled = false;
                     if (field.SortMode == PivotSortMode.Custom && CustomFieldSort != null)
                     {
-                        var e = new PivotGridCustomFieldSortEventArgs { Field = field, Value1 = a[f], Value2 = b[f], SortOrder = field.SortOrder, ListSourceRowIndex1 = firstIndex[Key(a, new object[0])], ListSourceRowIndex2 = firstIndex[Key(b, new object[0])] };
+                        var e = new PivotGridCustomFieldSortEventArgs { Field = field, Value1 = a[f], Value2 = b[f], SortOrder = field.SortOrder, ListSourceRowIndex1 = firstIndex[Key(a)], ListSourceRowIndex2 = firstIndex[Key(b)] };
                         CustomFieldSort(this, e);
                         handled = e.Handled;
                         r = e.Result;
@@ -449,20 +682,21 @@ namespace DevExpress.XtraPivotGrid
 
         object Summarize(PivotGridField df, List<int> rows)
         {
-            var values = rows.Select(i => GetValue(i, df.FieldName)).Where(v => v != null && !(v is DBNull)).ToList();
+            var vals = rows.Select(i => GetValue(i, df.FieldName)).Where(v => v != null && !(v is DBNull)).ToList();
+            Func<Func<object, object, bool>, object> pick = better => vals.Count == 0 ? null : vals.Aggregate((x, y) => better(x, y) ? x : y);
             switch (df.SummaryType)
             {
-                case PivotSummaryType.Count: return values.Count;
-                case PivotSummaryType.CountDistinct: return values.Distinct().Count();
-                case PivotSummaryType.Min: return values.Count == 0 ? null : values.Aggregate((x, y) => DevExpress.XtraGrid.Views.Base.ColumnView.CompareValues(x, y) <= 0 ? x : y);
-                case PivotSummaryType.Max: return values.Count == 0 ? null : values.Aggregate((x, y) => DevExpress.XtraGrid.Views.Base.ColumnView.CompareValues(x, y) >= 0 ? x : y);
-                case PivotSummaryType.Average: return values.Count == 0 ? (object)null : values.Average(v => Convert.ToDecimal(v));
+                case PivotSummaryType.Count: return vals.Count;
+                case PivotSummaryType.CountDistinct: return vals.Distinct().Count();
+                case PivotSummaryType.Min: return pick((x, y) => DevExpress.XtraGrid.Views.Base.ColumnView.CompareValues(x, y) <= 0);
+                case PivotSummaryType.Max: return pick((x, y) => DevExpress.XtraGrid.Views.Base.ColumnView.CompareValues(x, y) >= 0);
+                case PivotSummaryType.Average: return vals.Count == 0 ? (object)null : vals.Average(v => Convert.ToDecimal(v));
                 case PivotSummaryType.Custom:
-                    var e = new PivotGridCustomSummaryEventArgs(df, new PivotDrillDownDataSource(rows.Select(i => new PivotDrillDownDataRow(this, i)).ToList()));
+                    var e = new PivotGridCustomSummaryEventArgs(df, Wrap(rows));
                     CustomSummary?.Invoke(this, e);
                     return e.CustomValue;
                 default:
-                    try { return values.Sum(v => Convert.ToDecimal(v)); } catch (Exception) { return null; }
+                    try { return vals.Sum(v => Convert.ToDecimal(v)); } catch (Exception) { return null; }
             }
         }
 
@@ -470,6 +704,7 @@ namespace DevExpress.XtraPivotGrid
         {
             if (init > 0)
                 return;
+            HideEditor();
             list = null;
             props = null;
             if (dataSource != null)
@@ -483,16 +718,8 @@ namespace DevExpress.XtraPivotGrid
             rowFields = area(PivotArea.RowArea);
             colFields = area(PivotArea.ColumnArea);
             dataFields = area(PivotArea.DataArea);
-            rowKeys = Keys(rowFields);
-            colKeys = colFields.Count == 0 ? new List<object[]> { new object[0] } : Keys(colFields);
-            cellRows.Clear();
-            for (int i = 0; i < (list?.Count ?? 0); i++)
-            {
-                string k = Key(rowFields.Select(f => GetFieldValue(i, f)).ToArray(), colFields.Select(f => GetFieldValue(i, f)).ToArray());
-                if (!cellRows.TryGetValue(k, out var l))
-                    cellRows[k] = l = new List<int>();
-                l.Add(i);
-            }
+            rowKeys = GroupKeys(rowFields);
+            colKeys = colFields.Count == 0 ? new List<object[]> { new object[0] } : GroupKeys(colFields);
             BuildGrid();
         }
 
@@ -509,6 +736,21 @@ namespace DevExpress.XtraPivotGrid
             return t;
         }
 
+        string FieldValueText(PivotGridField f, object v)
+        {
+            string text = f.ValueFormat.GetDisplayText(v);
+            if (FieldValueDisplayText != null)
+            {
+                var e = new PivotFieldDisplayTextEventArgs(f, v, text);
+                FieldValueDisplayText(this, e);
+                text = e.DisplayText;
+            }
+            return text;
+        }
+
+        bool IsDataCell(int gridColumn, int gridRow) { return gridRow >= 0 && gridColumn >= rowFields.Count && dataFields.Count > 0; }
+        PivotCellEventArgs CellArgs(int gridColumn, int gridRow) { int c = gridColumn - rowFields.Count; return new PivotCellEventArgs(this, c, gridRow) { DisplayText = Convert.ToString(grid[gridColumn, gridRow].Value) }; }
+
         void BuildGrid()
         {
             init++;
@@ -520,46 +762,113 @@ namespace DevExpress.XtraPivotGrid
                 grid.ColumnHeadersDefaultCellStyle.Font = Appearance.FieldHeader.Font;
             foreach (var f in rowFields)
                 grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = f.HeaderDisplayText, Tag = f, Width = Math.Max(f.MinWidth, f.Width), SortMode = DataGridViewColumnSortMode.NotSortable });
-            bool colTotals = colFields.Count > 0 && OptionsView.ShowRowGrandTotals;
-            var cols = colKeys.Select(k => (object[])k).ToList();
-            foreach (var ck in cols)
-                foreach (var df in dataFields)
-                    grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = string.Join(" | ", ck.Select((v, i) => colFields[i].ValueFormat.GetDisplayText(v)).Concat(dataFields.Count > 1 || ck.Length == 0 ? new[] { df.HeaderDisplayText } : new string[0])), Tag = df, Width = Math.Max(df.MinWidth, df.Width), SortMode = DataGridViewColumnSortMode.NotSortable, DefaultCellStyle = { Alignment = DataGridViewContentAlignment.MiddleRight } });
-            if (colTotals)
-                foreach (var df in dataFields)
-                    grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Grand Total" + (dataFields.Count > 1 ? " | " + df.HeaderDisplayText : string.Empty), Tag = df, SortMode = DataGridViewColumnSortMode.NotSortable, DefaultCellStyle = { Alignment = DataGridViewContentAlignment.MiddleRight } });
-            if (grid.Columns.Count == 0)
+            bool rowTotals = colFields.Count > 0 && OptionsView.ShowRowGrandTotals;
+            bool colTotals = rowFields.Count > 0 && OptionsView.ShowColumnGrandTotals;
+            int dataColumns = (colFields.Count > 0 ? colKeys.Count : 1) * dataFields.Count + (rowTotals ? dataFields.Count : 0);
+            for (int c = 0; c < dataColumns; c++)
             {
-                init--;
-                return;
+                var df = DataFieldAt(c);
+                var ck = ColKeyAt(c);
+                string header = ck == null ? (colFields.Count > 0 ? "Grand Total" : string.Empty) : string.Join(" | ", ck.Select((v, i) => FieldValueText(colFields[i], v)));
+                if (dataFields.Count > 1 || header.Length == 0)
+                    header = header.Length == 0 ? df.HeaderDisplayText : header + " | " + df.HeaderDisplayText;
+                var col = new DataGridViewTextBoxColumn { HeaderText = header, Tag = df, Width = Math.Max(df.MinWidth, df.Width), SortMode = DataGridViewColumnSortMode.NotSortable };
+                col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                grid.Columns.Add(col);
             }
-            var rows = rowKeys.ToList();
-            foreach (var rk in rows)
-                AddRow(rk.Select((v, i) => (object)rowFields[i].ValueFormat.GetDisplayText(v)).ToList(), i => Matches(i, rowFields, rk), false);
-            if (OptionsView.ShowColumnGrandTotals && rowFields.Count > 0 && dataFields.Count > 0)
-                AddRow(new List<object> { "Grand Total" }.Concat(Enumerable.Repeat((object)string.Empty, rowFields.Count - 1)).ToList(), i => true, true);
+            int rowCount = rowKeys.Count + (colTotals ? 1 : 0);
+            values = new object[rowCount, dataColumns];
+            for (int r = 0; r < rowCount && grid.Columns.Count > 0; r++)
+            {
+                var cells = new List<object>();
+                var rk = RowKeyAt(r);
+                for (int i = 0; i < rowFields.Count; i++)
+                    cells.Add(rk == null ? (i == 0 ? "Grand Total" : string.Empty) : FieldValueText(rowFields[i], rk[i]));
+                for (int c = 0; c < dataColumns; c++)
+                {
+                    var df = DataFieldAt(c);
+                    var rows = CellRows(c, r);
+                    object v = rows.Count == 0 ? null : Summarize(df, rows);
+                    if (CustomCellValue != null)
+                    {
+                        var e = new PivotCellValueEventArgs(this, c, r, v);
+                        CustomCellValue(this, e);
+                        v = e.Value;
+                    }
+                    values[r, c] = v;
+                    bool total = rk == null || ColKeyAt(c) == null && colFields.Count > 0;
+                    var format = total && !df.TotalCellFormat.IsEmpty ? df.TotalCellFormat : df.CellFormat;
+                    string text = v == null ? string.Empty : format.GetDisplayText(v);
+                    if (CustomCellDisplayText != null)
+                    {
+                        var e = new PivotCellDisplayTextEventArgs(this, c, r, v, text);
+                        CustomCellDisplayText(this, e);
+                        text = e.DisplayText;
+                    }
+                    cells.Add(text);
+                }
+                int index = grid.Rows.Add(cells.ToArray());
+                if (rk == null)
+                    grid.Rows[index].DefaultCellStyle.Font = new Font(grid.Font, FontStyle.Bold);
+            }
             Cells.RowCount = rowKeys.Count;
-            Cells.ColumnCount = colKeys.Count * Math.Max(1, dataFields.Count);
+            Cells.ColumnCount = dataColumns;
             init--;
             GridLayout?.Invoke(this, EventArgs.Empty);
         }
 
-        void AddRow(List<object> cells, Func<int, bool> rowFilter, bool total)
+        void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            var all = Enumerable.Range(0, list?.Count ?? 0).Where(rowFilter).ToList();
-            foreach (var ck in colKeys)
+            if (init > 0 || !IsDataCell(e.ColumnIndex, e.RowIndex))
+                return;
+            var app = new AppearanceObject();
+            var df = DataFieldAt(e.ColumnIndex - rowFields.Count);
+            if (df != null && df.Appearance.Cell.Options.UseFont)
+                e.CellStyle.Font = df.Appearance.Cell.Font;
+            if (CustomAppearance != null)
             {
-                var sub = all.Where(i => Matches(i, colFields, ck)).ToList();
-                foreach (var df in dataFields)
-                    cells.Add(sub.Count == 0 ? string.Empty : (total ? df.GrandTotalCellFormat.IsEmpty ? df.CellFormat : df.GrandTotalCellFormat : df.CellFormat).GetDisplayText(Summarize(df, sub)));
+                CustomAppearance(this, new PivotCustomAppearanceEventArgs(this, e.ColumnIndex - rowFields.Count, e.RowIndex, app));
+                if (!app.ForeColor.IsEmpty)
+                    e.CellStyle.ForeColor = app.ForeColor;
+                if (!app.BackColor.IsEmpty)
+                    e.CellStyle.BackColor = app.BackColor;
+                if (app.Options.UseFont)
+                    e.CellStyle.Font = app.Font;
             }
-            if (colFields.Count > 0 && OptionsView.ShowRowGrandTotals)
-                foreach (var df in dataFields)
-                    cells.Add((df.TotalCellFormat.IsEmpty ? df.CellFormat : df.TotalCellFormat).GetDisplayText(Summarize(df, all)));
-            int r = grid.Rows.Add(cells.Take(grid.Columns.Count).ToArray());
-            if (total)
-                grid.Rows[r].DefaultCellStyle.Font = new Font(grid.Font, FontStyle.Bold);
+        }
+
+        void ShowEditor(int columnIndex, int rowIndex)
+        {
+            var df = DataFieldAt(columnIndex);
+            if (df?.FieldEdit == null || !df.Options.AllowEdit || rowIndex >= rowKeys.Count)
+                return;
+            var a = new CancelPivotCellEditEventArgs(this, columnIndex, rowIndex, df.FieldEdit);
+            ShowingEditor?.Invoke(this, a);
+            if (a.Cancel)
+                return;
+            HideEditor();
+            var type = typeof(DevExpress.XtraEditors.BaseEdit).Assembly.GetType("DevExpress.XtraEditors." + df.FieldEdit.EditorTypeName) ?? typeof(DevExpress.XtraEditors.TextEdit);
+            var ed = (DevExpress.XtraEditors.BaseEdit)Activator.CreateInstance(type);
+            ed.EditValue = CellValueAt(columnIndex, rowIndex);
+            ed.AttachProperties(df.FieldEdit);
+            ed.InplaceType = true;
+            ed.Bounds = grid.GetCellDisplayRectangle(columnIndex + rowFields.Count, rowIndex, false);
+            editor = ed;
+            editorCell = new Point(columnIndex, rowIndex);
+            ed.Leave += (s, e) => CloseEditor();
+            ed.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) HideEditor(); else if (e.KeyCode == Keys.Enter) CloseEditor(); };
+            grid.Controls.Add(ed);
+            ed.Focus();
+        }
+
+        void HideEditor()
+        {
+            var ed = editor;
+            if (ed == null)
+                return;
+            editor = null;
+            ed.Parent?.Controls.Remove(ed);
+            ed.Dispose();
         }
     }
 }
-

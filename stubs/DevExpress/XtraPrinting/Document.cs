@@ -12,21 +12,22 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraPrinting.Native
 {
-    public class TableData
+    internal class TableData
     {
         public List<string> Headers { get; } = new List<string>();
         public List<float> Widths { get; } = new List<float>();
         public List<string[]> Rows { get; } = new List<string[]>();
         public string Footer { get; set; }
+        public bool AutoWidth { get; set; }
     }
 
-    public class DocumentPage
+    internal class DocumentPage
     {
         public List<Action<Graphics>> Items { get; } = new List<Action<Graphics>>();
         public void Draw(Graphics g) { foreach (var i in Items) i(g); }
     }
 
-    public class PageDocument
+    internal class PageDocument
     {
         public string Name { get; set; } = "Document";
         public SizeF PageSize { get; set; } = new SizeF(850, 1100);
@@ -212,27 +213,22 @@ namespace DevExpress.XtraPrinting.Native
             font = font ?? new Font("Arial", 8f);
             var bold = new Font(font, FontStyle.Bold);
             float total = table.Widths.Sum();
-            float scale = total <= 0 ? 1 : Math.Min(1f, (size.Width - 2 * margin) / total);
+            float scale = total <= 0 ? 1 : table.AutoWidth ? (size.Width - 2 * margin) / total : Math.Min(1f, (size.Width - 2 * margin) / total);
             var widths = table.Widths.Select(x => x * scale).ToList();
             DocumentPage page = null;
-            int pageNo = 0;
             var pages = new List<DocumentPage>();
-            Func<List<string>, string> join = l => string.Join("  ", l.Where(s => !string.IsNullOrEmpty(s)));
+            var headerArea = headerFooter?.Header ?? new PageHeaderArea { Font = new Font(font.FontFamily, 12f, FontStyle.Bold) };
+            if (headerFooter == null && !string.IsNullOrEmpty(title))
+                headerArea.Content.AddRange(new[] { string.Empty, title });
+            var footerArea = headerFooter?.Footer ?? new PageFooterArea();
+            if (headerFooter == null)
+                footerArea.Content.AddRange(new[] { string.Empty, "[Page # of Pages #]" });
+            bool hasHeader = headerArea.Content.Any(c => !string.IsNullOrEmpty(c));
             Action newPage = () =>
             {
                 page = new DocumentPage();
                 pages.Add(page);
-                pageNo++;
-                y = margin;
-                var hdr = headerFooter != null ? join(headerFooter.Header.Content) : title;
-                if (!string.IsNullOrEmpty(hdr))
-                {
-                    var hf = headerFooter?.Header.Font ?? new Font(font.FontFamily, 12f, FontStyle.Bold);
-                    string text = hdr;
-                    float top = y;
-                    page.Items.Add(g => g.DrawString(text, hf, Brushes.Black, new RectangleF(margin, top, size.Width - 2 * margin, 60), new StringFormat { Alignment = StringAlignment.Center }));
-                    y += 60;
-                }
+                y = margin + (hasHeader ? 60 : 0);
                 float x = margin, hy = y;
                 for (int i = 0; i < table.Headers.Count; i++)
                 {
@@ -260,8 +256,20 @@ namespace DevExpress.XtraPrinting.Native
             }
             for (int i = 0; i < pages.Count; i++)
             {
-                var footer = headerFooter != null ? join(headerFooter.Footer.Content.Select(s => s.Replace("[Page # of Pages #]", (i + 1) + " of " + pages.Count).Replace("[Date Printed]", DateTime.Now.ToShortDateString())).ToList()) : (i + 1) + " / " + pages.Count;
-                pages[i].Items.Add(g => g.DrawString(footer, font, Brushes.Black, new RectangleF(margin, size.Height - margin - 20, size.Width - 2 * margin, 20), new StringFormat { Alignment = StringAlignment.Center }));
+                int number = i + 1;
+                Func<string, string> fill = c => (c ?? string.Empty).Replace("[Page # of Pages #]", number + " of " + pages.Count).Replace("[Page #]", number.ToString()).Replace("[Pages #]", pages.Count.ToString())
+                    .Replace("[Date Printed]", DateTime.Now.ToShortDateString()).Replace("[Time Printed]", DateTime.Now.ToShortTimeString()).Replace("[User Name]", Environment.UserName);
+                foreach (var area in new PageArea[] { headerArea, footerArea })
+                {
+                    var r = area == headerArea ? new RectangleF(margin, margin, size.Width - 2 * margin, 60) : new RectangleF(margin, size.Height - margin - 20, size.Width - 2 * margin, 20);
+                    var f = area == headerArea ? area.Font : font;
+                    for (int slot = 0; slot < 3 && slot < area.Content.Count; slot++)
+                    {
+                        string text = fill(area.Content[slot]);
+                        var format = new StringFormat { Alignment = (StringAlignment)slot, LineAlignment = area.LineAlignment == BrickAlignment.Far ? StringAlignment.Far : area.LineAlignment == BrickAlignment.Near ? StringAlignment.Near : StringAlignment.Center };
+                        pages[i].Items.Add(g => g.DrawString(text, f, Brushes.Black, r, format));
+                    }
+                }
             }
             doc.Pages.AddRange(pages);
             return doc;

@@ -230,7 +230,7 @@ namespace DevExpress.XtraReports.UI
                 c.Render(page, r.Location, measure, report);
         }
 
-        protected virtual void RenderContent(DocumentPage page, RectangleF r, Graphics measure, XtraReport report)
+        internal virtual void RenderContent(DocumentPage page, RectangleF r, Graphics measure, XtraReport report)
         {
         }
 
@@ -266,7 +266,7 @@ namespace DevExpress.XtraReports.UI
             return Math.Max(HeightF, size.Height + p.Top + p.Bottom);
         }
 
-        protected override void RenderContent(DocumentPage page, RectangleF r, Graphics measure, XtraReport report)
+        internal override void RenderContent(DocumentPage page, RectangleF r, Graphics measure, XtraReport report)
         {
             string text = Text ?? string.Empty;
             var font = EffectiveFont();
@@ -281,7 +281,7 @@ namespace DevExpress.XtraReports.UI
     {
         public PageInfo PageInfo { get; set; } = PageInfo.NumberOfTotal;
 
-        protected override void RenderContent(DocumentPage page, RectangleF r, Graphics measure, XtraReport report)
+        internal override void RenderContent(DocumentPage page, RectangleF r, Graphics measure, XtraReport report)
         {
             var font = EffectiveFont();
             var color = EffectiveColor(s => s.ForeColor, StylePriority.UseForeColor, ForeColor);
@@ -314,7 +314,7 @@ namespace DevExpress.XtraReports.UI
         public string ImageUrl { get; set; }
         public ImageSizeMode Sizing { get; set; }
 
-        protected override void RenderContent(DocumentPage page, RectangleF r, Graphics measure, XtraReport report)
+        internal override void RenderContent(DocumentPage page, RectangleF r, Graphics measure, XtraReport report)
         {
             var img = Image;
             if (img == null && !string.IsNullOrEmpty(ImageUrl) && File.Exists(ImageUrl))
@@ -345,7 +345,7 @@ namespace DevExpress.XtraReports.UI
         public float LineWidth { get; set; } = 1f;
         public LineDirection LineDirection { get; set; }
 
-        protected override void RenderContent(DocumentPage page, RectangleF r, Graphics measure, XtraReport report)
+        internal override void RenderContent(DocumentPage page, RectangleF r, Graphics measure, XtraReport report)
         {
             var color = ForeColor;
             float w = LineWidth;
@@ -367,7 +367,7 @@ namespace DevExpress.XtraReports.UI
         public float Module { get; set; } = 2f;
         public bool ShowText { get; set; } = true;
 
-        protected override void RenderContent(DocumentPage page, RectangleF r, Graphics measure, XtraReport report)
+        internal override void RenderContent(DocumentPage page, RectangleF r, Graphics measure, XtraReport report)
         {
             var inner = Inner(r);
             var bars = Symbology.Encode(Text ?? string.Empty);
@@ -400,7 +400,7 @@ namespace DevExpress.XtraReports.UI
 
         internal override float MeasureHeight(Graphics g) { return Math.Max(HeightF, Rows.Sum(r => r.MeasureHeight(g))); }
 
-        protected override void RenderContent(DocumentPage page, RectangleF r, Graphics measure, XtraReport report)
+        internal override void RenderContent(DocumentPage page, RectangleF r, Graphics measure, XtraReport report)
         {
             float y = r.Y;
             foreach (var row in Rows)

@@ -179,12 +179,6 @@ namespace DevExpress.XtraTab
             set { Select(value); }
         }
 
-        public int SelectedTabPageIndex
-        {
-            get { return selected == null ? -1 : TabPages.IndexOf(selected); }
-            set { Select(value >= 0 && value < TabPages.Count ? TabPages[value] : null); }
-        }
-
         bool HeaderShown { get { return showTabHeader != DefaultBoolean.False; } }
         bool Vertical { get { return headerLocation == TabHeaderLocation.Left || headerLocation == TabHeaderLocation.Right; } }
 

@@ -12,7 +12,6 @@ namespace DevExpress.XtraVerticalGrid
     public class PropertyGridOptionsView
     {
         public DefaultBoolean AllowReadOnlyRowAppearance { get; set; }
-        public bool ShowRootCategories { get; set; } = true;
     }
 
     public class PropertyGridControl : PropertyGrid, ISupportInitialize

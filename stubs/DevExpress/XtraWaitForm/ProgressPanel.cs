@@ -20,7 +20,6 @@ namespace DevExpress.XtraWaitForm
             AppearanceCaption = new AppearanceObject();
             AppearanceDescription = new AppearanceObject();
             ShowCaption = true;
-            ShowDescription = true;
             Size = new Size(246, 66);
             timer.Tick += (s, e) => { frame = (frame + 1) % 12; Invalidate(); };
         }
@@ -28,8 +27,6 @@ namespace DevExpress.XtraWaitForm
         public AppearanceObject AppearanceCaption { get; private set; }
         public AppearanceObject AppearanceDescription { get; private set; }
         public bool ShowCaption { get; set; }
-        public bool ShowDescription { get; set; }
-        public int AnimationSpeed { get; set; }
 
         public string Caption
         {
@@ -68,15 +65,14 @@ namespace DevExpress.XtraWaitForm
             else if (captionFont == null || captionFont.Size != Font.Size + 3)
                 captionFont = new Font(Font.FontFamily, Font.Size + 3);
             var descriptionFont = AppearanceDescription.Options.UseFont ? AppearanceDescription.Font : Font;
-            int total = (ShowCaption ? captionFont.Height : 0) + (ShowDescription ? descriptionFont.Height : 0);
+            int total = (ShowCaption ? captionFont.Height : 0) + descriptionFont.Height;
             int y = (Height - total) / 2;
             if (ShowCaption)
             {
                 TextRenderer.DrawText(g, caption, captionFont, new Point(x, y), AppearanceCaption.ForeColor.IsEmpty ? ForeColor : AppearanceCaption.ForeColor);
                 y += captionFont.Height;
             }
-            if (ShowDescription)
-                TextRenderer.DrawText(g, description, descriptionFont, new Point(x, y), AppearanceDescription.ForeColor.IsEmpty ? ForeColor : AppearanceDescription.ForeColor);
+            TextRenderer.DrawText(g, description, descriptionFont, new Point(x, y), AppearanceDescription.ForeColor.IsEmpty ? ForeColor : AppearanceDescription.ForeColor);
         }
 
         protected override void Dispose(bool disposing)

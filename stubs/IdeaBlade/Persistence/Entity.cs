@@ -81,9 +81,13 @@ namespace IdeaBlade.Persistence
             }
         }
 
-        /// <summary>Writes a column; an equal value changes nothing, so the row keeps its RowState.</summary>
+        /// <summary>Writes a column; an equal value changes nothing, so the row keeps its RowState. A null entity stays as it is.</summary>
         protected void SetColumnValue(EntityColumn column, object value)
         {
+            if (IsNullEntity)
+            {
+                return;
+            }
             lock (SyncRoot)
             {
                 object converted = ValueConvert.To(value, Table.Columns[column.ColumnName].DataType);

@@ -164,7 +164,6 @@ namespace DevExpress.Utils.Layout
 
         public TablePanelColumnCollection Columns { get; private set; }
         public TablePanelRowCollection Rows { get; private set; }
-        public bool ShowGrid { get; set; }
 
         CellInfo Cell(Control control)
         {
@@ -181,11 +180,7 @@ namespace DevExpress.Utils.Layout
         public void SetRow(Control control, int row) { Cell(control).Row = row; PerformLayout(); }
         public void SetColumnSpan(Control control, int span) { Cell(control).ColumnSpan = Math.Max(1, span); PerformLayout(); }
         public void SetRowSpan(Control control, int span) { Cell(control).RowSpan = Math.Max(1, span); PerformLayout(); }
-        public void SetCell(Control control, int row, int column) { var info = Cell(control); info.Row = row; info.Column = column; PerformLayout(); }
-        public int GetColumn(Control control) { return Cell(control).Column; }
         public int GetRow(Control control) { return Cell(control).Row; }
-        public int GetColumnSpan(Control control) { return Cell(control).ColumnSpan; }
-        public int GetRowSpan(Control control) { return Cell(control).RowSpan; }
 
         protected override void OnControlRemoved(ControlEventArgs e)
         {
@@ -305,20 +300,6 @@ namespace DevExpress.Utils.Layout
         {
             get { return layoutDirection; }
             set { layoutDirection = value; PerformLayout(); }
-        }
-
-        public void SetStretched(Control control, bool value)
-        {
-            if (value)
-                stretched.Add(control);
-            else
-                stretched.Remove(control);
-            PerformLayout();
-        }
-
-        public bool GetStretched(Control control)
-        {
-            return stretched.Contains(control);
         }
 
         bool Vertical { get { return layoutDirection == StackPanelLayoutDirection.TopDown || layoutDirection == StackPanelLayoutDirection.BottomUp; } }

@@ -18,13 +18,11 @@ namespace DevExpress.XtraEditors.Controls
     public enum ShowDropDown { SingleClick, DoubleClick, Never }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum CameraMenuItemVisibility { Auto, Always, Never }
-    public enum CheckStyles { Standard, Radio, UserDefined }
 
     public class EditorButtonImageOptions
     {
         public Image Image { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
         public DefaultBoolean AllowGlyphSkinning { get; set; }
         public ImageLocation Location { get; set; }
     }
@@ -78,7 +76,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get; set; }
         public bool Visible { get; set; }
         public bool IsLeft { get; set; }
-        public bool IsDefaultButton { get; set; }
         public EditorButtonImageOptions ImageOptions { get; set; }
         public KeyShortcut Shortcut { get; set; }
         public AppearanceObject Appearance { get; private set; }

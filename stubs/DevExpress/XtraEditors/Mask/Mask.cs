@@ -110,12 +110,6 @@ namespace DevExpress.XtraEditors.Mask
             get { return mask.IsNumeric ? typeof(DevExpress.Data.Mask.NumericMaskManager) : null; }
         }
 
-        public string MaskExpression
-        {
-            get { return mask.EditMask; }
-            set { mask.EditMask = value ?? string.Empty; }
-        }
-
         public void Set(string name, object value)
         {
             values[name] = value;

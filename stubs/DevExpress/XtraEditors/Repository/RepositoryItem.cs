@@ -45,7 +45,6 @@ namespace DevExpress.XtraEditors.Repository
             set { borderStyleValue = value; OnPropertiesChanged(); }
         }
         public string NullText { get; set; }
-        public DefaultBoolean AllowHtmlDraw { get; set; }
         public DefaultBoolean AllowNullInput { get; set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
         public int EditValueChangedDelay { get; set; }
@@ -76,18 +75,6 @@ namespace DevExpress.XtraEditors.Repository
         public event CustomDisplayTextEventHandler CustomDisplayText;
         public event ConvertEditValueEventHandler ParseEditValue;
         public event ConvertEditValueEventHandler FormatEditValue;
-
-        public BaseEdit CreateEditor()
-        {
-            var editor = CreateEditorInstance();
-            editor.AttachProperties(this);
-            return editor;
-        }
-
-        protected virtual BaseEdit CreateEditorInstance()
-        {
-            return new BaseEdit();
-        }
 
         public virtual string GetDisplayText(object editValue)
         {
@@ -194,8 +181,13 @@ namespace DevExpress.XtraEditors.Repository
             get { return characterCasingValue; }
             set { characterCasingValue = value; OnPropertiesChanged(); }
         }
-        public string NullValuePrompt { get; set; }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
+        string nullValuePrompt;
+
+        public string NullValuePrompt
+        {
+            get { return nullValuePrompt; }
+            set { nullValuePrompt = value; OnPropertiesChanged(); }
+        }
         public bool BeepOnError { get; set; }
         public bool ValidateOnEnterKey { get; set; }
         TextEditStyles textEditStyleValue;
@@ -204,7 +196,6 @@ namespace DevExpress.XtraEditors.Repository
             get { return textEditStyleValue; }
             set { textEditStyleValue = value; OnPropertiesChanged(); }
         }
-        public HorzAlignment ContentHorzAlignment { get; set; }
 
         public bool UseMaskAsDisplayFormat
         {
@@ -212,7 +203,6 @@ namespace DevExpress.XtraEditors.Repository
             set { Mask.UseMaskAsDisplayFormat = value; }
         }
 
-        protected override BaseEdit CreateEditorInstance() { return new TextEdit(); }
 
         public override string GetDisplayText(FormatInfo format, object editValue)
         {
@@ -240,8 +230,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool WordWrap { get; set; } = true;
         public bool AcceptsReturn { get; set; } = true;
         public bool AcceptsTab { get; set; }
-        public int LinesCount { get; set; }
-        protected override BaseEdit CreateEditorInstance() { return new MemoEdit(); }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -261,7 +249,6 @@ namespace DevExpress.XtraEditors.Repository
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
 
-        protected override BaseEdit CreateEditorInstance() { return new ButtonEdit(); }
 
         internal void RaiseButtonPressed(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); }
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonClick?.Invoke(sender, e); }
@@ -284,7 +271,6 @@ namespace DevExpress.XtraEditors.Repository
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool ShowIcon { get; set; }
         public Size PopupFormSize { get; set; }
-        protected override BaseEdit CreateEditorInstance() { return new MemoExEdit(); }
     }
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
@@ -293,9 +279,6 @@ namespace DevExpress.XtraEditors.Repository
         public Size PopupFormSize { get; set; }
         public Size PopupFormMinSize { get; set; }
         public ShowDropDown ShowDropDown { get; set; }
-        public bool ImmediatePopup { get; set; }
-        public bool ShowPopupShadow { get; set; }
-        public bool PopupSizeable { get; set; } = true;
 
         public event CloseUpEventHandler CloseUp;
         public event EventHandler Popup;
@@ -317,8 +300,6 @@ namespace DevExpress.XtraEditors.Repository
         public ComboBoxItemCollection Items { get; private set; }
         public int DropDownRows { get; set; } = 7;
         public bool Sorted { get; set; }
-        public bool HighlightedItemStyle { get; set; }
-        public bool CycleOnDblClick { get; set; }
 
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
@@ -329,7 +310,6 @@ namespace DevExpress.XtraEditors.Repository
             SelectedValueChanged?.Invoke(sender, e);
         }
 
-        protected override BaseEdit CreateEditorInstance() { return new ComboBoxEdit(); }
 
         public override void Assign(RepositoryItem item)
         {
@@ -360,16 +340,8 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTimeEdit CalendarTimeProperties { get; private set; }
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
-        public DefaultBoolean ShowToday { get; set; }
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
         public bool ShowClear { get; set; } = true;
-        public DefaultBoolean EditValueChangedFiringModeDate { get; set; }
-        public DevExpress.XtraEditors.Repository.CalendarView CalendarView { get; set; }
-        protected override BaseEdit CreateEditorInstance() { return new DateEdit(); }
     }
-
-    public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
     {
@@ -396,11 +368,8 @@ namespace DevExpress.XtraEditors.Repository
 
         public object ValueChecked { get; set; }
         public object ValueUnchecked { get; set; }
-        public object ValueGrayed { get; set; }
         public bool AllowGrayed { get; set; }
-        public CheckStyles CheckStyle { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public bool FullFocusRect { get; set; }
         public bool AutoWidth { get; set; }
 
         public event EventHandler CheckedChanged;
@@ -429,7 +398,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public object GetValueByState(CheckState state)
         {
-            return state == CheckState.Checked ? ValueChecked : state == CheckState.Unchecked ? ValueUnchecked : ValueGrayed;
+            return state == CheckState.Checked ? ValueChecked : state == CheckState.Unchecked ? ValueUnchecked : null;
         }
 
         public override string GetDisplayText(FormatInfo format, object editValue)
@@ -441,7 +410,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCheckEdit : BaseRepositoryItemCheckEdit
     {
         public override string EditorTypeName { get { return "CheckEdit"; } }
-        protected override BaseEdit CreateEditorInstance() { return new CheckEdit(); }
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
@@ -457,14 +425,11 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
         public bool IsFloatValue { get; set; }
-        public bool AllowMouseWheel { get; set; } = true;
-        public SpinStyles SpinStyle { get; set; }
         public DefaultBoolean UseAdvancedMode { get; set; }
 
         public event SpinEventHandler Spin;
 
         internal void RaiseSpin(object sender, SpinEventArgs e) { Spin?.Invoke(sender, e); }
-        protected override BaseEdit CreateEditorInstance() { return new SpinEdit(); }
 
         public decimal CheckValue(decimal value)
         {
@@ -493,20 +458,14 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public enum SpinStyles { Vertical, Horizontal }
-
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
         public override string EditorTypeName { get { return "PictureEdit"; } }
         public PictureSizeMode SizeMode { get; set; }
-        public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public bool ShowMenu { get; set; } = true;
-        public bool ShowZoomSubMenu { get; set; }
         public SvgImageColorizationMode SvgImageColorizationMode { get; set; }
-        public int ZoomPercent { get; set; } = 100;
-        protected override BaseEdit CreateEditorInstance() { return new PictureEdit(); }
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -520,10 +479,7 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName { get { return "RadioGroup"; } }
         public RadioGroupItemCollection Items { get; private set; }
         public int Columns { get; set; }
-        public bool EnableFocusRect { get; set; }
-        public RadioGroupItemsLayout ItemsLayout { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        protected override BaseEdit CreateEditorInstance() { return new RadioGroup(); }
 
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object sender, EventArgs e) { SelectedIndexChanged?.Invoke(sender, e); }
@@ -535,8 +491,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public enum RadioGroupItemsLayout { Default, Flow, Column }
-
 
 
 
@@ -544,8 +498,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public override string EditorTypeName { get { return "MarqueeProgressBarControl"; } }
         public int MarqueeAnimationSpeed { get; set; } = 100;
-        public bool ShowTitle { get; set; }
-        protected override BaseEdit CreateEditorInstance() { return new MarqueeProgressBarControl(); }
     }
 
 

@@ -1,4 +1,4 @@
-// Stands in for the DevExpress WinForms suite (chart and scheduler names of DevExpress.XtraCharts and DevExpress.XtraScheduler).
+// Stands in for the DevExpress WinForms suite (chart types of DevExpress.XtraCharts).
 using System.Windows.Forms;
 
 namespace DevExpress.XtraCharts
@@ -11,9 +11,4 @@ namespace DevExpress.XtraCharts
         public string AppearanceName { get; set; } = "Default";
         public string[] GetAppearanceNames() { return (string[])AppearanceNames.Clone(); }
     }
-}
-
-namespace DevExpress.XtraScheduler
-{
-    public enum SchedulerViewType { Day, Week, Month, Timeline, WorkWeek, FullWeek, Gantt, Agenda, Year }
 }

@@ -1,0 +1,34 @@
+namespace EntityServices.Models
+{
+    /// <summary>How a pivot report is printed.</summary>
+    public class PrintGridOptions
+    {
+        public bool Landscape { get; set; }
+
+        public bool ShowPreview { get; set; } = true;
+
+        public bool PrintColumnHeaders { get; set; } = true;
+
+        public bool PrintRowHeaders { get; set; } = true;
+
+        public bool PrintDataHeaders { get; set; } = true;
+
+        public bool PrintFilterHeaders { get; set; }
+
+        public bool PrintHorzLines { get; set; } = true;
+
+        public bool PrintVertLines { get; set; } = true;
+    }
+
+    /// <summary>How a grid is printed.</summary>
+    public class PrintGridOptions_GridView
+    {
+        public bool AutoWidth { get; set; } = true;
+
+        public bool Footer { get; set; } = true;
+
+        public bool GroupFooter { get; set; } = true;
+
+        public bool UsePrintStyles { get; set; } = true;
+    }
+}
