@@ -1,3 +1,4 @@
+using System;
 using IdeaBlade.Persistence;
 
 namespace RT2_5.Models
@@ -31,9 +32,10 @@ namespace RT2_5.Models
         public static readonly EntityRelation CompanyInfo_CompanySettings = new EntityRelation("CompanyInfo_CompanySettings", CompanyInfo.CompanyCodeEntityColumn, CompanySettings.CompanyCodeEntityColumn);
         public static readonly EntityRelation CompanyInfo_InvGroup = new EntityRelation("CompanyInfo_InvGroup", CompanyInfo.CompanyCodeEntityColumn, InvGroup.CompanyCodeEntityColumn);
 
-        /// <summary>Makes sure the relations above are registered (reading any static field runs the initializer).</summary>
+        /// <summary>Registers the relations above (reading a static field runs their initializers).</summary>
         public static void Initialize()
         {
+            GC.KeepAlive(SecurityGroup_SecurityGroupPermission);
         }
     }
 }

@@ -12,7 +12,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using EntityServices;
 using EntityServices.DTO;
-using EntityServices.Interfaces;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;

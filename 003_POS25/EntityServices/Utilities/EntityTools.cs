@@ -151,7 +151,7 @@ namespace EntityServices.Utilities
             var links = Query<SecurityGroupPermission>(pm, strategy, "SecurityGroupId", employee.SecurityGroupId);
             var ids = links.Select(l => l.Value<long>("AppPermissionId")).Distinct().ToList();
             return Query<AppPermission>(pm, strategy, "Id", ids)
-                .Select(p => new GeneralLookupViewModel(p.Id, p.Value<string>("PermissionName"))).ToList();
+                .Select(p => new GeneralLookupViewModel(p.Id, p.Value<string>("Display"))).ToList();
         }
 
         public static Timecard GetEmployeeLastTimecard(PersistenceManager pm, long employeeId, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo)

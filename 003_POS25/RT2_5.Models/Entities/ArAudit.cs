@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using IdeaBlade.Persistence;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.Unmapped;
 
 namespace RT2_5.Models
 {
@@ -10,7 +9,6 @@ namespace RT2_5.Models
     {
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(ArAudit), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(ArAudit), "CompanyCode", typeof(long));
-        public static readonly EntityColumn ARBalanceEntityColumn = new EntityColumn(typeof(ArAudit), "ARBalance", typeof(decimal));
         public static readonly EntityColumn ChargeAmountEntityColumn = new EntityColumn(typeof(ArAudit), "ChargeAmount", typeof(decimal));
         public static readonly EntityColumn CustomerCodeEntityColumn = new EntityColumn(typeof(ArAudit), "CustomerCode", typeof(long));
         public static readonly EntityColumn EmployeeIdEntityColumn = new EntityColumn(typeof(ArAudit), "EmployeeId", typeof(long));
@@ -19,7 +17,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn LocalTimeStampEntityColumn = new EntityColumn(typeof(ArAudit), "LocalTimeStamp", typeof(DateTime));
         public static readonly EntityColumn PaymentAmountEntityColumn = new EntityColumn(typeof(ArAudit), "PaymentAmount", typeof(decimal));
         public static readonly EntityColumn ResultingBalanceEntityColumn = new EntityColumn(typeof(ArAudit), "ResultingBalance", typeof(decimal));
-        public static readonly EntityColumn StoreCreditEntityColumn = new EntityColumn(typeof(ArAudit), "StoreCredit", typeof(decimal));
         public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(ArAudit), "TransactionId", typeof(long));
         public static readonly EntityColumn WorkstationIdEntityColumn = new EntityColumn(typeof(ArAudit), "WorkstationId", typeof(long));
 
@@ -30,7 +27,6 @@ namespace RT2_5.Models
 
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
-        public decimal ARBalance { get { return GetColumnValue<decimal>(ARBalanceEntityColumn); } set { SetColumnValue(ARBalanceEntityColumn, value); } }
         public decimal ChargeAmount { get { return GetColumnValue<decimal>(ChargeAmountEntityColumn); } set { SetColumnValue(ChargeAmountEntityColumn, value); } }
         public long CustomerCode { get { return GetColumnValue<long>(CustomerCodeEntityColumn); } set { SetColumnValue(CustomerCodeEntityColumn, value); } }
         public long EmployeeId { get { return GetColumnValue<long>(EmployeeIdEntityColumn); } set { SetColumnValue(EmployeeIdEntityColumn, value); } }
@@ -39,7 +35,6 @@ namespace RT2_5.Models
         public DateTime LocalTimeStamp { get { return GetColumnValue<DateTime>(LocalTimeStampEntityColumn); } set { SetColumnValue(LocalTimeStampEntityColumn, value); } }
         public decimal PaymentAmount { get { return GetColumnValue<decimal>(PaymentAmountEntityColumn); } set { SetColumnValue(PaymentAmountEntityColumn, value); } }
         public decimal ResultingBalance { get { return GetColumnValue<decimal>(ResultingBalanceEntityColumn); } set { SetColumnValue(ResultingBalanceEntityColumn, value); } }
-        public decimal? StoreCredit { get { return GetColumnValue<decimal?>(StoreCreditEntityColumn); } set { SetColumnValue(StoreCreditEntityColumn, value); } }
         public long TransactionId { get { return GetColumnValue<long>(TransactionIdEntityColumn); } set { SetColumnValue(TransactionIdEntityColumn, value); } }
         public long WorkstationId { get { return GetColumnValue<long>(WorkstationIdEntityColumn); } set { SetColumnValue(WorkstationIdEntityColumn, value); } }
     }

@@ -12,7 +12,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(Department), "Description", typeof(string));
         public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(Department), "Inactive", typeof(bool));
         public static readonly EntityColumn LoyaltyMultiplierEntityColumn = new EntityColumn(typeof(Department), "LoyaltyMultiplier", typeof(decimal));
-        public static readonly EntityColumn PersistenceManagerEntityColumn = new EntityColumn(typeof(Department), "PersistenceManager", typeof(string));
 
         protected DepartmentDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
@@ -25,7 +24,6 @@ namespace RT2_5.Models
         public string Description { get { return GetColumnValue<string>(DescriptionEntityColumn); } set { SetColumnValue(DescriptionEntityColumn, value); } }
         public bool Inactive { get { return GetColumnValue<bool>(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
         public decimal LoyaltyMultiplier { get { return GetColumnValue<decimal>(LoyaltyMultiplierEntityColumn); } set { SetColumnValue(LoyaltyMultiplierEntityColumn, value); } }
-        public string PersistenceManager { get { return GetColumnValue<string>(PersistenceManagerEntityColumn); } set { SetColumnValue(PersistenceManagerEntityColumn, value); } }
     }
 
     public class Department : DepartmentDataRow

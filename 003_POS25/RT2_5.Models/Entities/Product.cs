@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using IdeaBlade.Persistence;
-using RT2_5.Models.Interfaces;
-using RT2_5.Models.Unmapped;
 
 namespace RT2_5.Models
 {
@@ -33,6 +31,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn EnableSNPromptCompleteEntityColumn = new EntityColumn(typeof(Product), "EnableSNPromptComplete", typeof(bool));
         public static readonly EntityColumn EnableSNPromptTenderEntityColumn = new EntityColumn(typeof(Product), "EnableSNPromptTender", typeof(bool));
         public static readonly EntityColumn EnforceSNEntityColumn = new EntityColumn(typeof(Product), "EnforceSN", typeof(bool));
+        public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(Product), "Inactive", typeof(bool));
         public static readonly EntityColumn InitialPriceEntityColumn = new EntityColumn(typeof(Product), "InitialPrice", typeof(decimal));
         public static readonly EntityColumn IsAgeRestrictedEntityColumn = new EntityColumn(typeof(Product), "IsAgeRestricted", typeof(bool));
         public static readonly EntityColumn IsFlashItemEntityColumn = new EntityColumn(typeof(Product), "IsFlashItem", typeof(bool));
@@ -83,7 +82,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn SubCategoryEntityColumn = new EntityColumn(typeof(Product), "SubCategory", typeof(string));
         public static readonly EntityColumn SubCategoryCodeEntityColumn = new EntityColumn(typeof(Product), "SubCategoryCode", typeof(string));
         public static readonly EntityColumn SupplementalTaxRequiredEntityColumn = new EntityColumn(typeof(Product), "SupplementalTaxRequired", typeof(bool));
-        public static readonly EntityColumn TypeEnumEntityColumn = new EntityColumn(typeof(Product), "TypeEnum", typeof(string));
         public static readonly EntityColumn UDF1EntityColumn = new EntityColumn(typeof(Product), "UDF1", typeof(string));
         public static readonly EntityColumn UDF2EntityColumn = new EntityColumn(typeof(Product), "UDF2", typeof(string));
         public static readonly EntityColumn UDF3EntityColumn = new EntityColumn(typeof(Product), "UDF3", typeof(string));
@@ -130,6 +128,7 @@ namespace RT2_5.Models
         public bool EnableSNPromptComplete { get { return GetColumnValue<bool>(EnableSNPromptCompleteEntityColumn); } set { SetColumnValue(EnableSNPromptCompleteEntityColumn, value); } }
         public bool EnableSNPromptTender { get { return GetColumnValue<bool>(EnableSNPromptTenderEntityColumn); } set { SetColumnValue(EnableSNPromptTenderEntityColumn, value); } }
         public bool EnforceSN { get { return GetColumnValue<bool>(EnforceSNEntityColumn); } set { SetColumnValue(EnforceSNEntityColumn, value); } }
+        public bool Inactive { get { return GetColumnValue<bool>(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
         public decimal InitialPrice { get { return GetColumnValue<decimal>(InitialPriceEntityColumn); } set { SetColumnValue(InitialPriceEntityColumn, value); } }
         public bool IsAgeRestricted { get { return GetColumnValue<bool>(IsAgeRestrictedEntityColumn); } set { SetColumnValue(IsAgeRestrictedEntityColumn, value); } }
         public bool IsFlashItem { get { return GetColumnValue<bool>(IsFlashItemEntityColumn); } set { SetColumnValue(IsFlashItemEntityColumn, value); } }
@@ -180,7 +179,6 @@ namespace RT2_5.Models
         public string SubCategory { get { return GetColumnValue<string>(SubCategoryEntityColumn); } set { SetColumnValue(SubCategoryEntityColumn, value); } }
         public string SubCategoryCode { get { return GetColumnValue<string>(SubCategoryCodeEntityColumn); } set { SetColumnValue(SubCategoryCodeEntityColumn, value); } }
         public bool SupplementalTaxRequired { get { return GetColumnValue<bool>(SupplementalTaxRequiredEntityColumn); } set { SetColumnValue(SupplementalTaxRequiredEntityColumn, value); } }
-        public string TypeEnum { get { return GetColumnValue<string>(TypeEnumEntityColumn); } set { SetColumnValue(TypeEnumEntityColumn, value); } }
         public string UDF1 { get { return GetColumnValue<string>(UDF1EntityColumn); } set { SetColumnValue(UDF1EntityColumn, value); } }
         public string UDF2 { get { return GetColumnValue<string>(UDF2EntityColumn); } set { SetColumnValue(UDF2EntityColumn, value); } }
         public string UDF3 { get { return GetColumnValue<string>(UDF3EntityColumn); } set { SetColumnValue(UDF3EntityColumn, value); } }

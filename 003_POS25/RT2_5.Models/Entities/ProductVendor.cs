@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using IdeaBlade.Persistence;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.Unmapped;
 
 namespace RT2_5.Models
 {
@@ -13,7 +12,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn CostEntityColumn = new EntityColumn(typeof(ProductVendor), "Cost", typeof(decimal));
         public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(ProductVendor), "Inactive", typeof(bool));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(ProductVendor), "ProductId", typeof(long));
-        public static readonly EntityColumn UnionWithEntityColumn = new EntityColumn(typeof(ProductVendor), "UnionWith", typeof(string));
         public static readonly EntityColumn VendorIdEntityColumn = new EntityColumn(typeof(ProductVendor), "VendorId", typeof(long));
         public static readonly EntityColumn VendorItemNumEntityColumn = new EntityColumn(typeof(ProductVendor), "VendorItemNum", typeof(string));
         public static readonly EntityColumn VendorStyleGroupEntityColumn = new EntityColumn(typeof(ProductVendor), "VendorStyleGroup", typeof(string));
@@ -28,7 +26,6 @@ namespace RT2_5.Models
         public decimal Cost { get { return GetColumnValue<decimal>(CostEntityColumn); } set { SetColumnValue(CostEntityColumn, value); } }
         public bool Inactive { get { return GetColumnValue<bool>(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
-        public string UnionWith { get { return GetColumnValue<string>(UnionWithEntityColumn); } set { SetColumnValue(UnionWithEntityColumn, value); } }
         public long VendorId { get { return GetColumnValue<long>(VendorIdEntityColumn); } set { SetColumnValue(VendorIdEntityColumn, value); } }
         public string VendorItemNum { get { return GetColumnValue<string>(VendorItemNumEntityColumn); } set { SetColumnValue(VendorItemNumEntityColumn, value); } }
         public string VendorStyleGroup { get { return GetColumnValue<string>(VendorStyleGroupEntityColumn); } set { SetColumnValue(VendorStyleGroupEntityColumn, value); } }

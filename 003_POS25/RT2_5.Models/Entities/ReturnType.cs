@@ -7,7 +7,6 @@ namespace RT2_5.Models
     public abstract class ReturnTypeDataRow : Entity
     {
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(ReturnType), "Id", typeof(long), true);
-        public static readonly EntityColumn IsEnabledEntityColumn = new EntityColumn(typeof(ReturnType), "IsEnabled", typeof(bool));
         public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(ReturnType), "Name", typeof(string));
 
         protected ReturnTypeDataRow(DataRowBuilder rowBuilder)
@@ -16,7 +15,6 @@ namespace RT2_5.Models
         }
 
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
-        public bool IsEnabled { get { return GetColumnValue<bool>(IsEnabledEntityColumn); } set { SetColumnValue(IsEnabledEntityColumn, value); } }
         public string Name { get { return GetColumnValue<string>(NameEntityColumn); } set { SetColumnValue(NameEntityColumn, value); } }
     }
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using IdeaBlade.Persistence;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.Unmapped;
 
 namespace RT2_5.Models
 {
@@ -12,7 +11,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(SerialNumberAudit), "CompanyCode", typeof(long));
         public static readonly EntityColumn ActionTimeStampEntityColumn = new EntityColumn(typeof(SerialNumberAudit), "ActionTimeStamp", typeof(DateTime));
         public static readonly EntityColumn ActionTypeEntityColumn = new EntityColumn(typeof(SerialNumberAudit), "ActionType", typeof(string));
-        public static readonly EntityColumn AssignEntityColumn = new EntityColumn(typeof(SerialNumberAudit), "Assign", typeof(string));
         public static readonly EntityColumn EmployeeIdEntityColumn = new EntityColumn(typeof(SerialNumberAudit), "EmployeeId", typeof(long));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(SerialNumberAudit), "InvGroupId", typeof(long));
         public static readonly EntityColumn MemoEntityColumn = new EntityColumn(typeof(SerialNumberAudit), "Memo", typeof(string));
@@ -31,7 +29,6 @@ namespace RT2_5.Models
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public DateTime ActionTimeStamp { get { return GetColumnValue<DateTime>(ActionTimeStampEntityColumn); } set { SetColumnValue(ActionTimeStampEntityColumn, value); } }
         public string ActionType { get { return GetColumnValue<string>(ActionTypeEntityColumn); } set { SetColumnValue(ActionTypeEntityColumn, value); } }
-        public string Assign { get { return GetColumnValue<string>(AssignEntityColumn); } set { SetColumnValue(AssignEntityColumn, value); } }
         public long EmployeeId { get { return GetColumnValue<long>(EmployeeIdEntityColumn); } set { SetColumnValue(EmployeeIdEntityColumn, value); } }
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public string Memo { get { return GetColumnValue<string>(MemoEntityColumn); } set { SetColumnValue(MemoEntityColumn, value); } }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using IdeaBlade.Persistence;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.Unmapped;
 
 namespace RT2_5.Models
 {
@@ -11,7 +10,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(TransactionDetail), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(TransactionDetail), "CompanyCode", typeof(long));
         public static readonly EntityColumn AllowAllocateEntityColumn = new EntityColumn(typeof(TransactionDetail), "AllowAllocate", typeof(bool));
-        public static readonly EntityColumn AltTaxRateEntityColumn = new EntityColumn(typeof(TransactionDetail), "AltTaxRate", typeof(decimal));
         public static readonly EntityColumn BundleGUIDEntityColumn = new EntityColumn(typeof(TransactionDetail), "BundleGUID", typeof(string));
         public static readonly EntityColumn BundleIdEntityColumn = new EntityColumn(typeof(TransactionDetail), "BundleId", typeof(long));
         public static readonly EntityColumn CapturedDLEntityColumn = new EntityColumn(typeof(TransactionDetail), "CapturedDL", typeof(string));
@@ -62,11 +60,10 @@ namespace RT2_5.Models
         public static readonly EntityColumn OrigTransactionDetailIdEntityColumn = new EntityColumn(typeof(TransactionDetail), "OrigTransactionDetailId", typeof(long));
         public static readonly EntityColumn PickedUpEntityColumn = new EntityColumn(typeof(TransactionDetail), "PickedUp", typeof(bool));
         public static readonly EntityColumn PickedUpChangedEntityColumn = new EntityColumn(typeof(TransactionDetail), "PickedUpChanged", typeof(bool));
-        public static readonly EntityColumn PickedUpOnEntityColumn = new EntityColumn(typeof(TransactionDetail), "PickedUpOn", typeof(DateTime));
         public static readonly EntityColumn PrimaryVendorEntityColumn = new EntityColumn(typeof(TransactionDetail), "PrimaryVendor", typeof(string));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(TransactionDetail), "ProductId", typeof(long));
         public static readonly EntityColumn PromotionIdEntityColumn = new EntityColumn(typeof(TransactionDetail), "PromotionId", typeof(long));
-        public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(TransactionDetail), "Quantity", typeof(decimal));
+        public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(TransactionDetail), "Quantity", typeof(int));
         public static readonly EntityColumn ReceivedEntityColumn = new EntityColumn(typeof(TransactionDetail), "Received", typeof(bool));
         public static readonly EntityColumn ReceivedOnEntityColumn = new EntityColumn(typeof(TransactionDetail), "ReceivedOn", typeof(DateTime));
         public static readonly EntityColumn RecordedTaxRateEntityColumn = new EntityColumn(typeof(TransactionDetail), "RecordedTaxRate", typeof(decimal));
@@ -88,7 +85,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn TransactionShippingDetailIdEntityColumn = new EntityColumn(typeof(TransactionDetail), "TransactionShippingDetailId", typeof(long));
         public static readonly EntityColumn UnitPriceEntityColumn = new EntityColumn(typeof(TransactionDetail), "UnitPrice", typeof(decimal));
         public static readonly EntityColumn UOMQtyEntityColumn = new EntityColumn(typeof(TransactionDetail), "UOMQty", typeof(decimal));
-        public static readonly EntityColumn UOMQtyOriginalEntityColumn = new EntityColumn(typeof(TransactionDetail), "UOMQtyOriginal", typeof(decimal));
         public static readonly EntityColumn UOMUsedEntityColumn = new EntityColumn(typeof(TransactionDetail), "UOMUsed", typeof(bool));
         public static readonly EntityColumn VariablePriceUsedEntityColumn = new EntityColumn(typeof(TransactionDetail), "VariablePriceUsed", typeof(bool));
         public static readonly EntityColumn WholesaleTaxRateEntityColumn = new EntityColumn(typeof(TransactionDetail), "WholesaleTaxRate", typeof(decimal));
@@ -106,7 +102,6 @@ namespace RT2_5.Models
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public bool AllowAllocate { get { return GetColumnValue<bool>(AllowAllocateEntityColumn); } set { SetColumnValue(AllowAllocateEntityColumn, value); } }
-        public decimal AltTaxRate { get { return GetColumnValue<decimal>(AltTaxRateEntityColumn); } set { SetColumnValue(AltTaxRateEntityColumn, value); } }
         public string BundleGUID { get { return GetColumnValue<string>(BundleGUIDEntityColumn); } set { SetColumnValue(BundleGUIDEntityColumn, value); } }
         public long BundleId { get { return GetColumnValue<long>(BundleIdEntityColumn); } set { SetColumnValue(BundleIdEntityColumn, value); } }
         public string CapturedDL { get { return GetColumnValue<string>(CapturedDLEntityColumn); } set { SetColumnValue(CapturedDLEntityColumn, value); } }
@@ -157,11 +152,10 @@ namespace RT2_5.Models
         public long? OrigTransactionDetailId { get { return GetColumnValue<long?>(OrigTransactionDetailIdEntityColumn); } set { SetColumnValue(OrigTransactionDetailIdEntityColumn, value); } }
         public bool? PickedUp { get { return GetColumnValue<bool?>(PickedUpEntityColumn); } set { SetColumnValue(PickedUpEntityColumn, value); } }
         public bool PickedUpChanged { get { return GetColumnValue<bool>(PickedUpChangedEntityColumn); } set { SetColumnValue(PickedUpChangedEntityColumn, value); } }
-        public DateTime PickedUpOn { get { return GetColumnValue<DateTime>(PickedUpOnEntityColumn); } set { SetColumnValue(PickedUpOnEntityColumn, value); } }
         public string PrimaryVendor { get { return GetColumnValue<string>(PrimaryVendorEntityColumn); } set { SetColumnValue(PrimaryVendorEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
         public long? PromotionId { get { return GetColumnValue<long?>(PromotionIdEntityColumn); } set { SetColumnValue(PromotionIdEntityColumn, value); } }
-        public decimal Quantity { get { return GetColumnValue<decimal>(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
+        public int Quantity { get { return GetColumnValue<int>(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
         public bool Received { get { return GetColumnValue<bool>(ReceivedEntityColumn); } set { SetColumnValue(ReceivedEntityColumn, value); } }
         public DateTime ReceivedOn { get { return GetColumnValue<DateTime>(ReceivedOnEntityColumn); } set { SetColumnValue(ReceivedOnEntityColumn, value); } }
         public decimal RecordedTaxRate { get { return GetColumnValue<decimal>(RecordedTaxRateEntityColumn); } set { SetColumnValue(RecordedTaxRateEntityColumn, value); } }
@@ -183,7 +177,6 @@ namespace RT2_5.Models
         public long TransactionShippingDetailId { get { return GetColumnValue<long>(TransactionShippingDetailIdEntityColumn); } set { SetColumnValue(TransactionShippingDetailIdEntityColumn, value); } }
         public decimal UnitPrice { get { return GetColumnValue<decimal>(UnitPriceEntityColumn); } set { SetColumnValue(UnitPriceEntityColumn, value); } }
         public decimal UOMQty { get { return GetColumnValue<decimal>(UOMQtyEntityColumn); } set { SetColumnValue(UOMQtyEntityColumn, value); } }
-        public decimal UOMQtyOriginal { get { return GetColumnValue<decimal>(UOMQtyOriginalEntityColumn); } set { SetColumnValue(UOMQtyOriginalEntityColumn, value); } }
         public bool UOMUsed { get { return GetColumnValue<bool>(UOMUsedEntityColumn); } set { SetColumnValue(UOMUsedEntityColumn, value); } }
         public bool VariablePriceUsed { get { return GetColumnValue<bool>(VariablePriceUsedEntityColumn); } set { SetColumnValue(VariablePriceUsedEntityColumn, value); } }
         public decimal WholesaleTaxRate { get { return GetColumnValue<decimal>(WholesaleTaxRateEntityColumn); } set { SetColumnValue(WholesaleTaxRateEntityColumn, value); } }

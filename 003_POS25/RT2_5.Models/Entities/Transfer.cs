@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using IdeaBlade.Persistence;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.Unmapped;
 
 namespace RT2_5.Models
 {
@@ -28,12 +27,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn TransferDateTimeEntityColumn = new EntityColumn(typeof(Transfer), "TransferDateTime", typeof(DateTime));
         public static readonly EntityColumn TransferNumEntityColumn = new EntityColumn(typeof(Transfer), "TransferNum", typeof(long));
         public static readonly EntityColumn TransferTypeIdEntityColumn = new EntityColumn(typeof(Transfer), "TransferTypeId", typeof(long));
-        public static readonly EntityColumn UDF1LabelEntityColumn = new EntityColumn(typeof(Transfer), "UDF1Label", typeof(string));
-        public static readonly EntityColumn UDF2LabelEntityColumn = new EntityColumn(typeof(Transfer), "UDF2Label", typeof(string));
-        public static readonly EntityColumn UDF3LabelEntityColumn = new EntityColumn(typeof(Transfer), "UDF3Label", typeof(string));
-        public static readonly EntityColumn UDF4LabelEntityColumn = new EntityColumn(typeof(Transfer), "UDF4Label", typeof(string));
-        public static readonly EntityColumn UDF5LabelEntityColumn = new EntityColumn(typeof(Transfer), "UDF5Label", typeof(string));
-        public static readonly EntityColumn UDF6LabelEntityColumn = new EntityColumn(typeof(Transfer), "UDF6Label", typeof(string));
 
         protected TransferDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
@@ -60,12 +53,6 @@ namespace RT2_5.Models
         public DateTime TransferDateTime { get { return GetColumnValue<DateTime>(TransferDateTimeEntityColumn); } set { SetColumnValue(TransferDateTimeEntityColumn, value); } }
         public long TransferNum { get { return GetColumnValue<long>(TransferNumEntityColumn); } set { SetColumnValue(TransferNumEntityColumn, value); } }
         public long TransferTypeId { get { return GetColumnValue<long>(TransferTypeIdEntityColumn); } set { SetColumnValue(TransferTypeIdEntityColumn, value); } }
-        public string UDF1Label { get { return GetColumnValue<string>(UDF1LabelEntityColumn); } set { SetColumnValue(UDF1LabelEntityColumn, value); } }
-        public string UDF2Label { get { return GetColumnValue<string>(UDF2LabelEntityColumn); } set { SetColumnValue(UDF2LabelEntityColumn, value); } }
-        public string UDF3Label { get { return GetColumnValue<string>(UDF3LabelEntityColumn); } set { SetColumnValue(UDF3LabelEntityColumn, value); } }
-        public string UDF4Label { get { return GetColumnValue<string>(UDF4LabelEntityColumn); } set { SetColumnValue(UDF4LabelEntityColumn, value); } }
-        public string UDF5Label { get { return GetColumnValue<string>(UDF5LabelEntityColumn); } set { SetColumnValue(UDF5LabelEntityColumn, value); } }
-        public string UDF6Label { get { return GetColumnValue<string>(UDF6LabelEntityColumn); } set { SetColumnValue(UDF6LabelEntityColumn, value); } }
     }
 
     public class Transfer : TransferDataRow

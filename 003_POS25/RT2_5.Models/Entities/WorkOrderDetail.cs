@@ -49,6 +49,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn UnitPriceEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "UnitPrice", typeof(decimal));
         public static readonly EntityColumn UOMQtyEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "UOMQty", typeof(decimal));
         public static readonly EntityColumn WorkOrderIdEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "WorkOrderId", typeof(long));
+        public static readonly EntityColumn WorkOrderTechEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "WorkOrderTech", typeof(string));
         public static readonly EntityColumn WorkOrderTechIdEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "WorkOrderTechId", typeof(long));
 
         protected WorkOrderDetailDataRow(DataRowBuilder rowBuilder)
@@ -97,7 +98,8 @@ namespace RT2_5.Models
         public decimal UnitPrice { get { return GetColumnValue<decimal>(UnitPriceEntityColumn); } set { SetColumnValue(UnitPriceEntityColumn, value); } }
         public decimal UOMQty { get { return GetColumnValue<decimal>(UOMQtyEntityColumn); } set { SetColumnValue(UOMQtyEntityColumn, value); } }
         public long WorkOrderId { get { return GetColumnValue<long>(WorkOrderIdEntityColumn); } set { SetColumnValue(WorkOrderIdEntityColumn, value); } }
-        public long WorkOrderTechId { get { return GetColumnValue<long>(WorkOrderTechIdEntityColumn); } set { SetColumnValue(WorkOrderTechIdEntityColumn, value); } }
+        public string WorkOrderTech { get { return GetColumnValue<string>(WorkOrderTechEntityColumn); } set { SetColumnValue(WorkOrderTechEntityColumn, value); } }
+        public long? WorkOrderTechId { get { return GetColumnValue<long?>(WorkOrderTechIdEntityColumn); } set { SetColumnValue(WorkOrderTechIdEntityColumn, value); } }
     }
 
     public class WorkOrderDetail : WorkOrderDetailDataRow

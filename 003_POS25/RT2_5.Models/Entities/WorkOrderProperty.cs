@@ -10,11 +10,8 @@ namespace RT2_5.Models
     {
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(WorkOrderProperty), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(WorkOrderProperty), "CompanyCode", typeof(long));
-        public static readonly EntityColumn IsMarkedForDeletionEntityColumn = new EntityColumn(typeof(WorkOrderProperty), "IsMarkedForDeletion", typeof(bool));
-        public static readonly EntityColumn IsNewEntityColumn = new EntityColumn(typeof(WorkOrderProperty), "IsNew", typeof(bool));
         public static readonly EntityColumn LabelNameEntityColumn = new EntityColumn(typeof(WorkOrderProperty), "LabelName", typeof(string));
         public static readonly EntityColumn LabelValueEntityColumn = new EntityColumn(typeof(WorkOrderProperty), "LabelValue", typeof(string));
-        public static readonly EntityColumn SelectedEntityColumn = new EntityColumn(typeof(WorkOrderProperty), "Selected", typeof(bool));
         public static readonly EntityColumn WorkOrderIdEntityColumn = new EntityColumn(typeof(WorkOrderProperty), "WorkOrderId", typeof(long));
 
         protected WorkOrderPropertyDataRow(DataRowBuilder rowBuilder)
@@ -24,11 +21,8 @@ namespace RT2_5.Models
 
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
-        public bool IsMarkedForDeletion { get { return GetColumnValue<bool>(IsMarkedForDeletionEntityColumn); } set { SetColumnValue(IsMarkedForDeletionEntityColumn, value); } }
-        public bool IsNew { get { return GetColumnValue<bool>(IsNewEntityColumn); } set { SetColumnValue(IsNewEntityColumn, value); } }
         public string LabelName { get { return GetColumnValue<string>(LabelNameEntityColumn); } set { SetColumnValue(LabelNameEntityColumn, value); } }
         public string LabelValue { get { return GetColumnValue<string>(LabelValueEntityColumn); } set { SetColumnValue(LabelValueEntityColumn, value); } }
-        public bool Selected { get { return GetColumnValue<bool>(SelectedEntityColumn); } set { SetColumnValue(SelectedEntityColumn, value); } }
         public long WorkOrderId { get { return GetColumnValue<long>(WorkOrderIdEntityColumn); } set { SetColumnValue(WorkOrderIdEntityColumn, value); } }
     }
 

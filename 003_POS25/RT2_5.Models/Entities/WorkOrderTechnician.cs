@@ -11,8 +11,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(WorkOrderTechnician), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(WorkOrderTechnician), "CompanyCode", typeof(long));
         public static readonly EntityColumn EmployeeIdEntityColumn = new EntityColumn(typeof(WorkOrderTechnician), "EmployeeId", typeof(long));
-        public static readonly EntityColumn IsMarkedForDeletionEntityColumn = new EntityColumn(typeof(WorkOrderTechnician), "IsMarkedForDeletion", typeof(bool));
-        public static readonly EntityColumn IsNewEntityColumn = new EntityColumn(typeof(WorkOrderTechnician), "IsNew", typeof(bool));
         public static readonly EntityColumn TotalHoursEntityColumn = new EntityColumn(typeof(WorkOrderTechnician), "TotalHours", typeof(decimal));
         public static readonly EntityColumn WorkOrderIdEntityColumn = new EntityColumn(typeof(WorkOrderTechnician), "WorkOrderId", typeof(long));
 
@@ -24,8 +22,6 @@ namespace RT2_5.Models
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public long EmployeeId { get { return GetColumnValue<long>(EmployeeIdEntityColumn); } set { SetColumnValue(EmployeeIdEntityColumn, value); } }
-        public bool IsMarkedForDeletion { get { return GetColumnValue<bool>(IsMarkedForDeletionEntityColumn); } set { SetColumnValue(IsMarkedForDeletionEntityColumn, value); } }
-        public bool IsNew { get { return GetColumnValue<bool>(IsNewEntityColumn); } set { SetColumnValue(IsNewEntityColumn, value); } }
         public decimal TotalHours { get { return GetColumnValue<decimal>(TotalHoursEntityColumn); } set { SetColumnValue(TotalHoursEntityColumn, value); } }
         public long WorkOrderId { get { return GetColumnValue<long>(WorkOrderIdEntityColumn); } set { SetColumnValue(WorkOrderIdEntityColumn, value); } }
     }

@@ -21,6 +21,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn LineItemCustomerFirstNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LineItemCustomerFirstName", typeof(string));
         public static readonly EntityColumn LineItemCustomerLastNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LineItemCustomerLastName", typeof(string));
         public static readonly EntityColumn LineItemCustomerSuffixEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LineItemCustomerSuffix", typeof(string));
+        public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "ProductId", typeof(long));
         public static readonly EntityColumn StartDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "StartDate", typeof(DateTime));
         public static readonly EntityColumn TotalLineItemPriceEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TotalLineItemPrice", typeof(decimal));
         public static readonly EntityColumn TransactionDetailIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionDetailId", typeof(long));
@@ -51,6 +52,7 @@ namespace RT2_5.Models
         public string LineItemCustomerFirstName { get { return GetColumnValue<string>(LineItemCustomerFirstNameEntityColumn); } set { SetColumnValue(LineItemCustomerFirstNameEntityColumn, value); } }
         public string LineItemCustomerLastName { get { return GetColumnValue<string>(LineItemCustomerLastNameEntityColumn); } set { SetColumnValue(LineItemCustomerLastNameEntityColumn, value); } }
         public string LineItemCustomerSuffix { get { return GetColumnValue<string>(LineItemCustomerSuffixEntityColumn); } set { SetColumnValue(LineItemCustomerSuffixEntityColumn, value); } }
+        public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
         public DateTime StartDate { get { return GetColumnValue<DateTime>(StartDateEntityColumn); } set { SetColumnValue(StartDateEntityColumn, value); } }
         public decimal TotalLineItemPrice { get { return GetColumnValue<decimal>(TotalLineItemPriceEntityColumn); } set { SetColumnValue(TotalLineItemPriceEntityColumn, value); } }
         public long TransactionDetailId { get { return GetColumnValue<long>(TransactionDetailIdEntityColumn); } set { SetColumnValue(TransactionDetailIdEntityColumn, value); } }

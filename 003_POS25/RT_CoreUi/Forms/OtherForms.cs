@@ -195,16 +195,25 @@ namespace RT_CoreUi.Forms
 
         private static string ReadLog(string path)
         {
-            var file = Directory.Exists(path) ? Directory.GetFiles(path).OrderByDescending(File.GetLastWriteTime).FirstOrDefault() : path;
-            if (string.IsNullOrEmpty(file) || !File.Exists(file))
+            try
             {
-                return "No log file at " + path;
-            }
+                var file = Directory.Exists(path)
+                    ? Directory.GetFiles(path).Where(f => Path.GetFileName(f).StartsWith("Debuglog", StringComparison.OrdinalIgnoreCase)).OrderByDescending(File.GetLastWriteTime).FirstOrDefault()
+                    : path;
+                if (string.IsNullOrEmpty(file) || !File.Exists(file))
+                {
+                    return "No debug log at " + path;
+                }
 
-            using (var stream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            using (var reader = new StreamReader(stream))
+                using (var stream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (var reader = new StreamReader(stream))
+                {
+                    return reader.ReadToEnd();
+                }
+            }
+            catch (IOException ex)
             {
-                return reader.ReadToEnd();
+                return "The debug log could not be read: " + ex.Message;
             }
         }
     }

@@ -8,11 +8,7 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraLayout;
 using RT2_5.Models.Extensions;
-using RT2_5.Models.LookupTableRowWrappers;
-using POS2_5.Models.LookupTableRowWrappers;
 
 namespace POS2_5.Customers
 {

@@ -4,26 +4,15 @@ using DevExpress.Utils;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraPivotGrid.Customization;
 using DevExpress.XtraReports.UI;
 using EntityServices;
 using EntityServices.ViewModels;
-using EntityServices.Ar;
-using POS2_5.CustomerManagement.Widgets;
 using POS2_5.ViewModels;
 using POS2_5.Reporting;
-using POS2_5.Reporting.Reports;
-using POS2_5.Reports;
-using POS2_5.UserControls.DevExpress;
-using POS2_5.UserControls.DevExpress.EntityServices_RT2_5_Models.ViewModels;
 using POS2_5.Utilities;
-using POS2_5.Views;
-using POS2_5.Views.Buttons;
 using RT2_5.Models;
-using RT_CoreUi.Extensions;
 using RT_CoreUi.Utilities;
 using RT_CoreUi.Widgets;
-using SecurityServices;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -77,7 +66,7 @@ namespace POS2_5.Customers
             this._woHistoryDateEnd = DateTime.Now.Date.AddDays(1);
 
             // Get the AWS settings on startup.
-            _awsSettings = DataTrans.GetBackOfficeSettings();
+            _awsSettings = GlobalPM.Instance.BuildS3Settings();
         }
 
         private bool _isDragging = false;

@@ -4,7 +4,6 @@ using EntityServices.Models;
 using EntityServices.Services;
 using POS2_5;
 using POS2_5.Enums;
-using POS2_5.Logging;
 using POS2_5.WorkOrders;
 using RT2_5.Models;
 using RT_CoreUi.Controls;

@@ -148,7 +148,7 @@ namespace POS2_5.EpsClasses
         /// creates and saves a credit card tender. Any exception ends in a response whose CmdStatus
         /// is "Error".
         /// </summary>
-        public EpsRequestResult HandleEpsTransaction(EpsRequestParams epsRequestParams, bool showResponse)
+        public EpsRequestResult HandleEpsTransaction(EpsRequestParams epsRequestParams, bool showResponse = false)
         {
             var sw = Stopwatch.StartNew();
             var sw2 = Stopwatch.StartNew();

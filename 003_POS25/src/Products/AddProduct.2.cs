@@ -5,6 +5,7 @@ using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using RT_CoreUi.Forms.ProductForms;
 using IdeaBlade.Persistence;
 using EntityServices.ViewModels;
@@ -102,7 +103,7 @@ namespace POS2_5.Products
         /// Prepares the form for both create and update. vendorId, when given, overrides the
         /// default vendor match below.
         /// </summary>
-        private void SetupControls(long? vendorId)
+        private void SetupControls(long? vendorId = null)
         {
             // The collections start empty so the Launch* methods can Add to them and the LINQ
             // filters always have a list to enumerate.

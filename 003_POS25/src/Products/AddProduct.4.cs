@@ -1,8 +1,6 @@
 using Amazon;
 using Amazon.S3;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors;
-using DevExpress.XtraLayout.Utils;
 using EntityServices;
 using EntityServices.Api2Cart_v1_1;
 using EntityServices.DTO;
@@ -10,9 +8,6 @@ using EntityServices.Services;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;
 using POS2_5.Common;
-using POS2_5.Localization;
-using POS2_5.Models.Company.Settings.Taxes;
-using POS2_5.Preferences;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Utilities;

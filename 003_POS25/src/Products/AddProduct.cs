@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors;
 
-using RT_CoreUi.Printing;
-using RT_CoreUi.WinFormsLib;
 
 using System;
 using System.ComponentModel;
@@ -9,12 +7,9 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using RT_CoreUi.Screen;
 using DevExpress.Utils.Layout;
-using POS2_5.Models;
 using DevExpress.XtraWaitForm;
 using EntityServices.ViewModels;
 using RT2_5.Models;
-using RT2_5.Models.Lookup;
-using RT2_5.Models.UI;
 using System.Threading;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraReports.UI;

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using EntityServices.Enums;
 using POS2_5.Enums;
 using RT2_5.Models;
 

@@ -9,29 +9,23 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using POS2_5.Helpers;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using POS2_5.Models;
-using POS2_5.Structures;
 using POS2_5.Utilities;
 using RT2_5.Models.Enums;
 using RT2_5.Models.Interfaces;
 using RT_CoreUi.Enums;
 using RT2_5.Models;
-using RT2_5.Services;
 using System.Data;
 using System.Deployment.Application;
 using System.Drawing;
 using System.Linq;
 using DevExpress.XtraGrid.Columns;
-using POS2_5.Forms.TouchLeView_SubForms;
-using RT_CoreUi.AppCode;
-using RT_CoreUi.DataObjects.LPTicket;
 using RT_CoreUi.Forms.ProductForms;
+using EntityServices.Enums;
 
 namespace POS2_5.Receiving
 {

@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using POS2_5.Common;
-using RT_CoreUi.CommonControls;
 using EntityServices.ViewModels;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -20,6 +18,7 @@ using RT2_5.Models.Interfaces;
 using EntityServices.Api2Cart_v1_1;
 using RT2_5.Models.Unmapped;
 using RT2_5.Models.RpcClasses;
+using EntityServices.Enums;
 
 namespace POS2_5.Receiving {
     public partial class CreateReceivingWithoutPO : XtraForm {

@@ -25,8 +25,7 @@ using System.Device.Location;
 using System.Linq;
 using System.Windows.Forms;
 using POS2_5.Products;
-using EntityServices.Services.Interfaces;
-using POS2_5.Store;
+using RT_CoreUi.Models;
 
 #endregion
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using EntityServices.DTO;
-using EntityServices.EntityContainers;
 using EntityServices.Models;
 using EntityServices.ViewModels;
 using EntityServices.Utilities;
@@ -22,7 +21,6 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models;
 using RT_CoreUi.Events;
-using RT2_5.Models.Common;
 using RT2_5.Models.Unmapped;
 using RT_CoreUi.Forms.ProductForms;
 

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraEditors.ButtonsPanelControl;
-using DevExpress.XtraEditors.DXErrorProvider;
 using System.Drawing;
 using System.Windows.Forms;
 using RT_CoreUi.Controls;

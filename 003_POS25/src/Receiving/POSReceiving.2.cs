@@ -9,7 +9,6 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using POS2_5.Products;
 using POS2_5.Properties;
-using POS2_5.Reports;
 using POS2_5.Utilities;
 using POS2_5.ViewModels;
 using RT_CoreUi.Controls;
@@ -19,6 +18,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
+using EntityServices.Enums;
 
 namespace POS2_5.Receiving
 {

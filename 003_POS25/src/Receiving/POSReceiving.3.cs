@@ -20,6 +20,7 @@ using RT2_5.Models.Unmapped;
 using RT2_5.Models.RpcClasses;
 using EntityServices.Api2Cart_v1_1;
 using Product = RT2_5.Models.Product;
+using EntityServices.Enums;
 
 namespace POS2_5.Receiving
 {

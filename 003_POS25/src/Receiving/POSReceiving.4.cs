@@ -8,23 +8,15 @@ using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using IdeaBlade.Util;
 using IdeaBlade.Util.Validation;
-using Newtonsoft.Json.Linq;
-using POS2_5.BusinessRules;
 using POS2_5.Common;
-using POS2_5.Forms.PickTicket;
 using POS2_5.Prompts;
-using POS2_5.USPS.Address;
 using POS2_5.Utilities;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
 using RT_CoreUi.Forms;
-using RT_CoreUi.Forms.EmployeeForms;
 using RT_CoreUi.Forms.ProductForms;
-using RT_CoreUi.Forms.SalesForms;
-using RT_CoreUi.Forms.VendorForms;
 using RT_CoreUi.Utilities;
-using RT_CoreUi.Validators;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -34,9 +26,6 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Net.Http.Headers;
 using System.Windows.Forms;
-using static POS2_5.Utilities.CxProductQueryStrategy;
-using Sales = POS2_5.Forms.Sales;
-using WebPO;
 
 namespace POS2_5.Receiving
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using EntityServices.Enums;
 using RT2_5.Models;
 using POS2_5.Enums;
 using RT_CoreUi.Forms;

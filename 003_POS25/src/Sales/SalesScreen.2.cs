@@ -592,7 +592,7 @@ namespace POS2_5.Sales
             {
                 if (customer != null && !customer.IsNullEntity)
                 {
-                    customerInfo1.SetCustomer(new CustomerViewModel(customer, false));
+                    customerInfo1.SetCustomer(new RT_CoreUi.ViewModels.CustomerViewModel(customer, false));
                 }
                 else
                 {

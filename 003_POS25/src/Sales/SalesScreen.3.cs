@@ -156,7 +156,7 @@ namespace POS2_5.Sales
                 // rights.
                 if (GlobalPM.Instance.EmployeeHasPermissionWithOverride("CAN_ACCESS_MANAGER_OPTIONS"))
                 {
-                    using (Modern_ManagerOptions mm = new Modern_ManagerOptions())
+                    using (Modern_ManagerOptions mm = new Modern_ManagerOptions(TransactionTypeEnum.Sale))
                     {
                         if (mm.ShowDialog() == DialogResult.OK)
                         {

@@ -1035,9 +1035,9 @@ namespace POS2_5.Sales
                     : new List<SimpleCartItemViewModel> { _vm.CartItems[index] };
                 foreach (var item in items.Where(i => !i.IsNonDiscount && !i.IsReturnItem && i.Price > 0))
                 {
-                    var amount = result.IsPercent ? DecimalTools.Truncate(item.Price * result.SelectedDiscount, 2) : Math.Min(result.SelectedDiscount, item.Price);
+                    var amount = result.IsPercent ? RT2_5.Models.Utilities.DecimalTools.Truncate(item.Price * result.SelectedDiscount, 2) : Math.Min(result.SelectedDiscount, item.Price);
                     item.DiscountAmount = amount;
-                    item.DiscountPercent = DecimalTools.Truncate(amount / item.Price, 6);
+                    item.DiscountPercent = RT2_5.Models.Utilities.DecimalTools.Truncate(amount / item.Price, 6);
                     item.DiscountReason = "Discount";
                     item.SetTaxRates(_vm.SelectedCustomer, GlobalPM.Instance.CurrentLocationTaxRate, _vm.GetInvGroupTaxCategory(item.CategoryCode));
                     item.SetOrUpdateEntityFields();

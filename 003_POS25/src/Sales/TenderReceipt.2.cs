@@ -256,7 +256,7 @@ namespace POS2_5.Sales
 					return;
 				}
 				btnComplete.Enabled = false;
-				SetTenderButtonsEnabled(state: false);
+				SetTenderButtonsEnabled(false);
 				gcTenders.Enabled = false;
 			}
 			catch (Exception ex)

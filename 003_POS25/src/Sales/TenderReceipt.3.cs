@@ -604,7 +604,7 @@ namespace POS2_5.Sales
             if (!offlineTenderAdded)
                 TransactionAuditUtil.AppendLog(ref msg, "EmvJson:\r\n" + receiptCharge?.EmvJson);
 
-            CreateTransactionAudit(msg, true);
+            CreateTransactionAudit(msg);
 
             LoggingService.Instance.LogTrace("ProcessCreditDebit", msg, GlobalPM.Instance.LoggingLevel);
             sw.Stop();

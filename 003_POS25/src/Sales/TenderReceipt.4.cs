@@ -7,6 +7,7 @@ using EntityServices.Services;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;
 using POS2_5.Common;
+using CheckGetAmount = POS2_5.Common.CheckGetAmount;
 using POS2_5.EpsClasses;
 using POS2_5.EpsClasses.DataCapClasses;
 using POS2_5.TenderScreens;

@@ -13,8 +13,6 @@ using RT2_5.Models;
 using DevExpress.XtraEditors;
 using EntityServices.Enums;
 using RT2_5.Models.Interfaces;
-using EntityServices.StockCounts;
-using EntityServices.Transfers;
 using IdeaBlade.Persistence.Rdb;
 using System.Device.Location;
 using EntityServices.Utilities;

@@ -1,14 +1,10 @@
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Localization;
 using IdeaBlade.Persistence;
-using POS2_5.Classes;
 using POS2_5.Enums;
 using POS2_5.InformationForms;
-using POS2_5.PrintingForms;
 using POS2_5.ViewModels;
 using RT2_5.Models;
-using RT2_5.Models.DataTransmissionObjects;
 using RT2_5.Models.Unmapped;
 using System;
 using System.Collections.Generic;
@@ -18,17 +14,13 @@ using EntityServices.DTO;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using System.Diagnostics;
-using EntityServices.Utilities.Printing;
 using EntityServices.ViewModels;
 using System.Net.Http;
 using RT2_5.Models.Interfaces;
 using System.Device.Location;
-using ESTimer = EntityServices.Services.Timer;
 using DevExpress.XtraEditors.Repository;
-using Newtonsoft.Json;
-using EPrinter = EntityServices.Utilities.Printing.Printer;
 using DevExpress.XtraReports.UI;
-using DevExpress.Printing.Preview;
+using EntityServices.Enums;
 
 namespace POS2_5.Transfers
 {

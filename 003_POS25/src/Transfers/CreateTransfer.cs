@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Controls;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
-using Newtonsoft.Json;
 using POS2_5.Enums;
 using POS2_5.Properties;
 using POS2_5.ViewModels;
@@ -16,16 +15,12 @@ using POS2_5.Common;
 using EntityServices.ViewModels;
 using EntityServices.Services;
 using EntityServices.Utilities;
-using POS2_5.Common.Printing;
-using POS2_5.Admin.Properties;
 using DevExpress.XtraReports.UI;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraCharts;
-using POS2_5.Widgets;
 using EntityServices.Models;
 using Path = System.IO.Path;
-using EntityServices.Interfaces;
 using EntityServices.DTO;
 
 namespace POS2_5.Transfers

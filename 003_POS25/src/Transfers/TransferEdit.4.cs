@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using EntityServices.Enums;
-using EntityServices.Interfaces;
 using EntityServices.Models;
 using EntityServices.Services;
 using EntityServices.Utilities;

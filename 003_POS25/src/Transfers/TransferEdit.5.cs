@@ -10,15 +10,14 @@ using EntityServices.Models;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using EntityServices.ViewModels;
-using EntityServices.Services.Exceptions;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using POS2_5.Common;
-using POS2_5.Common.Forms;
 using POS2_5.InformationForms;
 using POS2_5.ViewModels;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
+using EntityServices.Enums;
 
 namespace POS2_5.Transfers
 {

@@ -16,7 +16,6 @@ using EntityServices.ViewModels;
 using EntityServices.Models;
 using RT_CoreUi.Utilities;
 
-using DevExpress.XtraReports.Extensions;
 using POS2_5.UserControls;
 using POS2_5.ViewModels;
 using POS2_5.Utilities;

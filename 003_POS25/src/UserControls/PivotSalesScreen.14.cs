@@ -13,6 +13,7 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using POS2_5.Common.Utils;
 using POS2_5.Enums;
+using POS2_5.EpsClasses;
 using POS2_5.Products;
 using POS2_5.Prompts;
 using POS2_5.TenderScreens;

@@ -82,7 +82,7 @@ namespace POS2_5.UserControls
                 _vm.RecoverHeldTransaction(transaction);
                 if (_vm.SelectedCustomer != null && !_vm.SelectedCustomer.IsNullEntity)
                 {
-                    variableCustomerInfo1.SetCustomer(new RT_CoreUi.ViewModels.CustomerViewModel(_vm.SelectedCustomer));
+                    variableCustomerInfo1.SetCustomer(new RT_CoreUi.ViewModels.CustomerViewModel(_vm.SelectedCustomer, false));
                 }
                 if (_startWrapper.StartType == SalesScreenStartEnum.EstimateConvertToSale)
                 {
@@ -478,7 +478,9 @@ namespace POS2_5.UserControls
         {
             _loggingOut = true;
             LeaveSales();
-            if (!IsDisposed)
+            // A hold finishes on its worker and leaves from there; any other way of staying on
+            // the screen cancels the logout.
+            if (!_leavingSales)
             {
                 _loggingOut = false;
             }
@@ -1239,9 +1241,9 @@ namespace POS2_5.UserControls
             }
             using (var prompt = new SelectCustomerPrompt())
             {
-                if (prompt.ShowDialog() == DialogResult.OK && prompt.SelectedCustomer != null)
+                if (prompt.ShowDialog() == DialogResult.OK && prompt.Customer != null && !prompt.Customer.IsNullEntity)
                 {
-                    var customer = prompt.SelectedCustomer;
+                    var customer = prompt.Customer;
                     SetFlag(items, i =>
                     {
                         i.LineItemCustomerCode = customer.CustomerCode;
@@ -1386,7 +1388,7 @@ namespace POS2_5.UserControls
             }
             using (var form = new XtraForm { Text = item.Description, Size = new Size(600, 600), StartPosition = FormStartPosition.CenterParent })
             {
-                form.Controls.Add(new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, Image = AWSImageTools.GetImageFromUrl(product.PrimaryImageUrl) });
+                form.Controls.Add(new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, Image = RT_CoreUi.AWS.AWSImageTools.GetImageFromUrl(product.PrimaryImageUrl) });
                 form.ShowDialog();
             }
         }

@@ -16,6 +16,7 @@ using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPivotGrid.Data;
 using DevExpress.XtraReports.UI;
 using EntityServices;
+using EntityServices.Enums;
 using EntityServices.Services;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;

@@ -10,12 +10,10 @@ using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using IdeaBlade.Util;
 using POS2_5.Common;
-using POS2_5.Panels;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
 using RT_CoreUi.AWS;
-using RT_CoreUi.Printing.Preview;
 using System;
 using System.Collections.Generic;
 using System.Device.Location;
@@ -32,7 +30,6 @@ using POS2_5.Utilities;
 using POS2_5.Properties;
 using Amazon.S3.Model;
 using Amazon;
-using EntityServices.BusinessValidation;
 
 namespace POS2_5.WorkOrders
 {

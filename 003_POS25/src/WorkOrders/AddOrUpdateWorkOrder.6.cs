@@ -12,7 +12,6 @@ using EntityServices.Utilities;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using POS2_5.Common.Utils;
-using POS2_5.Forms;
 using POS2_5.Products;
 using POS2_5.Utilities;
 using POS2_5.ViewModels;

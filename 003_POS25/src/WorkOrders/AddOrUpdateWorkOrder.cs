@@ -10,15 +10,14 @@ using EntityServices;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using EntityServices.ViewModels;
+using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using POS2_5.Prompts;
 using POS2_5.ViewModels;
 using RT_CoreUi.Utilities;
-using POS2_5.Managers;
 using RT2_5.Models;
 using DevExpress.XtraGrid.Views.Grid;
 using POS2_5.UserControls.Widgets;
-using POS2_5.Import;
 using IdeaBlade.Util;
 using System.ComponentModel.DataAnnotations;
 

@@ -11,7 +11,6 @@ using EntityServices.Utilities;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using Newtonsoft.Json;
 using POS2_5.Common.Utils;
 using POS2_5.FlashItem;
 using POS2_5.Prompts;
@@ -28,8 +27,6 @@ namespace POS2_5.WorkOrders
 	{
 		#region Private Properties
 
-		private WorkOrder _workOrder;
-		private AddOrUpdateWorkOrderViewModel _vm;
 
 		#endregion //Private Properties
 

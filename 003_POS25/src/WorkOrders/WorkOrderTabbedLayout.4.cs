@@ -11,18 +11,13 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
 using IdeaBlade.Persistence;
 using RT2_5.Models;
-using POS2_5.Classes;
 using POS2_5.ViewModels;
-using POS2_5.Export;
-using RT2_5.Controls.UserControls;
 using EntityServices.Services;
 using RT2_5.Models.Unmapped;
-using RT2_5.Models.Lookups;
 using EntityServices.Utilities;
 using RT2_5.Models.Interfaces;
 using EntityServices.Models;
 using IdeaBlade.Util;
-using Newtonsoft.Json;
 using EntityServices.ViewModels;
 
 namespace POS2_5.WorkOrders

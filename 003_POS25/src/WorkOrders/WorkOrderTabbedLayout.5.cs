@@ -13,7 +13,6 @@ using DevExpress.XtraEditors.Controls;
 using EntityServices;
 using EntityServices.DTO;
 using EntityServices.Enums;
-using EntityServices.Interfaces;
 using EntityServices.Services;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
@@ -25,14 +24,10 @@ using POS2_5.ViewModels;
 using POS2_5.Customers;
 using POS2_5.Common;
 using POS2_5.Utilities;
-using RT2_5.Enums;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
 using RT_CoreUi.Utilities;
 using POS2_5.InformationForms;
-using POS2_5.Catalog;
-using POS2_5.Catalog.Inventory;
-using POS2_5.CatalogSearchers;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
@@ -143,8 +138,6 @@ namespace POS2_5.WorkOrders
             }
             return taxRate;
         }
-        public bool SendToSales { get; set; }
-        public bool SendToSO { get; set; }
         private void gridControl1_Click(object sender, EventArgs e)
         {
         }

@@ -129,16 +129,5 @@ namespace POS2_5.WorkOrders
         private void panelControl10_Paint(object sender, PaintEventArgs e)
         {
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            // components is null when the designer added no components, so it is checked before
-            // disposal.
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -3,14 +3,10 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraTab;
 using DevExpress.XtraWaitForm;
-using EntityServices.Tools;
 using EntityServices.Utilities;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
@@ -18,9 +14,6 @@ using IdeaBlade.Persistence.Rdb;
 using POS2_5.Prompts;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.RdbModels;
-using RT2_5.Models.RdbModels.POS;
-using Services.ViewModels;
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -191,8 +184,6 @@ namespace POS2_5.WorkOrders
         private DevExpress.XtraEditors.SimpleButton btnRemoveComment;
         private DevExpress.XtraEditors.SimpleButton btnRefundDeposit;
         private DevExpress.XtraGrid.Columns.GridColumn colStatus;
-        private System.ComponentModel.IContainer components = null;
-
         /// <summary>
         /// Creates a new order for the customer; data binding happens immediately while the lookup
         /// lists load in the background, and the UI stays disabled until that load completes.

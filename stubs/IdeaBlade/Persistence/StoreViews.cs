@@ -27,6 +27,20 @@ namespace IdeaBlade.Persistence
 
         static StoreView()
         {
+            Define("viewCashDrawerCount", "CashDrawerAudit", "a").Join("Workstation", "w", "a.WorkstationId", "w.WorkstationId");
+            Define("viewCompanyProductSearch", "Product", "p");
+            Define("viewFillRequestSo", "FillRequestSo", "f").Join("Product", "p", "f.ProductId", "p.Id");
+            Define("viewGetProductForWorkOrder", "Product", "p").Map("Category", "p.CategoryCode").Map("Department", "p.DepartmentCode");
+            Define("viewInvStoreQtyAudit", "InvStoreQtyAudit", "a").Join("Product", "p", "a.ProductId", "p.Id");
+            Define("viewLineItemCustomer", "TransactionDetail", "d").Join("Customer", "c", "d.LineItemCustomerCode", "c.CustomerCode")
+                .Map("CustomerName", FullName("c"));
+            Define("viewProductLastSold", "InvStoreQty", "q");
+            Define("viewSerialNumberAudit", "SerialNumberAudit", "a").Join("Product", "p", "a.ProductId", "p.Id");
+            Define("viewServicedItem", "ServicedItem", "s").Join("Customer", "Customer", "s.CustomerCode", "Customer.CustomerCode");
+            Define("viewServicedItemAudit", "ServicedItemAudit", "a").Join("ServicedItem", "s", "a.ServicedItemId", "s.Id");
+            Define("viewStoreProductSearch", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
+            Define("viewTransactionTender", "ReceiptTender", "rt").Join("Transaction", "t", "rt.TransactionId", "t.Id")
+                .Map("TransactionDate", "t.StartDate");
             Define("viewCustomerAddress", "CustomerAddress", "a").Join("Customer", "c", "a.CustomerCode", "c.CustomerCode");
             Define("viewCustomerByStore", "Customer", "c").Join("CustomerAddress", "a", "c.CustomerCode", "a.CustomerCode", "IsPrimary")
                 .Map("InvGroupId", "c.InvGroupIdCreate");

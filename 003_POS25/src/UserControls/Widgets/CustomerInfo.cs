@@ -13,13 +13,10 @@ namespace POS2_5.UserControls.Widgets
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using EntityServices.DTO;
-    using EntityServices.Extensions;
     using EntityServices.Services;
     using EntityServices.Utilities;
     using EntityServices.ViewModels;
     using global::EntityServices;
-    using global::EntityServices.Interfaces;
-    using global::EntityServices.Mementos;
     using global::EntityServices.Utilities;
     using global::POS2_5.Enums;
     using RT_CoreUi.Utilities;
@@ -29,6 +26,7 @@ namespace POS2_5.UserControls.Widgets
     using global::RT2_5.Models;
     using DataRow = System.Data.DataRow;
     using PassthruRdbQuery = IdeaBlade.Persistence.Rdb.PassthruRdbQuery;
+    using GlobalPM = global::POS2_5.GlobalPM;
 
     public partial class CustomerInfo : XtraUserControl
     {

@@ -1,4 +1,3 @@
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using EntityServices.ViewModels;
@@ -6,7 +5,6 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using POS2_5.Enums;
 using POS2_5.Properties;
-using POS2_5.Staging;
 using POS2_5.ViewModels;
 using RT2_5.Models;
 using RT_CoreUi.Utilities;
@@ -17,6 +15,7 @@ using System.Collections.Generic;
 using System.Deployment.Application;
 using System.Diagnostics;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace POS2_5.UserControls.Widgets

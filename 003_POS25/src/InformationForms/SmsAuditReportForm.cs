@@ -1,0 +1,54 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using RT2_5.Models;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace POS2_5.InformationForms
+{
+    /// <summary>
+    /// Lists the text messages sent, newest first: the company's, or one customer's after
+    /// SetCustomerCode.
+    /// </summary>
+    public class SmsAuditReportForm : XtraForm
+    {
+        private readonly GridControl gcSmsAudits = new GridControl { Dock = DockStyle.Fill };
+        private long _customerCode;
+
+        public SmsAuditReportForm()
+        {
+            GridView gvSmsAudits = new GridView();
+            gcSmsAudits.MainView = gvSmsAudits;
+            gvSmsAudits.Columns.AddVisible("TimeStamp", "Sent");
+            gvSmsAudits.Columns.AddVisible("ToPhone", "Phone");
+            gvSmsAudits.Columns.AddVisible("TextBody", "Message");
+            gvSmsAudits.OptionsBehavior.Editable = false;
+
+            Text = "SMS History";
+            StartPosition = FormStartPosition.CenterParent;
+            Size = new System.Drawing.Size(900, 500);
+            Controls.Add(gcSmsAudits);
+            Load += (s, e) => LoadAudits();
+        }
+
+        public void SetCustomerCode(long customerCode)
+        {
+            _customerCode = customerCode;
+        }
+
+        private void LoadAudits()
+        {
+            RdbQuery query = new RdbQuery(typeof(SmsTextAudit));
+            query.AddClause(SmsTextAuditDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, GlobalPM.Instance.CompanyCode);
+            if (_customerCode != 0)
+            {
+                query.AddClause(SmsTextAuditDataRow.CustomerCodeEntityColumn, EntityQueryOp.EQ, _customerCode);
+            }
+            gcSmsAudits.DataSource = GlobalPM.Instance.PersistenceManager.GetEntities<SmsTextAudit>(query, GlobalPM.Instance.GetQueryStrategy())
+                .OrderByDescending(a => a.TimeStamp).ToList();
+        }
+    }
+}
