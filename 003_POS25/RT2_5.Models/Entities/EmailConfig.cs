@@ -8,7 +8,6 @@ namespace RT2_5.Models
     {
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(EmailConfig), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(EmailConfig), "CompanyCode", typeof(long));
-        public static readonly EntityColumn CountEntityColumn = new EntityColumn(typeof(EmailConfig), "Count", typeof(int));
         public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(EmailConfig), "Inactive", typeof(bool));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(EmailConfig), "InvGroupId", typeof(long));
         public static readonly EntityColumn TypeEnumEntityColumn = new EntityColumn(typeof(EmailConfig), "TypeEnum", typeof(int));
@@ -20,7 +19,6 @@ namespace RT2_5.Models
 
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
-        public int Count { get { return GetColumnValue<int>(CountEntityColumn); } set { SetColumnValue(CountEntityColumn, value); } }
         public bool Inactive { get { return GetColumnValue<bool>(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public int TypeEnum { get { return GetColumnValue<int>(TypeEnumEntityColumn); } set { SetColumnValue(TypeEnumEntityColumn, value); } }

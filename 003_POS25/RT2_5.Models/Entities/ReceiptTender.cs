@@ -18,9 +18,9 @@ namespace RT2_5.Models
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(ReceiptTender), "InvGroupId", typeof(long));
         public static readonly EntityColumn IsRefundedEntityColumn = new EntityColumn(typeof(ReceiptTender), "IsRefunded", typeof(bool));
         public static readonly EntityColumn ReasonEntityColumn = new EntityColumn(typeof(ReceiptTender), "Reason", typeof(string));
-        public static readonly EntityColumn TenderEntityColumn = new EntityColumn(typeof(ReceiptTender), "Tender", typeof(string));
         public static readonly EntityColumn TenderIdEntityColumn = new EntityColumn(typeof(ReceiptTender), "TenderId", typeof(long));
         public static readonly EntityColumn TenderTimeStampEntityColumn = new EntityColumn(typeof(ReceiptTender), "TenderTimeStamp", typeof(DateTime));
+        public static readonly EntityColumn TenderTypeEntityColumn = new EntityColumn(typeof(ReceiptTender), "TenderType", typeof(string));
         public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(ReceiptTender), "TransactionId", typeof(long));
         public static readonly EntityColumn WorkstationIdEntityColumn = new EntityColumn(typeof(ReceiptTender), "WorkstationId", typeof(long));
 
@@ -39,9 +39,9 @@ namespace RT2_5.Models
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public bool IsRefunded { get { return GetColumnValue<bool>(IsRefundedEntityColumn); } set { SetColumnValue(IsRefundedEntityColumn, value); } }
         public string Reason { get { return GetColumnValue<string>(ReasonEntityColumn); } set { SetColumnValue(ReasonEntityColumn, value); } }
-        public string Tender { get { return GetColumnValue<string>(TenderEntityColumn); } set { SetColumnValue(TenderEntityColumn, value); } }
         public long TenderId { get { return GetColumnValue<long>(TenderIdEntityColumn); } set { SetColumnValue(TenderIdEntityColumn, value); } }
         public DateTime TenderTimeStamp { get { return GetColumnValue<DateTime>(TenderTimeStampEntityColumn); } set { SetColumnValue(TenderTimeStampEntityColumn, value); } }
+        public string TenderType { get { return GetColumnValue<string>(TenderTypeEntityColumn); } set { SetColumnValue(TenderTypeEntityColumn, value); } }
         public long TransactionId { get { return GetColumnValue<long>(TransactionIdEntityColumn); } set { SetColumnValue(TransactionIdEntityColumn, value); } }
         public long WorkstationId { get { return GetColumnValue<long>(WorkstationIdEntityColumn); } set { SetColumnValue(WorkstationIdEntityColumn, value); } }
     }
@@ -53,7 +53,7 @@ namespace RT2_5.Models
         {
         }
 
-        public static ReceiptTender Create(PersistenceManager pm, long companyCode, long invGroupId, long workstationId, long employeeId, long transactionId, long tenderId, string tender, decimal amount, ILoggingService logger, ExCoreInfo exCoreInfo)
+        public static ReceiptTender Create(PersistenceManager pm, long companyCode, long invGroupId, long workstationId, long employeeId, long transactionId, long tenderId, string tenderType, decimal amount, ILoggingService logger, ExCoreInfo exCoreInfo)
         {
             ReceiptTender entity = pm.CreateEntity<ReceiptTender>();
             entity.CompanyCode = companyCode;
@@ -62,7 +62,7 @@ namespace RT2_5.Models
             entity.EmployeeId = employeeId;
             entity.TransactionId = transactionId;
             entity.TenderId = tenderId;
-            entity.Tender = tender;
+            entity.TenderType = tenderType;
             entity.Amount = amount;
             entity.CreateDate = DateTime.Now;
             entity.TenderTimeStamp = DateTime.Now;
@@ -71,13 +71,13 @@ namespace RT2_5.Models
             return entity;
         }
 
-        public static ReceiptTender Create(PersistenceManager pm, long companyCode, long invGroupId, long workstationId, long employeeId, long transactionId, long tenderId, string tender, decimal amount)
+        public static ReceiptTender Create(PersistenceManager pm, long companyCode, long invGroupId, long workstationId, long employeeId, long transactionId, long tenderId, string tenderType, decimal amount)
         {
-            return Create(pm, companyCode, invGroupId, workstationId, employeeId, transactionId, tenderId, tender, amount, null, null);
+            return Create(pm, companyCode, invGroupId, workstationId, employeeId, transactionId, tenderId, tenderType, amount, null, null);
         }
 
         public Transaction Transaction { get { return GetParent<Transaction>(TransactionIdEntityColumn); } }
-        public TenderType TenderType { get { return GetParent<TenderType>(TenderIdEntityColumn); } }
+        public TenderType Tender { get { return GetParent<TenderType>(TenderIdEntityColumn); } }
         public EntityList<ReceiptCharge> ReceiptCharges { get { return GetChildren<ReceiptCharge>(ReceiptCharge.ReceiptTenderIdEntityColumn); } }
     }
 }

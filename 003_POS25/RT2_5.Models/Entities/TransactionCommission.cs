@@ -10,7 +10,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(TransactionCommission), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(TransactionCommission), "CompanyCode", typeof(long));
         public static readonly EntityColumn CommissionAmountEntityColumn = new EntityColumn(typeof(TransactionCommission), "CommissionAmount", typeof(decimal));
-        public static readonly EntityColumn CommissionEmployeeEntityColumn = new EntityColumn(typeof(TransactionCommission), "CommissionEmployee", typeof(string));
         public static readonly EntityColumn CommissionRateEntityColumn = new EntityColumn(typeof(TransactionCommission), "CommissionRate", typeof(decimal));
         public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(TransactionCommission), "CreateDate", typeof(DateTime));
         public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(TransactionCommission), "CreatedBy", typeof(long));
@@ -27,7 +26,6 @@ namespace RT2_5.Models
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public decimal CommissionAmount { get { return GetColumnValue<decimal>(CommissionAmountEntityColumn); } set { SetColumnValue(CommissionAmountEntityColumn, value); } }
-        public string CommissionEmployee { get { return GetColumnValue<string>(CommissionEmployeeEntityColumn); } set { SetColumnValue(CommissionEmployeeEntityColumn, value); } }
         public decimal CommissionRate { get { return GetColumnValue<decimal>(CommissionRateEntityColumn); } set { SetColumnValue(CommissionRateEntityColumn, value); } }
         public DateTime CreateDate { get { return GetColumnValue<DateTime>(CreateDateEntityColumn); } set { SetColumnValue(CreateDateEntityColumn, value); } }
         public long? CreatedBy { get { return GetColumnValue<long?>(CreatedByEntityColumn); } set { SetColumnValue(CreatedByEntityColumn, value); } }
@@ -60,5 +58,7 @@ namespace RT2_5.Models
             ModelLog.Created(logger, entity, loggingLevel);
             return entity;
         }
+
+        public Employee CommissionEmployee { get { return GetParent<Employee>(EmployeeIdEntityColumn); } }
     }
 }

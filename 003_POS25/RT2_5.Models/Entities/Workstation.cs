@@ -12,7 +12,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn ActiveSalesScreenEntityColumn = new EntityColumn(typeof(Workstation), "ActiveSalesScreen", typeof(long));
         public static readonly EntityColumn AutoPrintCashCountEntityColumn = new EntityColumn(typeof(Workstation), "AutoPrintCashCount", typeof(int));
         public static readonly EntityColumn AutoPrintPickTicketEntityColumn = new EntityColumn(typeof(Workstation), "AutoPrintPickTicket", typeof(string));
-        public static readonly EntityColumn AutoPrintZoutEntityColumn = new EntityColumn(typeof(Workstation), "AutoPrintZout", typeof(string));
+        public static readonly EntityColumn AutoPrintZoutEntityColumn = new EntityColumn(typeof(Workstation), "AutoPrintZout", typeof(bool));
         public static readonly EntityColumn CashDrawerCodeEntityColumn = new EntityColumn(typeof(Workstation), "CashDrawerCode", typeof(string));
         public static readonly EntityColumn CashierIsDefaultCommissionEntityColumn = new EntityColumn(typeof(Workstation), "CashierIsDefaultCommission", typeof(bool));
         public static readonly EntityColumn DefaultReceiptPrintActionEntityColumn = new EntityColumn(typeof(Workstation), "DefaultReceiptPrintAction", typeof(int));
@@ -31,7 +31,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn SalesScreenCustomSortEntityColumn = new EntityColumn(typeof(Workstation), "SalesScreenCustomSort", typeof(bool));
         public static readonly EntityColumn SpeedMenuIdEntityColumn = new EntityColumn(typeof(Workstation), "SpeedMenuId", typeof(long));
         public static readonly EntityColumn UseSpeedMenuEntityColumn = new EntityColumn(typeof(Workstation), "UseSpeedMenu", typeof(bool));
-        public static readonly EntityColumn WebOrderReceiptLayoutEntityColumn = new EntityColumn(typeof(Workstation), "WebOrderReceiptLayout", typeof(string));
+        public static readonly EntityColumn WebOrderReceiptLayoutEntityColumn = new EntityColumn(typeof(Workstation), "WebOrderReceiptLayout", typeof(long));
         public static readonly EntityColumn WorkOrderReceiptLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "WorkOrderReceiptLayoutId", typeof(long));
         public static readonly EntityColumn WorkOrderTagLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "WorkOrderTagLayoutId", typeof(long));
         public static readonly EntityColumn WorkstationNameEntityColumn = new EntityColumn(typeof(Workstation), "WorkstationName", typeof(string));
@@ -48,7 +48,7 @@ namespace RT2_5.Models
         public long ActiveSalesScreen { get { return GetColumnValue<long>(ActiveSalesScreenEntityColumn); } set { SetColumnValue(ActiveSalesScreenEntityColumn, value); } }
         public int AutoPrintCashCount { get { return GetColumnValue<int>(AutoPrintCashCountEntityColumn); } set { SetColumnValue(AutoPrintCashCountEntityColumn, value); } }
         public string AutoPrintPickTicket { get { return GetColumnValue<string>(AutoPrintPickTicketEntityColumn); } set { SetColumnValue(AutoPrintPickTicketEntityColumn, value); } }
-        public string AutoPrintZout { get { return GetColumnValue<string>(AutoPrintZoutEntityColumn); } set { SetColumnValue(AutoPrintZoutEntityColumn, value); } }
+        public bool AutoPrintZout { get { return GetColumnValue<bool>(AutoPrintZoutEntityColumn); } set { SetColumnValue(AutoPrintZoutEntityColumn, value); } }
         public string CashDrawerCode { get { return GetColumnValue<string>(CashDrawerCodeEntityColumn); } set { SetColumnValue(CashDrawerCodeEntityColumn, value); } }
         public bool CashierIsDefaultCommission { get { return GetColumnValue<bool>(CashierIsDefaultCommissionEntityColumn); } set { SetColumnValue(CashierIsDefaultCommissionEntityColumn, value); } }
         public int DefaultReceiptPrintAction { get { return GetColumnValue<int>(DefaultReceiptPrintActionEntityColumn); } set { SetColumnValue(DefaultReceiptPrintActionEntityColumn, value); } }
@@ -67,11 +67,11 @@ namespace RT2_5.Models
         public bool SalesScreenCustomSort { get { return GetColumnValue<bool>(SalesScreenCustomSortEntityColumn); } set { SetColumnValue(SalesScreenCustomSortEntityColumn, value); } }
         public long? SpeedMenuId { get { return GetColumnValue<long?>(SpeedMenuIdEntityColumn); } set { SetColumnValue(SpeedMenuIdEntityColumn, value); } }
         public bool UseSpeedMenu { get { return GetColumnValue<bool>(UseSpeedMenuEntityColumn); } set { SetColumnValue(UseSpeedMenuEntityColumn, value); } }
-        public string WebOrderReceiptLayout { get { return GetColumnValue<string>(WebOrderReceiptLayoutEntityColumn); } set { SetColumnValue(WebOrderReceiptLayoutEntityColumn, value); } }
+        public long? WebOrderReceiptLayout { get { return GetColumnValue<long?>(WebOrderReceiptLayoutEntityColumn); } set { SetColumnValue(WebOrderReceiptLayoutEntityColumn, value); } }
         public long? WorkOrderReceiptLayoutId { get { return GetColumnValue<long?>(WorkOrderReceiptLayoutIdEntityColumn); } set { SetColumnValue(WorkOrderReceiptLayoutIdEntityColumn, value); } }
         public long? WorkOrderTagLayoutId { get { return GetColumnValue<long?>(WorkOrderTagLayoutIdEntityColumn); } set { SetColumnValue(WorkOrderTagLayoutIdEntityColumn, value); } }
         public string WorkstationName { get { return GetColumnValue<string>(WorkstationNameEntityColumn); } set { SetColumnValue(WorkstationNameEntityColumn, value); } }
-        public long ZoutLayoutId { get { return GetColumnValue<long>(ZoutLayoutIdEntityColumn); } set { SetColumnValue(ZoutLayoutIdEntityColumn, value); } }
+        public long? ZoutLayoutId { get { return GetColumnValue<long?>(ZoutLayoutIdEntityColumn); } set { SetColumnValue(ZoutLayoutIdEntityColumn, value); } }
     }
 
     public class Workstation : WorkstationDataRow

@@ -1,24 +1,19 @@
-using System;
-using System.Data;
-using IdeaBlade.Persistence;
-
 namespace RT2_5.Models
 {
-    public abstract class procDashboardSalesCompDataDataRow : Entity
+    /// <summary>One period of the dashboard's sales comparison: this year's total against the same period last year.</summary>
+    public class procDashboardSalesCompData
     {
-
-        protected procDashboardSalesCompDataDataRow(DataRowBuilder rowBuilder)
-            : base(rowBuilder)
+        public procDashboardSalesCompData(string period, decimal total, decimal totalLastYear)
         {
+            Period = period;
+            Total = total;
+            TotalLastYear = totalLastYear;
         }
 
-    }
+        public string Period { get; set; }
 
-    public class procDashboardSalesCompData : procDashboardSalesCompDataDataRow
-    {
-        protected procDashboardSalesCompData(DataRowBuilder rowBuilder)
-            : base(rowBuilder)
-        {
-        }
+        public decimal Total { get; set; }
+
+        public decimal TotalLastYear { get; set; }
     }
 }

@@ -6,14 +6,14 @@ namespace RT2_5.Models
 {
     public abstract class procGetGeneralLookupDataRow : Entity
     {
-        public static readonly EntityColumn TypeEnumEntityColumn = new EntityColumn(typeof(procGetGeneralLookup), "TypeEnum", typeof(string));
+        public static readonly EntityColumn TypeEnumEntityColumn = new EntityColumn(typeof(procGetGeneralLookup), "TypeEnum", typeof(int));
 
         protected procGetGeneralLookupDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
         {
         }
 
-        public string TypeEnum { get { return GetColumnValue<string>(TypeEnumEntityColumn); } set { SetColumnValue(TypeEnumEntityColumn, value); } }
+        public int TypeEnum { get { return GetColumnValue<int>(TypeEnumEntityColumn); } set { SetColumnValue(TypeEnumEntityColumn, value); } }
     }
 
     public class procGetGeneralLookup : procGetGeneralLookupDataRow

@@ -14,7 +14,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn PODestInvGroupIdEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "PODestInvGroupId", typeof(long));
         public static readonly EntityColumn PODIdEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "PODId", typeof(long));
         public static readonly EntityColumn POIdEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "POId", typeof(long));
-        public static readonly EntityColumn POLockedByEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "POLockedBy", typeof(string));
+        public static readonly EntityColumn POLockedByEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "POLockedBy", typeof(long));
         public static readonly EntityColumn POLockingWorkstationIdEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "POLockingWorkstationId", typeof(long));
         public static readonly EntityColumn POOrderStatusIdEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "POOrderStatusId", typeof(long));
 
@@ -31,8 +31,8 @@ namespace RT2_5.Models
         public long PODestInvGroupId { get { return GetColumnValue<long>(PODestInvGroupIdEntityColumn); } set { SetColumnValue(PODestInvGroupIdEntityColumn, value); } }
         public long PODId { get { return GetColumnValue<long>(PODIdEntityColumn); } set { SetColumnValue(PODIdEntityColumn, value); } }
         public long POId { get { return GetColumnValue<long>(POIdEntityColumn); } set { SetColumnValue(POIdEntityColumn, value); } }
-        public string POLockedBy { get { return GetColumnValue<string>(POLockedByEntityColumn); } set { SetColumnValue(POLockedByEntityColumn, value); } }
-        public long POLockingWorkstationId { get { return GetColumnValue<long>(POLockingWorkstationIdEntityColumn); } set { SetColumnValue(POLockingWorkstationIdEntityColumn, value); } }
+        public long? POLockedBy { get { return GetColumnValue<long?>(POLockedByEntityColumn); } set { SetColumnValue(POLockedByEntityColumn, value); } }
+        public long? POLockingWorkstationId { get { return GetColumnValue<long?>(POLockingWorkstationIdEntityColumn); } set { SetColumnValue(POLockingWorkstationIdEntityColumn, value); } }
         public long POOrderStatusId { get { return GetColumnValue<long>(POOrderStatusIdEntityColumn); } set { SetColumnValue(POOrderStatusIdEntityColumn, value); } }
     }
 

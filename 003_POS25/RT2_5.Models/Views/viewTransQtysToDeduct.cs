@@ -31,7 +31,7 @@ namespace RT2_5.Models
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
         public decimal? Quantity { get { return GetColumnValue<decimal?>(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
         public long TransactionId { get { return GetColumnValue<long>(TransactionIdEntityColumn); } set { SetColumnValue(TransactionIdEntityColumn, value); } }
-        public long UomBaseProductId { get { return GetColumnValue<long>(UomBaseProductIdEntityColumn); } set { SetColumnValue(UomBaseProductIdEntityColumn, value); } }
+        public long? UomBaseProductId { get { return GetColumnValue<long?>(UomBaseProductIdEntityColumn); } set { SetColumnValue(UomBaseProductIdEntityColumn, value); } }
         public decimal? UomBaseQtyMultiplier { get { return GetColumnValue<decimal?>(UomBaseQtyMultiplierEntityColumn); } set { SetColumnValue(UomBaseQtyMultiplierEntityColumn, value); } }
         public bool UOMUsed { get { return GetColumnValue<bool>(UOMUsedEntityColumn); } set { SetColumnValue(UOMUsedEntityColumn, value); } }
     }

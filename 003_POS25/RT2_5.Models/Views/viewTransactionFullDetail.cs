@@ -44,7 +44,7 @@ namespace RT2_5.Models
         public string CustomerFirstName { get { return GetColumnValue<string>(CustomerFirstNameEntityColumn); } set { SetColumnValue(CustomerFirstNameEntityColumn, value); } }
         public string CustomerPhone { get { return GetColumnValue<string>(CustomerPhoneEntityColumn); } set { SetColumnValue(CustomerPhoneEntityColumn, value); } }
         public string Department { get { return GetColumnValue<string>(DepartmentEntityColumn); } set { SetColumnValue(DepartmentEntityColumn, value); } }
-        public DateTime EndDate { get { return GetColumnValue<DateTime>(EndDateEntityColumn); } set { SetColumnValue(EndDateEntityColumn, value); } }
+        public DateTime? EndDate { get { return GetColumnValue<DateTime?>(EndDateEntityColumn); } set { SetColumnValue(EndDateEntityColumn, value); } }
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public bool IsVoided { get { return GetColumnValue<bool>(IsVoidedEntityColumn); } set { SetColumnValue(IsVoidedEntityColumn, value); } }
         public string LineCustPhone { get { return GetColumnValue<string>(LineCustPhoneEntityColumn); } set { SetColumnValue(LineCustPhoneEntityColumn, value); } }

@@ -6,14 +6,14 @@ namespace RT2_5.Models
 {
     public abstract class viewWorkstationDrawerIsOpenDataRow : Entity
     {
-        public static readonly EntityColumn DrawerIsOpenEntityColumn = new EntityColumn(typeof(viewWorkstationDrawerIsOpen), "DrawerIsOpen", typeof(string));
+        public static readonly EntityColumn DrawerIsOpenEntityColumn = new EntityColumn(typeof(viewWorkstationDrawerIsOpen), "DrawerIsOpen", typeof(bool));
 
         protected viewWorkstationDrawerIsOpenDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
         {
         }
 
-        public string DrawerIsOpen { get { return GetColumnValue<string>(DrawerIsOpenEntityColumn); } set { SetColumnValue(DrawerIsOpenEntityColumn, value); } }
+        public bool? DrawerIsOpen { get { return GetColumnValue<bool?>(DrawerIsOpenEntityColumn); } set { SetColumnValue(DrawerIsOpenEntityColumn, value); } }
     }
 
     public class viewWorkstationDrawerIsOpen : viewWorkstationDrawerIsOpenDataRow

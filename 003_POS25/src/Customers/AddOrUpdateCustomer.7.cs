@@ -57,7 +57,7 @@ namespace POS2_5.Customers
                     _isNewCustomer = true;
                 }
 
-                _vm = new POS2_5.ViewModels.AddOrUpdateCustomerViewModel(_customer, LoggingService.Instance, GlobalPM.Instance.LoggingLevel, true);
+                _vm = new POS2_5.ViewModels.AddOrUpdateCustomerViewModel(_customer, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
                 _vm.Reset_Update(_customer, true);
                 _vm.FetchOrCreatePriceLevelLabels();
                 Text = _isNewCustomer ? "Add Customer" : "Update Customer - " + _customer.FullName;

@@ -6,7 +6,6 @@ using EntityServices.Utilities;
 using IdeaBlade.Persistence;
 using POS2_5.Common;
 using POS2_5.Prompts;
-using POS2_5.Reporting.ZPL.HoldReceipts;
 using POS2_5.TenderScreens;
 using POS2_5.ViewModels;
 using RT2_5.Models;

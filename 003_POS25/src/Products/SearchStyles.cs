@@ -290,7 +290,7 @@ namespace POS2_5.Products
             // 
             // bsStyleItems
             // 
-            this.bsStyleItems.DataSource = typeof(POS2_5.ViewModels.StyleViewModel);
+            this.bsStyleItems.DataSource = typeof(EntityServices.ViewModels.StyleViewModel);
             // 
             // gvStyleItems
             // 

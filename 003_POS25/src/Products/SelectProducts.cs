@@ -11,6 +11,7 @@ using POS2_5.ViewModels;
 using RT2_5.Models;
 using RT2_5.Models.Utilities;
 using RT_CoreUi.AWS;
+using RT_CoreUi.Models;
 using RT_CoreUi.Forms.ProductForms;
 using RT_CoreUi.Utilities;
 using System;
@@ -994,7 +995,7 @@ namespace POS2_5.Products
                 // When nothing changed, no save runs and the checkpoint is left open.
                 if (entList.Count > 0)
                 {
-                    var saveResult = gpm.SaveEntitesSafely(entCol: entList, logger: LoggingService.Instance, gpm.LoggingLevel);
+                    var saveResult = gpm.SaveEntitesSafely(entities: entList, logger: LoggingService.Instance, gpm.LoggingLevel);
                     if (saveResult?.SaveResult?.Ok == true)
                     {
                         XtraMessageBox.Show("Update Saved");
@@ -1125,7 +1126,7 @@ namespace POS2_5.Products
                 }
                 else
                 {
-                    using (AddProduct ap = new AddProduct(addNewProduct: true))
+                    using (AddProduct ap = new AddProduct(true))
                     {
                         ap.SetHeader("Add New Product");
                         ap.ToggleVisibility += this.Ap_ToggleVisibility;

@@ -8,7 +8,6 @@ using POS2_5.Prompts;
 using POS2_5.ViewModels;
 using DevExpress.XtraReports.UI;
 using POS2_5.Utilities;
-using DocumentSelectionEnum = POS2_5.Enums.DocumentSelectionEnum;
 using EntityServices.Enums;
 using EntityServices.Services;
 using EntityServices.Utilities;

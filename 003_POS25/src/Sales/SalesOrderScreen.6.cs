@@ -16,33 +16,15 @@ using EntityServices;
 using EntityServices.Services;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
-using POS2_5.BarCode;
-using POS2_5.BarCode.BarCodeLabel;
 using POS2_5.Customers;
-using POS2_5.DAL.Reports;
-using POS2_5.DAL.XPO;
-using POS2_5.Employees;
-using POS2_5.Inventory;
-using POS2_5.Inventory.Reference;
-using POS2_5.Models;
-using POS2_5.POSForms;
 using POS2_5.Products;
-using POS2_5.Resources.Languages;
-using POS2_5.Sales.Printing;
-using POS2_5.UseForms;
 using POS2_5.ViewModels;
-using POS2_5.Vendors;
 using RT2_5.Models;
-using RT2_5.Models.Entity;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
 using RT2_5.Models.Utilities;
 using RT2_5.Models.Extensions;
-using RT_CoreUi.BarCode.BarCodeControl;
 using RT_CoreUi.ViewModels;
-using RT2_5.Models.Utilities.Serialization;
-using static RT2_5.Models.Utilities.NumericFormatting;
-using Utilities = POS2_5.Globals.Utilities;
 
 namespace POS2_5.Sales
 {

@@ -19,14 +19,11 @@ using RT2_5.Models.Unmapped;
 using RT_CoreUi.Controls;
 using EntityServices.Utilities;
 using EntityServices.ViewModels;
-using POS2_5.UserForms.PartialForms.SOSectionForms;
 using POS2_5.WorkOrders;
-using POS2_5.BarCodeScanning;
 using POS2_5.Common.Utils;
 using POS2_5.Utilities;
 using POS2_5.ViewModels;
 using EntityServices.Services;
-using RT2_5.Models.QueryClasses;
 
 namespace POS2_5.Sales
 {

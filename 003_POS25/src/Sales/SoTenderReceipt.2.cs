@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using EntityServices;
-using EntityServices.Converters;
 using EntityServices.Enums;
 using EntityServices.Models;
 using EntityServices.Services;
@@ -17,12 +16,10 @@ using POS2_5.Common;
 using POS2_5.Common.Utils;
 using POS2_5.Properties;
 using POS2_5.Utilities;
+using RT2_5.Models;
+using RT2_5.Models.Unmapped;
 using RT_CoreUi.Enums;
 using RT_CoreUi.Forms;
-using TELVITRA.Models;
-using TELVITRA.Models.Extensions;
-using TELVITRA.Models.Interfaces;
-using TELVITRA.Models.Unmapped;
 
 namespace POS2_5.Sales
 {

@@ -1,12 +1,8 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using EntityServices;
-using EntityServices.Data.DataAccess;
 using EntityServices.DTO;
-using EntityServices.DTO.Properties;
-using EntityServices.DTO.ViewModels;
 using EntityServices.Enums;
-using EntityServices.Primatives;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using EntityServices.ViewModels;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
@@ -19,11 +18,9 @@ using Newtonsoft.Json;
 using POS2_5.Common;
 using POS2_5.EpsClasses;
 using POS2_5.UserControls;
-using POS2_5.Utility;
 using POS2_5.ViewModels;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
-using RetailBase;
 using static EntityServices.LogLineUtil;
 
 namespace POS2_5.Sales
@@ -167,7 +164,7 @@ namespace POS2_5.Sales
                 voidTender.IsRefunded = true;
 
                 //SAVE CHANGES
-                var sr = GlobalPM.Instance.SaveChanges(System.Data.UpdateOrder.InsertsAndUpdatesAfterDeletes);
+                var sr = GlobalPM.Instance.SaveChanges();
 
                 // A null save result counts as failure here. The next line reads sr.Exception
                 // without a null check.
@@ -249,7 +246,7 @@ namespace POS2_5.Sales
                 receiptTender.IsRefunded = true;
 
                 //SAVE CHANGES
-                var sr = GlobalPM.Instance.SaveChanges(System.Data.UpdateOrder.InsertsAndUpdatesAfterDeletes);
+                var sr = GlobalPM.Instance.SaveChanges();
 
                 if (sr?.Ok ?? false)
                     return true;
@@ -365,7 +362,7 @@ namespace POS2_5.Sales
                 }
 
                 //SAVE CHANGES
-                var sr = GlobalPM.Instance.SaveChanges(System.Data.UpdateOrder.InsertsAndUpdatesAfterDeletes);
+                var sr = GlobalPM.Instance.SaveChanges();
 
                 if (sr?.Ok ?? false)
                     return true;
@@ -406,7 +403,7 @@ namespace POS2_5.Sales
                     voidTender.IsRefunded = true;
 
                     //SAVE CHANGES
-                    var sr = GlobalPM.Instance.SaveChanges(System.Data.UpdateOrder.InsertsAndUpdatesAfterDeletes);
+                    var sr = GlobalPM.Instance.SaveChanges();
 
                     if (sr?.Ok ?? false)
                         return true;
@@ -473,7 +470,7 @@ namespace POS2_5.Sales
                     if (res)
                     {
                         receiptTender.IsRefunded = true;
-                        var sr = GlobalPM.Instance.SaveChanges(System.Data.UpdateOrder.InsertsAndUpdatesAfterDeletes);
+                        var sr = GlobalPM.Instance.SaveChanges();
 
                         // If the save fails with no exception, res stays true.
                         if (sr.Ok)

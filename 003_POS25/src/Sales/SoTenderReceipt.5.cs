@@ -17,7 +17,6 @@ using IdeaBlade.Persistence;
 using POS2_5.Common;
 using POS2_5.EpsClasses;
 using POS2_5.EpsClasses.DataCapClasses;
-using POS2_5.Props;
 using POS2_5.TenderScreens.Models;
 using POS2_5.ViewModels;
 using RT2_5.Models;

@@ -8,7 +8,6 @@ using IdeaBlade.Persistence;
 using POS2_5.Common;
 using POS2_5.EpsClasses;
 using POS2_5.EpsClasses.DataCapClasses;
-using POS2_5.Interfaces;
 using POS2_5.TenderScreens;
 using POS2_5.TenderScreens.Models;
 using POS2_5.ViewModels;
@@ -576,13 +575,12 @@ namespace POS2_5.Sales
             _blockExit = false;
         }
 
-        protected override void Dispose(bool disposing)
+        /// <summary>
+        /// Appends the elapsed time to a log line.
+        /// </summary>
+        private static string Timing(string message, TimeSpan elapsed)
         {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            return EntityServices.LogLineUtil.Timing(message, elapsed);
         }
     }
 

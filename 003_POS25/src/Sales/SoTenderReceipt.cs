@@ -24,7 +24,6 @@ namespace POS2_5.Sales
     using EntityServices.Enums;
     using System.Threading.Tasks;
     using RT2_5.Models.Unmapped;
-    using POS2_5.Common.ViewModels;
     using System.IO;
 
     
@@ -102,7 +101,6 @@ namespace POS2_5.Sales
         private SimpleButton btnCreditToken;
         private LabelControl lblNonCashLabel;
         private LabelControl lblNonCashAmt;
-        private IContainer components = null;
 
         public SoTenderReceipt(Transaction transaction, int woCount, int openWoCount, int points = 0)
         {

@@ -3,7 +3,6 @@ using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using POS2_5.ViewModels;
 using POS2_5.WorkOrders;
-using RT_CoreUi.ViewModels;
 using System;
 using System.Data;
 using System.Windows;

@@ -16,7 +16,6 @@ using POS2_5.ViewModels;
 using RT2_5.Models;
 using RT_CoreUi.Models;
 using RT_CoreUi.Utilities;
-using RT_CoreUi.ViewModels;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
