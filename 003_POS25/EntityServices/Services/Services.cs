@@ -47,6 +47,10 @@ namespace EntityServices.Services
     {
     }
 
+    public partial class GetPriceLevelFormulaService : EntityServiceBase<GetPriceLevelFormula, GetPriceLevelFormulaSearchDTO>
+    {
+    }
+
     public partial class InvGroupService : EntityServiceBase<InvGroup>
     {
     }
@@ -267,7 +271,7 @@ namespace EntityServices.Services
     {
     }
 
-    public partial class viewCustomerPrimaryDetailService : EntityServiceBase<viewCustomerPrimaryDetail>
+    public partial class viewCustomerPrimaryDetailService : EntityServiceBase<viewCustomerPrimaryDetail, CustomerSearchDTO>
     {
     }
 
@@ -311,7 +315,7 @@ namespace EntityServices.Services
     {
     }
 
-    public partial class viewInvGroupBarcodeSearchService : EntityServiceBase<viewInvGroupBarcodeSearch>
+    public partial class viewInvGroupBarcodeSearchService : EntityServiceBase<viewInvGroupBarcodeSearch, viewInvGroupBarcodeSearchDTO>
     {
     }
 

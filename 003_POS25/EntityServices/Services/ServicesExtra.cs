@@ -430,3 +430,23 @@ namespace EntityServices.Services
         }
     }
 }
+
+namespace EntityServices.Services
+{
+    public partial class TransactionDetailService
+    {
+        public EntityList<TransactionDetail> GetByPoDetailIdList(PersistenceManager pm, IEnumerable<long> ids, ILoggingService logger, QueryStrategy strategy, LogLevel loggingLevel)
+        {
+            return GetBy(pm, logger, strategy, loggingLevel, "PurchaseOrderDetailId", ids);
+        }
+    }
+
+    public partial class procGetFactor4RequestIdAndIncrementService
+    {
+        /// <summary>Takes the next Factor4 request id (the procedure increments the stored counter).</summary>
+        public EntityList<procGetFactor4RequestIdAndIncrement> SearchBy(PersistenceManager pm, ILoggingService logger, QueryStrategy strategy, LogLevel loggingLevel)
+        {
+            return ProcRunner.Run<procGetFactor4RequestIdAndIncrement>(pm, "procGetFactor4RequestIdAndIncrement", new List<KeyValuePair<string, object>>(), logger, loggingLevel);
+        }
+    }
+}

@@ -524,6 +524,27 @@ namespace EntityServices.Utilities
 
         #endregion
 
+        /// <summary>The company's customer-info panel settings (which customer fields its lines show), or the null entity.</summary>
+        public static CustomerInfoConfiguration GetCustomerInfoConfiguration(PersistenceManager pm, QueryStrategy strategy, long companyCode, ILoggingService logger,
+            ExCoreInfo exCoreInfo)
+        {
+            return Logged(logger, exCoreInfo, null, () => Query<CustomerInfoConfiguration>(pm, strategy).FirstOrDefault(c => c.Value<long>("CompanyCode", companyCode) == companyCode)
+                ?? pm.GetNullEntity<CustomerInfoConfiguration>(), pm.GetNullEntity<CustomerInfoConfiguration>());
+        }
+
+        /// <summary>The company's default price-level formulas, one per price level.</summary>
+        public static List<PriceLevelFormula> GetDefaultPriceLevelFormula(PersistenceManager pm, long companyCode, QueryStrategy strategy, ILoggingService logger,
+            ExCoreInfo exCoreInfo)
+        {
+            return Logged(logger, exCoreInfo, null, () => Query<PriceLevelFormula>(pm, strategy)
+                .Where(f => f.Value<long>("CompanyCode", companyCode) == companyCode && f.Value<long?>("ProductId") == null).ToList(), new List<PriceLevelFormula>());
+        }
+
+        public static POInvoice GetPOInvoiceById(PersistenceManager pm, long id, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
+        {
+            return Logged(logger, exCoreInfo, null, () => One<POInvoice>(pm, strategy, "Id", id), pm.GetNullEntity<POInvoice>());
+        }
+
         #region Work orders
 
         public static WorkOrder GetWorkOrderById(PersistenceManager pm, QueryStrategy strategy, long id, ILoggingService logger, string loggingLevel)

@@ -31,6 +31,24 @@ namespace EntityServices.ViewModels
         public string CustomerCompanyName { get; set; }
 
         public string Nickname { get; set; }
+
+        public long Id { get; set; }
+
+        public bool IsNew { get; set; }
+
+        public string Country { get; set; }
+
+        public bool IsPrimary { get; set; }
+
+        public string NickName { get; set; }
+
+        public string SaveMe { get; set; }
+
+        public bool MarkedForDeletion { get; set; }
+
+        public string Line2 { get; set; }
+
+        public string Line3 { get; set; }
     }
 
     public partial class BrandViewModel : BaseViewModel
@@ -87,6 +105,8 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(item);
         }
+
+        public long? DepartmentCode { get; set; }
     }
 
     public partial class CommentViewModel : BaseViewModel
@@ -163,6 +183,8 @@ namespace EntityServices.ViewModels
         public bool Received { get; set; }
 
         public string EmployeeUserName { get; set; }
+
+        public string DeleteMe { get; set; }
     }
 
     public partial class CouponViewModel : BaseViewModel
@@ -197,6 +219,28 @@ namespace EntityServices.ViewModels
         }
 
         public long Id { get; set; }
+
+        public bool IsNew { get; set; }
+
+        public string SaveMe { get; set; }
+
+        public bool IsPrimary { get; set; }
+
+        public bool MarkedForDeletion { get; set; }
+
+        public string NickName { get; set; }
+
+        public string Address1 { get; set; }
+
+        public string Address2 { get; set; }
+
+        public string City { get; set; }
+
+        public string State { get; set; }
+
+        public string Zip { get; set; }
+
+        public string Country { get; set; }
     }
 
     public partial class CustomerBaseViewModel : BaseViewModel
@@ -382,30 +426,6 @@ namespace EntityServices.ViewModels
         }
     }
 
-    public partial class CustomerFacingDisplayViewModel : BaseViewModel
-    {
-        public CustomerFacingDisplayViewModel()
-        {
-        }
-
-        public CustomerFacingDisplayViewModel(object workstationName, object displayName, object settings)
-        {
-            CopyFrom(workstationName);
-            CopyFrom(displayName);
-            CopyFrom(settings);
-        }
-
-        public string Items { get; set; }
-
-        public string ActivityLog { get; set; }
-
-        public string PoleDisplaySettings { get; set; }
-
-        public string InactiveImages { get; set; }
-
-        public Customer Customer { get; set; }
-    }
-
     public partial class DamagedOrDefectiveViewModel : BaseViewModel
     {
         public DamagedOrDefectiveViewModel()
@@ -434,6 +454,8 @@ namespace EntityServices.ViewModels
         }
 
         public string Provider { get; set; }
+
+        public long Id { get; set; }
     }
 
     public partial class DefectiveItemViewModel : BaseViewModel
@@ -446,6 +468,8 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(defItem);
         }
+
+        public decimal Quantity { get; set; }
     }
 
     public partial class DepartmentSalesViewModel : BaseViewModel
@@ -458,6 +482,8 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(t);
         }
+
+        public decimal ExtPrice { get; set; }
     }
 
     public partial class DepartmentViewModel : BaseViewModel
@@ -470,6 +496,8 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(department);
         }
+
+        public string Description { get; set; }
     }
 
     public partial class EmailConfigViewModel : BaseViewModel
@@ -549,6 +577,8 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(hr);
         }
+
+        public string Hour { get; set; }
     }
 
     public partial class InvGroupCategoryTaxRuleViewModel : BaseViewModel
@@ -580,6 +610,12 @@ namespace EntityServices.ViewModels
             CopyFrom(loggingService);
             CopyFrom(loggingLevel);
         }
+
+        public long InvGroupId { get; set; }
+
+        public string Address { get; set; }
+
+        public string CityStateZip { get; set; }
     }
 
     public partial class InvStoreQtyProductViewModel : BaseViewModel
@@ -608,6 +644,8 @@ namespace EntityServices.ViewModels
         public string Description { get; set; }
 
         public decimal StoreQuantity { get; set; }
+
+        public DateTime LastSold { get; set; }
     }
 
     public partial class LoadIntoReceivingViewModel : BaseViewModel
@@ -638,6 +676,24 @@ namespace EntityServices.ViewModels
         public NotificationViewModel()
         {
         }
+
+        public bool ForSpecificStore { get; set; }
+
+        public bool ForSpecificWorkstation { get; set; }
+
+        public bool ForSpecificUser { get; set; }
+
+        public long ReceivingUserId { get; set; }
+
+        public long ReceivingWorkstationId { get; set; }
+
+        public long ReceivingInvGroupId { get; set; }
+
+        public string NotificationTitle { get; set; }
+
+        public string NotificationBody { get; set; }
+
+        public string Priority { get; set; }
     }
 
     public partial class OctopusOrdersControlViewModel : BaseViewModel
@@ -646,7 +702,7 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public string Orders { get; set; }
+        public List<object> Orders { get; set; }
 
         public string SelectedOrder { get; set; }
     }
@@ -667,6 +723,12 @@ namespace EntityServices.ViewModels
         public DateTime InvoiceReceivedOn { get; set; }
 
         public string Notes { get; set; }
+
+        public bool IsNew { get; set; }
+
+        public long Id { get; set; }
+
+        public POInvoice Entity { get; set; }
     }
 
     public partial class PriceBookEntryViewModel : BaseViewModel
@@ -714,6 +776,12 @@ namespace EntityServices.ViewModels
         public decimal PercentOffCatalog { get; set; }
 
         public decimal CalculatedPrice { get; set; }
+
+        public decimal CatalogPrice { get; set; }
+
+        public string Remove { get; set; }
+
+        public string PriceHasChanged { get; set; }
     }
 
     public partial class PrintableWorkOrderViewModel : BaseViewModel
@@ -781,6 +849,10 @@ namespace EntityServices.ViewModels
         public string Images { get; set; }
 
         public long InvGroupId { get; set; }
+
+        public bool PreferPrintSku { get; set; }
+
+        public WorkOrderPrintSetting PrintSettings { get; set; }
     }
 
     public partial class ProcessPromotionModernViewModel : BaseViewModel
@@ -844,6 +916,12 @@ namespace EntityServices.ViewModels
         public long BrandId { get; set; }
 
         public string Sku { get; set; }
+
+        public string DiscountAmountExt { get; set; }
+
+        public string DiscountReason { get; set; }
+
+        public string PromotionGuid { get; set; }
     }
 
     public partial class ProcessPromotionViewModel : BaseViewModel
@@ -958,6 +1036,8 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(img);
         }
+
+        public string Image { get; set; }
     }
 
     public partial class ProductImageViewModel : BaseViewModel
@@ -1026,6 +1106,8 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(item);
         }
+
+        public string DisplayName { get; set; }
     }
 
     public partial class ProductViewModel : BaseViewModel
@@ -1643,6 +1725,8 @@ namespace EntityServices.ViewModels
         }
 
         public long ProductId { get; set; }
+
+        public List<TransactionViewModel> Transactions { get; set; }
     }
 
     public partial class QB_UnPaidInvoiceViewModel : BaseViewModel
@@ -1788,6 +1872,42 @@ namespace EntityServices.ViewModels
         public bool EnableSNPromptAddItem { get; set; }
 
         public bool EnableSNPromptTender { get; set; }
+
+        public string Remaining { get; set; }
+
+        public long? UomBaseProductId { get; set; }
+
+        public long? PurchaseOrderDetailId { get; set; }
+
+        public long ProductVendorId { get; set; }
+
+        public bool IsUOM { get; set; }
+
+        public decimal DiscountSpreadPercent { get; set; }
+
+        public decimal FreightSpreadPercent { get; set; }
+
+        public string Notes { get; set; }
+
+        public decimal NewCost { get; set; }
+
+        public string PriceUpdated { get; set; }
+
+        public decimal NewPrice { get; set; }
+
+        public decimal CatalogPrice { get; set; }
+
+        public string QuantityReceived_Int { get; set; }
+
+        public string PreviousReceived { get; set; }
+
+        public string OrderQuantity_Int { get; set; }
+
+        public bool PrintLabels { get; set; }
+
+        public string PreviousReceived_Int { get; set; }
+
+        public List<viewSerialNumberAuditViewModel> SerialNumbers { get; set; }
     }
 
     public partial class ReceivingViewModel : BaseViewModel
@@ -1846,6 +1966,8 @@ namespace EntityServices.ViewModels
         public decimal Quantity { get; set; }
 
         public long TransferDetailId { get; set; }
+
+        public List<viewSerialNumberAuditViewModel> SerialNumbers { get; set; }
     }
 
     public partial class ReturnItemViewModel : BaseViewModel
@@ -1998,6 +2120,8 @@ namespace EntityServices.ViewModels
         public string FlashIsCommissionable { get; set; }
 
         public string FlashIsReturnable { get; set; }
+
+        public long TransactionId { get; set; }
     }
 
     public partial class SalesByEmployeeViewModel : BaseViewModel
@@ -2009,13 +2133,6 @@ namespace EntityServices.ViewModels
         public SalesByEmployeeViewModel(object proc)
         {
             CopyFrom(proc);
-        }
-    }
-
-    public partial class SalesOrderScreenViewModel : BaseViewModel
-    {
-        public SalesOrderScreenViewModel()
-        {
         }
     }
 
@@ -2034,11 +2151,11 @@ namespace EntityServices.ViewModels
 
         public List<StyleViewModel> Styles { get; set; }
 
-        public string SelectedItems { get; set; }
+        public List<StyleViewModel> SelectedItems { get; set; }
 
         public Vendor Vendor { get; set; }
 
-        public string Location { get; set; }
+        public InvGroup Location { get; set; }
     }
 
     public partial class SelectProductCatalogViewModel : BaseViewModel
@@ -2075,6 +2192,8 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(item);
         }
+
+        public long WorkOrderId { get; set; }
     }
 
     public partial class ServicedItemViewModel : BaseViewModel
@@ -2087,6 +2206,8 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(model);
         }
+
+        public long Id { get; set; }
     }
 
     public partial class SpeedMenuFormViewModel : BaseViewModel
@@ -2103,6 +2224,8 @@ namespace EntityServices.ViewModels
         public string SelectedProducts { get; set; }
 
         public string SpeedMenu { get; set; }
+
+        public List<SpeedMenuPageViewModel> Pages { get; set; }
     }
 
     public partial class SpeedMenuPageItemViewModel : BaseViewModel
@@ -2246,6 +2369,8 @@ namespace EntityServices.ViewModels
             CopyFrom(saleDay);
             CopyFrom(salesHour);
         }
+
+        public string Hour { get; set; }
     }
 
     public partial class StoreTimecardViewModel : BaseViewModel
@@ -2261,11 +2386,11 @@ namespace EntityServices.ViewModels
             CopyFrom(loggingLevel);
         }
 
-        public string TimecardEntities { get; set; }
+        public EntityList<Timecard> TimecardEntities { get; set; }
 
-        public string Timecards { get; set; }
+        public List<TimeCardBaseViewModel> Timecards { get; set; }
 
-        public string SelectedTimecard { get; set; }
+        public TimeCardBaseViewModel SelectedTimecard { get; set; }
     }
 
     public partial class StoreTopProductSalesViewModel : BaseViewModel
@@ -2288,7 +2413,7 @@ namespace EntityServices.ViewModels
 
         public StyleQuantitySelectionViewModel(object productId, object description, object sku, object skuExtended, object size1, object size2, object color, object storeQty, object companyQty, object qtySoldInRange, object onOrderQty, object companyOnOrderQ)
         {
-            CopyFrom(productId);
+            Set(nameof(ProductId), productId);
             CopyFrom(description);
             Set(nameof(Sku), sku);
             CopyFrom(skuExtended);
@@ -2305,6 +2430,8 @@ namespace EntityServices.ViewModels
         public decimal SelectedQty { get; set; }
 
         public string Sku { get; set; }
+
+        public long ProductId { get; set; }
     }
 
     public partial class StyleViewModel : BaseViewModel
@@ -2326,6 +2453,8 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(item);
         }
+
+        public long? CategoryCode { get; set; }
     }
 
     public partial class TaxRateViewModel : BaseViewModel
@@ -2352,31 +2481,6 @@ namespace EntityServices.ViewModels
         }
     }
 
-    public partial class TenderFormViewModel : BaseViewModel
-    {
-        public TenderFormViewModel()
-        {
-        }
-
-        public decimal AmountPaid { get; set; }
-
-        public decimal ChangeDue { get; set; }
-
-        public string AmountRemaining { get; set; }
-
-        public decimal TotalDiscounts { get; set; }
-
-        public string Payments { get; set; }
-
-        public decimal SalesOrderMinDeposit { get; set; }
-
-        public bool IsFullyPaid { get; set; }
-
-        public decimal AmountDue { get; set; }
-
-        public string ReceiptTenderEntities { get; set; }
-    }
-
     public partial class TimeCardBaseViewModel : BaseViewModel
     {
         public TimeCardBaseViewModel()
@@ -2387,6 +2491,8 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(tc);
         }
+
+        public long Id { get; set; }
     }
 
     public partial class TimecardLaborViewModel : BaseViewModel
@@ -2425,7 +2531,7 @@ namespace EntityServices.ViewModels
 
         public decimal UnitPrice { get; set; }
 
-        public string SerialNumbers { get; set; }
+        public List<viewSerialNumberAuditViewModel> SerialNumbers { get; set; }
 
         public string SerialNumber { get; set; }
 
@@ -2498,6 +2604,8 @@ namespace EntityServices.ViewModels
         public long InvGroupId { get; set; }
 
         public string DocTrailer { get; set; }
+
+        public bool IsReturned { get; set; }
     }
 
     public partial class TransactionShippingDetailViewModel : BaseViewModel
@@ -2544,17 +2652,17 @@ namespace EntityServices.ViewModels
 
         public string LogString { get; set; }
 
-        public EntityList<TransactionDetail> TransactionDetails { get; set; }
+        public List<TransactionDetailViewModel> TransactionDetails { get; set; }
 
         public bool PrintUsernameOnReceipt { get; set; }
 
-        public string TransactionDetailsConsolidated { get; set; }
+        public List<TransactionDetailViewModel> TransactionDetailsConsolidated { get; set; }
 
         public long ProductId { get; set; }
 
         public decimal UnitPrice { get; set; }
 
-        public string SerialNumbers { get; set; }
+        public List<viewSerialNumberAuditViewModel> SerialNumbers { get; set; }
 
         public string SerialNumber { get; set; }
 
@@ -2608,11 +2716,11 @@ namespace EntityServices.ViewModels
 
         public string CustomerNotes { get; set; }
 
-        public EntityList<ReceiptTender> ReceiptTenders { get; set; }
+        public List<ReceiptTenderViewModel> ReceiptTenders { get; set; }
 
-        public string EpsResponses { get; set; }
+        public List<EntityServices.Models.CardResponseBase> EpsResponses { get; set; }
 
-        public string VoidedTenders { get; set; }
+        public List<ReceiptTenderViewModel> VoidedTenders { get; set; }
 
         public string TransactionType { get; set; }
 
@@ -2663,6 +2771,22 @@ namespace EntityServices.ViewModels
         public string CustomerPhone { get; set; }
 
         public DateTime StartDate { get; set; }
+
+        public bool ShowSkuExt { get; set; }
+
+        public AddressViewModel BillToAddress { get; set; }
+
+        public AddressViewModel ShipToAddress { get; set; }
+
+        public string Notes1Label { get; set; }
+
+        public string Notes2Label { get; set; }
+
+        public string Notes3Label { get; set; }
+
+        public string Notes4Label { get; set; }
+
+        public string NotesLongLabel { get; set; }
     }
 
     public partial class TransferBaseViewModel : BaseViewModel
@@ -2829,6 +2953,18 @@ namespace EntityServices.ViewModels
         public bool EnableSNPromptAddItem { get; set; }
 
         public bool EnableSNPromptTender { get; set; }
+
+        public decimal CatalogPrice { get; set; }
+
+        public string Quantity_Int { get; set; }
+
+        public decimal UOMQty { get; set; }
+
+        public decimal UOMQuantityReceived { get; set; }
+
+        public decimal SourceOnHandQty { get; set; }
+
+        public List<viewSerialNumberAuditViewModel> SerialNumbers { get; set; }
     }
 
     public partial class TransferStyleQtySelectionViewModel : BaseViewModel
@@ -2849,6 +2985,8 @@ namespace EntityServices.ViewModels
             CopyFrom(fromStoreQty);
             CopyFrom(toStoreQty);
         }
+
+        public decimal SelectedQty { get; set; }
     }
 
     public partial class VendorProductOrderViewModel : BaseViewModel
@@ -2968,6 +3106,18 @@ namespace EntityServices.ViewModels
         public bool EnableSNPromptAddItem { get; set; }
 
         public bool EnableSNPromptTender { get; set; }
+
+        public decimal Min { get; set; }
+
+        public decimal Max { get; set; }
+
+        public List<viewSerialNumberAuditViewModel> SerialNumbers { get; set; }
+
+        public decimal FreightSpread { get; set; }
+
+        public decimal DiscountSpread { get; set; }
+
+        public decimal NewCost { get; set; }
     }
 
     public partial class VendorViewModel : BaseViewModel
@@ -3038,12 +3188,14 @@ namespace EntityServices.ViewModels
 
         public WorkOrderImageViewModel(object image)
         {
-            CopyFrom(image);
+            Set(nameof(Image), image);
         }
 
         public string Notes { get; set; }
 
         public long Id { get; set; }
+
+        public string Image { get; set; }
     }
 
     public partial class WorkOrderMinimalViewModel : BaseViewModel
@@ -3109,6 +3261,10 @@ namespace EntityServices.ViewModels
         public string LineItemCustomerEmail { get; set; }
 
         public decimal TotalLineItemPrice { get; set; }
+
+        public long WorkOrderId { get; set; }
+
+        public string Sku { get; set; }
     }
 
     public partial class WorkOrderPropertyViewModel : BaseViewModel
@@ -3130,6 +3286,12 @@ namespace EntityServices.ViewModels
         }
 
         public bool IsMarkedForDeletion { get; set; }
+
+        public long Id { get; set; }
+
+        public string LabelName { get; set; }
+
+        public string LabelValue { get; set; }
     }
 
     public partial class WorkOrderTechnicianViewModel : BaseViewModel
@@ -3155,6 +3317,8 @@ namespace EntityServices.ViewModels
         public string TechnicianUserName { get; set; }
 
         public bool IsMarkedForDeletion { get; set; }
+
+        public decimal TotalHours { get; set; }
     }
 
     public partial class WorkstationPrinterLayoutViewModel : BaseViewModel
@@ -3218,6 +3382,12 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(item);
         }
+
+        public decimal LastTwelveMonths { get; set; }
+
+        public decimal Lifetime { get; set; }
+
+        public int? TransactionCount { get; set; }
     }
 
     public partial class viewDashboardByHourViewModel : BaseViewModel
@@ -3240,6 +3410,22 @@ namespace EntityServices.ViewModels
         public string SaleDateHour { get; set; }
 
         public DateTime EndDate { get; set; }
+
+        public decimal Cost { get; set; }
+
+        public decimal OrigPrice { get; set; }
+
+        public decimal UnitPrice { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public decimal UomQty { get; set; }
+
+        public decimal TotalLineItemPrice { get; set; }
+
+        public decimal DiscountAmount { get; set; }
+
+        public decimal? Tax { get; set; }
     }
 
     public partial class viewEpsHistoryViewModel : BaseViewModel
@@ -3264,6 +3450,12 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(prod);
         }
+
+        public long ProductId { get; set; }
+
+        public long InvGroupId { get; set; }
+
+        public DateTime CreateDate { get; set; }
     }
 
     public partial class viewProductSalesByDateViewModel : BaseViewModel
@@ -3283,6 +3475,12 @@ namespace EntityServices.ViewModels
         public string SaleDateHour { get; set; }
 
         public DateTime EndDate { get; set; }
+
+        public decimal? SumTotalLineItemPrice { get; set; }
+
+        public int? TransactionCount { get; set; }
+
+        public decimal? QuantitySold { get; set; }
     }
 
     public partial class viewProductSalesViewModel : BaseViewModel
@@ -3302,6 +3500,12 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(item);
         }
+
+        public long? ReceivingId { get; set; }
+
+        public long? TransferId { get; set; }
+
+        public long? TransactionDetailId { get; set; }
     }
 
     public partial class viewTimeCardViewModel : BaseViewModel

@@ -7,6 +7,7 @@ namespace RT2_5.Models
     public abstract class PriceLevelFormulaDataRow : Entity
     {
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(PriceLevelFormula), "Id", typeof(long), true);
+        public static readonly EntityColumn PriceLevelEntityColumn = new EntityColumn(typeof(PriceLevelFormula), "PriceLevel", typeof(int));
 
         protected PriceLevelFormulaDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
@@ -14,6 +15,7 @@ namespace RT2_5.Models
         }
 
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
+        public int PriceLevel { get { return GetColumnValue<int>(PriceLevelEntityColumn); } set { SetColumnValue(PriceLevelEntityColumn, value); } }
     }
 
     public class PriceLevelFormula : PriceLevelFormulaDataRow

@@ -12,9 +12,11 @@ namespace RT2_5.Models
         public static readonly EntityColumn Address1EntityColumn = new EntityColumn(typeof(TransactionAddress), "Address1", typeof(string));
         public static readonly EntityColumn Address2EntityColumn = new EntityColumn(typeof(TransactionAddress), "Address2", typeof(string));
         public static readonly EntityColumn CityEntityColumn = new EntityColumn(typeof(TransactionAddress), "City", typeof(string));
+        public static readonly EntityColumn CountryEntityColumn = new EntityColumn(typeof(TransactionAddress), "Country", typeof(string));
         public static readonly EntityColumn CustomerCompanyNameEntityColumn = new EntityColumn(typeof(TransactionAddress), "CustomerCompanyName", typeof(string));
         public static readonly EntityColumn IsBillAddressEntityColumn = new EntityColumn(typeof(TransactionAddress), "IsBillAddress", typeof(bool));
         public static readonly EntityColumn IsShipAddressEntityColumn = new EntityColumn(typeof(TransactionAddress), "IsShipAddress", typeof(bool));
+        public static readonly EntityColumn LocationNameEntityColumn = new EntityColumn(typeof(TransactionAddress), "LocationName", typeof(string));
         public static readonly EntityColumn RecipientNameEntityColumn = new EntityColumn(typeof(TransactionAddress), "RecipientName", typeof(string));
         public static readonly EntityColumn StateEntityColumn = new EntityColumn(typeof(TransactionAddress), "State", typeof(string));
         public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(TransactionAddress), "TransactionId", typeof(long));
@@ -30,9 +32,11 @@ namespace RT2_5.Models
         public string Address1 { get { return GetColumnValue<string>(Address1EntityColumn); } set { SetColumnValue(Address1EntityColumn, value); } }
         public string Address2 { get { return GetColumnValue<string>(Address2EntityColumn); } set { SetColumnValue(Address2EntityColumn, value); } }
         public string City { get { return GetColumnValue<string>(CityEntityColumn); } set { SetColumnValue(CityEntityColumn, value); } }
+        public string Country { get { return GetColumnValue<string>(CountryEntityColumn); } set { SetColumnValue(CountryEntityColumn, value); } }
         public string CustomerCompanyName { get { return GetColumnValue<string>(CustomerCompanyNameEntityColumn); } set { SetColumnValue(CustomerCompanyNameEntityColumn, value); } }
         public bool IsBillAddress { get { return GetColumnValue<bool>(IsBillAddressEntityColumn); } set { SetColumnValue(IsBillAddressEntityColumn, value); } }
         public bool IsShipAddress { get { return GetColumnValue<bool>(IsShipAddressEntityColumn); } set { SetColumnValue(IsShipAddressEntityColumn, value); } }
+        public string LocationName { get { return GetColumnValue<string>(LocationNameEntityColumn); } set { SetColumnValue(LocationNameEntityColumn, value); } }
         public string RecipientName { get { return GetColumnValue<string>(RecipientNameEntityColumn); } set { SetColumnValue(RecipientNameEntityColumn, value); } }
         public string State { get { return GetColumnValue<string>(StateEntityColumn); } set { SetColumnValue(StateEntityColumn, value); } }
         public long TransactionId { get { return GetColumnValue<long>(TransactionIdEntityColumn); } set { SetColumnValue(TransactionIdEntityColumn, value); } }

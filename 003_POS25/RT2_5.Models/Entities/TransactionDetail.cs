@@ -142,7 +142,7 @@ namespace RT2_5.Models
         public bool IsShipped { get { return GetColumnValue<bool>(IsShippedEntityColumn); } set { SetColumnValue(IsShippedEntityColumn, value); } }
         public bool IsSpecialOrder { get { return GetColumnValue<bool>(IsSpecialOrderEntityColumn); } set { SetColumnValue(IsSpecialOrderEntityColumn, value); } }
         public bool IsVoided { get { return GetColumnValue<bool>(IsVoidedEntityColumn); } set { SetColumnValue(IsVoidedEntityColumn, value); } }
-        public long? LineItemCustomerCode { get { return GetColumnValue<long?>(LineItemCustomerCodeEntityColumn); } set { SetColumnValue(LineItemCustomerCodeEntityColumn, value); } }
+        public long LineItemCustomerCode { get { return GetColumnValue<long>(LineItemCustomerCodeEntityColumn); } set { SetColumnValue(LineItemCustomerCodeEntityColumn, value); } }
         public long ManagerOverrideId { get { return GetColumnValue<long>(ManagerOverrideIdEntityColumn); } set { SetColumnValue(ManagerOverrideIdEntityColumn, value); } }
         public bool ManualPriceChange { get { return GetColumnValue<bool>(ManualPriceChangeEntityColumn); } set { SetColumnValue(ManualPriceChangeEntityColumn, value); } }
         public DateTime ModifyDate { get { return GetColumnValue<DateTime>(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }

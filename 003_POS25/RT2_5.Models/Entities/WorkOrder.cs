@@ -19,6 +19,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn IsVoidedEntityColumn = new EntityColumn(typeof(WorkOrder), "IsVoided", typeof(bool));
         public static readonly EntityColumn NotesEntityColumn = new EntityColumn(typeof(WorkOrder), "Notes", typeof(string));
         public static readonly EntityColumn OriginEntityColumn = new EntityColumn(typeof(WorkOrder), "Origin", typeof(byte));
+        public static readonly EntityColumn ServicedItemIdEntityColumn = new EntityColumn(typeof(WorkOrder), "ServicedItemId", typeof(long));
         public static readonly EntityColumn StartDateEntityColumn = new EntityColumn(typeof(WorkOrder), "StartDate", typeof(DateTime));
         public static readonly EntityColumn SubTotalEntityColumn = new EntityColumn(typeof(WorkOrder), "SubTotal", typeof(decimal));
         public static readonly EntityColumn TaxesEntityColumn = new EntityColumn(typeof(WorkOrder), "Taxes", typeof(decimal));
@@ -46,6 +47,7 @@ namespace RT2_5.Models
         public bool IsVoided { get { return GetColumnValue<bool>(IsVoidedEntityColumn); } set { SetColumnValue(IsVoidedEntityColumn, value); } }
         public string Notes { get { return GetColumnValue<string>(NotesEntityColumn); } set { SetColumnValue(NotesEntityColumn, value); } }
         public byte Origin { get { return GetColumnValue<byte>(OriginEntityColumn); } set { SetColumnValue(OriginEntityColumn, value); } }
+        public long ServicedItemId { get { return GetColumnValue<long>(ServicedItemIdEntityColumn); } set { SetColumnValue(ServicedItemIdEntityColumn, value); } }
         public DateTime StartDate { get { return GetColumnValue<DateTime>(StartDateEntityColumn); } set { SetColumnValue(StartDateEntityColumn, value); } }
         public decimal SubTotal { get { return GetColumnValue<decimal>(SubTotalEntityColumn); } set { SetColumnValue(SubTotalEntityColumn, value); } }
         public decimal Taxes { get { return GetColumnValue<decimal>(TaxesEntityColumn); } set { SetColumnValue(TaxesEntityColumn, value); } }

@@ -1,5 +1,4 @@
 using DevExpress.Data;
-using DevExpress.Data.Filtering;
 using EntityServices.ViewModels;
 using System.Collections.Generic;
 using RT2_5.Models;

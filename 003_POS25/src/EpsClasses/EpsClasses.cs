@@ -1,4 +1,3 @@
-using EntityServices.Filtering;
 using EntityServices.Models;
 using EntityServices.Services;
 using POS2_5.EpsClasses.DataCapClasses;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using IdeaBlade.Persistence;
 using POS2_5.ViewModels;
+using EntityServices.ViewModels;
 using RT2_5.Models;
 
 namespace POS2_5.EpsClasses

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using EntityServices.Filtering;
+using EntityServices.Models;
 using EntityServices.Services;
 using IdeaBlade.Persistence;
 using POS2_5.EpsClasses.DataCapClasses;

@@ -1,6 +1,5 @@
 using EntityServices.Enums;
 using POS2_5.EpsClasses.DataCapClasses;
-using POS2_5.EpsClasses.DataCapClasses.Responses;
 using RT2_5.Models;
 using System;
 using System.Windows.Forms;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using EntityServices;
-using EntityServices.Constants;
 using EntityServices.Enums;
 using EntityServices.Factor4GiftClasses;
 using EntityServices.Factor4GiftClasses.JsonClasses;

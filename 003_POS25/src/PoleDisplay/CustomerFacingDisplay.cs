@@ -4,7 +4,6 @@ using IdeaBlade.Persistence.Rdb;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using POS2_5.ViewModels;
-using RT_CoreUi.Service;
 using RT2_5.Models;
 using RT2_5.Models.Unmapped;
 using System;

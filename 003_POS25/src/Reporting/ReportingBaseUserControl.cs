@@ -1,12 +1,10 @@
 using DevExpress.XtraEditors;
 using EntityServices.Services;
 using POS2_5.Enums;
-using POS2_5.Models.PODOs;
 using POS2_5.Reporting.Forms;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using RT2_5.Models.Entities;
 
 namespace POS2_5.Reporting
 {

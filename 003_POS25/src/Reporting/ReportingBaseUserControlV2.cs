@@ -10,7 +10,6 @@ using POS2_5.Enums;
 using EntityServices.Services;
 using RT_CoreUi.Forms.Reports;
 using RT_CoreUi.Utilities;
-using POS2_5.SerialNumber;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 

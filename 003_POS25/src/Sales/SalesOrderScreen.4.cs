@@ -377,7 +377,7 @@ namespace POS2_5.Sales
             {
                 // A percent coupon is truncated, not rounded, to 2 places. For example, 19.99 ×
                 // 0.15 = 2.9985, which becomes 2.99.
-                var amt = DecimalTools.Truncate(cvm.Price * c.CouponPercentValue, 2);
+                var amt = RT2_5.Models.Utilities.DecimalTools.Truncate(cvm.Price * c.CouponPercentValue, 2);
 
                 // This caps the discount at the full price when the coupon value exceeds 1.
                 if (amt > cvm.Price)
@@ -387,7 +387,7 @@ namespace POS2_5.Sales
                 }
                 else
                 {
-                    cvm.DiscountAmount = DecimalTools.Truncate(cvm.Price * c.CouponPercentValue, 2);
+                    cvm.DiscountAmount = RT2_5.Models.Utilities.DecimalTools.Truncate(cvm.Price * c.CouponPercentValue, 2);
                     cvm.DiscountPercent = c.CouponPercentValue;
                 }
             }

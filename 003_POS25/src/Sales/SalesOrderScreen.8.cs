@@ -16,7 +16,7 @@ using POS2_5.Common;
 
 namespace POS2_5.Sales
 {
-    using EntityServices;
+    using LogLineUtil = EntityServices.LogLineUtil;
     using Services = EntityServices.Services;
     using Utilities = EntityServices.Utilities;
 

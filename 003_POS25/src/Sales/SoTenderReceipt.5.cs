@@ -15,6 +15,7 @@ using EntityServices.Services;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using POS2_5.Common;
+using Utils = POS2_5.Common.Utils;
 using POS2_5.EpsClasses;
 using POS2_5.EpsClasses.DataCapClasses;
 using POS2_5.TenderScreens.Models;
@@ -522,7 +523,7 @@ namespace POS2_5.Sales
                     
                     foreach (var tType in results.ToList())
                     {
-                        _customTenders.Add(new TenderTypeViewModel(tType));
+                        _customTenders.Add(new EntityServices.ViewModels.TenderTypeViewModel(tType));
                     }
                 }
                 

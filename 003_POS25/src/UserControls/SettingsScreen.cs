@@ -8,7 +8,6 @@ using RT_CoreUi.Forms;
 using System.Drawing;
 using RT_CoreUi.Forms.WorkOrders;
 using EntityServices.Services;
-using POS2_5.DevTools;
 using EntityServices.Utilities;
 
 namespace POS2_5.UserControls

@@ -3,6 +3,7 @@ using POS2_5.Common.Utils;
 using POS2_5.Enums;
 using POS2_5.Properties;
 using POS2_5.ViewModels;
+using EntityServices.ViewModels;
 using POS2_5.UserControls.Widgets;
 using RT2_5.Models;
 using RT_CoreUi.Forms;

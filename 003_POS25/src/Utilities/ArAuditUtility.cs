@@ -4,15 +4,12 @@ using DevExpress.XtraEditors;
 using EntityServices;
 using EntityServices.Services;
 using IdeaBlade.Persistence;
-using DevExpress.Utils.CommonDialogs.Internal;
 using RT2_5.Models;
 using EntityServices.Utilities;
-using EntityServices.Core;
 using POS2_5.ViewModels;
 using RT2_5.Models.Unmapped;
 using Newtonsoft.Json;
 using RT2_5.Models.Interfaces;
-using dto=RT2_5.Models.Dtos;
 
 namespace POS2_5.Utilities
 {

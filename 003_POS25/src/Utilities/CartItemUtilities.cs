@@ -5,10 +5,8 @@ using DevExpress.XtraEditors;
 using EntityServices;
 using EntityServices.Services;
 using IdeaBlade.Persistence;
-using DevExpress.Utils.CommonDialogs.Internal;
 using RT2_5.Models;
 using EntityServices.Utilities;
-using EntityServices.Core;
 using EntityServices.ViewModels;
 using POS2_5.ViewModels;
 using System.Collections.Generic;
@@ -16,11 +14,9 @@ using RT2_5.Models.Unmapped;
 using Newtonsoft.Json;
 using System.Diagnostics;
 using RT2_5.Models.Interfaces;
-using POS2_5.SerialNumber;
 using POS2_5.Prompts;
 using RT2_5.Models.Utilities;
 using System.Collections.ObjectModel;
-using dto=RT2_5.Models.Dtos;
 
 namespace POS2_5.Utilities
 {

@@ -1,20 +1,15 @@
 #region
 
-using CoreUi2_5.BusinessClasses;
 using DevExpress.XtraEditors;
 using EntityServices;
 using EntityServices.DTO;
-using EntityServices.RealTime.DTO;
-using EntityServices.RealTime.Services;
 using EntityServices.Services;
 using EntityServices.Utilities;
-using EntityServices.Web.Services;
 using IdeaBlade.Persistence;
 using RT2_5.Models;
 using RT2_5.Models.RpcClasses;
 using RT2_5.Models.Unmapped;
 using RT2_5.Models.Utilities;
-using RT2_5.Models.Utilities.Posting;
 using RT_CoreUi;
 using System;
 using System.Collections.Generic;

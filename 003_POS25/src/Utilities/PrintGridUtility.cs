@@ -4,7 +4,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
 
 using RT_CoreUi.Forms;
 using RT2_5.Models;

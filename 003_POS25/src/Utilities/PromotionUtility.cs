@@ -5,7 +5,6 @@ using POS2_5.ViewModels;
 using EntityServices.Services;
 using EntityServices.ViewModels;
 using EntityServices.DTO;
-using RT2_5.Models.ExceptionHandling;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Utilities;

@@ -10,8 +10,6 @@ using EntityServices.ViewModels;
 using EntityServices.Services;
 using EntityServices.DTO;
 using EntityServices;
-using POS2_5.ViewModels.Coupons;
-using static POS2_5.ViewModels.Coupons.BaseCouponViewModel;
 using RT2_5.Models;
 using RT2_5.Models.Utilities;
 

@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Font = System.Drawing.Font;
-using RT2_5.Views;
 using POS2_5.ViewModels;
 
 namespace POS2_5.Utilities

@@ -1,9 +1,7 @@
 using POS2_5.ViewModels;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.Managers;
 using RT2_5.Models.Unmapped;
-using RT2_5.Models.Util;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,4 @@
 using DevExpress.XtraEditors;
-using EntityServices.CustomExceptions;
-using EntityServices.Helpers;
-using EntityServices.Interfaces;
 using EntityServices.Models;
 using EntityServices.Services;
 using EntityServices.ViewModels;
@@ -13,9 +10,7 @@ using RT2_5.Models;
 using RT2_5.Models.Extensions;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
-using RT_CoreUi.CustomEventArgs;
 using RT_CoreUi.Forms;
-using RT_CoreUi.Helpers;
 using RT_CoreUi.ViewModels;
 using System;
 using System.Collections.Generic;

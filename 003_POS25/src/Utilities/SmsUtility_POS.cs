@@ -1,11 +1,7 @@
 using EntityServices.DTO;
 using EntityServices.Enums;
-using EntityServices.Interfaces;
 using EntityServices.Services;
 using IdeaBlade.Persistence;
-using POS2_5.Forms.Orders;
-using POS2_5.ViewModels.Forms;
-using POS2_5.ViewModels.Orders;
 using RT2_5.Models;
 using RT_CoreUi.Forms;
 using RT_CoreUi.ViewModels;
@@ -13,7 +9,6 @@ using System;
 using System.Linq;
 
 using System.Windows.Forms;
-using static RT2_5.LookUp.LookUpEnums;
 
 namespace POS2_5.Utilities
 {

@@ -1,6 +1,5 @@
 using EntityServices;
 using EntityServices.DTO;
-using EntityServices.Interfaces;
 using IdeaBlade.Util;
 using POS2_5.ViewModels;
 using System;

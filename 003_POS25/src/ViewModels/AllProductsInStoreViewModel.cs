@@ -1,4 +1,3 @@
-using DevExpress.Data.Linq.Helpers;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using EntityServices.DTO;
@@ -6,7 +5,6 @@ using EntityServices.Services;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models;
-using RT_CoreUi.Scale;
 using System;
 using System.Collections.ObjectModel;
 using System.Diagnostics;

@@ -1,6 +1,5 @@
 using EntityServices.ViewModels;
 using RT2_5.Models;
-using RT_CoreUi.Util;
 
 namespace POS2_5.ViewModels
 {

@@ -1,9 +1,6 @@
 using System;
 using EntityServices.ViewModels;
-using EntityServices.Extensions;
 using RT2_5.Models;
-using PharmacyItem = RT2_5.Models.PharmacyItem;
-using Article = RT2_5.Models.Article;
 using EntityServices.Services;
 using RT2_5.Models.Utilities;
 

@@ -162,7 +162,7 @@ namespace POS2_5.ViewModels
                     notification.TransferId = id;
                 }
 
-                if (type != null && type.Equals(typeof(Receiving)))
+                if (type != null && type.Equals(typeof(RT2_5.Models.Receiving)))
                 {
                     notification.ReceivingId = id;
                 }

@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.Filtering.Templates;
 using EntityServices.DTO;
 using EntityServices.Services;
 using EntityServices.ViewModels;

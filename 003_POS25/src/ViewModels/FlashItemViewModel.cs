@@ -32,7 +32,7 @@ namespace POS2_5.ViewModels
         private int _deptLoyaltyMultiplier;
         private EntityServices.ViewModels.InvGroupCategoryTaxRuleViewModel _categoryTaxRule;
 
-        public FlashItemViewModel(ReturnItemViewModel item)
+        public FlashItemViewModel(EntityServices.ViewModels.ReturnItemViewModel item)
         {
             Id = item.ProductId;
             // An item with no barcode gets the literal SKU "FLASH", so Sku is never null or empty

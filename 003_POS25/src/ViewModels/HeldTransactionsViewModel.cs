@@ -1,4 +1,5 @@
 using EntityServices;
+using EntityServices.Enums;
 using EntityServices.Services;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;

@@ -6,7 +6,6 @@ using EntityServices.Utilities;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using POS2_5.EntityProxies;
 using RT2_5.Models;
 
 namespace POS2_5.ViewModels

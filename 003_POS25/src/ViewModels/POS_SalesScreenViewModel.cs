@@ -1,5 +1,3 @@
-using POS2_5.Interfaces;
-using POS2_5.Views;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
@@ -56,7 +54,7 @@ namespace POS2_5.ViewModels
                 Total = Math.Round((SubTotal + TotalTax), 2);
                 // Discounts are stored as a negative figure and truncated, not rounded, to two
                 // places, so a summed discount of 3.456 becomes -3.45.
-                TotalDiscounts = DecimalTools.Truncate((0m - totalDiscount), 2);
+                TotalDiscounts = RT2_5.Models.Utilities.DecimalTools.Truncate((0m - totalDiscount), 2);
                 // With no transaction or no tenders yet, deposits and cash advantage fall back to
                 // zero rather than null.
                 TotalDeposits = Transaction?.ReceiptTenders?.Sum(i => i.Amount) ?? 0;
@@ -169,7 +167,7 @@ namespace POS2_5.ViewModels
                 // Lines whose product is not found in the product view are left out of the cart.
                 if (iProd != null && !iProd.IsNullEntity)
                 {
-                    var cartItem = new CartItemViewModel(AddSequenceNum++, OutOfStateTaxExemption, item, iProd, iInv, commissions, spiffs, EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.CompanyInfo, taxCatg, DefaultPriceLevels, GetPriceLevelFormulas(iProd.Id), transaction.Customer, false);
+                    var cartItem = new CartItemViewModel(AddSequenceNum++, OutOfStateTaxExemption, item, iProd, iInv, commissions, spiffs, EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.CompanyInfo, taxCatg, DefaultPriceLevels, GetPriceLevelForProduct(iProd.Id), transaction.Customer, false);
 
                     // Only lines that carry a serial number look up the serial record.
                     if (!string.IsNullOrWhiteSpace(item.SerialNumber))

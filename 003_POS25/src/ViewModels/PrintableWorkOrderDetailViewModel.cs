@@ -20,6 +20,7 @@ namespace POS2_5.ViewModels
         private string _customer;
         private string _notes;
         private bool _preferPrintSku = false;
+        private string _workOrderDetailStatus;
 
         public PrintableWorkOrderDetailViewModel()
         {
@@ -90,6 +91,12 @@ namespace POS2_5.ViewModels
         {
             get { return _notes; }
             set { _notes = value; NotifyPropertyChanged("Notes"); }
+        }
+
+        public string WorkOrderDetailStatus
+        {
+            get { return _workOrderDetailStatus; }
+            set { _workOrderDetailStatus = value; NotifyPropertyChanged("WorkOrderDetailStatus"); }
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Collections.ObjectModel;
 using RT2_5.Models;
-using EntityServices.Managers;
 using IdeaBlade.Persistence;
 
 namespace POS2_5.ViewModels

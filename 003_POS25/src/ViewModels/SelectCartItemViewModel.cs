@@ -220,5 +220,17 @@ namespace POS2_5.ViewModels
             AverageCost = product.AverageCost;
             PrimaryImage = product.PrimaryImageUrl;
         }
+
+        /// <summary>True when the catalog price was edited since Orig_CatalogPrice was recorded.</summary>
+        public bool CatalogPriceChanged
+        {
+            get { return CatalogPrice != Orig_CatalogPrice; }
+        }
+
+        /// <summary>True when the vendor cost was edited since Orig_VendorCost was recorded.</summary>
+        public bool VendorCostHasChanged
+        {
+            get { return VendorCost != Orig_VendorCost; }
+        }
     }
 }

@@ -1,5 +1,4 @@
 using EntityServices.Services;
-using EntityServices.Utils;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using RT2_5.Models;

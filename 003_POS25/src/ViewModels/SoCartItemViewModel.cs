@@ -1,5 +1,4 @@
 using EntityServices.Services;
-using EntityServices.Utils;
 using IdeaBlade.Persistence;
 using RT2_5.Models;
 using System;

@@ -1,11 +1,8 @@
-using DevExpress.XtraPrinting.Native.LayoutAdjustmentSupport;
 using EntityServices.DTO;
-using EntityServices.Interfaces;
 using EntityServices.Services;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using RT2_5.Data;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using RT_CoreUi;

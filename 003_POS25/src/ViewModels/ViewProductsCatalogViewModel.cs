@@ -1,6 +1,4 @@
-using DevExpress.XtraPivotGrid.Customization.CommonOperationForm;
 using EntityServices.DTO;
-using EntityServices.Interfaces;
 using EntityServices.Services;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;

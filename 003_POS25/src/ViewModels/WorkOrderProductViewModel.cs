@@ -6,8 +6,6 @@ using EntityServices.Utilities;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using Newtonsoft.Json;
-using POS2_5.Models;
-using POS2_5.Reporting.Reports.LoyaltyPoints;
 using POS2_5.Services;
 using RT_CoreUi.ViewModels;
 using RT2_5.Models;

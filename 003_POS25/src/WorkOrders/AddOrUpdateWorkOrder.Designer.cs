@@ -747,6 +747,8 @@ namespace POS2_5.WorkOrders
             this.groupBarcode.Name = "groupBarcode";
             // groupProductLookup
             this.groupProductLookup.Name = "groupProductLookup";
+            this.groupProductLookup.Columns.Add(new DevExpress.Utils.Layout.TablePanelColumn());
+            this.groupProductLookup.Rows.Add(new DevExpress.Utils.Layout.TablePanelRow());
             // labelControl10
             this.labelControl10.Text = "10";
             this.labelControl10.Name = "labelControl10";
@@ -912,9 +914,9 @@ namespace POS2_5.WorkOrders
             this.tablePanel1.Controls.Add(this.txtBarcode);
             this.tablePanel1.SetRow(this.txtBarcode, 4);
             this.tablePanel1.SetColumn(this.txtBarcode, 1);
-            this.tablePanel1.Controls.Add(this.asyncProductSearch1);
-            this.tablePanel1.SetRow(this.asyncProductSearch1, 4);
-            this.tablePanel1.SetColumn(this.asyncProductSearch1, 2);
+            this.tablePanel1.Controls.Add(this.groupProductLookup);
+            this.tablePanel1.SetRow(this.groupProductLookup, 4);
+            this.tablePanel1.SetColumn(this.groupProductLookup, 2);
             this.tablePanel1.Controls.Add(this.hyperlinkAddProperty);
             this.tablePanel1.SetRow(this.hyperlinkAddProperty, 4);
             this.tablePanel1.SetColumn(this.hyperlinkAddProperty, 3);

@@ -1,15 +1,9 @@
 using System;
-using EntityServices.Disk;
 using EntityServices.Enums;
-using EntityServices.Extensions;
 using EntityServices.Services;
 using IdeaBlade.Persistence;
 using Newtonsoft.Json;
 using POS2_5.Common;
-using POS2_5.EpsClasses.JPMorgan.Classes.Interfaces;
-using RT2_5.Common;
-using RT2_5.Common.Classes;
-using RT2_5.EpsClasses;
 using RT2_5.Models;
 
 namespace POS2_5.EpsClasses.DataCapClasses

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
-using EpsLib;
 using EntityServices.Services;
+using POS2_5.ZalvatiaClasses.DataCapClasses;
 
 namespace POS2_5.EpsClasses.DataCapClasses
 {

@@ -9,10 +9,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPivotGrid;
-using DevExpress.Utils.Drawing;
 using System.ComponentModel;
 using RT2_5.Models;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraEditors.Repository;
 using EntityServices.ViewModels;
 

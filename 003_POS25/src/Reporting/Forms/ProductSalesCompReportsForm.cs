@@ -6,13 +6,8 @@ using DevExpress.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPivotGrid;
 using EntityServices.Utilities;
-using POS2_5.Misc.RtEvents;
-using POS2_5.Reporting.UnMapped;
 using Newtonsoft.Json;
-using RT2_5.Models.Models;
 using RT2_5.Models.Unmapped;
-using RT_CoreUi.Context;
-using RT_CoreUi.FormPresenter;
 using RT_CoreUi.RT_CoreEvents;
 namespace POS2_5.Reporting.Forms
 {

@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using POS2_5.Utilities;
 using RT_CoreUi.RT_CoreEvents;
 using EntityServices.Enums;
-using EntityServices.Interfaces;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using EntityServices.ViewModels;

@@ -1,10 +1,8 @@
 using DevExpress.Data.PivotGrid;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraWaitForm;
 using EntityServices.DTO;
@@ -17,7 +15,6 @@ using IdeaBlade.Util;
 using RT2_5.Models;
 using RT2_5.Models.Enumerations;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.Utilities.PdfTools;
 using RT_CoreUi.Controls;
 using RT_CoreUi.Controls.Ppic;
 using RT_CoreUi.RT_CoreEvents;

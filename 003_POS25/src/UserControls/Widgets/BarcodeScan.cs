@@ -1,8 +1,6 @@
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using EntityServices.DTO;
-using EntityServices.Interfaces;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;

@@ -1,6 +1,5 @@
 using DevExpress.Utils;
 using DevExpress.Utils.Layout;
-using DevExpress.Utils.Serializing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using EntityServices.Services;

@@ -4,14 +4,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraBars.Docking2010.Customization;
 using DevExpress.XtraBars;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Linq;
 using System.Linq.Expressions;
 using DevExpress.XtraEditors.Repository;
-using EntityServiceModel;
 using DevExpress.XtraReports.UI;
 using System.Net.Http;
 using Newtonsoft.Json;
@@ -22,12 +20,10 @@ using Amazon.S3;
 using Amazon.S3.Model;
 using Amazon.Runtime;
 using System.Deployment.Application;
-using POS2_5.Models;
-using DevExpress.XtraEditors.ViewInfo;
 using POS2_5.Enums;
 using RT2_5.Models;
-using POS2_5.Helpers;
 using POS2_5.ViewModels;
+using EntityServices.ViewModels;
 
 namespace POS2_5.WebOrderForms.OctopusOrders
 {

@@ -418,6 +418,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             Increment = 1m;
             IsFloatValue = true;
+            Mask.MaskType = MaskType.Numeric;
         }
 
         public override string EditorTypeName { get { return "SpinEdit"; } }

@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using EntityServices.Models;
+using EntityServices.Utilities;
+using IdeaBlade.Persistence;
+using RT2_5.Models;
+using RT2_5.Models.Interfaces;
+using RT2_5.Models.Unmapped;
+
+namespace EntityServices.ViewModels
+{
+    public partial class TransactionViewModel
+    {
+        public void SetBillToAddressInfo(AddressViewModel address)
+        {
+            BillToAddress = address;
+            NotifyPropertyChanged(nameof(BillToAddress));
+        }
+
+        public void SetShipToAddressInfo(AddressViewModel address)
+        {
+            ShipToAddress = address;
+            NotifyPropertyChanged(nameof(ShipToAddress));
+        }
+
+        /// <summary>Whether the receipt shows the extended SKU (the layout's choice).</summary>
+        public void SetShowSkuExt(bool showSkuExt)
+        {
+            ShowSkuExt = showSkuExt;
+        }
+
+        /// <summary>The captions the receipt prints before the transaction's four notes and its long note.</summary>
+        public void SetNotesLabelValues(string notes1Label, string notes2Label, string notes3Label, string notes4Label, string notesLongLabel)
+        {
+            Notes1Label = notes1Label;
+            Notes2Label = notes2Label;
+            Notes3Label = notes3Label;
+            Notes4Label = notes4Label;
+            NotesLongLabel = notesLongLabel;
+        }
+    }
+
+    public partial class PrintableWorkOrderViewModel
+    {
+        public void LoadPrintSettings(WorkOrderPrintSetting settings)
+        {
+            PrintSettings = settings;
+        }
+
+        public void SetPreferPrintSku(bool preferSku)
+        {
+            PreferPrintSku = preferSku;
+        }
+    }
+
+    public partial class ReceivingViewModel
+    {
+        public void LoadSerialNumbers(List<viewSerialNumberAuditViewModel> serials)
+        {
+            SerialNumbers = serials ?? new List<viewSerialNumberAuditViewModel>();
+        }
+    }
+
+    public partial class TransactionDetailViewModel
+    {
+        public void LoadSerialNumbers(List<viewSerialNumberAuditViewModel> serials)
+        {
+            SerialNumbers = serials ?? new List<viewSerialNumberAuditViewModel>();
+        }
+    }
+
+    public partial class TransferDetailBaseViewModel
+    {
+        public void LoadSerialNumbers(List<viewSerialNumberAuditViewModel> serials)
+        {
+            SerialNumbers = serials ?? new List<viewSerialNumberAuditViewModel>();
+        }
+    }
+
+    public partial class ReceivingDetailViewModel
+    {
+        public void LoadSerialNumbers(List<viewSerialNumberAuditViewModel> serials)
+        {
+            SerialNumbers = serials ?? new List<viewSerialNumberAuditViewModel>();
+        }
+
+        /// <summary>
+        /// Spreads the document's freight and discount over this line by its share of the document's cost, and sets the
+        /// line's new cost from them as the company includes freight and discount in cost.
+        /// </summary>
+        public void SetFreightAndDiscountSpread(decimal totalCost, decimal freight, decimal discount, CompanyInfo companyInfo, ILoggingService logger, ExCoreInfo exCoreInfo)
+        {
+            var lineCost = Cost * QuantityReceived;
+            var share = totalCost == 0 ? 0 : lineCost / totalCost;
+            FreightSpreadPercent = share;
+            DiscountSpreadPercent = share;
+            var perUnit = QuantityReceived == 0 ? 0 : 1 / QuantityReceived;
+            NewCost = Cost + (companyInfo?.IncludeFreightInCost == true ? freight * share * perUnit : 0) - (companyInfo?.IncludeDiscountInCost == true ? discount * share * perUnit : 0);
+            logger?.LogTrace("Receiving", $"Line cost {lineCost} share {share:P2} new cost {NewCost}", exCoreInfo?.LoggingLevel);
+        }
+    }
+
+    public partial class VendorProductOrderViewModel
+    {
+        public void LoadSerialNumbers(List<viewSerialNumberAuditViewModel> serials)
+        {
+            SerialNumbers = serials ?? new List<viewSerialNumberAuditViewModel>();
+        }
+
+        /// <summary>Spreads the document's freight and discount over this line by its share of the cost, as the company counts them in cost.</summary>
+        public void SetFreightAndDiscountSpread(decimal totalCost, decimal freight, decimal discount, bool includeDiscountInCost, bool includeFreightInCost)
+        {
+            var lineCost = Cost * Quantity;
+            var share = totalCost == 0 ? 0 : lineCost / totalCost;
+            var perUnit = Quantity == 0 ? 0 : 1 / Quantity;
+            FreightSpread = freight * share;
+            DiscountSpread = discount * share;
+            NewCost = Cost + (includeFreightInCost ? FreightSpread * perUnit : 0) - (includeDiscountInCost ? DiscountSpread * perUnit : 0);
+        }
+    }
+
+    public partial class StoreTimecardViewModel
+    {
+        /// <summary>Takes the query's timecards as the rows of the screen.</summary>
+        public void RunTimecardQuery(EntityList<Timecard> timecards)
+        {
+            TimecardEntities = timecards ?? new EntityList<Timecard>();
+            Timecards = TimecardEntities.Select(t => new TimeCardBaseViewModel(t)).ToList();
+        }
+
+        /// <summary>Deletes the selected timecard and saves the deletion.</summary>
+        public void RemoveSelectedTimecard()
+        {
+            var entity = TimecardEntities?.FirstOrDefault(t => t.Id == SelectedTimecard?.Id);
+            if (entity == null)
+                return;
+            var pm = entity.PersistenceManager;
+            entity.Delete();
+            pm?.SaveChanges(new Entity[] { entity });
+            TimecardEntities.Remove(entity);
+            Timecards.Remove(SelectedTimecard);
+            SelectedTimecard = null;
+        }
+    }
+
+    public partial class SearchStylesViewModel
+    {
+        /// <summary>Reads the style items (products grouped by SKU) of the vendor and store chosen, newest first.</summary>
+        public void GetAllStyleItems(PersistenceManager pm, long companyCode, QueryStrategy strategy, ILoggingService logger, string loggingLevel)
+        {
+            try
+            {
+                var products = EntityTools.Query<Product>(pm, strategy, "CompanyCode", companyCode).Where(p => !p.Inactive);
+                if (Vendor != null && !Vendor.IsNullEntity)
+                    products = products.Where(p => p.PrimaryVendorId == Vendor.VendorId);
+                Styles = products.GroupBy(p => p.Sku).Select(g => new StyleViewModel(g.First())).ToList();
+                logger?.LogTrace("SearchStyles", $"{Styles.Count} styles", loggingLevel);
+            }
+            catch (PersistenceServerException ex)
+            {
+                logger?.LogException(ex, loggingLevel);
+            }
+        }
+    }
+
+    public partial class SpeedMenuFormViewModel
+    {
+        /// <summary>Builds the pages of the speed menu from its items, one page per page number.</summary>
+        public void RebuildSpeedMenu(List<viewSpeedMenuPageItemsFullDetail> items)
+        {
+            Pages = (items ?? new List<viewSpeedMenuPageItemsFullDetail>()).GroupBy(i => i.Value<long>("SpeedMenuPageId"))
+                .Select(g => new SpeedMenuPageViewModel(g.First())).ToList();
+        }
+    }
+
+    public partial class POInvoiceViewModel
+    {
+        /// <summary>The invoice row this view model was built from.</summary>
+        public POInvoice GetEntity()
+        {
+            return Entity;
+        }
+    }
+}
+
+namespace EntityServices.ViewModels
+{
+    public partial class StyleViewModel
+    {
+        public StyleViewModel(object source)
+        {
+            CopyFrom(source);
+        }
+    }
+
+    public partial class SpeedMenuPageViewModel
+    {
+        public SpeedMenuPageViewModel(object source)
+        {
+            CopyFrom(source);
+        }
+    }
+}

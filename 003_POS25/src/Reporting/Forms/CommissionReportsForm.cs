@@ -1,0 +1,29 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using EntityServices.Models;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using RT2_5.Models;
+
+namespace POS2_5.Reporting.Forms
+{
+    /// <summary>
+    /// The commissions earned in the date range.
+    /// </summary>
+    public class CommissionReportsForm : ReportGridForm
+    {
+        public CommissionReportsForm(string reportName)
+            : base(reportName, "Commission Report", true, "EmployeeId", "CreateDate", "UnitPrice", "CommissionRate", "SplitPercentage", "CommissionAmount")
+        {
+        }
+
+        protected override IList FetchData()
+        {
+            var query = new RdbQuery(typeof(TransactionCommission));
+            query.AddClause(TransactionCommissionDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, GlobalPM.Instance.CompanyCode);
+            query.AddClause(TransactionCommissionDataRow.CreateDateEntityColumn, EntityQueryOp.Between, StartDate, EndDate.AddDays(1));
+            return Query<TransactionCommission>(query).OrderBy(c => c.EmployeeId).ThenBy(c => c.CreateDate).ToList();
+        }
+    }
+}
