@@ -56,27 +56,12 @@ namespace RT_CoreUi
             return button;
         }
 
-        /// <summary>Shows the logo in the form's top right corner and as its icon.</summary>
-        internal static void SetLogo(Form form, Image logo)
+        /// <summary>Shows the logo as the form's icon.</summary>
+        internal static void SetLogo(Form form, Icon logo)
         {
-            if (logo == null)
+            if (logo != null)
             {
-                return;
-            }
-
-            var box = new PictureBox
-            {
-                Image = logo,
-                SizeMode = PictureBoxSizeMode.Zoom,
-                Size = new Size(40, 40),
-                Location = new Point(form.ClientSize.Width - 48, 4),
-                Anchor = AnchorStyles.Top | AnchorStyles.Right
-            };
-            form.Controls.Add(box);
-            box.BringToFront();
-            if (logo is Bitmap bitmap)
-            {
-                form.Icon = Icon.FromHandle(bitmap.GetHicon());
+                form.Icon = logo;
             }
         }
 

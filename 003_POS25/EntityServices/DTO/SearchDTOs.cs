@@ -802,6 +802,9 @@ namespace EntityServices.DTO
 
         public long? CustomerCode { get; set; }
 
+        [Filter("IsReturned", EntityQueryOp.NE)]
+        public bool? ExcludeReturned { get; set; }
+
         public string TransactionStatus { get; set; }
 
         public long? TransactionTypeId_exclude { get; set; }

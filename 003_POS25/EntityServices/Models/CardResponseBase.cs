@@ -53,5 +53,8 @@ namespace EntityServices.Models
         public string Date { get; set; }
 
         public string CardHolderName { get; set; }
+
+        /// <summary>The copy the slip is for ("Customer Copy", "Merchant Copy").</summary>
+        public string CopyLabel { get; set; }
     }
 }

@@ -10,5 +10,11 @@ namespace EntityServices.Models
         public string Date { get; set; }
 
         public string Time { get; set; }
+
+        /// <summary>The scan's date and time, when the file gives a readable one.</summary>
+        public System.DateTime? DateTime
+        {
+            get { return System.DateTime.TryParse($"{Date} {Time}".Trim(), out var value) ? value : (System.DateTime?)null; }
+        }
     }
 }

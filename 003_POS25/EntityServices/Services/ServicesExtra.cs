@@ -450,3 +450,37 @@ namespace EntityServices.Services
         }
     }
 }
+
+namespace EntityServices.Services
+{
+    public partial class TransactionService
+    {
+        /// <summary>The transactions of the search; the IncludeSpan_ options read their cashier, customer, tenders, addresses, lines and work orders into the cache too.</summary>
+        public override EntityList<Transaction> SearchBy(PersistenceManager pm, TransactionSearchDTO dto, ILoggingService logger, QueryStrategy strategy, LogLevel loggingLevel)
+        {
+            var transactions = base.SearchBy(pm, dto, logger, strategy, loggingLevel);
+            if (transactions.Count == 0)
+                return transactions;
+            var ids = transactions.Select(t => t.Id).ToList();
+            if (dto.IncludeSpan_TransactionDetail == true)
+                EntityTools.Query<TransactionDetail>(pm, strategy, "TransactionId", ids);
+            if (dto.IncludeSpan_ReceiptTender == true)
+                EntityTools.Query<ReceiptTender>(pm, strategy, "TransactionId", ids);
+            if (dto.IncludeSpan_TransactionAddress == true)
+                EntityTools.Query<TransactionAddress>(pm, strategy, "TransactionId", ids);
+            if (dto.IncludeSpan_WorkOrder == true)
+                EntityTools.Query<WorkOrder>(pm, strategy, "TransactionId", ids);
+            if (dto.IncludeSpan_Customer == true)
+                EntityTools.Query<Customer>(pm, strategy, "CustomerCode", transactions.Select(t => t.Value<long>("CustomerCode")).ToList());
+            if (dto.IncludeSpan_Cashier == true)
+                EntityTools.Query<Employee>(pm, strategy, "EmployeeId", transactions.Select(t => t.Value<long>("CashierId")).ToList());
+            return transactions;
+        }
+
+        /// <summary>The first transaction of the search (spans included), or the null entity.</summary>
+        public Transaction GetById(PersistenceManager pm, TransactionSearchDTO dto, ILoggingService logger, QueryStrategy strategy, LogLevel loggingLevel)
+        {
+            return First(pm, SearchBy(pm, dto, logger, strategy, loggingLevel));
+        }
+    }
+}

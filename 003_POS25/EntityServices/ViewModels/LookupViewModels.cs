@@ -100,6 +100,10 @@ namespace EntityServices.ViewModels
 
         public string StoreName { get; set; }
 
+        public string ReceiptDispName { get; set; }
+
+        public string StoreAbvName { get; set; }
+
         public string Store
         {
             get { return StoreName; }

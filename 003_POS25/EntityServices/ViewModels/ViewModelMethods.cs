@@ -66,7 +66,7 @@ namespace EntityServices.ViewModels
     {
         public void LoadSerialNumbers(List<viewSerialNumberAuditViewModel> serials)
         {
-            SerialNumbers = serials ?? new List<viewSerialNumberAuditViewModel>();
+            SerialNumbers = (serials ?? new List<viewSerialNumberAuditViewModel>()).Select(s => new SerialNumberPrintViewModel(s)).ToList();
         }
     }
 
@@ -199,6 +199,119 @@ namespace EntityServices.ViewModels
         public SpeedMenuPageViewModel(object source)
         {
             CopyFrom(source);
+        }
+    }
+}
+
+namespace EntityServices.ViewModels
+{
+    public partial class TransactionViewModel
+    {
+        public TransactionViewModel()
+        {
+        }
+
+        /// <summary>
+        /// Builds a receipt's view of a transaction from what the caller has at hand, in any of the orders the screens pass it:
+        /// the header row (Transaction or a transaction view row), the lists of its lines, tenders and shipping details, the
+        /// cashier's user name, the printer layout (whether the receipt shows the extended SKU) and the options flags.
+        /// </summary>
+        public TransactionViewModel(object transaction, object second = null, object third = null, object fourth = null, object limitReceiptProductText = null,
+            object sixth = null, object seventh = null, object eighth = null, object ninth = null, bool isSummary = false, bool showDetail = true)
+        {
+            IsSummary = isSummary;
+            ShowDetail = showDetail;
+            var flags = new List<bool>();
+            foreach (var arg in new[] { transaction, second, third, fourth, limitReceiptProductText, sixth, seventh, eighth, ninth })
+            {
+                switch (arg)
+                {
+                    case null:
+                        break;
+                    case bool flag:
+                        flags.Add(flag);
+                        break;
+                    case string userName:
+                        CashierUserName = userName;
+                        break;
+                    case PrinterLayout layout:
+                        PrinterLayout = layout;
+                        SetShowSkuExt(layout.IsNullEntity || layout.ShowSkuExt);
+                        break;
+                    case System.Collections.IEnumerable rows:
+                        AddRows(rows);
+                        break;
+                    default:
+                        CopyFrom(arg);
+                        Header = arg;
+                        break;
+                }
+            }
+            LimitReceiptProductText = limitReceiptProductText as bool? ?? false;
+            Flags = flags;
+        }
+
+        /// <summary>Sorts a list into the lines, tenders or shipping details by the kind of its rows; line view rows also carry the header.</summary>
+        private void AddRows(System.Collections.IEnumerable rows)
+        {
+            foreach (var row in rows)
+            {
+                var kind = row.GetType().Name;
+                if (kind.Contains("ReceiptTender"))
+                    (ReceiptTenders = ReceiptTenders ?? new List<ReceiptTenderViewModel>()).Add(new ReceiptTenderViewModel(row));
+                else if (kind.Contains("ShippingDetail"))
+                    (ShippingDetails = ShippingDetails ?? new List<TransactionShippingDetailViewModel>()).Add(new TransactionShippingDetailViewModel(row));
+                else
+                {
+                    if (Header == null)
+                    {
+                        CopyFrom(row);
+                        Header = row;
+                    }
+                    (TransactionDetails = TransactionDetails ?? new List<TransactionDetailViewModel>()).Add(new TransactionDetailViewModel(row));
+                }
+            }
+        }
+
+        /// <summary>The row the header values were taken from.</summary>
+        public object Header { get; private set; }
+
+        public PrinterLayout PrinterLayout { get; set; }
+
+        public string CashierUserName { get; set; }
+
+        public bool IsSummary { get; set; }
+
+        public bool ShowDetail { get; set; }
+
+        public bool LimitReceiptProductText { get; set; }
+
+        /// <summary>The option flags the caller passed, in order.</summary>
+        public List<bool> Flags { get; private set; } = new List<bool>();
+    }
+
+    /// <summary>A serial number as a receipt line prints it.</summary>
+    public partial class SerialNumberPrintViewModel : BaseViewModel
+    {
+        public SerialNumberPrintViewModel()
+        {
+        }
+
+        public SerialNumberPrintViewModel(object source)
+        {
+            if (source is string serial)
+                SerialNumber = serial;
+            else
+                CopyFrom(source);
+        }
+
+        public string SerialNumber { get; set; }
+
+        public long ProductId { get; set; }
+
+        public override string ToString()
+        {
+            return SerialNumber;
         }
     }
 }

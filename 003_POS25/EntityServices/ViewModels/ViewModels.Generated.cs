@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
 using IdeaBlade.Persistence;
 using RT2_5.Models;
 
@@ -11,9 +13,9 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public AddressViewModel(object add)
+        public AddressViewModel(object a)
         {
-            CopyFrom(add);
+            CopyFrom(a);
         }
 
         public string Address1 { get; set; }
@@ -120,11 +122,11 @@ namespace EntityServices.ViewModels
             Set(nameof(Comment), comment);
         }
 
-        public bool IsMarkedForDeletion { get; set; }
-
         public string Comment { get; set; }
 
         public long WorkOrderId { get; set; }
+
+        public bool IsMarkedForDeletion { get; set; }
     }
 
     public partial class CommissionViewModel : BaseViewModel
@@ -206,7 +208,7 @@ namespace EntityServices.ViewModels
         public string Name { get; set; }
     }
 
-    public partial class CustomerAddressViewModel : BaseViewModel
+    public partial class CustomerAddressViewModel : AddressViewModel
     {
         public CustomerAddressViewModel()
         {
@@ -226,8 +228,6 @@ namespace EntityServices.ViewModels
 
         public bool IsPrimary { get; set; }
 
-        public bool MarkedForDeletion { get; set; }
-
         public string NickName { get; set; }
 
         public string Address1 { get; set; }
@@ -241,6 +241,8 @@ namespace EntityServices.ViewModels
         public string Zip { get; set; }
 
         public string Country { get; set; }
+
+        public bool MarkedForDeletion { get; set; }
     }
 
     public partial class CustomerBaseViewModel : BaseViewModel
@@ -264,9 +266,13 @@ namespace EntityServices.ViewModels
 
         public bool IsNullEntity { get; set; }
 
-        public string Email { get; set; }
+        public bool AREnabled { get; set; }
+
+        public decimal? StoreCredit { get; set; }
 
         public string FullName { get; set; }
+
+        public string Email { get; set; }
 
         public string Phone { get; set; }
 
@@ -286,19 +292,15 @@ namespace EntityServices.ViewModels
 
         public string AccountNumber { get; set; }
 
-        public decimal? StoreCredit { get; set; }
-
         public DateTime ModifyDate { get; set; }
 
         public decimal ARBalance { get; set; }
 
         public bool IsWholesaler { get; set; }
 
-        public bool AREnabled { get; set; }
-
         public bool ARFinanceAllowed { get; set; }
 
-        public bool IsTaxExempt { get; set; }
+        public bool? IsTaxExempt { get; set; }
 
         public int PriceLevel { get; set; }
 
@@ -334,9 +336,9 @@ namespace EntityServices.ViewModels
 
         public string PrimaryZip { get; set; }
 
-        public List<AddressViewModel> Addresses { get; set; }
-
         public bool IsPrimary { get; set; }
+
+        public ObservableCollection<CustomerAddressViewModel> Addresses { get; set; }
 
         public long CompanyCode { get; set; }
 
@@ -440,22 +442,6 @@ namespace EntityServices.ViewModels
         public List<DefectiveItemViewModel> DefectiveItems { get; set; }
 
         public decimal Quantity { get; set; }
-    }
-
-    public partial class DataCapSettingsViewModel : BaseViewModel
-    {
-        public DataCapSettingsViewModel()
-        {
-        }
-
-        public DataCapSettingsViewModel(object item)
-        {
-            CopyFrom(item);
-        }
-
-        public string Provider { get; set; }
-
-        public long Id { get; set; }
     }
 
     public partial class DefectiveItemViewModel : BaseViewModel
@@ -624,9 +610,9 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public InvStoreQtyProductViewModel(object product)
+        public InvStoreQtyProductViewModel(object i)
         {
-            CopyFrom(product);
+            CopyFrom(i);
         }
 
         public InvStoreQtyProductViewModel(object selectedCatalogProduct, object bbb)
@@ -668,7 +654,7 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public string DefectiveProducts { get; set; }
+        public BindingList<DamagedOrDefectiveViewModel> DefectiveProducts { get; set; }
     }
 
     public partial class NotificationViewModel : BaseViewModel
@@ -694,17 +680,6 @@ namespace EntityServices.ViewModels
         public string NotificationBody { get; set; }
 
         public string Priority { get; set; }
-    }
-
-    public partial class OctopusOrdersControlViewModel : BaseViewModel
-    {
-        public OctopusOrdersControlViewModel()
-        {
-        }
-
-        public List<object> Orders { get; set; }
-
-        public string SelectedOrder { get; set; }
     }
 
     public partial class POInvoiceViewModel : BaseViewModel
@@ -855,57 +830,15 @@ namespace EntityServices.ViewModels
         public WorkOrderPrintSetting PrintSettings { get; set; }
     }
 
-    public partial class ProcessPromotionModernViewModel : BaseViewModel
+    public partial class ProcessPromotionModernViewModel : ProcessPromotionViewModel
     {
         public ProcessPromotionModernViewModel()
         {
         }
 
-        public bool IsNonDiscount { get; set; }
-
-        public bool IsPriceOverride { get; set; }
-
-        public decimal DiscountPercent { get; set; }
-
-        public bool IsComboPromo { get; set; }
-
-        public bool IsWholeReceiptPromo { get; set; }
-
-        public string PromotionApplied { get; set; }
-
-        public string SkuExtended { get; set; }
-
-        public long BundleId { get; set; }
-
-        public bool IsArPayment { get; set; }
-
-        public int IsReturnItem { get; set; }
-
-        public bool IsLabor { get; set; }
-
-        public bool IsGiftCard { get; set; }
-
-        public string CouponApplied { get; set; }
-
-        public decimal DiscountAmount { get; set; }
-
-        public bool IsPackagePromo { get; set; }
-
-        public string PriceExt { get; set; }
-
-        public decimal Quantity { get; set; }
+        public Guid CartItemGuid { get; set; }
 
         public long ProductId { get; set; }
-
-        public long? PromotionId { get; set; }
-
-        public decimal Price { get; set; }
-
-        public decimal PriceAfterDiscount { get; set; }
-
-        public bool IsPromoTag { get; set; }
-
-        public string PriceOverride { get; set; }
 
         public string PromoTag { get; set; }
 
@@ -916,6 +849,50 @@ namespace EntityServices.ViewModels
         public long BrandId { get; set; }
 
         public string Sku { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public decimal Price { get; set; }
+
+        public decimal PriceAfterDiscount { get; set; }
+
+        public decimal DiscountAmount { get; set; }
+
+        public decimal DiscountPercent { get; set; }
+
+        public long? PromotionId { get; set; }
+
+        public string PromotionApplied { get; set; }
+
+        public string CouponApplied { get; set; }
+
+        public bool IsNonDiscount { get; set; }
+
+        public bool IsArPayment { get; set; }
+
+        public int IsReturnItem { get; set; }
+
+        public bool IsGiftCard { get; set; }
+
+        public bool IsLabor { get; set; }
+
+        public long BundleId { get; set; }
+
+        public bool IsPackagePromo { get; set; }
+
+        public bool IsWholeReceiptPromo { get; set; }
+
+        public string PriceExt { get; set; }
+
+        public bool IsPromoTag { get; set; }
+
+        public bool IsPriceOverride { get; set; }
+
+        public string PriceOverride { get; set; }
+
+        public bool IsComboPromo { get; set; }
 
         public string DiscountAmountExt { get; set; }
 
@@ -1012,11 +989,11 @@ namespace EntityServices.ViewModels
             CopyFrom(result);
         }
 
-        public long ProductId { get; set; }
+        public string SkuExtended { get; set; }
 
         public string Barcode { get; set; }
 
-        public string SkuExtended { get; set; }
+        public long ProductId { get; set; }
     }
 
     public partial class ProductBaseViewModel : BaseViewModel
@@ -1108,6 +1085,8 @@ namespace EntityServices.ViewModels
         }
 
         public string DisplayName { get; set; }
+
+        public long Id { get; set; }
     }
 
     public partial class ProductViewModel : BaseViewModel
@@ -1269,13 +1248,17 @@ namespace EntityServices.ViewModels
 
         public decimal PriceAfterDiscount { get; set; }
 
-        public decimal Tax { get; set; }
+        public decimal? Tax { get; set; }
 
         public int IsReturnItem { get; set; }
 
-        public List<PromotionViewModel> Promotions { get; set; }
+        public ObservableCollection<PromotionViewModel> Promotions { get; set; }
 
         public long Id { get; set; }
+
+        public bool IsGiftCard { get; set; }
+
+        public bool IsArPayment { get; set; }
 
         public decimal OrigCalculatedPrice { get; set; }
 
@@ -1289,21 +1272,51 @@ namespace EntityServices.ViewModels
 
         public string DiscountFromCustomer { get; set; }
 
-        public bool IsGiftCard { get; set; }
-
-        public bool IsArPayment { get; set; }
-
         public string SerialNumber { get; set; }
 
         public bool AllowAllocate { get; set; }
 
-        public long? TransactionDetailId { get; set; }
+        public long TransactionDetailId { get; set; }
 
-        public string TransactionDetail { get; set; }
+        public TransactionDetail TransactionDetail { get; set; }
 
         public string PriceExt { get; set; }
 
         public long LineItemCustomerCode { get; set; }
+
+        public TaxRateViewModel TaxRate { get; set; }
+
+        public long? PromotionId { get; set; }
+
+        public long? CouponId { get; set; }
+
+        public long BundleId { get; set; }
+
+        public string BundleGUID { get; set; }
+
+        public decimal AppliedTaxRate { get; set; }
+
+        public string PriceLevelUsed { get; set; }
+
+        public bool IsLabor { get; set; }
+
+        public decimal SpiffAmount { get; set; }
+
+        public long? OrigTransactionDetailId { get; set; }
+
+        public long ReturnTypeId { get; set; }
+
+        public string ReturnReason { get; set; }
+
+        public bool IsNew { get; set; }
+
+        public ObservableCollection<CommissionViewModel> Commissions { get; set; }
+
+        public string Spiffs { get; set; }
+
+        public string Barcode { get; set; }
+
+        public long FlashVendorId { get; set; }
 
         public string DeleteMe { get; set; }
 
@@ -1315,41 +1328,7 @@ namespace EntityServices.ViewModels
 
         public decimal CommissionRate { get; set; }
 
-        public bool IsNew { get; set; }
-
         public long EmployeeId { get; set; }
-
-        public decimal SpiffAmount { get; set; }
-
-        public long BundleId { get; set; }
-
-        public string BundleGUID { get; set; }
-
-        public decimal TaxRate { get; set; }
-
-        public long? CouponId { get; set; }
-
-        public List<CommissionViewModel> Commissions { get; set; }
-
-        public string Spiffs { get; set; }
-
-        public long? PromotionId { get; set; }
-
-        public decimal AppliedTaxRate { get; set; }
-
-        public string PriceLevelUsed { get; set; }
-
-        public bool IsLabor { get; set; }
-
-        public long? OrigTransactionDetailId { get; set; }
-
-        public long ReturnTypeId { get; set; }
-
-        public string ReturnReason { get; set; }
-
-        public string Barcode { get; set; }
-
-        public long FlashVendorId { get; set; }
 
         public decimal EarningLoyaltyPoints { get; set; }
 
@@ -1391,7 +1370,7 @@ namespace EntityServices.ViewModels
 
         public bool ApplyRestockingFee { get; set; }
 
-        public string ReturnRequiresManager { get; set; }
+        public bool ReturnRequiresManager { get; set; }
 
         public long ManagerOverrideId { get; set; }
 
@@ -1404,8 +1383,6 @@ namespace EntityServices.ViewModels
         public string AddSequenceNum { get; set; }
 
         public DateTime PickedUpOn { get; set; }
-
-        public string ImageUrl { get; set; }
 
         public long TransactionShippingDetailId { get; set; }
 
@@ -1491,13 +1468,17 @@ namespace EntityServices.ViewModels
 
         public string ItemNotes { get; set; }
 
+        public string Quantity_Int { get; set; }
+
+        public decimal TotalHours { get; set; }
+
+        public decimal TenderAmount { get; set; }
+
+        public decimal CalculatedPrice { get; set; }
+
         public string WorkOrderStatus { get; set; }
 
         public DateTime EndDate { get; set; }
-
-        public string Quantity_Int { get; set; }
-
-        public decimal CalculatedPrice { get; set; }
 
         public string RT_CoreUi { get; set; }
 
@@ -1508,12 +1489,6 @@ namespace EntityServices.ViewModels
         public decimal Orig_VendorCost { get; set; }
 
         public decimal VendorCost { get; set; }
-
-        public string Key { get; set; }
-
-        public bool PageVisible { get; set; }
-
-        public long InvStoreQtyId { get; set; }
 
         public decimal StoreQuantity { get; set; }
 
@@ -1526,6 +1501,12 @@ namespace EntityServices.ViewModels
         public long InvGroupId { get; set; }
 
         public string PrimaryKey { get; set; }
+
+        public string Key { get; set; }
+
+        public bool PageVisible { get; set; }
+
+        public long InvStoreQtyId { get; set; }
 
         public DateTime CreateDate { get; set; }
 
@@ -1553,23 +1534,7 @@ namespace EntityServices.ViewModels
             CopyFrom(items);
         }
 
-        public decimal DiscountAmount { get; set; }
-
-        public decimal DiscountPercent { get; set; }
-
         public string Name { get; set; }
-
-        public string PromotionGuid { get; set; }
-
-        public long Id { get; set; }
-
-        public string PackageDetails { get; set; }
-
-        public decimal PackagePrice { get; set; }
-
-        public int MaxApplyCount { get; set; }
-
-        public decimal Price { get; set; }
 
         public bool IsComboPromo { get; set; }
 
@@ -1603,9 +1568,19 @@ namespace EntityServices.ViewModels
 
         public bool ExcludeMinPurchaseFromDiscount { get; set; }
 
+        public string PromotionGuid { get; set; }
+
+        public long Id { get; set; }
+
         public string PriceOverride { get; set; }
 
         public bool IsPriceOverride { get; set; }
+
+        public decimal DiscountAmount { get; set; }
+
+        public decimal DiscountPercent { get; set; }
+
+        public int MaxApplyCount { get; set; }
 
         public bool IsComboItemPromo { get; set; }
 
@@ -1626,6 +1601,16 @@ namespace EntityServices.ViewModels
         public bool IsComboStylePromo { get; set; }
 
         public string ComboStyleSku { get; set; }
+
+        public decimal Price { get; set; }
+
+        public string PackageDetails { get; set; }
+
+        public decimal PackagePrice { get; set; }
+
+        public decimal MinPurchaseAmount { get; set; }
+
+        public decimal MaxDiscountAmount { get; set; }
 
         public long PkId { get; set; }
 
@@ -1660,10 +1645,6 @@ namespace EntityServices.ViewModels
         public decimal PriceAfterDiscount { get; set; }
 
         public string Sku { get; set; }
-
-        public decimal MinPurchaseAmount { get; set; }
-
-        public decimal MaxDiscountAmount { get; set; }
 
         public string Constructors { get; set; }
     }
@@ -1724,9 +1705,14 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public long ProductId { get; set; }
+        public PurchasedProductsViewModel(object group)
+        {
+            CopyFrom(group);
+        }
 
-        public List<TransactionViewModel> Transactions { get; set; }
+        public List<TransactionDetailViewModel> Transactions { get; set; }
+
+        public long ProductId { get; set; }
     }
 
     public partial class QB_UnPaidInvoiceViewModel : BaseViewModel
@@ -1739,6 +1725,10 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(item);
         }
+
+        public decimal AmountApplied { get; set; }
+
+        public decimal BalanceRemaining { get; set; }
     }
 
     public partial class ReceiptTenderViewModel : BaseViewModel
@@ -1755,6 +1745,8 @@ namespace EntityServices.ViewModels
         public decimal Amount { get; set; }
 
         public string TenderType { get; set; }
+
+        public long Id { get; set; }
     }
 
     public partial class ReceiveWithoutPurchaseOrderViewModel : BaseViewModel
@@ -1763,7 +1755,7 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public ReceiveWithoutPurchaseOrderViewModel(object companyInfo, object invGroup, object workstation, object employee, object arg4, object storeAbvName, object getNextRecei)
+        public ReceiveWithoutPurchaseOrderViewModel(object companyInfo, object invGroup, object workstation, object employee, object arg4, object storeAbvName, object getNextReceivingNumber, object vendor)
         {
             CopyFrom(companyInfo);
             CopyFrom(invGroup);
@@ -1771,7 +1763,8 @@ namespace EntityServices.ViewModels
             CopyFrom(employee);
             CopyFrom(arg4);
             CopyFrom(storeAbvName);
-            CopyFrom(getNextRecei);
+            CopyFrom(getNextReceivingNumber);
+            CopyFrom(vendor);
         }
 
         public string EmployeeName { get; set; }
@@ -1825,19 +1818,21 @@ namespace EntityServices.ViewModels
 
         public long TransferId { get; set; }
 
-        public long? TransactionDetailId { get; set; }
+        public Product Product { get; set; }
 
-        public long TransactionId { get; set; }
+        public string SerialNumber { get; set; }
 
-        public long TransferDetailId { get; set; }
+        public bool EnforceSN { get; set; }
+
+        public bool EnableSN { get; set; }
+
+        public bool EnableSNPromptAddItem { get; set; }
+
+        public bool EnableSNPromptTender { get; set; }
 
         public long Id { get; set; }
 
         public long ProductId { get; set; }
-
-        public Product Product { get; set; }
-
-        public string SerialNumber { get; set; }
 
         public string ProductSku { get; set; }
 
@@ -1865,13 +1860,11 @@ namespace EntityServices.ViewModels
 
         public decimal Quantity { get; set; }
 
-        public bool EnforceSN { get; set; }
+        public long TransferDetailId { get; set; }
 
-        public bool EnableSN { get; set; }
+        public long TransactionDetailId { get; set; }
 
-        public bool EnableSNPromptAddItem { get; set; }
-
-        public bool EnableSNPromptTender { get; set; }
+        public long TransactionId { get; set; }
 
         public string Remaining { get; set; }
 
@@ -2010,7 +2003,7 @@ namespace EntityServices.ViewModels
 
         public decimal? DeptLoyaltyMultiplier { get; set; }
 
-        public long TaxRateId { get; set; }
+        public long? TaxRateId { get; set; }
 
         public bool IsFlashItem { get; set; }
 
@@ -2018,7 +2011,7 @@ namespace EntityServices.ViewModels
 
         public long? OrigTransactionDetailId { get; set; }
 
-        public decimal Tax { get; set; }
+        public decimal? Tax { get; set; }
 
         public decimal StateTaxRate { get; set; }
 
@@ -2056,7 +2049,7 @@ namespace EntityServices.ViewModels
 
         public bool ApplyRestockingFee { get; set; }
 
-        public string ReturnRequiresManager { get; set; }
+        public bool ReturnRequiresManager { get; set; }
 
         public long ManagerOverrideId { get; set; }
 
@@ -2071,13 +2064,17 @@ namespace EntityServices.ViewModels
         {
         }
 
+        public long ProductId { get; set; }
+
+        public long LineCustomerId { get; set; }
+
         public bool IsMarkedForDeletion { get; set; }
 
         public decimal Price { get; set; }
 
         public decimal DiscountAmount { get; set; }
 
-        public decimal Tax { get; set; }
+        public decimal? Tax { get; set; }
 
         public decimal TotalHours { get; set; }
 
@@ -2087,19 +2084,15 @@ namespace EntityServices.ViewModels
 
         public long? CategoryCode { get; set; }
 
-        public long LineCustomerId { get; set; }
-
-        public long ProductId { get; set; }
-
         public long CustomerCode { get; set; }
-
-        public long EmployeeId { get; set; }
 
         public decimal UOMQty { get; set; }
 
+        public long EmployeeId { get; set; }
+
         public decimal Quantity { get; set; }
 
-        public long? TransactionDetailId { get; set; }
+        public long TransactionDetailId { get; set; }
 
         public decimal OrigPrice { get; set; }
 
@@ -2151,7 +2144,7 @@ namespace EntityServices.ViewModels
 
         public List<StyleViewModel> Styles { get; set; }
 
-        public List<StyleViewModel> SelectedItems { get; set; }
+        public List<StyleQuantitySelectionViewModel> SelectedItems { get; set; }
 
         public Vendor Vendor { get; set; }
 
@@ -2168,18 +2161,8 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(product);
         }
-    }
 
-    public partial class SerialNumberPrintViewModel : BaseViewModel
-    {
-        public SerialNumberPrintViewModel()
-        {
-        }
-
-        public SerialNumberPrintViewModel(object item)
-        {
-            CopyFrom(item);
-        }
+        public decimal AverageCost { get; set; }
     }
 
     public partial class ServicedItemAuditViewModel : BaseViewModel
@@ -2188,9 +2171,9 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public ServicedItemAuditViewModel(object item)
+        public ServicedItemAuditViewModel(object a)
         {
-            CopyFrom(item);
+            CopyFrom(a);
         }
 
         public long WorkOrderId { get; set; }
@@ -2208,6 +2191,16 @@ namespace EntityServices.ViewModels
         }
 
         public long Id { get; set; }
+
+        public string Description1 { get; set; }
+
+        public string Description2 { get; set; }
+
+        public string Description3 { get; set; }
+
+        public string Description4 { get; set; }
+
+        public string IdNumber { get; set; }
     }
 
     public partial class SpeedMenuFormViewModel : BaseViewModel
@@ -2302,7 +2295,7 @@ namespace EntityServices.ViewModels
 
         public string ReturnReason { get; set; }
 
-        public decimal Tax { get; set; }
+        public decimal? Tax { get; set; }
 
         public decimal PriceAfterDiscount { get; set; }
 
@@ -2333,7 +2326,7 @@ namespace EntityServices.ViewModels
             CopyFrom(tempList);
         }
 
-        public string Pages { get; set; }
+        public List<SpeedMenuPageViewModel> Pages { get; set; }
     }
 
     public partial class StoreProductQuantitiesViewModel : BaseViewModel
@@ -2411,7 +2404,7 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public StyleQuantitySelectionViewModel(object productId, object description, object sku, object skuExtended, object size1, object size2, object color, object storeQty, object companyQty, object qtySoldInRange, object onOrderQty, object companyOnOrderQ)
+        public StyleQuantitySelectionViewModel(object productId, object description, object sku, object skuExtended, object size1, object size2, object color, object storeQty, object companyQty, object qtySoldInRange, object onOrderQty, object companyOnOrderQty, object min, object max)
         {
             Set(nameof(ProductId), productId);
             CopyFrom(description);
@@ -2424,12 +2417,14 @@ namespace EntityServices.ViewModels
             CopyFrom(companyQty);
             CopyFrom(qtySoldInRange);
             CopyFrom(onOrderQty);
-            CopyFrom(companyOnOrderQ);
+            CopyFrom(companyOnOrderQty);
+            CopyFrom(min);
+            CopyFrom(max);
         }
 
-        public decimal SelectedQty { get; set; }
-
         public string Sku { get; set; }
+
+        public decimal SelectedQty { get; set; }
 
         public long ProductId { get; set; }
     }
@@ -2441,6 +2436,10 @@ namespace EntityServices.ViewModels
         }
 
         public string Sku { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public decimal SelectedQty { get; set; }
     }
 
     public partial class SubCategoryViewModel : BaseViewModel
@@ -2527,31 +2526,39 @@ namespace EntityServices.ViewModels
         {
         }
 
+        public TransactionDetailViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+
+        public TransactionDetailViewModel(object item, object printerLayout, object flag)
+        {
+            CopyFrom(item);
+            CopyFrom(printerLayout);
+            CopyFrom(flag);
+        }
+
         public long ProductId { get; set; }
-
-        public decimal UnitPrice { get; set; }
-
-        public List<viewSerialNumberAuditViewModel> SerialNumbers { get; set; }
-
-        public string SerialNumber { get; set; }
-
-        public long Id { get; set; }
 
         public string Key { get; set; }
 
-        public long ReceivingId { get; set; }
+        public string RowState { get; set; }
 
-        public long TransferId { get; set; }
+        public bool IsReturned { get; set; }
 
-        public long? TransactionDetailId { get; set; }
+        public decimal Quantity { get; set; }
 
-        public long TransactionId { get; set; }
+        public bool IsVoided { get; set; }
 
-        public long TransferDetailId { get; set; }
+        public decimal UnitPrice { get; set; }
 
-        public long SerialNumberId { get; set; }
+        public decimal UOMQty { get; set; }
 
-        public Product Product { get; set; }
+        public long Id { get; set; }
+
+        public string SerialNumber { get; set; }
+
+        public List<SerialNumberPrintViewModel> SerialNumbers { get; set; }
 
         public string ProductSku { get; set; }
 
@@ -2559,11 +2566,31 @@ namespace EntityServices.ViewModels
 
         public string ProductDescription { get; set; }
 
+        public string ProductSize { get; set; }
+
+        public string ProductColor { get; set; }
+
+        public bool EnableSN { get; set; }
+
+        public bool EnforceSN { get; set; }
+
+        public long TransactionId { get; set; }
+
+        public long ReceivingId { get; set; }
+
+        public long TransferId { get; set; }
+
+        public Product Product { get; set; }
+
+        public bool EnableSNPromptAddItem { get; set; }
+
+        public bool EnableSNPromptTender { get; set; }
+
+        public long SerialNumberId { get; set; }
+
         public string ProductSize1 { get; set; }
 
         public string ProductSize2 { get; set; }
-
-        public string ProductColor { get; set; }
 
         public decimal QuantityReceived { get; set; }
 
@@ -2579,15 +2606,9 @@ namespace EntityServices.ViewModels
 
         public string Color { get; set; }
 
-        public decimal Quantity { get; set; }
+        public long TransferDetailId { get; set; }
 
-        public bool EnforceSN { get; set; }
-
-        public bool EnableSN { get; set; }
-
-        public bool EnableSNPromptAddItem { get; set; }
-
-        public bool EnableSNPromptTender { get; set; }
+        public long TransactionDetailId { get; set; }
 
         public string BinInfo { get; set; }
 
@@ -2604,8 +2625,6 @@ namespace EntityServices.ViewModels
         public long InvGroupId { get; set; }
 
         public string DocTrailer { get; set; }
-
-        public bool IsReturned { get; set; }
     }
 
     public partial class TransactionShippingDetailViewModel : BaseViewModel
@@ -2614,45 +2633,25 @@ namespace EntityServices.ViewModels
         {
         }
 
+        public TransactionShippingDetailViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+
         public long Id { get; set; }
     }
 
     public partial class TransactionViewModel : BaseViewModel
     {
-        public TransactionViewModel()
-        {
-        }
-
-        public TransactionViewModel(object trans, object printLayout, object consolidateReceiptItems, object arg3)
-        {
-            CopyFrom(trans);
-            CopyFrom(printLayout);
-            CopyFrom(consolidateReceiptItems);
-            CopyFrom(arg3);
-        }
-
-        public TransactionViewModel(object transaction, object layout, object consolidateReceiptItems, object arg3, object arg4)
-        {
-            CopyFrom(transaction);
-            CopyFrom(layout);
-            CopyFrom(consolidateReceiptItems);
-            CopyFrom(arg3);
-            CopyFrom(arg4);
-        }
-
-        public TransactionViewModel(object first, object tList, object username, object printerLayout, object arg4, object arg5)
-        {
-            CopyFrom(first);
-            CopyFrom(tList);
-            CopyFrom(username);
-            CopyFrom(printerLayout);
-            CopyFrom(arg4);
-            CopyFrom(arg5);
-        }
-
-        public string LogString { get; set; }
+        public bool IsNullEntity { get; set; }
 
         public List<TransactionDetailViewModel> TransactionDetails { get; set; }
+
+        public Customer Customer { get; set; }
+
+        public string TransactionNumber { get; set; }
+
+        public string LogString { get; set; }
 
         public bool PrintUsernameOnReceipt { get; set; }
 
@@ -2676,29 +2675,13 @@ namespace EntityServices.ViewModels
 
         public decimal CashAdvantageAmt { get; set; }
 
-        public long CustomerCode { get; set; }
-
-        public string ShippingDetails { get; set; }
-
-        public string Key { get; set; }
-
         public long TransactionTypeId { get; set; }
 
-        public decimal Amount { get; set; }
+        public long CustomerCode { get; set; }
 
-        public long WorkOrderId { get; set; }
+        public List<TransactionShippingDetailViewModel> ShippingDetails { get; set; }
 
-        public string WorkOrderHeaderStatus { get; set; }
-
-        public bool IsBillAddress { get; set; }
-
-        public long TransactionId { get; set; }
-
-        public bool IsShipAddress { get; set; }
-
-        public long InvGroupId { get; set; }
-
-        public string DocTrailer { get; set; }
+        public string Key { get; set; }
 
         public decimal Notes1LabelValue { get; set; }
 
@@ -2730,11 +2713,21 @@ namespace EntityServices.ViewModels
 
         public decimal AmountDue { get; set; }
 
-        public string ReceiptTitleText { get; set; }
+        public long WorkOrderId { get; set; }
 
-        public int ReturnItemCount { get; set; }
+        public string WorkOrderHeaderStatus { get; set; }
 
-        public int SalesItemCount { get; set; }
+        public bool IsBillAddress { get; set; }
+
+        public long TransactionId { get; set; }
+
+        public bool IsShipAddress { get; set; }
+
+        public long InvGroupId { get; set; }
+
+        public string DocTrailer { get; set; }
+
+        public decimal Amount { get; set; }
 
         public string CustomerAddress1 { get; set; }
 
@@ -2746,15 +2739,17 @@ namespace EntityServices.ViewModels
 
         public string CustomerZip { get; set; }
 
-        public string TransactionNumber { get; set; }
+        public string ReceiptTitleText { get; set; }
+
+        public int ReturnItemCount { get; set; }
+
+        public int SalesItemCount { get; set; }
 
         public string CustomerName { get; set; }
 
         public decimal? StoreCredit { get; set; }
 
         public string CustomerEmail { get; set; }
-
-        public bool IsNullEntity { get; set; }
 
         public long? VoidedBy { get; set; }
 
@@ -2795,6 +2790,13 @@ namespace EntityServices.ViewModels
         {
         }
 
+        public TransferBaseViewModel(object transfer, object details, object printerLayout)
+        {
+            CopyFrom(transfer);
+            CopyFrom(details);
+            CopyFrom(printerLayout);
+        }
+
         public long SourceInvGroupId { get; set; }
 
         public EntityList<TransferDetail> TransferDetails { get; set; }
@@ -2816,6 +2818,8 @@ namespace EntityServices.ViewModels
         public bool IsCanceled { get; set; }
 
         public long ReceivingId { get; set; }
+
+        public string Key { get; set; }
 
         public long ProductId { get; set; }
 
@@ -2852,8 +2856,6 @@ namespace EntityServices.ViewModels
         public decimal Quantity { get; set; }
 
         public long TransferDetailId { get; set; }
-
-        public string Key { get; set; }
     }
 
     public partial class TransferDefectiveViewModel : BaseViewModel
@@ -2862,14 +2864,14 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public TransferDefectiveViewModel(object item, object newInvGroup, object loggingLevel, object userName, object recievingDocumentReferenceNumber, object tr)
+        public TransferDefectiveViewModel(object item, object newInvGroup, object loggingLevel, object userName, object recievingDocumentReferenceNumber, object id)
         {
             CopyFrom(item);
             CopyFrom(newInvGroup);
             CopyFrom(loggingLevel);
             CopyFrom(userName);
             CopyFrom(recievingDocumentReferenceNumber);
-            CopyFrom(tr);
+            CopyFrom(id);
         }
 
         public decimal Quantity { get; set; }
@@ -2894,31 +2896,35 @@ namespace EntityServices.ViewModels
 
         public bool IsUOM { get; set; }
 
-        public string UOMQuantityRequested { get; set; }
+        public decimal UOMQuantityRequested { get; set; }
 
         public long ProductId { get; set; }
 
-        public string QuantityRequested { get; set; }
+        public string QtyScanned { get; set; }
 
-        public string QuantityShipped { get; set; }
+        public int QuantityRequested { get; set; }
+
+        public int QuantityShipped { get; set; }
 
         public bool PrintLabels { get; set; }
 
         public long Id { get; set; }
 
-        public string QtyScanned { get; set; }
-
         public long ReceivingId { get; set; }
 
         public long TransferId { get; set; }
 
-        public long? TransactionDetailId { get; set; }
-
-        public long TransactionId { get; set; }
-
         public Product Product { get; set; }
 
         public string SerialNumber { get; set; }
+
+        public bool EnforceSN { get; set; }
+
+        public bool EnableSN { get; set; }
+
+        public bool EnableSNPromptAddItem { get; set; }
+
+        public bool EnableSNPromptTender { get; set; }
 
         public string ProductSku { get; set; }
 
@@ -2946,13 +2952,9 @@ namespace EntityServices.ViewModels
 
         public string Color { get; set; }
 
-        public bool EnforceSN { get; set; }
+        public long TransactionDetailId { get; set; }
 
-        public bool EnableSN { get; set; }
-
-        public bool EnableSNPromptAddItem { get; set; }
-
-        public bool EnableSNPromptTender { get; set; }
+        public long TransactionId { get; set; }
 
         public decimal CatalogPrice { get; set; }
 
@@ -2975,7 +2977,7 @@ namespace EntityServices.ViewModels
 
         public TransferStyleQtySelectionViewModel(object productId, object description, object sku, object skuExtended, object size1, object size2, object color, object fromStoreQty, object toStoreQty)
         {
-            CopyFrom(productId);
+            Set(nameof(ProductId), productId);
             CopyFrom(description);
             CopyFrom(sku);
             CopyFrom(skuExtended);
@@ -2987,6 +2989,8 @@ namespace EntityServices.ViewModels
         }
 
         public decimal SelectedQty { get; set; }
+
+        public long ProductId { get; set; }
     }
 
     public partial class VendorProductOrderViewModel : BaseViewModel
@@ -3063,17 +3067,19 @@ namespace EntityServices.ViewModels
 
         public long TransferId { get; set; }
 
-        public long? TransactionDetailId { get; set; }
-
-        public long TransactionId { get; set; }
-
-        public long TransferDetailId { get; set; }
-
-        public long Id { get; set; }
-
         public Product Product { get; set; }
 
         public string SerialNumber { get; set; }
+
+        public bool EnforceSN { get; set; }
+
+        public bool EnableSN { get; set; }
+
+        public bool EnableSNPromptAddItem { get; set; }
+
+        public bool EnableSNPromptTender { get; set; }
+
+        public long Id { get; set; }
 
         public string ProductSku { get; set; }
 
@@ -3099,13 +3105,11 @@ namespace EntityServices.ViewModels
 
         public string Color { get; set; }
 
-        public bool EnforceSN { get; set; }
+        public long TransferDetailId { get; set; }
 
-        public bool EnableSN { get; set; }
+        public long TransactionDetailId { get; set; }
 
-        public bool EnableSNPromptAddItem { get; set; }
-
-        public bool EnableSNPromptTender { get; set; }
+        public long TransactionId { get; set; }
 
         public decimal Min { get; set; }
 
@@ -3169,15 +3173,15 @@ namespace EntityServices.ViewModels
             CopyFrom(woHeaderRow);
         }
 
-        public EntityList<WorkOrderDetail> WorkOrderDetails { get; set; }
-
-        public decimal SubTotal { get; set; }
-
         public long WorkOrderId { get; set; }
 
         public string WorkOrderStatus { get; set; }
 
         public long TransactionId { get; set; }
+
+        public List<WorkOrderMinimalViewModel> WorkOrderDetails { get; set; }
+
+        public decimal SubTotal { get; set; }
     }
 
     public partial class WorkOrderImageViewModel : BaseViewModel
@@ -3273,9 +3277,9 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public WorkOrderPropertyViewModel(object prop)
+        public WorkOrderPropertyViewModel(object p)
         {
-            CopyFrom(prop);
+            CopyFrom(p);
         }
 
         public WorkOrderPropertyViewModel(object name, object value, object companyCode)
@@ -3319,6 +3323,14 @@ namespace EntityServices.ViewModels
         public bool IsMarkedForDeletion { get; set; }
 
         public decimal TotalHours { get; set; }
+
+        public decimal Price { get; set; }
+
+        public decimal DiscountAmount { get; set; }
+
+        public decimal? Tax { get; set; }
+
+        public decimal TenderAmount { get; set; }
     }
 
     public partial class WorkstationPrinterLayoutViewModel : BaseViewModel
@@ -3355,9 +3367,9 @@ namespace EntityServices.ViewModels
 
         public long WorkstationId { get; set; }
 
-        public decimal DepartmentSales { get; set; }
+        public List<DepartmentSalesViewModel> DepartmentSales { get; set; }
 
-        public decimal HourlySales { get; set; }
+        public List<HourlySalesViewModel> HourlySales { get; set; }
     }
 
     public partial class viewCashDrawerCountViewModel : BaseViewModel
@@ -3456,6 +3468,8 @@ namespace EntityServices.ViewModels
         public long InvGroupId { get; set; }
 
         public DateTime CreateDate { get; set; }
+
+        public decimal EffectiveQtyChanged { get; set; }
     }
 
     public partial class viewProductSalesByDateViewModel : BaseViewModel
@@ -3487,6 +3501,11 @@ namespace EntityServices.ViewModels
     {
         public viewProductSalesViewModel()
         {
+        }
+
+        public viewProductSalesViewModel(object s)
+        {
+            CopyFrom(s);
         }
     }
 

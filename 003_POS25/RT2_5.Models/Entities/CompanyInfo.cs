@@ -16,6 +16,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn AllowRtLoyaltyEntityColumn = new EntityColumn(typeof(CompanyInfo), "AllowRtLoyalty", typeof(bool));
         public static readonly EntityColumn AllowStoreCreditEntityColumn = new EntityColumn(typeof(CompanyInfo), "AllowStoreCredit", typeof(bool));
         public static readonly EntityColumn AllowStoreCreditOnARBalanceEntityColumn = new EntityColumn(typeof(CompanyInfo), "AllowStoreCreditOnARBalance", typeof(bool));
+        public static readonly EntityColumn AstroLoyaltyUrlEntityColumn = new EntityColumn(typeof(CompanyInfo), "AstroLoyaltyUrl", typeof(string));
         public static readonly EntityColumn BarcodeOnReceiptEntityColumn = new EntityColumn(typeof(CompanyInfo), "BarcodeOnReceipt", typeof(bool));
         public static readonly EntityColumn BypassVoidReasonEntityColumn = new EntityColumn(typeof(CompanyInfo), "BypassVoidReason", typeof(bool));
         public static readonly EntityColumn CashAdvantageEnabledEntityColumn = new EntityColumn(typeof(CompanyInfo), "CashAdvantageEnabled", typeof(bool));
@@ -70,6 +71,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn ReceiptSortAscendingEntityColumn = new EntityColumn(typeof(CompanyInfo), "ReceiptSortAscending", typeof(string));
         public static readonly EntityColumn ReceiptSortFieldEnumEntityColumn = new EntityColumn(typeof(CompanyInfo), "ReceiptSortFieldEnum", typeof(string));
         public static readonly EntityColumn RequireCustomerOnSOEntityColumn = new EntityColumn(typeof(CompanyInfo), "RequireCustomerOnSO", typeof(bool));
+        public static readonly EntityColumn RestockingFeePercentEntityColumn = new EntityColumn(typeof(CompanyInfo), "RestockingFeePercent", typeof(decimal));
         public static readonly EntityColumn ReturnElligibleDaysEntityColumn = new EntityColumn(typeof(CompanyInfo), "ReturnElligibleDays", typeof(int));
         public static readonly EntityColumn ReturnRequiresCustomerEntityColumn = new EntityColumn(typeof(CompanyInfo), "ReturnRequiresCustomer", typeof(bool));
         public static readonly EntityColumn RtLoyaltyPointThreshholdEntityColumn = new EntityColumn(typeof(CompanyInfo), "RtLoyaltyPointThreshhold", typeof(int));
@@ -117,6 +119,7 @@ namespace RT2_5.Models
         public bool AllowRtLoyalty { get { return GetColumnValue<bool>(AllowRtLoyaltyEntityColumn); } set { SetColumnValue(AllowRtLoyaltyEntityColumn, value); } }
         public bool AllowStoreCredit { get { return GetColumnValue<bool>(AllowStoreCreditEntityColumn); } set { SetColumnValue(AllowStoreCreditEntityColumn, value); } }
         public bool AllowStoreCreditOnARBalance { get { return GetColumnValue<bool>(AllowStoreCreditOnARBalanceEntityColumn); } set { SetColumnValue(AllowStoreCreditOnARBalanceEntityColumn, value); } }
+        public string AstroLoyaltyUrl { get { return GetColumnValue<string>(AstroLoyaltyUrlEntityColumn); } set { SetColumnValue(AstroLoyaltyUrlEntityColumn, value); } }
         public bool BarcodeOnReceipt { get { return GetColumnValue<bool>(BarcodeOnReceiptEntityColumn); } set { SetColumnValue(BarcodeOnReceiptEntityColumn, value); } }
         public bool BypassVoidReason { get { return GetColumnValue<bool>(BypassVoidReasonEntityColumn); } set { SetColumnValue(BypassVoidReasonEntityColumn, value); } }
         public bool CashAdvantageEnabled { get { return GetColumnValue<bool>(CashAdvantageEnabledEntityColumn); } set { SetColumnValue(CashAdvantageEnabledEntityColumn, value); } }
@@ -171,6 +174,7 @@ namespace RT2_5.Models
         public string ReceiptSortAscending { get { return GetColumnValue<string>(ReceiptSortAscendingEntityColumn); } set { SetColumnValue(ReceiptSortAscendingEntityColumn, value); } }
         public string ReceiptSortFieldEnum { get { return GetColumnValue<string>(ReceiptSortFieldEnumEntityColumn); } set { SetColumnValue(ReceiptSortFieldEnumEntityColumn, value); } }
         public bool RequireCustomerOnSO { get { return GetColumnValue<bool>(RequireCustomerOnSOEntityColumn); } set { SetColumnValue(RequireCustomerOnSOEntityColumn, value); } }
+        public decimal RestockingFeePercent { get { return GetColumnValue<decimal>(RestockingFeePercentEntityColumn); } set { SetColumnValue(RestockingFeePercentEntityColumn, value); } }
         public int ReturnElligibleDays { get { return GetColumnValue<int>(ReturnElligibleDaysEntityColumn); } set { SetColumnValue(ReturnElligibleDaysEntityColumn, value); } }
         public bool ReturnRequiresCustomer { get { return GetColumnValue<bool>(ReturnRequiresCustomerEntityColumn); } set { SetColumnValue(ReturnRequiresCustomerEntityColumn, value); } }
         public int RtLoyaltyPointThreshhold { get { return GetColumnValue<int>(RtLoyaltyPointThreshholdEntityColumn); } set { SetColumnValue(RtLoyaltyPointThreshholdEntityColumn, value); } }

@@ -9,6 +9,7 @@ namespace RT2_5.Models
     {
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(InvStoreQty), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(InvStoreQty), "CompanyCode", typeof(long));
+        public static readonly EntityColumn AllocatedForSOQtyEntityColumn = new EntityColumn(typeof(InvStoreQty), "AllocatedForSOQty", typeof(decimal));
         public static readonly EntityColumn AllocatedSalesOrderQtyEntityColumn = new EntityColumn(typeof(InvStoreQty), "AllocatedSalesOrderQty", typeof(decimal));
         public static readonly EntityColumn AllocatedWebOrderQtyEntityColumn = new EntityColumn(typeof(InvStoreQty), "AllocatedWebOrderQty", typeof(decimal));
         public static readonly EntityColumn AllocatedWorkOrderQtyEntityColumn = new EntityColumn(typeof(InvStoreQty), "AllocatedWorkOrderQty", typeof(decimal));
@@ -40,6 +41,7 @@ namespace RT2_5.Models
 
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
+        public decimal AllocatedForSOQty { get { return GetColumnValue<decimal>(AllocatedForSOQtyEntityColumn); } set { SetColumnValue(AllocatedForSOQtyEntityColumn, value); } }
         public decimal AllocatedSalesOrderQty { get { return GetColumnValue<decimal>(AllocatedSalesOrderQtyEntityColumn); } set { SetColumnValue(AllocatedSalesOrderQtyEntityColumn, value); } }
         public decimal AllocatedWebOrderQty { get { return GetColumnValue<decimal>(AllocatedWebOrderQtyEntityColumn); } set { SetColumnValue(AllocatedWebOrderQtyEntityColumn, value); } }
         public decimal AllocatedWorkOrderQty { get { return GetColumnValue<decimal>(AllocatedWorkOrderQtyEntityColumn); } set { SetColumnValue(AllocatedWorkOrderQtyEntityColumn, value); } }

@@ -10,6 +10,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(TransactionDetail), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(TransactionDetail), "CompanyCode", typeof(long));
         public static readonly EntityColumn AllowAllocateEntityColumn = new EntityColumn(typeof(TransactionDetail), "AllowAllocate", typeof(bool));
+        public static readonly EntityColumn AltTaxRateEntityColumn = new EntityColumn(typeof(TransactionDetail), "AltTaxRate", typeof(decimal));
         public static readonly EntityColumn BundleGUIDEntityColumn = new EntityColumn(typeof(TransactionDetail), "BundleGUID", typeof(string));
         public static readonly EntityColumn BundleIdEntityColumn = new EntityColumn(typeof(TransactionDetail), "BundleId", typeof(long));
         public static readonly EntityColumn CapturedDLEntityColumn = new EntityColumn(typeof(TransactionDetail), "CapturedDL", typeof(string));
@@ -60,6 +61,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn OrigTransactionDetailIdEntityColumn = new EntityColumn(typeof(TransactionDetail), "OrigTransactionDetailId", typeof(long));
         public static readonly EntityColumn PickedUpEntityColumn = new EntityColumn(typeof(TransactionDetail), "PickedUp", typeof(bool));
         public static readonly EntityColumn PickedUpChangedEntityColumn = new EntityColumn(typeof(TransactionDetail), "PickedUpChanged", typeof(bool));
+        public static readonly EntityColumn PickedUpOnEntityColumn = new EntityColumn(typeof(TransactionDetail), "PickedUpOn", typeof(DateTime));
         public static readonly EntityColumn PrimaryVendorEntityColumn = new EntityColumn(typeof(TransactionDetail), "PrimaryVendor", typeof(string));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(TransactionDetail), "ProductId", typeof(long));
         public static readonly EntityColumn PromotionIdEntityColumn = new EntityColumn(typeof(TransactionDetail), "PromotionId", typeof(long));
@@ -102,6 +104,7 @@ namespace RT2_5.Models
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public bool AllowAllocate { get { return GetColumnValue<bool>(AllowAllocateEntityColumn); } set { SetColumnValue(AllowAllocateEntityColumn, value); } }
+        public decimal AltTaxRate { get { return GetColumnValue<decimal>(AltTaxRateEntityColumn); } set { SetColumnValue(AltTaxRateEntityColumn, value); } }
         public string BundleGUID { get { return GetColumnValue<string>(BundleGUIDEntityColumn); } set { SetColumnValue(BundleGUIDEntityColumn, value); } }
         public long BundleId { get { return GetColumnValue<long>(BundleIdEntityColumn); } set { SetColumnValue(BundleIdEntityColumn, value); } }
         public string CapturedDL { get { return GetColumnValue<string>(CapturedDLEntityColumn); } set { SetColumnValue(CapturedDLEntityColumn, value); } }
@@ -152,6 +155,7 @@ namespace RT2_5.Models
         public long? OrigTransactionDetailId { get { return GetColumnValue<long?>(OrigTransactionDetailIdEntityColumn); } set { SetColumnValue(OrigTransactionDetailIdEntityColumn, value); } }
         public bool? PickedUp { get { return GetColumnValue<bool?>(PickedUpEntityColumn); } set { SetColumnValue(PickedUpEntityColumn, value); } }
         public bool PickedUpChanged { get { return GetColumnValue<bool>(PickedUpChangedEntityColumn); } set { SetColumnValue(PickedUpChangedEntityColumn, value); } }
+        public DateTime PickedUpOn { get { return GetColumnValue<DateTime>(PickedUpOnEntityColumn); } set { SetColumnValue(PickedUpOnEntityColumn, value); } }
         public string PrimaryVendor { get { return GetColumnValue<string>(PrimaryVendorEntityColumn); } set { SetColumnValue(PrimaryVendorEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
         public long? PromotionId { get { return GetColumnValue<long?>(PromotionIdEntityColumn); } set { SetColumnValue(PromotionIdEntityColumn, value); } }

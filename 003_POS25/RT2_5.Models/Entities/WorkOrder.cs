@@ -29,6 +29,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn VoidedByEntityColumn = new EntityColumn(typeof(WorkOrder), "VoidedBy", typeof(long));
         public static readonly EntityColumn VoidedDateEntityColumn = new EntityColumn(typeof(WorkOrder), "VoidedDate", typeof(DateTime));
         public static readonly EntityColumn WorkOrderNumEntityColumn = new EntityColumn(typeof(WorkOrder), "WorkOrderNum", typeof(string));
+        public static readonly EntityColumn WorkOrderNumberEntityColumn = new EntityColumn(typeof(WorkOrder), "WorkOrderNumber", typeof(string));
         public static readonly EntityColumn WorkOrderStatusEntityColumn = new EntityColumn(typeof(WorkOrder), "WorkOrderStatus", typeof(string));
 
         protected WorkOrderDataRow(DataRowBuilder rowBuilder)
@@ -57,6 +58,7 @@ namespace RT2_5.Models
         public long? VoidedBy { get { return GetColumnValue<long?>(VoidedByEntityColumn); } set { SetColumnValue(VoidedByEntityColumn, value); } }
         public DateTime VoidedDate { get { return GetColumnValue<DateTime>(VoidedDateEntityColumn); } set { SetColumnValue(VoidedDateEntityColumn, value); } }
         public string WorkOrderNum { get { return GetColumnValue<string>(WorkOrderNumEntityColumn); } set { SetColumnValue(WorkOrderNumEntityColumn, value); } }
+        public string WorkOrderNumber { get { return GetColumnValue<string>(WorkOrderNumberEntityColumn); } set { SetColumnValue(WorkOrderNumberEntityColumn, value); } }
         public string WorkOrderStatus { get { return GetColumnValue<string>(WorkOrderStatusEntityColumn); } set { SetColumnValue(WorkOrderStatusEntityColumn, value); } }
     }
 

@@ -49,10 +49,10 @@ namespace RT2_5.Models
         {
         }
 
-        public static WorkOrderDeposit Create(PersistenceManager pm, long customerCode, long workstationId, long workOrderId, string tenderType, decimal amount, ILoggingService logger, ExCoreInfo exCoreInfo)
+        public static WorkOrderDeposit Create(PersistenceManager pm, long? customerCode, long workstationId, long workOrderId, string tenderType, decimal amount, ILoggingService logger, ExCoreInfo exCoreInfo)
         {
             WorkOrderDeposit entity = pm.CreateEntity<WorkOrderDeposit>();
-            entity.CustomerCode = customerCode;
+            entity.CustomerCode = customerCode.GetValueOrDefault();
             entity.WorkstationId = workstationId;
             entity.WorkOrderId = workOrderId;
             entity.TenderType = tenderType;

@@ -42,7 +42,7 @@ namespace RT_CoreUi.Forms
 
         public CustomerSearchFilterViewModel SearchParams { get; private set; } = new CustomerSearchFilterViewModel();
 
-        public void SetLogo(Image logo)
+        public void SetLogo(Icon logo)
         {
             Ui.SetLogo(this, logo);
         }
@@ -238,5 +238,14 @@ namespace RT_CoreUi.Forms
         public decimal Freight { get; private set; }
 
         public decimal Discount { get; private set; }
+    }
+
+    /// <summary>The freight and the discount of a receiving made without a purchase order.</summary>
+    public class FreightAndDiscount : FreightAndDiscountPrompt
+    {
+        public FreightAndDiscount(decimal freight, decimal discount)
+            : base(freight, discount)
+        {
+        }
     }
 }

@@ -62,11 +62,12 @@ namespace RT_CoreUi.Forms
     /// <summary>Asks how many of a line's units to split off onto a line of their own.</summary>
     public class SalesQtySplitPrompt : XtraForm
     {
-        public SalesQtySplitPrompt(int quantity)
+        public SalesQtySplitPrompt(decimal quantity)
         {
+            var most = Math.Max(0, decimal.Ceiling(quantity) - 1);
             Ui.Dialog(this, "Split Quantity", 340, 150);
-            Ui.Label(this, $"Units to split off (1 to {quantity - 1}):", 16, 16);
-            var spin = new NumericUpDown { Location = new Point(16, 44), Width = 120, Minimum = 0, Maximum = Math.Max(0, quantity - 1) };
+            Ui.Label(this, $"Units to split off (1 to {most}):", 16, 16);
+            var spin = new NumericUpDown { Location = new Point(16, 44), Width = 120, Minimum = 0, Maximum = most };
             spin.Value = spin.Maximum >= 1 ? 1 : 0;
             Controls.Add(spin);
             AcceptButton = Ui.Button(this, "OK", 114, 96, 100, (s, e) => SplitQuantity = (int)spin.Value, DialogResult.OK);
@@ -188,7 +189,7 @@ namespace RT_CoreUi.Forms
             CancelButton = Ui.Button(bar, "Close", 740, 8, 100, null, DialogResult.Cancel);
         }
 
-        public void SetLogo(Image logo)
+        public void SetLogo(Icon logo)
         {
             Ui.SetLogo(this, logo);
         }

@@ -269,7 +269,10 @@ namespace RT_CoreUi.Forms
         }
     }
 
-    /// <summary>Serials of the units shipped to another store: each must be on record here and moves to the other store.</summary>
+    /// <summary>
+    /// Serials of the units of a transfer. Shipped: each must be in stock here and is tied to its
+    /// transfer line. Received: each must be on record and unsold, and moves to the receiving store.
+    /// </summary>
     public class SerialNumberTransferForm : SerialNumberFormBase
     {
         public SerialNumberTransferForm(PersistenceManager manager, SerialNumberEntryViewModel snEntry, SerialNumberEntryOptions options,
@@ -287,17 +290,30 @@ namespace RT_CoreUi.Forms
 
         protected override bool Apply(List<SerialNumberEntryDetailViewModel> rows)
         {
-            var found = rows.Select(r => new { Row = r, Serial = Find(r.ProductId, r.SerialNumber.Trim()) }).ToList();
-            var missing = found.FirstOrDefault(f => f.Serial == null || f.Serial.InvGroupId != Entry.InvGroupId || f.Serial.IsSold);
+            var receiving = Entry.TransferInvGroupId != 0;
+            var found = rows.Select(r => new
+            {
+                Row = r,
+                Serial = r.SerialNumberEntity != null && string.Equals(r.SerialNumberEntity.SerialNumber, r.SerialNumber.Trim(), StringComparison.OrdinalIgnoreCase)
+                    ? r.SerialNumberEntity
+                    : Find(r.ProductId, r.SerialNumber.Trim())
+            }).ToList();
+            var missing = found.FirstOrDefault(f => f.Serial == null || f.Serial.IsSold || (!receiving && f.Serial.InvGroupId != Entry.InvGroupId));
             if (missing != null)
             {
-                Ui.Warn($"The serial number {missing.Row.SerialNumber} is not in stock in this store.");
+                Ui.Warn(receiving
+                    ? $"The serial number {missing.Row.SerialNumber} is not on record as in stock."
+                    : $"The serial number {missing.Row.SerialNumber} is not in stock in this store.");
                 return false;
             }
 
             foreach (var f in found)
             {
-                f.Serial.InvGroupId = Entry.TransferInvGroupId;
+                f.Serial.TransferDetailId = f.Row.TransferDetailId;
+                if (receiving)
+                {
+                    f.Serial.InvGroupId = Entry.TransferInvGroupId;
+                }
                 SaveList.Add(f.Serial);
             }
             return true;

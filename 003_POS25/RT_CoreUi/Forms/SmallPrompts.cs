@@ -56,7 +56,7 @@ namespace RT_CoreUi.Forms
             FormClosed += (s, e) => _timer.Dispose();
         }
 
-        public void SetLogo(Image logo)
+        public void SetLogo(Icon logo)
         {
             Ui.SetLogo(this, logo);
         }

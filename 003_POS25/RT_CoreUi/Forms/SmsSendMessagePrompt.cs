@@ -39,7 +39,7 @@ namespace RT_CoreUi.Forms
 
         public int CountSent { get; private set; }
 
-        public void SetLogo(Image logo)
+        public void SetLogo(Icon logo)
         {
             Ui.SetLogo(this, logo);
         }

@@ -43,7 +43,7 @@ namespace RT_CoreUi.Forms
 
         protected ExCoreInfo ExCoreInfo { get; }
 
-        public void SetLogo(Image logo)
+        public void SetLogo(Icon logo)
         {
             Ui.SetLogo(this, logo);
         }

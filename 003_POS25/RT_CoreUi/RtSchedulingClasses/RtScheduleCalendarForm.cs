@@ -58,7 +58,7 @@ namespace RT_CoreUi.RtSchedulingClasses
             Shown += (s, e) => ShowSchedule();
         }
 
-        public void SetLogo(Image logo)
+        public void SetLogo(Icon logo)
         {
             Ui.SetLogo(this, logo);
         }

@@ -1,3 +1,5 @@
+using System.Collections.ObjectModel;
+using System.Linq;
 using EntityServices.ViewModels;
 using RT2_5.Models;
 
@@ -10,9 +12,10 @@ namespace RT_CoreUi.ViewModels
         {
         }
 
+        /// <param name="loadChildren">Also loads the customer's addresses.</param>
         public CustomerViewModel(Customer customer, bool loadChildren = false)
-            : base(customer, loadChildren)
         {
+            Reset_Update(customer, loadChildren);
         }
 
         public CustomerViewModel(viewCustomerByStore item)
@@ -23,6 +26,27 @@ namespace RT_CoreUi.ViewModels
         public CustomerViewModel(viewCustomerPrimaryDetail item)
             : base(item)
         {
+        }
+
+        /// <summary>The name a customer list shows: the full name, or the company when there is none.</summary>
+        public string DisplayName
+        {
+            get { return string.IsNullOrWhiteSpace(FullName) ? CustomerCompany : FullName; }
+        }
+
+        /// <summary>Takes the values of the customer again, after it was changed or for another customer.</summary>
+        /// <param name="loadChildren">Also loads the customer's addresses; else the address list is emptied.</param>
+        public void Reset_Update(Customer customer, bool loadChildren = false)
+        {
+            CopyFrom(customer);
+            Addresses = new ObservableCollection<CustomerAddressViewModel>();
+            if (loadChildren)
+            {
+                foreach (var address in customer.CustomerAddresses.ToList())
+                {
+                    Addresses.Add(new CustomerAddressViewModel(address, customer.FullName));
+                }
+            }
         }
     }
 
@@ -37,5 +61,43 @@ namespace RT_CoreUi.ViewModels
             : base(employee)
         {
         }
+
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
+
+        public string MobilePhone { get; set; }
+
+        public string HomePhone { get; set; }
+
+        public string Address1 { get; set; }
+
+        public string Address2 { get; set; }
+
+        public string City { get; set; }
+
+        public string State { get; set; }
+
+        public string Zip { get; set; }
+
+        public string Country { get; set; }
+
+        public long InvGroupId { get; set; }
+
+        public long? CurrentWorkstationId { get; set; }
+
+        public string ScanCardData { get; set; }
+
+        public bool IsClockedIn { get; set; }
+
+        public bool IsSysAdmin { get; set; }
+
+        public bool IsFlatCommission { get; set; }
+
+        public bool UsesCommissionLevels { get; set; }
+
+        public bool IsLocked { get; set; }
+
+        public bool Inactive { get; set; }
     }
 }

@@ -65,7 +65,7 @@ namespace RT_CoreUi.ViewModels
         /// <summary>What happens to the units: Sold, Received, Allocated For Sales Order ...</summary>
         public string ActionType { get; }
 
-        /// <summary>The store the units go to on a transfer.</summary>
+        /// <summary>The store the units go to when a transfer is received; 0 when it is shipped.</summary>
         public long TransferInvGroupId { get; set; }
 
         public List<SerialNumberEntryDetailViewModel> Details { get; } = new List<SerialNumberEntryDetailViewModel>();
@@ -102,5 +102,10 @@ namespace RT_CoreUi.ViewModels
         public long ReceivingDetailId { get; set; }
 
         public long TransferDetailId { get; set; }
+
+        /// <summary>The serial record the row starts with, when one is known (a transfer received).</summary>
+        public SerialNumber SerialNumberEntity { get; set; }
+
+        public long? SerialNumberId { get; set; }
     }
 }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using IdeaBlade.Persistence;
 using POS2_5.ViewModels;
-using EntityServices.ViewModels;
 using RT2_5.Models;
 
 namespace POS2_5.EpsClasses

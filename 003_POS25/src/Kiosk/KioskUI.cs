@@ -988,11 +988,11 @@ namespace POS2_5.Kiosk
                 _transaction = Transaction.Create(GlobalPM.Instance.PersistenceManager,
                     GlobalPM.Instance.CompanyCode, GlobalPM.Instance.InvGroup, GlobalPM.Instance.Workstation,
                     GlobalPM.Instance.Employee, GlobalPM.Instance.CurrentCashier,
-                    "Open", (int)TransactionTypeEnums.Sale,
+                    "Open", (int)EntityServices.Enums.TransactionTypeEnums.Sale,
                     revisedTransactionNumber);
                 _transaction.Cashier = GlobalPM.Instance.CurrentCashier?.EmployeeId;
                 _transaction.EmployeeId = GlobalPM.Instance.Employee.EmployeeId;
-                _transaction.TransactionTypeId = (int)TransactionTypeEnums.Sale;
+                _transaction.TransactionTypeId = (int)EntityServices.Enums.TransactionTypeEnums.Sale;
                 _transaction.CustomerCode = _kiosk.SelectedCustomer?.CustomerCode;
                 // The label shows "GUEST" when there is no customer code.
                 lblCustomerName.Text = _transaction.CustomerCode != null ? _transaction.Customer.FullName : "GUEST";

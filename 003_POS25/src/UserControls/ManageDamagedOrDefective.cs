@@ -244,7 +244,7 @@ namespace POS2_5.UserControls
                                 {
                                     // Non-UOM stock is whole units, so the fractional part is
                                     // dropped. For example, a selected total of 3.7 gives 3.
-                                    var qtyAdjusted = (int)DecimalTools.Truncate(qty, 0);
+                                    var qtyAdjusted = (int)RT2_5.Models.Utilities.DecimalTools.Truncate(qty, 0);
                                     audit = EntityTools.CreateQuantityAuditRecord(GlobalPM.Instance.PersistenceManager,
                                         GlobalPM.Instance.CompanyCode, GlobalPM.Instance.InvGroupId, item.InvStoreQtyId, item.ProductId,
                                         GlobalPM.Instance.Workstation.WorkstationId, GlobalPM.Instance.Employee.EmployeeId, null,

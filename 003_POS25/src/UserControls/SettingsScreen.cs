@@ -4,6 +4,7 @@ using DevExpress.XtraEditors;
 using POS2_5.Enums;
 using POS2_5.SettingsForms;
 using POS2_5.EpsClasses;
+using POS2_5.DevTools;
 using RT_CoreUi.Forms;
 using System.Drawing;
 using RT_CoreUi.Forms.WorkOrders;

@@ -109,6 +109,11 @@ namespace POS2_5.ViewModels
                     Set(pair[1], property.GetValue(product));
                 }
             }
+            var productId = product.GetType().GetProperty("Id") == null ? product.GetType().GetProperty("ProductId") : null;
+            if (productId != null)
+            {
+                Set("Id", productId.GetValue(product));
+            }
             // The line starts at the catalog price; the store price replaces it where the store uses its own.
             Price = CatalogPrice;
             if (invsq != null && !invsq.IsNullEntity)
@@ -200,7 +205,6 @@ namespace POS2_5.ViewModels
         public void SetCompanySettings(CompanySettings companySettings)
         {
             _companySettings = companySettings;
-            AllowPriceLevels = AllowPriceLevels && (companySettings?.EnablePriceLevels ?? false);
         }
 
         private CompanySettings _companySettings;

@@ -3,6 +3,7 @@ using System.Data;
 using System.Net;
 using POS2_5.Common.Utils;
 using POS2_5.Common;
+using POS2_5.ZalvatiaClasses.DataCapClasses;
 using RT2_5.Models;
 using DevExpress.XtraEditors;
 using System.IO;

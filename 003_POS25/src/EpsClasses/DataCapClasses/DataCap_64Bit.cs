@@ -8,6 +8,7 @@ using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using POS2_5.ZalvatiaClasses.DataCapClasses;
 
 namespace POS2_5.EpsClasses.DataCapClasses
 {

@@ -119,7 +119,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                     var results = Shift4_Transactions.Sale(
                         GlobalPM.Instance.PersistenceManager,
                         transInfo,
-						Services.LoggingService.Instance,
+						EntityServices.Services.LoggingService.Instance,
                         GlobalPM.Instance.ExCoreInfo,
                         secondsToWaitToRetry);
 
@@ -238,7 +238,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                         var results = Shift4_Transactions.Refund(
                             GlobalPM.Instance.PersistenceManager,
                             transInfo,
-							Services.LoggingService.Instance,
+							EntityServices.Services.LoggingService.Instance,
                             GlobalPM.Instance.GetQueryStrategy(),
                             GlobalPM.Instance.ExCoreInfo);
 
@@ -287,7 +287,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                 var results = Shift4_Transactions.Void(
                     invoiceNum,
                     DataCapParams.Credit_TimeoutSeconds,
-					Services.LoggingService.Instance,
+					EntityServices.Services.LoggingService.Instance,
                     GlobalPM.Instance.ExCoreInfo);
 
                 if (results != null && results.result != null && results.result.Count > 0)
@@ -332,7 +332,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                 var results = Shift4_Tokens.Add(
                     GlobalPM.Instance.PersistenceManager,
                     transInfo,
-					Services.LoggingService.Instance,
+					EntityServices.Services.LoggingService.Instance,
                     GlobalPM.Instance.ExCoreInfo);
 
                 if (results.result?.Count > 0)
@@ -371,7 +371,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                 var results = Shift4_GiftCards.Activate(
                     GlobalPM.Instance.PersistenceManager,
                     transInfo,
-					Services.LoggingService.Instance,
+					EntityServices.Services.LoggingService.Instance,
                     GlobalPM.Instance.ExCoreInfo);
 
                 if (results != null && results.result != null && results.result.Count > 0)
@@ -412,7 +412,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                 var results = Shift4_GiftCards.Allocate(
                     GlobalPM.Instance.PersistenceManager,
                     transInfo,
-					Services.LoggingService.Instance,
+					EntityServices.Services.LoggingService.Instance,
                     GlobalPM.Instance.ExCoreInfo);
 
                 if (results != null && results.result != null && results.result.Count > 0)
@@ -455,7 +455,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                 var results = Shift4_GiftCards.Balance(
                     GlobalPM.Instance.PersistenceManager,
                     transInfo,
-					Services.LoggingService.Instance,
+					EntityServices.Services.LoggingService.Instance,
                     GlobalPM.Instance.ExCoreInfo);
 
                 if (results != null && results.result != null && results.result.Count > 0)
@@ -499,7 +499,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                 var results = Shift4_GiftCards.Cancel(
                     transInfo,
                     token,
-					Services.LoggingService.Instance,
+					EntityServices.Services.LoggingService.Instance,
                     GlobalPM.Instance.ExCoreInfo);
 
                 if (results != null && results.result != null && results.result.Count > 0)
@@ -542,7 +542,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                     GlobalPM.Instance.PersistenceManager,
                     transInfo,
                     deactivateReason,
-					Services.LoggingService.Instance,
+					EntityServices.Services.LoggingService.Instance,
                     GlobalPM.Instance.ExCoreInfo);
 
                 if (results != null && results.result != null && results.result.Count > 0)
@@ -588,7 +588,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                     GlobalPM.Instance.PersistenceManager,
                     transInfo,
                     deactivateReason,
-					Services.LoggingService.Instance,
+					EntityServices.Services.LoggingService.Instance,
                     GlobalPM.Instance.ExCoreInfo);
 
                 if (results != null && results.result != null && results.result.Count > 0)
@@ -629,7 +629,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                 var results = Shift4_GiftCards.Reactivate(
                     GlobalPM.Instance.PersistenceManager,
                     transInfo,
-					Services.LoggingService.Instance,
+					EntityServices.Services.LoggingService.Instance,
                     GlobalPM.Instance.ExCoreInfo);
 
                 if (results != null && results.result != null && results.result.Count > 0)
@@ -670,7 +670,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                 var results = Shift4_GiftCards.Reload(
                     GlobalPM.Instance.PersistenceManager,
                     transInfo,
-					Services.LoggingService.Instance,
+					EntityServices.Services.LoggingService.Instance,
                     GlobalPM.Instance.ExCoreInfo);
 
                 if (results != null && results.result != null && results.result.Count > 0)

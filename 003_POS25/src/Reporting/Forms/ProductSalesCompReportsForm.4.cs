@@ -187,7 +187,7 @@ namespace POS2_5.Reporting.Forms
             lookupTopFieldName.EditValue = null;
             spinTopCount.Value = 0;
             _defaultHeader = LayoutsManager.LoadLayout(pivotReportInventory, vm.LayoutEntity, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
-            new LayoutMappingUtil(pivotReportInventory).SetAllPivotGridFields(pivotReportInventory);
+            new LayoutMappingUtil(pivotReportInventory).SetAllPivotGridFields();
             this.Text = _defaultHeader;
             foreach (PivotGridField pgField in pivotReportInventory.Fields)
             {

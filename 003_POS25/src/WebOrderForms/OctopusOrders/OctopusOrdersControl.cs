@@ -23,7 +23,6 @@ using System.Deployment.Application;
 using POS2_5.Enums;
 using RT2_5.Models;
 using POS2_5.ViewModels;
-using EntityServices.ViewModels;
 
 namespace POS2_5.WebOrderForms.OctopusOrders
 {

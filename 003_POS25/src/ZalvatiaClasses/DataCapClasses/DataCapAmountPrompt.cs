@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using POS2_5.UserControls;
+using POS2_5.EpsClasses.DataCapClasses;
 using RT2_5.Models.Utilities;
 using DevExpress.Utils.Layout;
 
