@@ -456,6 +456,8 @@ namespace EntityServices.ViewModels
         }
 
         public decimal Quantity { get; set; }
+
+        public bool Selected { get; set; }
     }
 
     public partial class DepartmentSalesViewModel : BaseViewModel
@@ -2409,7 +2411,7 @@ namespace EntityServices.ViewModels
             Set(nameof(ProductId), productId);
             CopyFrom(description);
             Set(nameof(Sku), sku);
-            CopyFrom(skuExtended);
+            Set(nameof(SkuExtended), skuExtended);
             CopyFrom(size1);
             CopyFrom(size2);
             CopyFrom(color);
@@ -2427,6 +2429,8 @@ namespace EntityServices.ViewModels
         public decimal SelectedQty { get; set; }
 
         public long ProductId { get; set; }
+
+        public string SkuExtended { get; set; }
     }
 
     public partial class StyleViewModel : BaseViewModel
@@ -2466,6 +2470,24 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(currentLocationTaxRate);
         }
+
+        public long Id { get; set; }
+
+        public decimal StateRate { get; set; }
+
+        public decimal EstimatedCountyRate { get; set; }
+
+        public decimal EstimatedCityRate { get; set; }
+
+        public decimal EstimatedSpecialRate { get; set; }
+
+        public decimal FoodTax { get; set; }
+
+        public decimal TobaccoTax { get; set; }
+
+        public decimal SupplementalTax { get; set; }
+
+        public decimal WholesaleTaxRate { get; set; }
     }
 
     public partial class TechnicianWorkLoadViewModel : BaseViewModel
@@ -2625,6 +2647,8 @@ namespace EntityServices.ViewModels
         public long InvGroupId { get; set; }
 
         public string DocTrailer { get; set; }
+
+        public DateTime EndDate { get; set; }
     }
 
     public partial class TransactionShippingDetailViewModel : BaseViewModel

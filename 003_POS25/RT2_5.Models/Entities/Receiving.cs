@@ -15,7 +15,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn InvoiceNumEntityColumn = new EntityColumn(typeof(Receiving), "InvoiceNum", typeof(string));
         public static readonly EntityColumn PurchaseOrderIdEntityColumn = new EntityColumn(typeof(Receiving), "PurchaseOrderId", typeof(long));
         public static readonly EntityColumn ReceivedDateEntityColumn = new EntityColumn(typeof(Receiving), "ReceivedDate", typeof(DateTime));
-        public static readonly EntityColumn ReceivingNumEntityColumn = new EntityColumn(typeof(Receiving), "ReceivingNum", typeof(long));
+        public static readonly EntityColumn ReceivingNumEntityColumn = new EntityColumn(typeof(Receiving), "ReceivingNum", typeof(string));
         public static readonly EntityColumn TotalCostEntityColumn = new EntityColumn(typeof(Receiving), "TotalCost", typeof(decimal));
         public static readonly EntityColumn TotalFreightEntityColumn = new EntityColumn(typeof(Receiving), "TotalFreight", typeof(decimal));
         public static readonly EntityColumn VendorIdEntityColumn = new EntityColumn(typeof(Receiving), "VendorId", typeof(long));
@@ -34,7 +34,7 @@ namespace RT2_5.Models
         public string InvoiceNum { get { return GetColumnValue<string>(InvoiceNumEntityColumn); } set { SetColumnValue(InvoiceNumEntityColumn, value); } }
         public long? PurchaseOrderId { get { return GetColumnValue<long?>(PurchaseOrderIdEntityColumn); } set { SetColumnValue(PurchaseOrderIdEntityColumn, value); } }
         public DateTime ReceivedDate { get { return GetColumnValue<DateTime>(ReceivedDateEntityColumn); } set { SetColumnValue(ReceivedDateEntityColumn, value); } }
-        public long ReceivingNum { get { return GetColumnValue<long>(ReceivingNumEntityColumn); } set { SetColumnValue(ReceivingNumEntityColumn, value); } }
+        public string ReceivingNum { get { return GetColumnValue<string>(ReceivingNumEntityColumn); } set { SetColumnValue(ReceivingNumEntityColumn, value); } }
         public decimal TotalCost { get { return GetColumnValue<decimal>(TotalCostEntityColumn); } set { SetColumnValue(TotalCostEntityColumn, value); } }
         public decimal TotalFreight { get { return GetColumnValue<decimal>(TotalFreightEntityColumn); } set { SetColumnValue(TotalFreightEntityColumn, value); } }
         public long VendorId { get { return GetColumnValue<long>(VendorIdEntityColumn); } set { SetColumnValue(VendorIdEntityColumn, value); } }
@@ -48,7 +48,7 @@ namespace RT2_5.Models
         {
         }
 
-        public static Receiving Create(PersistenceManager pm, long companyCode, long invGroupId, long employeeId, long workstationId, long vendorId, decimal totalFreight, long receivingNum, string invoiceNum, decimal totalCost, ILoggingService logger, string loggingLevel)
+        public static Receiving Create(PersistenceManager pm, long companyCode, long invGroupId, long employeeId, long workstationId, long vendorId, decimal totalFreight, string receivingNum, string invoiceNum, decimal totalCost, ILoggingService logger, string loggingLevel)
         {
             Receiving entity = pm.CreateEntity<Receiving>();
             entity.CompanyCode = companyCode;
@@ -69,7 +69,7 @@ namespace RT2_5.Models
         /// <summary>A receiving against the purchase order: its vendor and number, with the cost and freight of this receipt.</summary>
         public static Receiving Create(PersistenceManager pm, long companyCode, long invGroupId, long employeeId, long workstationId, PurchaseOrder purchaseOrder, decimal totalCost, decimal freightCost, ILoggingService logger, string loggingLevel)
         {
-            Receiving entity = Create(pm, companyCode, invGroupId, employeeId, workstationId, purchaseOrder?.VendorId ?? 0, freightCost, 0, null, totalCost, logger, loggingLevel);
+            Receiving entity = Create(pm, companyCode, invGroupId, employeeId, workstationId, purchaseOrder?.VendorId ?? 0, freightCost, null, null, totalCost, logger, loggingLevel);
             entity.PurchaseOrderId = purchaseOrder?.Id;
             return entity;
         }

@@ -25,7 +25,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn SourceInvGroupIdEntityColumn = new EntityColumn(typeof(Transfer), "SourceInvGroupId", typeof(long));
         public static readonly EntityColumn TotalCostsEntityColumn = new EntityColumn(typeof(Transfer), "TotalCosts", typeof(decimal));
         public static readonly EntityColumn TransferDateTimeEntityColumn = new EntityColumn(typeof(Transfer), "TransferDateTime", typeof(DateTime));
-        public static readonly EntityColumn TransferNumEntityColumn = new EntityColumn(typeof(Transfer), "TransferNum", typeof(long));
+        public static readonly EntityColumn TransferNumEntityColumn = new EntityColumn(typeof(Transfer), "TransferNum", typeof(string));
         public static readonly EntityColumn TransferTypeIdEntityColumn = new EntityColumn(typeof(Transfer), "TransferTypeId", typeof(long));
 
         protected TransferDataRow(DataRowBuilder rowBuilder)
@@ -51,7 +51,7 @@ namespace RT2_5.Models
         public long SourceInvGroupId { get { return GetColumnValue<long>(SourceInvGroupIdEntityColumn); } set { SetColumnValue(SourceInvGroupIdEntityColumn, value); } }
         public decimal TotalCosts { get { return GetColumnValue<decimal>(TotalCostsEntityColumn); } set { SetColumnValue(TotalCostsEntityColumn, value); } }
         public DateTime TransferDateTime { get { return GetColumnValue<DateTime>(TransferDateTimeEntityColumn); } set { SetColumnValue(TransferDateTimeEntityColumn, value); } }
-        public long TransferNum { get { return GetColumnValue<long>(TransferNumEntityColumn); } set { SetColumnValue(TransferNumEntityColumn, value); } }
+        public string TransferNum { get { return GetColumnValue<string>(TransferNumEntityColumn); } set { SetColumnValue(TransferNumEntityColumn, value); } }
         public long TransferTypeId { get { return GetColumnValue<long>(TransferTypeIdEntityColumn); } set { SetColumnValue(TransferTypeIdEntityColumn, value); } }
     }
 
@@ -62,7 +62,7 @@ namespace RT2_5.Models
         {
         }
 
-        public static Transfer Create(PersistenceManager pm, long companyCode, long transferNum, long sourceInvGroupId, long destinationInvGroupId, Employee employee, ILoggingService logger, string loggingLevel)
+        public static Transfer Create(PersistenceManager pm, long companyCode, string transferNum, long sourceInvGroupId, long destinationInvGroupId, Employee employee, ILoggingService logger, string loggingLevel)
         {
             Transfer entity = pm.CreateEntity<Transfer>();
             entity.CompanyCode = companyCode;

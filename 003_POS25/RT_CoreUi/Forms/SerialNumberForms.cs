@@ -188,7 +188,11 @@ namespace RT_CoreUi.Forms
         }
     }
 
-    /// <summary>Serials of the units received: each must be new and is recorded in the store.</summary>
+    /// <summary>
+    /// Serials of the units received. A serial in stock already is refused; a new one is left for
+    /// the caller to record (SerialNumberEntity null); one on record as sold comes back into stock
+    /// here (SerialNumberEntity set).
+    /// </summary>
     public class SerialNumberReceiveForm : SerialNumberFormBase
     {
         public SerialNumberReceiveForm(PersistenceManager manager, SerialNumberEntryViewModel snEntry, SerialNumberEntryOptions options,
@@ -201,28 +205,32 @@ namespace RT_CoreUi.Forms
 
         protected override IEnumerable<Entity> Changed
         {
-            get { return SaveList.Select(r => (Entity)r.SerialNumberEntity); }
+            get { return SaveList.Where(r => r.SerialNumberEntity != null).Select(r => (Entity)r.SerialNumberEntity); }
         }
 
         protected override bool Apply(List<SerialNumberEntryDetailViewModel> rows)
         {
-            var known = rows.FirstOrDefault(r => Find(r.ProductId, r.SerialNumber.Trim()) != null);
-            if (known != null)
+            var found = rows.Select(r => new { Row = r, Serial = Find(r.ProductId, r.SerialNumber.Trim()) }).ToList();
+            var inStock = found.FirstOrDefault(f => f.Serial != null && !f.Serial.IsSold);
+            if (inStock != null)
             {
-                Ui.Warn($"The serial number {known.SerialNumber} is already on record.");
+                Ui.Warn($"The serial number {inStock.Row.SerialNumber} is already in stock.");
                 return false;
             }
 
-            foreach (var row in rows)
+            foreach (var f in found)
             {
-                var serial = Create(row);
-                serial.ReceivingDetailId = row.ReceivingDetailId;
+                if (f.Serial != null)
+                {
+                    f.Serial.IsSold = false;
+                    f.Serial.InvGroupId = Entry.InvGroupId;
+                }
                 SaveList.Add(new SerialNumberReceiveViewModel
                 {
-                    SerialNumber = serial.SerialNumber,
-                    SerialNumberEntity = serial,
-                    ProductId = row.ProductId,
-                    ReceivingDetailId = row.ReceivingDetailId
+                    SerialNumber = f.Row.SerialNumber.Trim(),
+                    SerialNumberEntity = f.Serial,
+                    ProductId = f.Row.ProductId,
+                    ReceivingDetailId = f.Row.ReceivingDetailId
                 });
             }
             return true;

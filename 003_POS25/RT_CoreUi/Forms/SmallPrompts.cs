@@ -1,10 +1,7 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using IdeaBlade.Persistence;
-using RT2_5.Models;
 
 namespace RT_CoreUi.Forms
 {
@@ -76,42 +73,6 @@ namespace RT_CoreUi.Forms
         private void ShowSecondsLeft()
         {
             _lblMessage.Text = string.Format(_messageFormat, _secondsLeft);
-        }
-    }
-
-    /// <summary>
-    /// Picks a tax rate of the company for the current sale; TaxRate is the rate chosen.
-    /// </summary>
-    public class SelectTaxRateForm : XtraForm
-    {
-        private readonly ListBox _rates = new ListBox { Location = new Point(16, 16), Size = new Size(368, 220), IntegralHeight = false };
-
-        public SelectTaxRateForm()
-        {
-            Ui.Dialog(this, "Select Tax Rate", 400, 300);
-            Controls.Add(_rates);
-            var pm = PersistenceManager.DefaultManager;
-            if (pm != null)
-            {
-                foreach (var rate in pm.GetEntities<TaxRate>(QueryStrategy.Normal).OrderBy(r => r.State).ThenBy(r => r.ZipCode))
-                {
-                    _rates.Items.Add(new ListItem<TaxRate>(rate, $"{rate.State} {rate.ZipCode} ({rate.EstimatedCombinedRate:P3})"));
-                }
-            }
-            _rates.DoubleClick += (s, e) => Select();
-            AcceptButton = Ui.Button(this, "Select", 174, 248, 100, (s, e) => Select());
-            CancelButton = Ui.Button(this, "Cancel", 284, 248, 100, null, DialogResult.Cancel);
-        }
-
-        public TaxRate TaxRate { get; private set; }
-
-        private new void Select()
-        {
-            if (_rates.SelectedItem is ListItem<TaxRate> item)
-            {
-                TaxRate = item.Value;
-                DialogResult = DialogResult.OK;
-            }
         }
     }
 

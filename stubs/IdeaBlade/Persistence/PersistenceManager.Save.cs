@@ -191,11 +191,13 @@ namespace IdeaBlade.Persistence
         #region Checkpoints
 
         /// <summary>Remembers the cache as it is now; RollbackCheckpoint returns to it. Checkpoints nest.</summary>
-        public void BeginCheckpoint()
+        /// <returns>The number of checkpoints now open, this one included.</returns>
+        public int BeginCheckpoint()
         {
             lock (SyncRoot)
             {
                 _checkpoints.Add(new Checkpoint(_tables.Values));
+                return _checkpoints.Count;
             }
         }
 

@@ -12,7 +12,7 @@ namespace IdeaBlade.Persistence.Rdb
     /// <summary>
     /// A query on one entity type. Clauses are ANDed; AddOperator(Or) joins the last two clauses (postfix).
     /// </summary>
-    public class RdbQuery : IEntityQuery
+    public class RdbQuery : IEntityQuery, IDisposable
     {
         private readonly List<object> _terms = new List<object>();
         private readonly List<KeyValuePair<string, ListSortDirection>> _orderBy = new List<KeyValuePair<string, ListSortDirection>>();
@@ -103,6 +103,15 @@ namespace IdeaBlade.Persistence.Rdb
                 }
             }
             return 0;
+        }
+
+        /// <summary>Lets go of the clauses, orderings, spans and subqueries.</summary>
+        public void Dispose()
+        {
+            _terms.Clear();
+            _orderBy.Clear();
+            _spans.Clear();
+            _subqueries.Clear();
         }
 
         public override string ToString()
