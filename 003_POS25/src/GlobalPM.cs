@@ -928,6 +928,24 @@ Please check your network connection, or try again later. Error: " + dde.Message
         }
 
         #region Save Changes
+        /// <summary>
+        /// The options name how the caller wants the save done; every pending change is saved
+        /// through the same path as SaveChanges(int).
+        /// </summary>
+        internal SaveResult SaveChanges(IdeaBlade.Persistence.SaveOptions saveOptions)
+        {
+            return SaveChanges();
+        }
+
+        /// <summary>
+        /// The strategy names what the caller has changed; every pending change is saved through
+        /// the same path as SaveChanges(int).
+        /// </summary>
+        internal SaveResult SaveChanges(SaveStrategy saveStrategy)
+        {
+            return SaveChanges();
+        }
+
         internal SaveResult SaveChanges(int attemptCount = 3)
         {
             SaveResult result = null;

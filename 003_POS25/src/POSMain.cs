@@ -356,7 +356,7 @@ namespace POS2_5 {
                 if (_productListWrapper == null || _productListWrapper.IsDisposed)
                 {
                     _productListWrapper = new Products.ProductListWrapper();
-                    _productListWrapper.ToggleVisibility += new ToggleUIVisibility(ToggleVisibility);
+                    _productListWrapper.ToggleVisibility += new Products.ToggleUIVisibility(ToggleVisibility);
                     _productListWrapper.SendMessage += this.MainMessagePump;
                 }
 

@@ -164,15 +164,6 @@ namespace EntityServices.ViewModels
         }
     }
 
-    public partial class SpeedMenuFormViewModel
-    {
-        /// <summary>Builds the pages of the speed menu from its items, one page per page number.</summary>
-        public void RebuildSpeedMenu(List<viewSpeedMenuPageItemsFullDetail> items)
-        {
-            Pages = (items ?? new List<viewSpeedMenuPageItemsFullDetail>()).GroupBy(i => i.Value<long>("SpeedMenuPageId"))
-                .Select(g => new SpeedMenuPageViewModel(g.First())).ToList();
-        }
-    }
 
     public partial class POInvoiceViewModel
     {
@@ -312,6 +303,30 @@ namespace EntityServices.ViewModels
         public override string ToString()
         {
             return SerialNumber;
+        }
+    }
+}
+
+namespace EntityServices.ViewModels
+{
+    public partial class DefectiveItemViewModel
+    {
+        private readonly DefectiveItem _entity;
+
+        public DefectiveItemViewModel()
+        {
+        }
+
+        public DefectiveItemViewModel(DefectiveItem defectiveItem)
+        {
+            _entity = defectiveItem;
+            CopyFrom(defectiveItem);
+        }
+
+        /// <summary>The defective-item row this line was built from.</summary>
+        public DefectiveItem GetDefectiveItemEntity()
+        {
+            return _entity;
         }
     }
 }

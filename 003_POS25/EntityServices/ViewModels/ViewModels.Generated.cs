@@ -44,7 +44,7 @@ namespace EntityServices.ViewModels
 
         public string NickName { get; set; }
 
-        public string SaveMe { get; set; }
+        public bool SaveMe { get; set; }
 
         public bool MarkedForDeletion { get; set; }
 
@@ -166,7 +166,7 @@ namespace EntityServices.ViewModels
 
         public string SkuExtended { get; set; }
 
-        public int IsReturnItem { get; set; }
+        public bool IsReturnItem { get; set; }
 
         public long BundleId { get; set; }
 
@@ -180,13 +180,13 @@ namespace EntityServices.ViewModels
 
         public long Id { get; set; }
 
-        public bool? PickedUp { get; set; }
+        public bool PickedUp { get; set; }
 
         public bool Received { get; set; }
 
         public string EmployeeUserName { get; set; }
 
-        public string DeleteMe { get; set; }
+        public bool DeleteMe { get; set; }
     }
 
     public partial class CouponViewModel : BaseViewModel
@@ -224,7 +224,7 @@ namespace EntityServices.ViewModels
 
         public bool IsNew { get; set; }
 
-        public string SaveMe { get; set; }
+        public bool SaveMe { get; set; }
 
         public bool IsPrimary { get; set; }
 
@@ -300,7 +300,7 @@ namespace EntityServices.ViewModels
 
         public bool ARFinanceAllowed { get; set; }
 
-        public bool? IsTaxExempt { get; set; }
+        public bool IsTaxExempt { get; set; }
 
         public int PriceLevel { get; set; }
 
@@ -442,19 +442,18 @@ namespace EntityServices.ViewModels
         public List<DefectiveItemViewModel> DefectiveItems { get; set; }
 
         public decimal Quantity { get; set; }
+
+        public long ProductId { get; set; }
+
+        public string Comment { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public long InvStoreQtyId { get; set; }
     }
 
     public partial class DefectiveItemViewModel : BaseViewModel
     {
-        public DefectiveItemViewModel()
-        {
-        }
-
-        public DefectiveItemViewModel(object defItem)
-        {
-            CopyFrom(defItem);
-        }
-
         public decimal Quantity { get; set; }
 
         public bool Selected { get; set; }
@@ -509,7 +508,7 @@ namespace EntityServices.ViewModels
 
         public long ProviderId { get; set; }
 
-        public string EmbedReceipt { get; set; }
+        public bool EmbedReceipt { get; set; }
     }
 
     public partial class EmployeeBaseViewModel : BaseViewModel
@@ -631,7 +630,7 @@ namespace EntityServices.ViewModels
 
         public string Description { get; set; }
 
-        public decimal StoreQuantity { get; set; }
+        public int StoreQuantity { get; set; }
 
         public DateTime LastSold { get; set; }
     }
@@ -738,7 +737,7 @@ namespace EntityServices.ViewModels
 
         public string NickName { get; set; }
 
-        public string SaveMe { get; set; }
+        public bool SaveMe { get; set; }
 
         public long Id { get; set; }
 
@@ -756,9 +755,9 @@ namespace EntityServices.ViewModels
 
         public decimal CatalogPrice { get; set; }
 
-        public string Remove { get; set; }
+        public bool Remove { get; set; }
 
-        public string PriceHasChanged { get; set; }
+        public bool PriceHasChanged { get; set; }
     }
 
     public partial class PrintableWorkOrderViewModel : BaseViewModel
@@ -771,7 +770,7 @@ namespace EntityServices.ViewModels
 
         public string Intake { get; set; }
 
-        public int WorkOrderNumber { get; set; }
+        public string WorkOrderNumber { get; set; }
 
         public string WorkOrderStatus { get; set; }
 
@@ -793,9 +792,9 @@ namespace EntityServices.ViewModels
 
         public string WorkOrderNotes { get; set; }
 
-        public string WoDetails { get; set; }
+        public List<object> WoDetails { get; set; }
 
-        public string Properties { get; set; }
+        public List<object> Properties { get; set; }
 
         public string CustomerCompany { get; set; }
 
@@ -815,13 +814,13 @@ namespace EntityServices.ViewModels
 
         public string ServicedItemDescription4 { get; set; }
 
-        public decimal ServicedItemDesc1LabelValue { get; set; }
+        public string ServicedItemDesc1LabelValue { get; set; }
 
-        public decimal ServicedItemDesc2LabelValue { get; set; }
+        public string ServicedItemDesc2LabelValue { get; set; }
 
-        public decimal ServicedItemDesc3LabelValue { get; set; }
+        public string ServicedItemDesc3LabelValue { get; set; }
 
-        public decimal ServicedItemDesc4LabelValue { get; set; }
+        public string ServicedItemDesc4LabelValue { get; set; }
 
         public string Images { get; set; }
 
@@ -866,15 +865,15 @@ namespace EntityServices.ViewModels
 
         public long? PromotionId { get; set; }
 
-        public string PromotionApplied { get; set; }
+        public bool PromotionApplied { get; set; }
 
-        public string CouponApplied { get; set; }
+        public bool CouponApplied { get; set; }
 
         public bool IsNonDiscount { get; set; }
 
         public bool IsArPayment { get; set; }
 
-        public int IsReturnItem { get; set; }
+        public bool IsReturnItem { get; set; }
 
         public bool IsGiftCard { get; set; }
 
@@ -886,13 +885,13 @@ namespace EntityServices.ViewModels
 
         public bool IsWholeReceiptPromo { get; set; }
 
-        public string PriceExt { get; set; }
+        public decimal PriceExt { get; set; }
 
         public bool IsPromoTag { get; set; }
 
         public bool IsPriceOverride { get; set; }
 
-        public string PriceOverride { get; set; }
+        public decimal PriceOverride { get; set; }
 
         public bool IsComboPromo { get; set; }
 
@@ -900,7 +899,7 @@ namespace EntityServices.ViewModels
 
         public string DiscountReason { get; set; }
 
-        public string PromotionGuid { get; set; }
+        public Guid PromotionGuid { get; set; }
     }
 
     public partial class ProcessPromotionViewModel : BaseViewModel
@@ -909,7 +908,7 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public string CartItemGuid { get; set; }
+        public Guid CartItemGuid { get; set; }
 
         public string PromoTag { get; set; }
 
@@ -927,9 +926,9 @@ namespace EntityServices.ViewModels
 
         public decimal Quantity { get; set; }
 
-        public string PromotionApplied { get; set; }
+        public bool PromotionApplied { get; set; }
 
-        public string PromotionGuid { get; set; }
+        public Guid PromotionGuid { get; set; }
 
         public decimal DiscountPercent { get; set; }
 
@@ -947,13 +946,13 @@ namespace EntityServices.ViewModels
 
         public bool IsArPayment { get; set; }
 
-        public int IsReturnItem { get; set; }
+        public bool IsReturnItem { get; set; }
 
         public bool IsGiftCard { get; set; }
 
         public bool IsLabor { get; set; }
 
-        public string CouponApplied { get; set; }
+        public bool CouponApplied { get; set; }
 
         public long BundleId { get; set; }
 
@@ -965,7 +964,7 @@ namespace EntityServices.ViewModels
 
         public bool IsWholeReceiptPromo { get; set; }
 
-        public string PriceExt { get; set; }
+        public decimal PriceExt { get; set; }
 
         public bool IsComboPromo { get; set; }
 
@@ -977,7 +976,7 @@ namespace EntityServices.ViewModels
 
         public bool IsPriceOverride { get; set; }
 
-        public string PriceOverride { get; set; }
+        public decimal PriceOverride { get; set; }
     }
 
     public partial class ProductBarcodeViewModel : BaseViewModel
@@ -1016,7 +1015,7 @@ namespace EntityServices.ViewModels
             CopyFrom(img);
         }
 
-        public string Image { get; set; }
+        public System.Drawing.Image Image { get; set; }
     }
 
     public partial class ProductImageViewModel : BaseViewModel
@@ -1160,7 +1159,7 @@ namespace EntityServices.ViewModels
 
         public string SubCategory { get; set; }
 
-        public string SubCategoryCode { get; set; }
+        public long SubCategoryCode { get; set; }
 
         public string Brand { get; set; }
 
@@ -1210,7 +1209,7 @@ namespace EntityServices.ViewModels
 
         public bool EnforceSN { get; set; }
 
-        public long PrimaryVendorId { get; set; }
+        public long? PrimaryVendorId { get; set; }
 
         public string PrimaryVendor { get; set; }
 
@@ -1226,7 +1225,7 @@ namespace EntityServices.ViewModels
 
         public string Notes { get; set; }
 
-        public int CapturedDLNumber { get; set; }
+        public string CapturedDLNumber { get; set; }
 
         public string CapturedDOB { get; set; }
 
@@ -1234,15 +1233,15 @@ namespace EntityServices.ViewModels
 
         public decimal UOMQty { get; set; }
 
-        public string AgeValidated { get; set; }
+        public bool AgeValidated { get; set; }
 
         public string WeightUnit { get; set; }
 
-        public string VariablePriceSet { get; set; }
+        public bool VariablePriceSet { get; set; }
 
-        public string UOMSet { get; set; }
+        public bool UOMSet { get; set; }
 
-        public string Guid { get; set; }
+        public Guid Guid { get; set; }
 
         public string FullProductDescription { get; set; }
 
@@ -1250,9 +1249,9 @@ namespace EntityServices.ViewModels
 
         public decimal PriceAfterDiscount { get; set; }
 
-        public decimal? Tax { get; set; }
+        public decimal Tax { get; set; }
 
-        public int IsReturnItem { get; set; }
+        public bool IsReturnItem { get; set; }
 
         public ObservableCollection<PromotionViewModel> Promotions { get; set; }
 
@@ -1274,7 +1273,7 @@ namespace EntityServices.ViewModels
 
         public string DiscountFromCustomer { get; set; }
 
-        public string SerialNumber { get; set; }
+        public SerialNumber SerialNumber { get; set; }
 
         public bool AllowAllocate { get; set; }
 
@@ -1282,7 +1281,7 @@ namespace EntityServices.ViewModels
 
         public TransactionDetail TransactionDetail { get; set; }
 
-        public string PriceExt { get; set; }
+        public decimal PriceExt { get; set; }
 
         public long LineItemCustomerCode { get; set; }
 
@@ -1320,7 +1319,7 @@ namespace EntityServices.ViewModels
 
         public long FlashVendorId { get; set; }
 
-        public string DeleteMe { get; set; }
+        public bool DeleteMe { get; set; }
 
         public decimal SplitPercent { get; set; }
 
@@ -1338,13 +1337,13 @@ namespace EntityServices.ViewModels
 
         public bool IsSpecialOrder { get; set; }
 
-        public bool? PickedUp { get; set; }
+        public bool PickedUp { get; set; }
 
         public bool Received { get; set; }
 
         public bool OnWorkOrder { get; set; }
 
-        public decimal SelectedQty { get; set; }
+        public int SelectedQty { get; set; }
 
         public string CommEmployee { get; set; }
 
@@ -1376,7 +1375,7 @@ namespace EntityServices.ViewModels
 
         public long ManagerOverrideId { get; set; }
 
-        public int WorkOrderNumber { get; set; }
+        public string WorkOrderNumber { get; set; }
 
         public string LineItemCustomerName { get; set; }
 
@@ -1392,7 +1391,7 @@ namespace EntityServices.ViewModels
 
         public long SpecialPO_Id { get; set; }
 
-        public long WorkOrderId { get; set; }
+        public long? WorkOrderId { get; set; }
 
         public bool ManualPriceChange { get; set; }
 
@@ -1428,9 +1427,9 @@ namespace EntityServices.ViewModels
 
         public long TransactionId { get; set; }
 
-        public string PromotionApplied { get; set; }
+        public bool PromotionApplied { get; set; }
 
-        public string CouponApplied { get; set; }
+        public bool CouponApplied { get; set; }
 
         public decimal StorePrice { get; set; }
 
@@ -1458,11 +1457,11 @@ namespace EntityServices.ViewModels
 
         public string Article { get; set; }
 
-        public string CartItemGuid { get; set; }
+        public Guid CartItemGuid { get; set; }
 
-        public string PromotionGuid { get; set; }
+        public Guid PromotionGuid { get; set; }
 
-        public string LineCustomerViewModel { get; set; }
+        public CustomerBaseViewModel LineCustomerViewModel { get; set; }
 
         public string QuantityToAdd { get; set; }
 
@@ -1470,7 +1469,7 @@ namespace EntityServices.ViewModels
 
         public string ItemNotes { get; set; }
 
-        public string Quantity_Int { get; set; }
+        public int Quantity_Int { get; set; }
 
         public decimal TotalHours { get; set; }
 
@@ -1492,7 +1491,7 @@ namespace EntityServices.ViewModels
 
         public decimal VendorCost { get; set; }
 
-        public decimal StoreQuantity { get; set; }
+        public int StoreQuantity { get; set; }
 
         public decimal UOMStoreQty { get; set; }
 
@@ -1564,17 +1563,17 @@ namespace EntityServices.ViewModels
 
         public string StyleSku { get; set; }
 
-        public decimal MaxDiscountQuantity { get; set; }
+        public int MaxDiscountQuantity { get; set; }
 
-        public decimal MinPurchaseQuantity { get; set; }
+        public int MinPurchaseQuantity { get; set; }
 
         public bool ExcludeMinPurchaseFromDiscount { get; set; }
 
-        public string PromotionGuid { get; set; }
+        public Guid PromotionGuid { get; set; }
 
         public long Id { get; set; }
 
-        public string PriceOverride { get; set; }
+        public decimal PriceOverride { get; set; }
 
         public bool IsPriceOverride { get; set; }
 
@@ -1616,7 +1615,7 @@ namespace EntityServices.ViewModels
 
         public long PkId { get; set; }
 
-        public string PromotionApplied { get; set; }
+        public bool PromotionApplied { get; set; }
 
         public bool IsNonDiscount { get; set; }
 
@@ -1626,19 +1625,19 @@ namespace EntityServices.ViewModels
 
         public bool IsArPayment { get; set; }
 
-        public int IsReturnItem { get; set; }
+        public bool IsReturnItem { get; set; }
 
         public bool IsLabor { get; set; }
 
         public bool IsGiftCard { get; set; }
 
-        public string CouponApplied { get; set; }
+        public bool CouponApplied { get; set; }
 
         public bool IsPackagePromo { get; set; }
 
         public bool IsWholeReceiptPromo { get; set; }
 
-        public string PriceExt { get; set; }
+        public decimal PriceExt { get; set; }
 
         public decimal Quantity { get; set; }
 
@@ -1694,11 +1693,11 @@ namespace EntityServices.ViewModels
             CopyFrom(costStringFormatter);
         }
 
-        public string OrderQuantityDisplay { get; set; }
+        public decimal OrderQuantityDisplay { get; set; }
 
-        public decimal QuantityReceived { get; set; }
+        public int QuantityReceived { get; set; }
 
-        public string QuantityRemaining { get; set; }
+        public decimal QuantityRemaining { get; set; }
     }
 
     public partial class PurchasedProductsViewModel : BaseViewModel
@@ -1806,13 +1805,13 @@ namespace EntityServices.ViewModels
 
         public decimal OrderQuantity { get; set; }
 
-        public string ByPalletOnly { get; set; }
+        public bool ByPalletOnly { get; set; }
 
-        public string QuantityReceived_Pallet { get; set; }
+        public decimal QuantityReceived_Pallet { get; set; }
 
         public decimal CaseCost { get; set; }
 
-        public string QtyOnPallet { get; set; }
+        public decimal QtyOnPallet { get; set; }
 
         public decimal OrderCaseQty { get; set; }
 
@@ -1868,7 +1867,7 @@ namespace EntityServices.ViewModels
 
         public long TransactionId { get; set; }
 
-        public string Remaining { get; set; }
+        public decimal Remaining { get; set; }
 
         public long? UomBaseProductId { get; set; }
 
@@ -1886,21 +1885,21 @@ namespace EntityServices.ViewModels
 
         public decimal NewCost { get; set; }
 
-        public string PriceUpdated { get; set; }
+        public bool PriceUpdated { get; set; }
 
         public decimal NewPrice { get; set; }
 
         public decimal CatalogPrice { get; set; }
 
-        public string QuantityReceived_Int { get; set; }
+        public int QuantityReceived_Int { get; set; }
 
-        public string PreviousReceived { get; set; }
+        public decimal PreviousReceived { get; set; }
 
-        public string OrderQuantity_Int { get; set; }
+        public int OrderQuantity_Int { get; set; }
 
         public bool PrintLabels { get; set; }
 
-        public string PreviousReceived_Int { get; set; }
+        public int PreviousReceived_Int { get; set; }
 
         public List<viewSerialNumberAuditViewModel> SerialNumbers { get; set; }
     }
@@ -2013,7 +2012,7 @@ namespace EntityServices.ViewModels
 
         public long? OrigTransactionDetailId { get; set; }
 
-        public decimal? Tax { get; set; }
+        public decimal Tax { get; set; }
 
         public decimal StateTaxRate { get; set; }
 
@@ -2057,7 +2056,7 @@ namespace EntityServices.ViewModels
 
         public string SerialNumber { get; set; }
 
-        public long SerialNumberId { get; set; }
+        public long? SerialNumberId { get; set; }
     }
 
     public partial class SO_To_WO_ViewModel : BaseViewModel
@@ -2068,7 +2067,7 @@ namespace EntityServices.ViewModels
 
         public long ProductId { get; set; }
 
-        public long LineCustomerId { get; set; }
+        public long? LineCustomerId { get; set; }
 
         public bool IsMarkedForDeletion { get; set; }
 
@@ -2076,7 +2075,7 @@ namespace EntityServices.ViewModels
 
         public decimal DiscountAmount { get; set; }
 
-        public decimal? Tax { get; set; }
+        public decimal Tax { get; set; }
 
         public decimal TotalHours { get; set; }
 
@@ -2104,7 +2103,7 @@ namespace EntityServices.ViewModels
 
         public string PrimaryVendor { get; set; }
 
-        public long PrimaryVendorId { get; set; }
+        public long? PrimaryVendorId { get; set; }
 
         public string SkuExt { get; set; }
 
@@ -2112,9 +2111,9 @@ namespace EntityServices.ViewModels
 
         public bool FlashIsTaxable { get; set; }
 
-        public string FlashIsCommissionable { get; set; }
+        public bool FlashIsCommissionable { get; set; }
 
-        public string FlashIsReturnable { get; set; }
+        public bool FlashIsReturnable { get; set; }
 
         public long TransactionId { get; set; }
     }
@@ -2205,24 +2204,6 @@ namespace EntityServices.ViewModels
         public string IdNumber { get; set; }
     }
 
-    public partial class SpeedMenuFormViewModel : BaseViewModel
-    {
-        public SpeedMenuFormViewModel()
-        {
-        }
-
-        public SpeedMenuFormViewModel(object items)
-        {
-            CopyFrom(items);
-        }
-
-        public string SelectedProducts { get; set; }
-
-        public string SpeedMenu { get; set; }
-
-        public List<SpeedMenuPageViewModel> Pages { get; set; }
-    }
-
     public partial class SpeedMenuPageItemViewModel : BaseViewModel
     {
         public SpeedMenuPageItemViewModel()
@@ -2251,7 +2232,7 @@ namespace EntityServices.ViewModels
 
         public string ImageUrl { get; set; }
 
-        public string TileSize { get; set; }
+        public int TileSize { get; set; }
 
         public long ProductId { get; set; }
 
@@ -2277,11 +2258,11 @@ namespace EntityServices.ViewModels
 
         public string CapturedDOB { get; set; }
 
-        public int CapturedDLNumber { get; set; }
+        public string CapturedDLNumber { get; set; }
 
         public bool IsARPayment { get; set; }
 
-        public int IsReturnItem { get; set; }
+        public bool IsReturnItem { get; set; }
 
         public long? OrigTransactionDetailId { get; set; }
 
@@ -2297,7 +2278,7 @@ namespace EntityServices.ViewModels
 
         public string ReturnReason { get; set; }
 
-        public decimal? Tax { get; set; }
+        public decimal Tax { get; set; }
 
         public decimal PriceAfterDiscount { get; set; }
 
@@ -2426,7 +2407,7 @@ namespace EntityServices.ViewModels
 
         public string Sku { get; set; }
 
-        public decimal SelectedQty { get; set; }
+        public int SelectedQty { get; set; }
 
         public long ProductId { get; set; }
 
@@ -2443,7 +2424,7 @@ namespace EntityServices.ViewModels
 
         public string SkuExtended { get; set; }
 
-        public decimal SelectedQty { get; set; }
+        public int SelectedQty { get; set; }
     }
 
     public partial class SubCategoryViewModel : BaseViewModel
@@ -2500,6 +2481,8 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(item);
         }
+
+        public long? WorkOrderId { get; set; }
     }
 
     public partial class TimeCardBaseViewModel : BaseViewModel
@@ -2608,7 +2591,7 @@ namespace EntityServices.ViewModels
 
         public bool EnableSNPromptTender { get; set; }
 
-        public long SerialNumberId { get; set; }
+        public long? SerialNumberId { get; set; }
 
         public string ProductSize1 { get; set; }
 
@@ -2634,7 +2617,7 @@ namespace EntityServices.ViewModels
 
         public string BinInfo { get; set; }
 
-        public long WorkOrderId { get; set; }
+        public long? WorkOrderId { get; set; }
 
         public string WorkOrderHeaderStatus { get; set; }
 
@@ -2693,7 +2676,7 @@ namespace EntityServices.ViewModels
 
         public bool ShowArBalanceOnReceipt { get; set; }
 
-        public string HideTotalDiscounts { get; set; }
+        public bool HideTotalDiscounts { get; set; }
 
         public DateTime EndDate { get; set; }
 
@@ -2701,21 +2684,21 @@ namespace EntityServices.ViewModels
 
         public long TransactionTypeId { get; set; }
 
-        public long CustomerCode { get; set; }
+        public long? CustomerCode { get; set; }
 
         public List<TransactionShippingDetailViewModel> ShippingDetails { get; set; }
 
         public string Key { get; set; }
 
-        public decimal Notes1LabelValue { get; set; }
+        public string Notes1LabelValue { get; set; }
 
-        public decimal Notes2LabelValue { get; set; }
+        public string Notes2LabelValue { get; set; }
 
-        public decimal Notes3LabelValue { get; set; }
+        public string Notes3LabelValue { get; set; }
 
-        public decimal Notes4LabelValue { get; set; }
+        public string Notes4LabelValue { get; set; }
 
-        public decimal NotesLongLabelValue { get; set; }
+        public string NotesLongLabelValue { get; set; }
 
         public string CustomerBillingTerms { get; set; }
 
@@ -2737,7 +2720,7 @@ namespace EntityServices.ViewModels
 
         public decimal AmountDue { get; set; }
 
-        public long WorkOrderId { get; set; }
+        public long? WorkOrderId { get; set; }
 
         public string WorkOrderHeaderStatus { get; set; }
 
@@ -2823,7 +2806,7 @@ namespace EntityServices.ViewModels
 
         public long SourceInvGroupId { get; set; }
 
-        public EntityList<TransferDetail> TransferDetails { get; set; }
+        public List<TransferDetailBaseViewModel> TransferDetails { get; set; }
 
         public long DestinationInvGroupId { get; set; }
 
@@ -2924,7 +2907,7 @@ namespace EntityServices.ViewModels
 
         public long ProductId { get; set; }
 
-        public string QtyScanned { get; set; }
+        public decimal QtyScanned { get; set; }
 
         public int QuantityRequested { get; set; }
 
@@ -2982,13 +2965,15 @@ namespace EntityServices.ViewModels
 
         public decimal CatalogPrice { get; set; }
 
-        public string Quantity_Int { get; set; }
+        public int Quantity_Int { get; set; }
 
         public decimal UOMQty { get; set; }
 
         public decimal UOMQuantityReceived { get; set; }
 
         public decimal SourceOnHandQty { get; set; }
+
+        public decimal UOMQuantityShipped { get; set; }
 
         public List<viewSerialNumberAuditViewModel> SerialNumbers { get; set; }
     }
@@ -3012,7 +2997,7 @@ namespace EntityServices.ViewModels
             CopyFrom(toStoreQty);
         }
 
-        public decimal SelectedQty { get; set; }
+        public int SelectedQty { get; set; }
 
         public long ProductId { get; set; }
     }
@@ -3047,9 +3032,9 @@ namespace EntityServices.ViewModels
 
         public decimal Quantity { get; set; }
 
-        public string ByPalletOnly { get; set; }
+        public bool ByPalletOnly { get; set; }
 
-        public string QtyOnPallet { get; set; }
+        public decimal QtyOnPallet { get; set; }
 
         public decimal CaseQty { get; set; }
 
@@ -3057,11 +3042,11 @@ namespace EntityServices.ViewModels
 
         public decimal PalletPrice { get; set; }
 
-        public string SelectTimeStamp { get; set; }
+        public DateTime? SelectTimeStamp { get; set; }
 
         public bool IsUOM { get; set; }
 
-        public string TotalSoldInRange { get; set; }
+        public decimal TotalSoldInRange { get; set; }
 
         public string LocationName { get; set; }
 
@@ -3073,7 +3058,7 @@ namespace EntityServices.ViewModels
 
         public string Description { get; set; }
 
-        public string Quantity_Int { get; set; }
+        public int Quantity_Int { get; set; }
 
         public decimal UOMQuantity { get; set; }
 
@@ -3223,7 +3208,7 @@ namespace EntityServices.ViewModels
 
         public long Id { get; set; }
 
-        public string Image { get; set; }
+        public System.Drawing.Image Image { get; set; }
     }
 
     public partial class WorkOrderMinimalViewModel : BaseViewModel
@@ -3290,7 +3275,7 @@ namespace EntityServices.ViewModels
 
         public decimal TotalLineItemPrice { get; set; }
 
-        public long WorkOrderId { get; set; }
+        public long? WorkOrderId { get; set; }
 
         public string Sku { get; set; }
     }
@@ -3352,7 +3337,7 @@ namespace EntityServices.ViewModels
 
         public decimal DiscountAmount { get; set; }
 
-        public decimal? Tax { get; set; }
+        public decimal Tax { get; set; }
 
         public decimal TenderAmount { get; set; }
     }
@@ -3461,7 +3446,7 @@ namespace EntityServices.ViewModels
 
         public decimal DiscountAmount { get; set; }
 
-        public decimal? Tax { get; set; }
+        public decimal Tax { get; set; }
     }
 
     public partial class viewEpsHistoryViewModel : BaseViewModel
@@ -3493,7 +3478,7 @@ namespace EntityServices.ViewModels
 
         public DateTime CreateDate { get; set; }
 
-        public decimal EffectiveQtyChanged { get; set; }
+        public int EffectiveQtyChanged { get; set; }
     }
 
     public partial class viewProductSalesByDateViewModel : BaseViewModel
@@ -3518,7 +3503,7 @@ namespace EntityServices.ViewModels
 
         public int? TransactionCount { get; set; }
 
-        public decimal? QuantitySold { get; set; }
+        public int? QuantitySold { get; set; }
     }
 
     public partial class viewProductSalesViewModel : BaseViewModel

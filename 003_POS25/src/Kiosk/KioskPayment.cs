@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using EntityServices.Services;
 using POS2_5.EpsClasses;
 using RT2_5.Models;
+using EntityServices.Utilities;
 
 namespace POS2_5.Kiosk
 {

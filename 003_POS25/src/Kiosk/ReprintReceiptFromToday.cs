@@ -9,6 +9,7 @@ using EntityServices.Services;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models;
+using EntityServices.Utilities;
 
 namespace POS2_5.Kiosk
 {

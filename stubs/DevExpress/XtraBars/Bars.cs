@@ -43,7 +43,7 @@ namespace DevExpress.XtraBars
         public Image Image { get { return image; } set { image = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public Image LargeImage { get { return largeImage; } set { largeImage = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public bool AllowGlyphSkinning { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowGlyphSkinning { get; set; }
         public int ImageIndex { get; set; } = -1;
     }
 
