@@ -1,7 +1,8 @@
-// Stand-in for the Shift4 payment gateway's REST service: sale, refund, void, card tokens and gift cards, answered from each request's own fields.
+// Stand-in for the Shift4 payment gateway's REST service: sale, refund, void, card tokens, gift cards and access tokens, answered from each request's own fields.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Net;
 
 namespace OutsideServices
@@ -9,8 +10,14 @@ namespace OutsideServices
     /// <summary>
     /// The operation is the last segment of the path (transactions/sale, transactions/refund,
     /// transactions/invoice or void, tokens/add, giftcards/activate, reload, balance, allocate,
-    /// cashout, deactivate, reactivate, cancel). The amount is amount.total, the invoice
-    /// transaction.invoice or the Invoice header, the card card.number or a token from tokens/add.
+    /// cashout, deactivate, reactivate, cancel, credentials/accesstoken). The amount is
+    /// amount.total, the invoice transaction.invoice or the Invoice header, the card card.number or
+    /// a card token (card.token.value) that an approved answer gave. A void (transactions/invoice,
+    /// void, cancel) undoes the request of the invoice; when the invoice names no request but is a
+    /// card token, or giftcards/cancel carries one, it undoes the last request of that token's card
+    /// (an undone activation closes the card again).
+    /// credentials/accesstoken trades the AuthToken header or credential.authToken for a new
+    /// credential.accessToken.
     /// </summary>
     public class Shift4Service : StandIn
     {
@@ -19,22 +26,31 @@ namespace OutsideServices
             public Dictionary<string, decimal> Ledger;
             public string Card;
             public decimal Delta;
+            public long Sequence;
+            public string Op;
         }
 
         public readonly Cards Cards = new Cards();
         private readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
         private readonly Dictionary<string, Record> invoices = new Dictionary<string, Record>();
+        private long sequence;
 
         protected override void Handle(HttpListenerContext context)
         {
             var fields = Fields(context);
             var segments = context.Request.Url.AbsolutePath.TrimEnd('/').Split('/');
             var op = segments[segments.Length - 1].ToLowerInvariant();
+            if (op == "accesstoken")
+            {
+                AccessToken(context, Field(fields, "credential.authToken") != "" ? Field(fields, "credential.authToken") : context.Request.Headers["AuthToken"] ?? "");
+                return;
+            }
             var gift = context.Request.Url.AbsolutePath.ToLowerInvariant().Contains("gift");
             var invoice = Field(fields, "transaction.invoice", "invoice");
             if (invoice == "") invoice = context.Request.Headers["Invoice"] ?? "";
             string card;
-            if (!tokens.TryGetValue(Field(fields, "card.token.value"), out card)) card = Cards.Pick(Field(fields, "card.number"));
+            var cardToken = Field(fields, "card.token.value");
+            if (!tokens.TryGetValue(cardToken, out card)) card = Cards.Pick(Field(fields, "card.number"));
             decimal amount;
             decimal.TryParse(Field(fields, "amount.total"), NumberStyles.Number, CultureInfo.InvariantCulture, out amount);
 
@@ -49,7 +65,7 @@ namespace OutsideServices
                 case "sale":
                     approved = Cards.Charge(card, amount);
                     if (approved == 0) declined = Cards.Luhn(card) ? "DECLINED" : "INVALID CARD";
-                    else invoices[invoice] = new Record { Ledger = ledger, Card = card, Delta = approved };
+                    else invoices[invoice] = new Record { Ledger = ledger, Card = card, Delta = approved, Sequence = ++sequence, Op = op };
                     break;
                 case "refund":
                     if (!Cards.Luhn(card)) declined = "INVALID CARD";
@@ -59,14 +75,21 @@ namespace OutsideServices
                 case "void":
                 case "cancel":
                     Record original;
+                    var tokenOf = op == "cancel" && tokens.ContainsKey(cardToken) ? cardToken : invoice;
+                    if (op == "cancel" || !invoices.ContainsKey(invoice))
+                        invoice = tokens.ContainsKey(tokenOf) ? invoices.Where(i => i.Value.Card == tokens[tokenOf] && i.Value.Ledger == LedgerOf(tokenOf))
+                            .OrderByDescending(i => i.Value.Sequence).Select(i => i.Key).FirstOrDefault() ?? "" : invoice;
                     if (!invoices.TryGetValue(invoice, out original)) declined = "INVOICE NOT FOUND";
                     else
                     {
                         invoices.Remove(invoice);
-                        original.Ledger[original.Card] -= original.Delta;
                         card = original.Card;
+                        var left = (original.Ledger.ContainsKey(card) ? original.Ledger[card] : 0) - original.Delta;
+                        if (original.Op == "activate" || original.Op == "reactivate") original.Ledger.Remove(card);
+                        else original.Ledger[card] = left;
                         approved = Math.Abs(original.Delta);
-                        if (original.Ledger == Cards.Gift) balance = Cards.Gift[card];
+                        gift = original.Ledger == Cards.Gift;
+                        if (gift) balance = Cards.Gift.ContainsKey(card) ? Cards.Gift[card] : 0;
                     }
                     break;
                 case "add":
@@ -88,6 +111,11 @@ namespace OutsideServices
                     if (!active) declined = "CARD NOT ACTIVE";
                     approved = 0;
                     break;
+                case "reload":
+                    if (!active) declined = "CARD NOT ACTIVE";
+                    else if (amount <= 0) declined = "INVALID AMOUNT";
+                    else delta = amount;
+                    break;
                 default:
                     if (!active) declined = "CARD NOT ACTIVE";
                     else if (amount > balance || amount <= 0) declined = "INSUFFICIENT FUNDS";
@@ -98,13 +126,13 @@ namespace OutsideServices
             {
                 ledger[card] = balance + delta;
                 balance = ledger[card];
-                invoices[invoice] = new Record { Ledger = ledger, Card = card, Delta = delta };
+                invoices[invoice] = new Record { Ledger = ledger, Card = card, Delta = delta, Sequence = ++sequence, Op = op };
                 if (op == "deactivate") ledger.Remove(card);
             }
             string token = null;
-            if (declined == null && (op == "add" || Field(fields, "card.token.value") != ""))
+            if (declined == null)
             {
-                token = "8" + Math.Abs(card.GetHashCode()).ToString("D9") + Cards.Last4(card);
+                token = (gift ? "7" : "8") + Math.Abs(card.GetHashCode()).ToString("D9") + Cards.Last4(card);
                 tokens[token] = card;
             }
             var result = new Dictionary<string, object>
@@ -128,6 +156,29 @@ namespace OutsideServices
                         { "hostResponse", new Dictionary<string, object> { { "reasonDescription", declined ?? "APPROVED" } } }
                     }
                 },
+                { "server", new Dictionary<string, object> { { "name", "STANDIN" } } }
+            };
+            SendJson(context, 200, new Dictionary<string, object> { { "result", new[] { result } } });
+        }
+
+        /// <summary>The ledger a card token belongs to: a token given for a gift card starts with 7.</summary>
+        private Dictionary<string, decimal> LedgerOf(string token)
+        {
+            return token.StartsWith("7") ? Cards.Gift : Cards.Used;
+        }
+
+        /// <summary>Answers a new access token for a merchant's auth token; a request without one is refused.</summary>
+        private static void AccessToken(HttpListenerContext context, string authToken)
+        {
+            if (authToken.Trim() == "")
+            {
+                SendJson(context, 400, new Dictionary<string, object> { { "error", new Dictionary<string, object> { { "longText", "AuthToken required" } } } });
+                return;
+            }
+            var result = new Dictionary<string, object>
+            {
+                { "dateTime", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fffzzz") },
+                { "credential", new Dictionary<string, object> { { "accessToken", Guid.NewGuid().ToString().ToUpperInvariant() } } },
                 { "server", new Dictionary<string, object> { { "name", "STANDIN" } } }
             };
             SendJson(context, 200, new Dictionary<string, object> { { "result", new[] { result } } });

@@ -41,8 +41,6 @@ namespace EntityServices.Enums
 
     public enum ReportTypeEnum { Transfer = 1 }
 
-    public enum SalesOrderInventoryActionEnum { DoNothing, OnCreateAllocateItem }
-
     public enum SmsMessageTypeEnum { ReadyForPickup, ReadyForDelivery, Complete, ContactStore }
 
     public enum SmsOrderTypeEnum { SalesOrder, WorkOrder }

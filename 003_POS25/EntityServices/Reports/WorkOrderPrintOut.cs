@@ -45,8 +45,13 @@ namespace EntityServices.Reports
 
         public WorkOrderPrintSetting PrintSetting { get; }
 
-        /// <summary>True leaves the work order images off the print.</summary>
-        public bool HideImages { get; set; }
+        public bool ImagesHidden { get; private set; }
+
+        /// <summary>Leaves the work order images off the print.</summary>
+        public void HideImages()
+        {
+            ImagesHidden = true;
+        }
 
         /// <summary>Puts the store's logo on the print: the image file appSettings "LogoFile" names, when there is one.</summary>
         public void LoadLogo()

@@ -219,8 +219,9 @@ namespace EntityServices.Utilities
         {
             return Logged(logger, exCoreInfo, null, () =>
             {
-                var next = Query<Customer>(pm, strategy, "CompanyCode", companyCode).Select(c => c.CustomerId).DefaultIfEmpty(0).Max() + 1;
-                for (int attempt = 0; retry && attempt < 10 && Query<Customer>(pm, QueryStrategy.DataSourceOnly, "CompanyCode", companyCode, "CustomerId", next).Count > 0; attempt++)
+                var next = Query<Customer>(pm, strategy, "CompanyCode", companyCode).Select(c => long.TryParse(c.Value<object>("CustomerId")?.ToString(), out var n) ? n : 0)
+                    .DefaultIfEmpty(0).Max() + 1;
+                for (int attempt = 0; retry && attempt < 10 && Query<Customer>(pm, QueryStrategy.DataSourceOnly, "CompanyCode", companyCode).Any(c => c.Value<object>("CustomerId")?.ToString() == next.ToString()); attempt++)
                     next++;
                 return next.ToString();
             });
@@ -530,6 +531,13 @@ namespace EntityServices.Utilities
         {
             return Logged(logger, exCoreInfo, null, () => Query<CustomerInfoConfiguration>(pm, strategy).FirstOrDefault(c => c.Value<long>("CompanyCode", companyCode) == companyCode)
                 ?? pm.GetNullEntity<CustomerInfoConfiguration>(), pm.GetNullEntity<CustomerInfoConfiguration>());
+        }
+
+        /// <summary>The company's sales-order customer panel settings, or the null entity.</summary>
+        public static SO_CustomerInfoConfig GetSOCustomerInfoConfig(PersistenceManager pm, QueryStrategy strategy, long companyCode, ILoggingService logger, ExCoreInfo exCoreInfo)
+        {
+            return Logged(logger, exCoreInfo, null, () => Query<SO_CustomerInfoConfig>(pm, strategy).FirstOrDefault(c => c.Value<long>("CompanyCode", companyCode) == companyCode)
+                ?? pm.GetNullEntity<SO_CustomerInfoConfig>(), pm.GetNullEntity<SO_CustomerInfoConfig>());
         }
 
         /// <summary>The company's default price-level formulas, one per price level.</summary>

@@ -29,11 +29,7 @@ namespace EntityServices.Utilities
 
         public static PassthruRdbQuery CreateQuery(Type entityType, string sql, IList<KeyValuePair<string, object>> parameters)
         {
-            var values = parameters.ToDictionary(p => p.Key, p => p.Value);
-            var ctor = typeof(PassthruRdbQuery).GetConstructor(new[] { typeof(Type), typeof(string), typeof(IDictionary<string, object>) });
-            if (ctor == null)
-                throw new NotSupportedException("The data store takes no parameters with a pass-through query: " + sql);
-            return (PassthruRdbQuery)ctor.Invoke(new object[] { entityType, sql, values });
+            return new PassthruRdbQuery(entityType, sql, parameters.ToDictionary(p => p.Key, p => p.Value));
         }
     }
 }

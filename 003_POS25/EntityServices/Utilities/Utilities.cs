@@ -59,16 +59,6 @@ namespace EntityServices.Utilities
         }
     }
 
-    public static class DecimalTools
-    {
-        /// <summary>Cuts a value to the given number of decimals without rounding.</summary>
-        public static decimal Truncate(decimal value, int decimals)
-        {
-            var factor = (decimal)Math.Pow(10, decimals);
-            return Math.Truncate(value * factor) / factor;
-        }
-    }
-
     public static class StringTools
     {
         public static string AlphaNumOnly(string text)

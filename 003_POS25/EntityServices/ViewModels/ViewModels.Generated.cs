@@ -214,35 +214,12 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public CustomerAddressViewModel(object cust, object fullName)
+        /// <summary>An address of the customer, addressed to the customer's full name.</summary>
+        public CustomerAddressViewModel(object address, string recipientName)
         {
-            CopyFrom(cust);
-            CopyFrom(fullName);
+            CopyFrom(address);
+            RecipientName = recipientName;
         }
-
-        public long Id { get; set; }
-
-        public bool IsNew { get; set; }
-
-        public bool SaveMe { get; set; }
-
-        public bool IsPrimary { get; set; }
-
-        public string NickName { get; set; }
-
-        public string Address1 { get; set; }
-
-        public string Address2 { get; set; }
-
-        public string City { get; set; }
-
-        public string State { get; set; }
-
-        public string Zip { get; set; }
-
-        public string Country { get; set; }
-
-        public bool MarkedForDeletion { get; set; }
     }
 
     public partial class CustomerBaseViewModel : BaseViewModel
@@ -268,7 +245,7 @@ namespace EntityServices.ViewModels
 
         public bool AREnabled { get; set; }
 
-        public decimal? StoreCredit { get; set; }
+        public decimal StoreCredit { get; set; }
 
         public string FullName { get; set; }
 
@@ -276,7 +253,7 @@ namespace EntityServices.ViewModels
 
         public string Phone { get; set; }
 
-        public long CustomerId { get; set; }
+        public string CustomerId { get; set; }
 
         public string FirstName { get; set; }
 
@@ -386,17 +363,7 @@ namespace EntityServices.ViewModels
 
         public string TaxCertificateNum { get; set; }
 
-        public string CustomerAddressEntities { get; set; }
-
-        public string RT_CoreUi { get; set; }
-
-        public string EntityList { get; set; }
-
-        public string RdbQuery { get; set; }
-
-        public string EntityQueryOp { get; set; }
-
-        public string Entity { get; set; }
+        public EntityList<CustomerAddress> CustomerAddressEntities { get; set; }
 
         public bool Inactive { get; set; }
 
@@ -837,69 +804,7 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public Guid CartItemGuid { get; set; }
-
-        public long ProductId { get; set; }
-
-        public string PromoTag { get; set; }
-
-        public long? DepartmentCode { get; set; }
-
-        public long? CategoryCode { get; set; }
-
-        public long BrandId { get; set; }
-
-        public string Sku { get; set; }
-
-        public string SkuExtended { get; set; }
-
-        public decimal Quantity { get; set; }
-
-        public decimal Price { get; set; }
-
-        public decimal PriceAfterDiscount { get; set; }
-
-        public decimal DiscountAmount { get; set; }
-
-        public decimal DiscountPercent { get; set; }
-
-        public long? PromotionId { get; set; }
-
-        public bool PromotionApplied { get; set; }
-
-        public bool CouponApplied { get; set; }
-
-        public bool IsNonDiscount { get; set; }
-
-        public bool IsArPayment { get; set; }
-
-        public bool IsReturnItem { get; set; }
-
-        public bool IsGiftCard { get; set; }
-
-        public bool IsLabor { get; set; }
-
-        public long BundleId { get; set; }
-
-        public bool IsPackagePromo { get; set; }
-
-        public bool IsWholeReceiptPromo { get; set; }
-
-        public decimal PriceExt { get; set; }
-
-        public bool IsPromoTag { get; set; }
-
-        public bool IsPriceOverride { get; set; }
-
-        public decimal PriceOverride { get; set; }
-
-        public bool IsComboPromo { get; set; }
-
-        public string DiscountAmountExt { get; set; }
-
-        public string DiscountReason { get; set; }
-
-        public Guid PromotionGuid { get; set; }
+        public decimal DiscountAmountExt => DiscountAmount * Quantity;
     }
 
     public partial class ProcessPromotionViewModel : BaseViewModel
@@ -954,7 +859,7 @@ namespace EntityServices.ViewModels
 
         public bool CouponApplied { get; set; }
 
-        public long BundleId { get; set; }
+        public long? BundleId { get; set; }
 
         public long BrandId { get; set; }
 
@@ -1159,13 +1064,13 @@ namespace EntityServices.ViewModels
 
         public string SubCategory { get; set; }
 
-        public long SubCategoryCode { get; set; }
+        public long? SubCategoryCode { get; set; }
 
         public string Brand { get; set; }
 
         public long BrandId { get; set; }
 
-        public string MSRP { get; set; }
+        public decimal MSRP { get; set; }
 
         public decimal CatalogPrice { get; set; }
 
@@ -1247,7 +1152,7 @@ namespace EntityServices.ViewModels
 
         public decimal DiscountAmount { get; set; }
 
-        public decimal PriceAfterDiscount { get; set; }
+        public decimal PriceAfterDiscount => Price - DiscountAmount;
 
         public decimal Tax { get; set; }
 
@@ -1271,7 +1176,7 @@ namespace EntityServices.ViewModels
 
         public string DiscountReason { get; set; }
 
-        public string DiscountFromCustomer { get; set; }
+        public bool DiscountFromCustomer { get; set; }
 
         public SerialNumber SerialNumber { get; set; }
 
@@ -1281,9 +1186,9 @@ namespace EntityServices.ViewModels
 
         public TransactionDetail TransactionDetail { get; set; }
 
-        public decimal PriceExt { get; set; }
+        public decimal PriceExt => PriceAfterDiscount * Quantity;
 
-        public long LineItemCustomerCode { get; set; }
+        public long? LineItemCustomerCode { get; set; }
 
         public TaxRateViewModel TaxRate { get; set; }
 
@@ -1291,13 +1196,13 @@ namespace EntityServices.ViewModels
 
         public long? CouponId { get; set; }
 
-        public long BundleId { get; set; }
+        public long? BundleId { get; set; }
 
         public string BundleGUID { get; set; }
 
         public decimal AppliedTaxRate { get; set; }
 
-        public string PriceLevelUsed { get; set; }
+        public bool PriceLevelUsed { get; set; }
 
         public bool IsLabor { get; set; }
 
@@ -1312,8 +1217,6 @@ namespace EntityServices.ViewModels
         public bool IsNew { get; set; }
 
         public ObservableCollection<CommissionViewModel> Commissions { get; set; }
-
-        public string Spiffs { get; set; }
 
         public string Barcode { get; set; }
 
@@ -1381,9 +1284,9 @@ namespace EntityServices.ViewModels
 
         public string LineItemCustomerPhone { get; set; }
 
-        public string AddSequenceNum { get; set; }
+        public int AddSequenceNum { get; set; }
 
-        public DateTime PickedUpOn { get; set; }
+        public DateTime? PickedUpOn { get; set; }
 
         public long TransactionShippingDetailId { get; set; }
 
@@ -1443,22 +1346,6 @@ namespace EntityServices.ViewModels
 
         public DateTime ReceivedOn { get; set; }
 
-        public string Set { get; set; }
-
-        public string Original { get; set; }
-
-        public decimal Value { get; set; }
-
-        public string Methods { get; set; }
-
-        public string Entity { get; set; }
-
-        public string PharmacyItem { get; set; }
-
-        public string Article { get; set; }
-
-        public Guid CartItemGuid { get; set; }
-
         public Guid PromotionGuid { get; set; }
 
         public CustomerBaseViewModel LineCustomerViewModel { get; set; }
@@ -1480,8 +1367,6 @@ namespace EntityServices.ViewModels
         public string WorkOrderStatus { get; set; }
 
         public DateTime EndDate { get; set; }
-
-        public string RT_CoreUi { get; set; }
 
         public decimal Orig_CatalogPrice { get; set; }
 
@@ -1516,6 +1401,8 @@ namespace EntityServices.ViewModels
         public long? UomBaseProductId { get; set; }
 
         public decimal UomBaseQtyMultiplier { get; set; }
+
+        public string StoreName { get; set; }
     }
 
     public partial class PromotionViewModel : BaseViewModel
@@ -2455,6 +2342,8 @@ namespace EntityServices.ViewModels
         public long Id { get; set; }
 
         public decimal StateRate { get; set; }
+
+        public decimal EstimatedCombinedRate { get; set; }
 
         public decimal EstimatedCountyRate { get; set; }
 

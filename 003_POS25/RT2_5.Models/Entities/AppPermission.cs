@@ -7,7 +7,6 @@ namespace RT2_5.Models
     public abstract class AppPermissionDataRow : Entity
     {
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(AppPermission), "Id", typeof(long), true);
-
         public static readonly EntityColumn DisplayEntityColumn = new EntityColumn(typeof(AppPermission), "Display", typeof(string));
 
         protected AppPermissionDataRow(DataRowBuilder rowBuilder)

@@ -34,8 +34,8 @@ namespace RT2_5.Models
         public static readonly EntityColumn DefaultHourlyLaborRateEntityColumn = new EntityColumn(typeof(CompanyInfo), "DefaultHourlyLaborRate", typeof(decimal));
         public static readonly EntityColumn DefaultSpeedMenuIdEntityColumn = new EntityColumn(typeof(CompanyInfo), "DefaultSpeedMenuId", typeof(long));
         public static readonly EntityColumn DisplayProductImagesEntityColumn = new EntityColumn(typeof(CompanyInfo), "DisplayProductImages", typeof(bool));
-        public static readonly EntityColumn DLReqOnAgeRestrictedEntityColumn = new EntityColumn(typeof(CompanyInfo), "DLReqOnAgeRestricted", typeof(string));
-        public static readonly EntityColumn DOBReqOnAgeRestrictedEntityColumn = new EntityColumn(typeof(CompanyInfo), "DOBReqOnAgeRestricted", typeof(string));
+        public static readonly EntityColumn DLReqOnAgeRestrictedEntityColumn = new EntityColumn(typeof(CompanyInfo), "DLReqOnAgeRestricted", typeof(bool));
+        public static readonly EntityColumn DOBReqOnAgeRestrictedEntityColumn = new EntityColumn(typeof(CompanyInfo), "DOBReqOnAgeRestricted", typeof(bool));
         public static readonly EntityColumn EmpRestrictStoreEntityColumn = new EntityColumn(typeof(CompanyInfo), "EmpRestrictStore", typeof(bool));
         public static readonly EntityColumn EnableAccountingEntityColumn = new EntityColumn(typeof(CompanyInfo), "EnableAccounting", typeof(bool));
         public static readonly EntityColumn EnableBiEntityColumn = new EntityColumn(typeof(CompanyInfo), "EnableBi", typeof(bool));
@@ -65,11 +65,11 @@ namespace RT2_5.Models
         public static readonly EntityColumn POSShowBarcodeSearchEntityColumn = new EntityColumn(typeof(CompanyInfo), "POSShowBarcodeSearch", typeof(bool));
         public static readonly EntityColumn POSShowProductListEntityColumn = new EntityColumn(typeof(CompanyInfo), "POSShowProductList", typeof(bool));
         public static readonly EntityColumn POSShowProductLookupEntityColumn = new EntityColumn(typeof(CompanyInfo), "POSShowProductLookup", typeof(bool));
-        public static readonly EntityColumn PosTimeoutReceiptActionEntityColumn = new EntityColumn(typeof(CompanyInfo), "PosTimeoutReceiptAction", typeof(string));
+        public static readonly EntityColumn PosTimeoutReceiptActionEntityColumn = new EntityColumn(typeof(CompanyInfo), "PosTimeoutReceiptAction", typeof(int));
         public static readonly EntityColumn PrintStoreNameOnReceiptEntityColumn = new EntityColumn(typeof(CompanyInfo), "PrintStoreNameOnReceipt", typeof(bool));
         public static readonly EntityColumn PrintUsernameOnReceiptEntityColumn = new EntityColumn(typeof(CompanyInfo), "PrintUsernameOnReceipt", typeof(bool));
-        public static readonly EntityColumn ReceiptSortAscendingEntityColumn = new EntityColumn(typeof(CompanyInfo), "ReceiptSortAscending", typeof(string));
-        public static readonly EntityColumn ReceiptSortFieldEnumEntityColumn = new EntityColumn(typeof(CompanyInfo), "ReceiptSortFieldEnum", typeof(string));
+        public static readonly EntityColumn ReceiptSortAscendingEntityColumn = new EntityColumn(typeof(CompanyInfo), "ReceiptSortAscending", typeof(bool));
+        public static readonly EntityColumn ReceiptSortFieldEnumEntityColumn = new EntityColumn(typeof(CompanyInfo), "ReceiptSortFieldEnum", typeof(int));
         public static readonly EntityColumn RequireCustomerOnSOEntityColumn = new EntityColumn(typeof(CompanyInfo), "RequireCustomerOnSO", typeof(bool));
         public static readonly EntityColumn RestockingFeePercentEntityColumn = new EntityColumn(typeof(CompanyInfo), "RestockingFeePercent", typeof(decimal));
         public static readonly EntityColumn ReturnElligibleDaysEntityColumn = new EntityColumn(typeof(CompanyInfo), "ReturnElligibleDays", typeof(int));
@@ -137,8 +137,8 @@ namespace RT2_5.Models
         public decimal DefaultHourlyLaborRate { get { return GetColumnValue<decimal>(DefaultHourlyLaborRateEntityColumn); } set { SetColumnValue(DefaultHourlyLaborRateEntityColumn, value); } }
         public long DefaultSpeedMenuId { get { return GetColumnValue<long>(DefaultSpeedMenuIdEntityColumn); } set { SetColumnValue(DefaultSpeedMenuIdEntityColumn, value); } }
         public bool DisplayProductImages { get { return GetColumnValue<bool>(DisplayProductImagesEntityColumn); } set { SetColumnValue(DisplayProductImagesEntityColumn, value); } }
-        public string DLReqOnAgeRestricted { get { return GetColumnValue<string>(DLReqOnAgeRestrictedEntityColumn); } set { SetColumnValue(DLReqOnAgeRestrictedEntityColumn, value); } }
-        public string DOBReqOnAgeRestricted { get { return GetColumnValue<string>(DOBReqOnAgeRestrictedEntityColumn); } set { SetColumnValue(DOBReqOnAgeRestrictedEntityColumn, value); } }
+        public bool DLReqOnAgeRestricted { get { return GetColumnValue<bool>(DLReqOnAgeRestrictedEntityColumn); } set { SetColumnValue(DLReqOnAgeRestrictedEntityColumn, value); } }
+        public bool DOBReqOnAgeRestricted { get { return GetColumnValue<bool>(DOBReqOnAgeRestrictedEntityColumn); } set { SetColumnValue(DOBReqOnAgeRestrictedEntityColumn, value); } }
         public bool EmpRestrictStore { get { return GetColumnValue<bool>(EmpRestrictStoreEntityColumn); } set { SetColumnValue(EmpRestrictStoreEntityColumn, value); } }
         public bool EnableAccounting { get { return GetColumnValue<bool>(EnableAccountingEntityColumn); } set { SetColumnValue(EnableAccountingEntityColumn, value); } }
         public bool EnableBi { get { return GetColumnValue<bool>(EnableBiEntityColumn); } set { SetColumnValue(EnableBiEntityColumn, value); } }
@@ -168,11 +168,11 @@ namespace RT2_5.Models
         public bool POSShowBarcodeSearch { get { return GetColumnValue<bool>(POSShowBarcodeSearchEntityColumn); } set { SetColumnValue(POSShowBarcodeSearchEntityColumn, value); } }
         public bool POSShowProductList { get { return GetColumnValue<bool>(POSShowProductListEntityColumn); } set { SetColumnValue(POSShowProductListEntityColumn, value); } }
         public bool POSShowProductLookup { get { return GetColumnValue<bool>(POSShowProductLookupEntityColumn); } set { SetColumnValue(POSShowProductLookupEntityColumn, value); } }
-        public string PosTimeoutReceiptAction { get { return GetColumnValue<string>(PosTimeoutReceiptActionEntityColumn); } set { SetColumnValue(PosTimeoutReceiptActionEntityColumn, value); } }
+        public int PosTimeoutReceiptAction { get { return GetColumnValue<int>(PosTimeoutReceiptActionEntityColumn); } set { SetColumnValue(PosTimeoutReceiptActionEntityColumn, value); } }
         public bool PrintStoreNameOnReceipt { get { return GetColumnValue<bool>(PrintStoreNameOnReceiptEntityColumn); } set { SetColumnValue(PrintStoreNameOnReceiptEntityColumn, value); } }
         public bool PrintUsernameOnReceipt { get { return GetColumnValue<bool>(PrintUsernameOnReceiptEntityColumn); } set { SetColumnValue(PrintUsernameOnReceiptEntityColumn, value); } }
-        public string ReceiptSortAscending { get { return GetColumnValue<string>(ReceiptSortAscendingEntityColumn); } set { SetColumnValue(ReceiptSortAscendingEntityColumn, value); } }
-        public string ReceiptSortFieldEnum { get { return GetColumnValue<string>(ReceiptSortFieldEnumEntityColumn); } set { SetColumnValue(ReceiptSortFieldEnumEntityColumn, value); } }
+        public bool ReceiptSortAscending { get { return GetColumnValue<bool>(ReceiptSortAscendingEntityColumn); } set { SetColumnValue(ReceiptSortAscendingEntityColumn, value); } }
+        public int ReceiptSortFieldEnum { get { return GetColumnValue<int>(ReceiptSortFieldEnumEntityColumn); } set { SetColumnValue(ReceiptSortFieldEnumEntityColumn, value); } }
         public bool RequireCustomerOnSO { get { return GetColumnValue<bool>(RequireCustomerOnSOEntityColumn); } set { SetColumnValue(RequireCustomerOnSOEntityColumn, value); } }
         public decimal RestockingFeePercent { get { return GetColumnValue<decimal>(RestockingFeePercentEntityColumn); } set { SetColumnValue(RestockingFeePercentEntityColumn, value); } }
         public int ReturnElligibleDays { get { return GetColumnValue<int>(ReturnElligibleDaysEntityColumn); } set { SetColumnValue(ReturnElligibleDaysEntityColumn, value); } }

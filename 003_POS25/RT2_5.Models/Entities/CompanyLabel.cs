@@ -7,15 +7,15 @@ namespace RT2_5.Models
     public abstract class CompanyLabelDataRow : Entity
     {
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(CompanyLabel), "CompanyCode", typeof(long), true);
-        public static readonly EntityColumn CustSearchShowAddressEntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowAddress", typeof(string));
-        public static readonly EntityColumn CustSearchShowUDF1EntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowUDF1", typeof(string));
-        public static readonly EntityColumn CustSearchShowUDF2EntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowUDF2", typeof(string));
-        public static readonly EntityColumn CustSearchShowUDF3EntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowUDF3", typeof(string));
-        public static readonly EntityColumn CustSearchShowUDF4EntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowUDF4", typeof(string));
-        public static readonly EntityColumn CustSearchShowUDF5EntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowUDF5", typeof(string));
-        public static readonly EntityColumn CustSearchShowUDF6EntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowUDF6", typeof(string));
-        public static readonly EntityColumn CustSearchShowUDF7EntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowUDF7", typeof(string));
-        public static readonly EntityColumn CustSearchShowUDF8EntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowUDF8", typeof(string));
+        public static readonly EntityColumn CustSearchShowAddressEntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowAddress", typeof(bool));
+        public static readonly EntityColumn CustSearchShowUDF1EntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowUDF1", typeof(bool));
+        public static readonly EntityColumn CustSearchShowUDF2EntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowUDF2", typeof(bool));
+        public static readonly EntityColumn CustSearchShowUDF3EntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowUDF3", typeof(bool));
+        public static readonly EntityColumn CustSearchShowUDF4EntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowUDF4", typeof(bool));
+        public static readonly EntityColumn CustSearchShowUDF5EntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowUDF5", typeof(bool));
+        public static readonly EntityColumn CustSearchShowUDF6EntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowUDF6", typeof(bool));
+        public static readonly EntityColumn CustSearchShowUDF7EntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowUDF7", typeof(bool));
+        public static readonly EntityColumn CustSearchShowUDF8EntityColumn = new EntityColumn(typeof(CompanyLabel), "CustSearchShowUDF8", typeof(bool));
         public static readonly EntityColumn CustUdf1LabelEntityColumn = new EntityColumn(typeof(CompanyLabel), "CustUdf1Label", typeof(string));
         public static readonly EntityColumn CustUdf2LabelEntityColumn = new EntityColumn(typeof(CompanyLabel), "CustUdf2Label", typeof(string));
         public static readonly EntityColumn CustUdf3LabelEntityColumn = new EntityColumn(typeof(CompanyLabel), "CustUdf3Label", typeof(string));
@@ -32,17 +32,17 @@ namespace RT2_5.Models
         public static readonly EntityColumn HeaderUdf1ShowEntityColumn = new EntityColumn(typeof(CompanyLabel), "HeaderUdf1Show", typeof(bool));
         public static readonly EntityColumn HeaderUdf2LabelEntityColumn = new EntityColumn(typeof(CompanyLabel), "HeaderUdf2Label", typeof(string));
         public static readonly EntityColumn HeaderUdf2ShowEntityColumn = new EntityColumn(typeof(CompanyLabel), "HeaderUdf2Show", typeof(bool));
-        public static readonly EntityColumn ProdSearchShowDesc2EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowDesc2", typeof(string));
-        public static readonly EntityColumn ProdSearchShowDesc3EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowDesc3", typeof(string));
-        public static readonly EntityColumn ProdSearchShowDesc4EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowDesc4", typeof(string));
-        public static readonly EntityColumn ProdSearchShowUDF1EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowUDF1", typeof(string));
-        public static readonly EntityColumn ProdSearchShowUDF2EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowUDF2", typeof(string));
-        public static readonly EntityColumn ProdSearchShowUDF3EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowUDF3", typeof(string));
-        public static readonly EntityColumn ProdSearchShowUDF4EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowUDF4", typeof(string));
-        public static readonly EntityColumn ProdSearchShowUDF5EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowUDF5", typeof(string));
-        public static readonly EntityColumn ProdSearchShowUDF6EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowUDF6", typeof(string));
-        public static readonly EntityColumn ProdSearchShowUDF7EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowUDF7", typeof(string));
-        public static readonly EntityColumn ProdSearchShowUDF8EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowUDF8", typeof(string));
+        public static readonly EntityColumn ProdSearchShowDesc2EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowDesc2", typeof(bool));
+        public static readonly EntityColumn ProdSearchShowDesc3EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowDesc3", typeof(bool));
+        public static readonly EntityColumn ProdSearchShowDesc4EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowDesc4", typeof(bool));
+        public static readonly EntityColumn ProdSearchShowUDF1EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowUDF1", typeof(bool));
+        public static readonly EntityColumn ProdSearchShowUDF2EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowUDF2", typeof(bool));
+        public static readonly EntityColumn ProdSearchShowUDF3EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowUDF3", typeof(bool));
+        public static readonly EntityColumn ProdSearchShowUDF4EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowUDF4", typeof(bool));
+        public static readonly EntityColumn ProdSearchShowUDF5EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowUDF5", typeof(bool));
+        public static readonly EntityColumn ProdSearchShowUDF6EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowUDF6", typeof(bool));
+        public static readonly EntityColumn ProdSearchShowUDF7EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowUDF7", typeof(bool));
+        public static readonly EntityColumn ProdSearchShowUDF8EntityColumn = new EntityColumn(typeof(CompanyLabel), "ProdSearchShowUDF8", typeof(bool));
         public static readonly EntityColumn ServicedItemDesc1LabelEntityColumn = new EntityColumn(typeof(CompanyLabel), "ServicedItemDesc1Label", typeof(string));
         public static readonly EntityColumn ServicedItemDesc2LabelEntityColumn = new EntityColumn(typeof(CompanyLabel), "ServicedItemDesc2Label", typeof(string));
         public static readonly EntityColumn ServicedItemDesc3LabelEntityColumn = new EntityColumn(typeof(CompanyLabel), "ServicedItemDesc3Label", typeof(string));
@@ -62,15 +62,15 @@ namespace RT2_5.Models
         }
 
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
-        public string CustSearchShowAddress { get { return GetColumnValue<string>(CustSearchShowAddressEntityColumn); } set { SetColumnValue(CustSearchShowAddressEntityColumn, value); } }
-        public string CustSearchShowUDF1 { get { return GetColumnValue<string>(CustSearchShowUDF1EntityColumn); } set { SetColumnValue(CustSearchShowUDF1EntityColumn, value); } }
-        public string CustSearchShowUDF2 { get { return GetColumnValue<string>(CustSearchShowUDF2EntityColumn); } set { SetColumnValue(CustSearchShowUDF2EntityColumn, value); } }
-        public string CustSearchShowUDF3 { get { return GetColumnValue<string>(CustSearchShowUDF3EntityColumn); } set { SetColumnValue(CustSearchShowUDF3EntityColumn, value); } }
-        public string CustSearchShowUDF4 { get { return GetColumnValue<string>(CustSearchShowUDF4EntityColumn); } set { SetColumnValue(CustSearchShowUDF4EntityColumn, value); } }
-        public string CustSearchShowUDF5 { get { return GetColumnValue<string>(CustSearchShowUDF5EntityColumn); } set { SetColumnValue(CustSearchShowUDF5EntityColumn, value); } }
-        public string CustSearchShowUDF6 { get { return GetColumnValue<string>(CustSearchShowUDF6EntityColumn); } set { SetColumnValue(CustSearchShowUDF6EntityColumn, value); } }
-        public string CustSearchShowUDF7 { get { return GetColumnValue<string>(CustSearchShowUDF7EntityColumn); } set { SetColumnValue(CustSearchShowUDF7EntityColumn, value); } }
-        public string CustSearchShowUDF8 { get { return GetColumnValue<string>(CustSearchShowUDF8EntityColumn); } set { SetColumnValue(CustSearchShowUDF8EntityColumn, value); } }
+        public bool CustSearchShowAddress { get { return GetColumnValue<bool>(CustSearchShowAddressEntityColumn); } set { SetColumnValue(CustSearchShowAddressEntityColumn, value); } }
+        public bool CustSearchShowUDF1 { get { return GetColumnValue<bool>(CustSearchShowUDF1EntityColumn); } set { SetColumnValue(CustSearchShowUDF1EntityColumn, value); } }
+        public bool CustSearchShowUDF2 { get { return GetColumnValue<bool>(CustSearchShowUDF2EntityColumn); } set { SetColumnValue(CustSearchShowUDF2EntityColumn, value); } }
+        public bool CustSearchShowUDF3 { get { return GetColumnValue<bool>(CustSearchShowUDF3EntityColumn); } set { SetColumnValue(CustSearchShowUDF3EntityColumn, value); } }
+        public bool CustSearchShowUDF4 { get { return GetColumnValue<bool>(CustSearchShowUDF4EntityColumn); } set { SetColumnValue(CustSearchShowUDF4EntityColumn, value); } }
+        public bool CustSearchShowUDF5 { get { return GetColumnValue<bool>(CustSearchShowUDF5EntityColumn); } set { SetColumnValue(CustSearchShowUDF5EntityColumn, value); } }
+        public bool CustSearchShowUDF6 { get { return GetColumnValue<bool>(CustSearchShowUDF6EntityColumn); } set { SetColumnValue(CustSearchShowUDF6EntityColumn, value); } }
+        public bool CustSearchShowUDF7 { get { return GetColumnValue<bool>(CustSearchShowUDF7EntityColumn); } set { SetColumnValue(CustSearchShowUDF7EntityColumn, value); } }
+        public bool CustSearchShowUDF8 { get { return GetColumnValue<bool>(CustSearchShowUDF8EntityColumn); } set { SetColumnValue(CustSearchShowUDF8EntityColumn, value); } }
         public string CustUdf1Label { get { return GetColumnValue<string>(CustUdf1LabelEntityColumn); } set { SetColumnValue(CustUdf1LabelEntityColumn, value); } }
         public string CustUdf2Label { get { return GetColumnValue<string>(CustUdf2LabelEntityColumn); } set { SetColumnValue(CustUdf2LabelEntityColumn, value); } }
         public string CustUdf3Label { get { return GetColumnValue<string>(CustUdf3LabelEntityColumn); } set { SetColumnValue(CustUdf3LabelEntityColumn, value); } }
@@ -87,17 +87,17 @@ namespace RT2_5.Models
         public bool HeaderUdf1Show { get { return GetColumnValue<bool>(HeaderUdf1ShowEntityColumn); } set { SetColumnValue(HeaderUdf1ShowEntityColumn, value); } }
         public string HeaderUdf2Label { get { return GetColumnValue<string>(HeaderUdf2LabelEntityColumn); } set { SetColumnValue(HeaderUdf2LabelEntityColumn, value); } }
         public bool HeaderUdf2Show { get { return GetColumnValue<bool>(HeaderUdf2ShowEntityColumn); } set { SetColumnValue(HeaderUdf2ShowEntityColumn, value); } }
-        public string ProdSearchShowDesc2 { get { return GetColumnValue<string>(ProdSearchShowDesc2EntityColumn); } set { SetColumnValue(ProdSearchShowDesc2EntityColumn, value); } }
-        public string ProdSearchShowDesc3 { get { return GetColumnValue<string>(ProdSearchShowDesc3EntityColumn); } set { SetColumnValue(ProdSearchShowDesc3EntityColumn, value); } }
-        public string ProdSearchShowDesc4 { get { return GetColumnValue<string>(ProdSearchShowDesc4EntityColumn); } set { SetColumnValue(ProdSearchShowDesc4EntityColumn, value); } }
-        public string ProdSearchShowUDF1 { get { return GetColumnValue<string>(ProdSearchShowUDF1EntityColumn); } set { SetColumnValue(ProdSearchShowUDF1EntityColumn, value); } }
-        public string ProdSearchShowUDF2 { get { return GetColumnValue<string>(ProdSearchShowUDF2EntityColumn); } set { SetColumnValue(ProdSearchShowUDF2EntityColumn, value); } }
-        public string ProdSearchShowUDF3 { get { return GetColumnValue<string>(ProdSearchShowUDF3EntityColumn); } set { SetColumnValue(ProdSearchShowUDF3EntityColumn, value); } }
-        public string ProdSearchShowUDF4 { get { return GetColumnValue<string>(ProdSearchShowUDF4EntityColumn); } set { SetColumnValue(ProdSearchShowUDF4EntityColumn, value); } }
-        public string ProdSearchShowUDF5 { get { return GetColumnValue<string>(ProdSearchShowUDF5EntityColumn); } set { SetColumnValue(ProdSearchShowUDF5EntityColumn, value); } }
-        public string ProdSearchShowUDF6 { get { return GetColumnValue<string>(ProdSearchShowUDF6EntityColumn); } set { SetColumnValue(ProdSearchShowUDF6EntityColumn, value); } }
-        public string ProdSearchShowUDF7 { get { return GetColumnValue<string>(ProdSearchShowUDF7EntityColumn); } set { SetColumnValue(ProdSearchShowUDF7EntityColumn, value); } }
-        public string ProdSearchShowUDF8 { get { return GetColumnValue<string>(ProdSearchShowUDF8EntityColumn); } set { SetColumnValue(ProdSearchShowUDF8EntityColumn, value); } }
+        public bool ProdSearchShowDesc2 { get { return GetColumnValue<bool>(ProdSearchShowDesc2EntityColumn); } set { SetColumnValue(ProdSearchShowDesc2EntityColumn, value); } }
+        public bool ProdSearchShowDesc3 { get { return GetColumnValue<bool>(ProdSearchShowDesc3EntityColumn); } set { SetColumnValue(ProdSearchShowDesc3EntityColumn, value); } }
+        public bool ProdSearchShowDesc4 { get { return GetColumnValue<bool>(ProdSearchShowDesc4EntityColumn); } set { SetColumnValue(ProdSearchShowDesc4EntityColumn, value); } }
+        public bool ProdSearchShowUDF1 { get { return GetColumnValue<bool>(ProdSearchShowUDF1EntityColumn); } set { SetColumnValue(ProdSearchShowUDF1EntityColumn, value); } }
+        public bool ProdSearchShowUDF2 { get { return GetColumnValue<bool>(ProdSearchShowUDF2EntityColumn); } set { SetColumnValue(ProdSearchShowUDF2EntityColumn, value); } }
+        public bool ProdSearchShowUDF3 { get { return GetColumnValue<bool>(ProdSearchShowUDF3EntityColumn); } set { SetColumnValue(ProdSearchShowUDF3EntityColumn, value); } }
+        public bool ProdSearchShowUDF4 { get { return GetColumnValue<bool>(ProdSearchShowUDF4EntityColumn); } set { SetColumnValue(ProdSearchShowUDF4EntityColumn, value); } }
+        public bool ProdSearchShowUDF5 { get { return GetColumnValue<bool>(ProdSearchShowUDF5EntityColumn); } set { SetColumnValue(ProdSearchShowUDF5EntityColumn, value); } }
+        public bool ProdSearchShowUDF6 { get { return GetColumnValue<bool>(ProdSearchShowUDF6EntityColumn); } set { SetColumnValue(ProdSearchShowUDF6EntityColumn, value); } }
+        public bool ProdSearchShowUDF7 { get { return GetColumnValue<bool>(ProdSearchShowUDF7EntityColumn); } set { SetColumnValue(ProdSearchShowUDF7EntityColumn, value); } }
+        public bool ProdSearchShowUDF8 { get { return GetColumnValue<bool>(ProdSearchShowUDF8EntityColumn); } set { SetColumnValue(ProdSearchShowUDF8EntityColumn, value); } }
         public string ServicedItemDesc1Label { get { return GetColumnValue<string>(ServicedItemDesc1LabelEntityColumn); } set { SetColumnValue(ServicedItemDesc1LabelEntityColumn, value); } }
         public string ServicedItemDesc2Label { get { return GetColumnValue<string>(ServicedItemDesc2LabelEntityColumn); } set { SetColumnValue(ServicedItemDesc2LabelEntityColumn, value); } }
         public string ServicedItemDesc3Label { get { return GetColumnValue<string>(ServicedItemDesc3LabelEntityColumn); } set { SetColumnValue(ServicedItemDesc3LabelEntityColumn, value); } }

@@ -30,7 +30,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn PageSizePOSProductListEntityColumn = new EntityColumn(typeof(CompanySettings), "PageSizePOSProductList", typeof(int));
         public static readonly EntityColumn PageSizePOSProductLookupEntityColumn = new EntityColumn(typeof(CompanySettings), "PageSizePOSProductLookup", typeof(int));
         public static readonly EntityColumn ShowARBalanceOnReceiptEntityColumn = new EntityColumn(typeof(CompanySettings), "ShowARBalanceOnReceipt", typeof(bool));
-        public static readonly EntityColumn SORequireShipToEntityColumn = new EntityColumn(typeof(CompanySettings), "SORequireShipTo", typeof(string));
+        public static readonly EntityColumn SORequireShipToEntityColumn = new EntityColumn(typeof(CompanySettings), "SORequireShipTo", typeof(bool));
         public static readonly EntityColumn TransactionAuditOptionEntityColumn = new EntityColumn(typeof(CompanySettings), "TransactionAuditOption", typeof(int));
         public static readonly EntityColumn UseCustomerListPagedEntityColumn = new EntityColumn(typeof(CompanySettings), "UseCustomerListPaged", typeof(bool));
         public static readonly EntityColumn UseModernProductCreateEntityColumn = new EntityColumn(typeof(CompanySettings), "UseModernProductCreate", typeof(bool));
@@ -65,7 +65,7 @@ namespace RT2_5.Models
         public int? PageSizePOSProductList { get { return GetColumnValue<int?>(PageSizePOSProductListEntityColumn); } set { SetColumnValue(PageSizePOSProductListEntityColumn, value); } }
         public int? PageSizePOSProductLookup { get { return GetColumnValue<int?>(PageSizePOSProductLookupEntityColumn); } set { SetColumnValue(PageSizePOSProductLookupEntityColumn, value); } }
         public bool ShowARBalanceOnReceipt { get { return GetColumnValue<bool>(ShowARBalanceOnReceiptEntityColumn); } set { SetColumnValue(ShowARBalanceOnReceiptEntityColumn, value); } }
-        public string SORequireShipTo { get { return GetColumnValue<string>(SORequireShipToEntityColumn); } set { SetColumnValue(SORequireShipToEntityColumn, value); } }
+        public bool SORequireShipTo { get { return GetColumnValue<bool>(SORequireShipToEntityColumn); } set { SetColumnValue(SORequireShipToEntityColumn, value); } }
         public int TransactionAuditOption { get { return GetColumnValue<int>(TransactionAuditOptionEntityColumn); } set { SetColumnValue(TransactionAuditOptionEntityColumn, value); } }
         public bool UseCustomerListPaged { get { return GetColumnValue<bool>(UseCustomerListPagedEntityColumn); } set { SetColumnValue(UseCustomerListPagedEntityColumn, value); } }
         public bool UseModernProductCreate { get { return GetColumnValue<bool>(UseModernProductCreateEntityColumn); } set { SetColumnValue(UseModernProductCreateEntityColumn, value); } }

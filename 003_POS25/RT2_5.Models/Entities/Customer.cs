@@ -22,7 +22,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn CreditCardEnabledEntityColumn = new EntityColumn(typeof(Customer), "CreditCardEnabled", typeof(bool));
         public static readonly EntityColumn CustomerCompanyEntityColumn = new EntityColumn(typeof(Customer), "CustomerCompany", typeof(string));
         public static readonly EntityColumn CustomerCompanyIdEntityColumn = new EntityColumn(typeof(Customer), "CustomerCompanyId", typeof(long));
-        public static readonly EntityColumn CustomerIdEntityColumn = new EntityColumn(typeof(Customer), "CustomerId", typeof(long));
+        public static readonly EntityColumn CustomerIdEntityColumn = new EntityColumn(typeof(Customer), "CustomerId", typeof(string));
         public static readonly EntityColumn EmailEntityColumn = new EntityColumn(typeof(Customer), "Email", typeof(string));
         public static readonly EntityColumn FaxEntityColumn = new EntityColumn(typeof(Customer), "Fax", typeof(string));
         public static readonly EntityColumn FirstNameEntityColumn = new EntityColumn(typeof(Customer), "FirstName", typeof(string));
@@ -92,8 +92,8 @@ namespace RT2_5.Models
         public DateTime CreateDate { get { return GetColumnValue<DateTime>(CreateDateEntityColumn); } set { SetColumnValue(CreateDateEntityColumn, value); } }
         public bool CreditCardEnabled { get { return GetColumnValue<bool>(CreditCardEnabledEntityColumn); } set { SetColumnValue(CreditCardEnabledEntityColumn, value); } }
         public string CustomerCompany { get { return GetColumnValue<string>(CustomerCompanyEntityColumn); } set { SetColumnValue(CustomerCompanyEntityColumn, value); } }
-        public long CustomerCompanyId { get { return GetColumnValue<long>(CustomerCompanyIdEntityColumn); } set { SetColumnValue(CustomerCompanyIdEntityColumn, value); } }
-        public long CustomerId { get { return GetColumnValue<long>(CustomerIdEntityColumn); } set { SetColumnValue(CustomerIdEntityColumn, value); } }
+        public long? CustomerCompanyId { get { return GetColumnValue<long?>(CustomerCompanyIdEntityColumn); } set { SetColumnValue(CustomerCompanyIdEntityColumn, value); } }
+        public string CustomerId { get { return GetColumnValue<string>(CustomerIdEntityColumn); } set { SetColumnValue(CustomerIdEntityColumn, value); } }
         public string Email { get { return GetColumnValue<string>(EmailEntityColumn); } set { SetColumnValue(EmailEntityColumn, value); } }
         public string Fax { get { return GetColumnValue<string>(FaxEntityColumn); } set { SetColumnValue(FaxEntityColumn, value); } }
         public string FirstName { get { return GetColumnValue<string>(FirstNameEntityColumn); } set { SetColumnValue(FirstNameEntityColumn, value); } }

@@ -11,7 +11,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(DataCapSettings), "CompanyCode", typeof(long));
         public static readonly EntityColumn AccessTokenEntityColumn = new EntityColumn(typeof(DataCapSettings), "AccessToken", typeof(string));
         public static readonly EntityColumn BypassPinAmtConfirmEntityColumn = new EntityColumn(typeof(DataCapSettings), "BypassPinAmtConfirm", typeof(bool));
-        public static readonly EntityColumn ComPortEntityColumn = new EntityColumn(typeof(DataCapSettings), "ComPort", typeof(int));
+        public static readonly EntityColumn ComPortEntityColumn = new EntityColumn(typeof(DataCapSettings), "ComPort", typeof(long));
         public static readonly EntityColumn EnableCreditEntityColumn = new EntityColumn(typeof(DataCapSettings), "EnableCredit", typeof(bool));
         public static readonly EntityColumn EnableLoyaltyEntityColumn = new EntityColumn(typeof(DataCapSettings), "EnableLoyalty", typeof(bool));
         public static readonly EntityColumn EnablePrePaidEntityColumn = new EntityColumn(typeof(DataCapSettings), "EnablePrePaid", typeof(bool));
@@ -24,14 +24,14 @@ namespace RT2_5.Models
         public static readonly EntityColumn Factor4TerminalIdEntityColumn = new EntityColumn(typeof(DataCapSettings), "Factor4TerminalId", typeof(string));
         public static readonly EntityColumn GlobalTimeoutSecondsEntityColumn = new EntityColumn(typeof(DataCapSettings), "GlobalTimeoutSeconds", typeof(int));
         public static readonly EntityColumn HostOrIpEntityColumn = new EntityColumn(typeof(DataCapSettings), "HostOrIp", typeof(string));
-        public static readonly EntityColumn IpPortEntityColumn = new EntityColumn(typeof(DataCapSettings), "IpPort", typeof(int));
+        public static readonly EntityColumn IpPortEntityColumn = new EntityColumn(typeof(DataCapSettings), "IpPort", typeof(long));
         public static readonly EntityColumn IsOfflineCreditEntityColumn = new EntityColumn(typeof(DataCapSettings), "IsOfflineCredit", typeof(bool));
         public static readonly EntityColumn LaneIdEntityColumn = new EntityColumn(typeof(DataCapSettings), "LaneId", typeof(string));
         public static readonly EntityColumn MerchantIdEntityColumn = new EntityColumn(typeof(DataCapSettings), "MerchantId", typeof(string));
         public static readonly EntityColumn PartialAuthAllowEntityColumn = new EntityColumn(typeof(DataCapSettings), "PartialAuthAllow", typeof(bool));
         public static readonly EntityColumn PrintItemizedReceiptEntityColumn = new EntityColumn(typeof(DataCapSettings), "PrintItemizedReceipt", typeof(bool));
-        public static readonly EntityColumn ProviderEnumEntityColumn = new EntityColumn(typeof(DataCapSettings), "ProviderEnum", typeof(string));
-        public static readonly EntityColumn SecureDeviceIdEntityColumn = new EntityColumn(typeof(DataCapSettings), "SecureDeviceId", typeof(long));
+        public static readonly EntityColumn ProviderEnumEntityColumn = new EntityColumn(typeof(DataCapSettings), "ProviderEnum", typeof(int));
+        public static readonly EntityColumn SecureDeviceIdEntityColumn = new EntityColumn(typeof(DataCapSettings), "SecureDeviceId", typeof(string));
         public static readonly EntityColumn Server1EntityColumn = new EntityColumn(typeof(DataCapSettings), "Server1", typeof(string));
         public static readonly EntityColumn Server2EntityColumn = new EntityColumn(typeof(DataCapSettings), "Server2", typeof(string));
         public static readonly EntityColumn Server3EntityColumn = new EntityColumn(typeof(DataCapSettings), "Server3", typeof(string));
@@ -49,7 +49,7 @@ namespace RT2_5.Models
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public string AccessToken { get { return GetColumnValue<string>(AccessTokenEntityColumn); } set { SetColumnValue(AccessTokenEntityColumn, value); } }
         public bool BypassPinAmtConfirm { get { return GetColumnValue<bool>(BypassPinAmtConfirmEntityColumn); } set { SetColumnValue(BypassPinAmtConfirmEntityColumn, value); } }
-        public int ComPort { get { return GetColumnValue<int>(ComPortEntityColumn); } set { SetColumnValue(ComPortEntityColumn, value); } }
+        public long ComPort { get { return GetColumnValue<long>(ComPortEntityColumn); } set { SetColumnValue(ComPortEntityColumn, value); } }
         public bool EnableCredit { get { return GetColumnValue<bool>(EnableCreditEntityColumn); } set { SetColumnValue(EnableCreditEntityColumn, value); } }
         public bool EnableLoyalty { get { return GetColumnValue<bool>(EnableLoyaltyEntityColumn); } set { SetColumnValue(EnableLoyaltyEntityColumn, value); } }
         public bool EnablePrePaid { get { return GetColumnValue<bool>(EnablePrePaidEntityColumn); } set { SetColumnValue(EnablePrePaidEntityColumn, value); } }
@@ -62,14 +62,14 @@ namespace RT2_5.Models
         public string Factor4TerminalId { get { return GetColumnValue<string>(Factor4TerminalIdEntityColumn); } set { SetColumnValue(Factor4TerminalIdEntityColumn, value); } }
         public int GlobalTimeoutSeconds { get { return GetColumnValue<int>(GlobalTimeoutSecondsEntityColumn); } set { SetColumnValue(GlobalTimeoutSecondsEntityColumn, value); } }
         public string HostOrIp { get { return GetColumnValue<string>(HostOrIpEntityColumn); } set { SetColumnValue(HostOrIpEntityColumn, value); } }
-        public int IpPort { get { return GetColumnValue<int>(IpPortEntityColumn); } set { SetColumnValue(IpPortEntityColumn, value); } }
+        public long IpPort { get { return GetColumnValue<long>(IpPortEntityColumn); } set { SetColumnValue(IpPortEntityColumn, value); } }
         public bool IsOfflineCredit { get { return GetColumnValue<bool>(IsOfflineCreditEntityColumn); } set { SetColumnValue(IsOfflineCreditEntityColumn, value); } }
         public string LaneId { get { return GetColumnValue<string>(LaneIdEntityColumn); } set { SetColumnValue(LaneIdEntityColumn, value); } }
         public string MerchantId { get { return GetColumnValue<string>(MerchantIdEntityColumn); } set { SetColumnValue(MerchantIdEntityColumn, value); } }
         public bool PartialAuthAllow { get { return GetColumnValue<bool>(PartialAuthAllowEntityColumn); } set { SetColumnValue(PartialAuthAllowEntityColumn, value); } }
         public bool PrintItemizedReceipt { get { return GetColumnValue<bool>(PrintItemizedReceiptEntityColumn); } set { SetColumnValue(PrintItemizedReceiptEntityColumn, value); } }
-        public string ProviderEnum { get { return GetColumnValue<string>(ProviderEnumEntityColumn); } set { SetColumnValue(ProviderEnumEntityColumn, value); } }
-        public long SecureDeviceId { get { return GetColumnValue<long>(SecureDeviceIdEntityColumn); } set { SetColumnValue(SecureDeviceIdEntityColumn, value); } }
+        public int ProviderEnum { get { return GetColumnValue<int>(ProviderEnumEntityColumn); } set { SetColumnValue(ProviderEnumEntityColumn, value); } }
+        public string SecureDeviceId { get { return GetColumnValue<string>(SecureDeviceIdEntityColumn); } set { SetColumnValue(SecureDeviceIdEntityColumn, value); } }
         public string Server1 { get { return GetColumnValue<string>(Server1EntityColumn); } set { SetColumnValue(Server1EntityColumn, value); } }
         public string Server2 { get { return GetColumnValue<string>(Server2EntityColumn); } set { SetColumnValue(Server2EntityColumn, value); } }
         public string Server3 { get { return GetColumnValue<string>(Server3EntityColumn); } set { SetColumnValue(Server3EntityColumn, value); } }

@@ -11,7 +11,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn DepartmentCodeEntityColumn = new EntityColumn(typeof(Department), "DepartmentCode", typeof(long));
         public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(Department), "Description", typeof(string));
         public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(Department), "Inactive", typeof(bool));
-        public static readonly EntityColumn LoyaltyMultiplierEntityColumn = new EntityColumn(typeof(Department), "LoyaltyMultiplier", typeof(decimal));
+        public static readonly EntityColumn LoyaltyMultiplierEntityColumn = new EntityColumn(typeof(Department), "LoyaltyMultiplier", typeof(int));
 
         protected DepartmentDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
@@ -23,7 +23,7 @@ namespace RT2_5.Models
         public long? DepartmentCode { get { return GetColumnValue<long?>(DepartmentCodeEntityColumn); } set { SetColumnValue(DepartmentCodeEntityColumn, value); } }
         public string Description { get { return GetColumnValue<string>(DescriptionEntityColumn); } set { SetColumnValue(DescriptionEntityColumn, value); } }
         public bool Inactive { get { return GetColumnValue<bool>(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
-        public decimal LoyaltyMultiplier { get { return GetColumnValue<decimal>(LoyaltyMultiplierEntityColumn); } set { SetColumnValue(LoyaltyMultiplierEntityColumn, value); } }
+        public int LoyaltyMultiplier { get { return GetColumnValue<int>(LoyaltyMultiplierEntityColumn); } set { SetColumnValue(LoyaltyMultiplierEntityColumn, value); } }
     }
 
     public class Department : DepartmentDataRow

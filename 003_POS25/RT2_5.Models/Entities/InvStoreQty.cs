@@ -21,12 +21,12 @@ namespace RT2_5.Models
         public static readonly EntityColumn MaxEntityColumn = new EntityColumn(typeof(InvStoreQty), "Max", typeof(decimal));
         public static readonly EntityColumn MinEntityColumn = new EntityColumn(typeof(InvStoreQty), "Min", typeof(decimal));
         public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(InvStoreQty), "ModifyDate", typeof(DateTime));
-        public static readonly EntityColumn OnOrderQtyEntityColumn = new EntityColumn(typeof(InvStoreQty), "OnOrderQty", typeof(decimal));
+        public static readonly EntityColumn OnOrderQtyEntityColumn = new EntityColumn(typeof(InvStoreQty), "OnOrderQty", typeof(int));
         public static readonly EntityColumn OutboundTransitQtyEntityColumn = new EntityColumn(typeof(InvStoreQty), "OutboundTransitQty", typeof(decimal));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(InvStoreQty), "ProductId", typeof(long));
         public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(InvStoreQty), "Quantity", typeof(decimal));
         public static readonly EntityColumn SkuExtendedEntityColumn = new EntityColumn(typeof(InvStoreQty), "SkuExtended", typeof(string));
-        public static readonly EntityColumn StoreQuantityEntityColumn = new EntityColumn(typeof(InvStoreQty), "StoreQuantity", typeof(decimal));
+        public static readonly EntityColumn StoreQuantityEntityColumn = new EntityColumn(typeof(InvStoreQty), "StoreQuantity", typeof(int));
         public static readonly EntityColumn UOMAllocatedForSOQtyEntityColumn = new EntityColumn(typeof(InvStoreQty), "UOMAllocatedForSOQty", typeof(decimal));
         public static readonly EntityColumn UOMAllocatedForWebOrderEntityColumn = new EntityColumn(typeof(InvStoreQty), "UOMAllocatedForWebOrder", typeof(decimal));
         public static readonly EntityColumn UOMDefectiveQtyEntityColumn = new EntityColumn(typeof(InvStoreQty), "UOMDefectiveQty", typeof(decimal));
@@ -53,12 +53,12 @@ namespace RT2_5.Models
         public decimal Max { get { return GetColumnValue<decimal>(MaxEntityColumn); } set { SetColumnValue(MaxEntityColumn, value); } }
         public decimal Min { get { return GetColumnValue<decimal>(MinEntityColumn); } set { SetColumnValue(MinEntityColumn, value); } }
         public DateTime ModifyDate { get { return GetColumnValue<DateTime>(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
-        public decimal OnOrderQty { get { return GetColumnValue<decimal>(OnOrderQtyEntityColumn); } set { SetColumnValue(OnOrderQtyEntityColumn, value); } }
+        public int OnOrderQty { get { return GetColumnValue<int>(OnOrderQtyEntityColumn); } set { SetColumnValue(OnOrderQtyEntityColumn, value); } }
         public decimal OutboundTransitQty { get { return GetColumnValue<decimal>(OutboundTransitQtyEntityColumn); } set { SetColumnValue(OutboundTransitQtyEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
         public decimal Quantity { get { return GetColumnValue<decimal>(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
         public string SkuExtended { get { return GetColumnValue<string>(SkuExtendedEntityColumn); } set { SetColumnValue(SkuExtendedEntityColumn, value); } }
-        public decimal StoreQuantity { get { return GetColumnValue<decimal>(StoreQuantityEntityColumn); } set { SetColumnValue(StoreQuantityEntityColumn, value); } }
+        public int StoreQuantity { get { return GetColumnValue<int>(StoreQuantityEntityColumn); } set { SetColumnValue(StoreQuantityEntityColumn, value); } }
         public decimal UOMAllocatedForSOQty { get { return GetColumnValue<decimal>(UOMAllocatedForSOQtyEntityColumn); } set { SetColumnValue(UOMAllocatedForSOQtyEntityColumn, value); } }
         public decimal UOMAllocatedForWebOrder { get { return GetColumnValue<decimal>(UOMAllocatedForWebOrderEntityColumn); } set { SetColumnValue(UOMAllocatedForWebOrderEntityColumn, value); } }
         public decimal UOMDefectiveQty { get { return GetColumnValue<decimal>(UOMDefectiveQtyEntityColumn); } set { SetColumnValue(UOMDefectiveQtyEntityColumn, value); } }
@@ -74,7 +74,7 @@ namespace RT2_5.Models
         {
         }
 
-        public static InvStoreQty Create(PersistenceManager pm, long companyCode, long invGroupId, long productId, string skuExtended, decimal storeQuantity, decimal onOrderQty, decimal allocatedSalesOrderQty, decimal min, decimal max, ILoggingService logger, string loggingLevel)
+        public static InvStoreQty Create(PersistenceManager pm, long companyCode, long invGroupId, long productId, string skuExtended, int storeQuantity, int onOrderQty, decimal allocatedSalesOrderQty, decimal min, decimal max, ILoggingService logger, string loggingLevel)
         {
             InvStoreQty entity = pm.CreateEntity<InvStoreQty>();
             entity.CompanyCode = companyCode;
@@ -92,7 +92,7 @@ namespace RT2_5.Models
             return entity;
         }
 
-        public static InvStoreQty Create(PersistenceManager pm, long companyCode, long invGroupId, long productId, string skuExtended, decimal storeQuantity, decimal onOrderQty, decimal allocatedSalesOrderQty, decimal min, decimal max)
+        public static InvStoreQty Create(PersistenceManager pm, long companyCode, long invGroupId, long productId, string skuExtended, int storeQuantity, int onOrderQty, decimal allocatedSalesOrderQty, decimal min, decimal max)
         {
             return Create(pm, companyCode, invGroupId, productId, skuExtended, storeQuantity, onOrderQty, allocatedSalesOrderQty, min, max, null, null);
         }

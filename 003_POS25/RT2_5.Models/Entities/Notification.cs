@@ -46,11 +46,11 @@ namespace RT2_5.Models
         public string NotificationBody { get { return GetColumnValue<string>(NotificationBodyEntityColumn); } set { SetColumnValue(NotificationBodyEntityColumn, value); } }
         public string NotificationTitle { get { return GetColumnValue<string>(NotificationTitleEntityColumn); } set { SetColumnValue(NotificationTitleEntityColumn, value); } }
         public string Priority { get { return GetColumnValue<string>(PriorityEntityColumn); } set { SetColumnValue(PriorityEntityColumn, value); } }
-        public long ReceivingId { get { return GetColumnValue<long>(ReceivingIdEntityColumn); } set { SetColumnValue(ReceivingIdEntityColumn, value); } }
+        public long? ReceivingId { get { return GetColumnValue<long?>(ReceivingIdEntityColumn); } set { SetColumnValue(ReceivingIdEntityColumn, value); } }
         public long ReceivingInvGroupId { get { return GetColumnValue<long>(ReceivingInvGroupIdEntityColumn); } set { SetColumnValue(ReceivingInvGroupIdEntityColumn, value); } }
         public long ReceivingUserId { get { return GetColumnValue<long>(ReceivingUserIdEntityColumn); } set { SetColumnValue(ReceivingUserIdEntityColumn, value); } }
         public long ReceivingWorkstationId { get { return GetColumnValue<long>(ReceivingWorkstationIdEntityColumn); } set { SetColumnValue(ReceivingWorkstationIdEntityColumn, value); } }
-        public long TransferId { get { return GetColumnValue<long>(TransferIdEntityColumn); } set { SetColumnValue(TransferIdEntityColumn, value); } }
+        public long? TransferId { get { return GetColumnValue<long?>(TransferIdEntityColumn); } set { SetColumnValue(TransferIdEntityColumn, value); } }
     }
 
     public class Notification : NotificationDataRow

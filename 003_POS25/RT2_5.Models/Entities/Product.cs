@@ -75,12 +75,11 @@ namespace RT2_5.Models
         public static readonly EntityColumn Size2DescriptionEntityColumn = new EntityColumn(typeof(Product), "Size2Description", typeof(string));
         public static readonly EntityColumn SkuEntityColumn = new EntityColumn(typeof(Product), "Sku", typeof(string));
         public static readonly EntityColumn SkuExtendedEntityColumn = new EntityColumn(typeof(Product), "SkuExtended", typeof(string));
-        public static readonly EntityColumn SkuGenerationTypeEntityColumn = new EntityColumn(typeof(Product), "SkuGenerationType", typeof(string));
+        public static readonly EntityColumn SkuGenerationTypeEntityColumn = new EntityColumn(typeof(Product), "SkuGenerationType", typeof(int));
         public static readonly EntityColumn SoldAsEntityColumn = new EntityColumn(typeof(Product), "SoldAs", typeof(string));
         public static readonly EntityColumn SpiffAmountEntityColumn = new EntityColumn(typeof(Product), "SpiffAmount", typeof(decimal));
         public static readonly EntityColumn StyleIdEntityColumn = new EntityColumn(typeof(Product), "StyleId", typeof(long));
-        public static readonly EntityColumn SubCategoryEntityColumn = new EntityColumn(typeof(Product), "SubCategory", typeof(string));
-        public static readonly EntityColumn SubCategoryCodeEntityColumn = new EntityColumn(typeof(Product), "SubCategoryCode", typeof(string));
+        public static readonly EntityColumn SubCategoryCodeEntityColumn = new EntityColumn(typeof(Product), "SubCategoryCode", typeof(long));
         public static readonly EntityColumn SupplementalTaxRequiredEntityColumn = new EntityColumn(typeof(Product), "SupplementalTaxRequired", typeof(bool));
         public static readonly EntityColumn UDF1EntityColumn = new EntityColumn(typeof(Product), "UDF1", typeof(string));
         public static readonly EntityColumn UDF2EntityColumn = new EntityColumn(typeof(Product), "UDF2", typeof(string));
@@ -172,12 +171,11 @@ namespace RT2_5.Models
         public string Size2Description { get { return GetColumnValue<string>(Size2DescriptionEntityColumn); } set { SetColumnValue(Size2DescriptionEntityColumn, value); } }
         public string Sku { get { return GetColumnValue<string>(SkuEntityColumn); } set { SetColumnValue(SkuEntityColumn, value); } }
         public string SkuExtended { get { return GetColumnValue<string>(SkuExtendedEntityColumn); } set { SetColumnValue(SkuExtendedEntityColumn, value); } }
-        public string SkuGenerationType { get { return GetColumnValue<string>(SkuGenerationTypeEntityColumn); } set { SetColumnValue(SkuGenerationTypeEntityColumn, value); } }
+        public int SkuGenerationType { get { return GetColumnValue<int>(SkuGenerationTypeEntityColumn); } set { SetColumnValue(SkuGenerationTypeEntityColumn, value); } }
         public string SoldAs { get { return GetColumnValue<string>(SoldAsEntityColumn); } set { SetColumnValue(SoldAsEntityColumn, value); } }
         public decimal SpiffAmount { get { return GetColumnValue<decimal>(SpiffAmountEntityColumn); } set { SetColumnValue(SpiffAmountEntityColumn, value); } }
         public long StyleId { get { return GetColumnValue<long>(StyleIdEntityColumn); } set { SetColumnValue(StyleIdEntityColumn, value); } }
-        public string SubCategory { get { return GetColumnValue<string>(SubCategoryEntityColumn); } set { SetColumnValue(SubCategoryEntityColumn, value); } }
-        public string SubCategoryCode { get { return GetColumnValue<string>(SubCategoryCodeEntityColumn); } set { SetColumnValue(SubCategoryCodeEntityColumn, value); } }
+        public long? SubCategoryCode { get { return GetColumnValue<long?>(SubCategoryCodeEntityColumn); } set { SetColumnValue(SubCategoryCodeEntityColumn, value); } }
         public bool SupplementalTaxRequired { get { return GetColumnValue<bool>(SupplementalTaxRequiredEntityColumn); } set { SetColumnValue(SupplementalTaxRequiredEntityColumn, value); } }
         public string UDF1 { get { return GetColumnValue<string>(UDF1EntityColumn); } set { SetColumnValue(UDF1EntityColumn, value); } }
         public string UDF2 { get { return GetColumnValue<string>(UDF2EntityColumn); } set { SetColumnValue(UDF2EntityColumn, value); } }
@@ -222,6 +220,7 @@ namespace RT2_5.Models
 
         public Department Department { get { return GetParent<Department>(DepartmentIdEntityColumn); } }
         public Category Category { get { return GetParent<Category>(CategoryIdEntityColumn); } }
+        public SubCategory SubCategory { get { return GetParent<SubCategory>(SubCategoryCodeEntityColumn); } }
         public ProductStatus ProductStatus { get { return GetParent<ProductStatus>(ProductStatusIdEntityColumn); } }
     }
 }

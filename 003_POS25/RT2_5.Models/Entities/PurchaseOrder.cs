@@ -9,6 +9,7 @@ namespace RT2_5.Models
     {
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(PurchaseOrder), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(PurchaseOrder), "CompanyCode", typeof(long));
+        public static readonly EntityColumn AssignEntityColumn = new EntityColumn(typeof(PurchaseOrder), "Assign", typeof(string));
         public static readonly EntityColumn BillToInvGroupIdEntityColumn = new EntityColumn(typeof(PurchaseOrder), "BillToInvGroupId", typeof(long));
         public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(PurchaseOrder), "CreateDate", typeof(DateTime));
         public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(PurchaseOrder), "CreatedBy", typeof(long));
@@ -36,6 +37,7 @@ namespace RT2_5.Models
 
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
+        public string Assign { get { return GetColumnValue<string>(AssignEntityColumn); } set { SetColumnValue(AssignEntityColumn, value); } }
         public long BillToInvGroupId { get { return GetColumnValue<long>(BillToInvGroupIdEntityColumn); } set { SetColumnValue(BillToInvGroupIdEntityColumn, value); } }
         public DateTime CreateDate { get { return GetColumnValue<DateTime>(CreateDateEntityColumn); } set { SetColumnValue(CreateDateEntityColumn, value); } }
         public long? CreatedBy { get { return GetColumnValue<long?>(CreatedByEntityColumn); } set { SetColumnValue(CreatedByEntityColumn, value); } }

@@ -30,7 +30,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn OriginalProcessorEntityColumn = new EntityColumn(typeof(ReceiptCharge), "OriginalProcessor", typeof(string));
         public static readonly EntityColumn ProcessDataEntityColumn = new EntityColumn(typeof(ReceiptCharge), "ProcessData", typeof(string));
         public static readonly EntityColumn ReceiptTenderIdEntityColumn = new EntityColumn(typeof(ReceiptCharge), "ReceiptTenderId", typeof(long));
-        public static readonly EntityColumn RefIdEntityColumn = new EntityColumn(typeof(ReceiptCharge), "RefId", typeof(long));
+        public static readonly EntityColumn RefIdEntityColumn = new EntityColumn(typeof(ReceiptCharge), "RefId", typeof(string));
         public static readonly EntityColumn ServiceTenderIdEntityColumn = new EntityColumn(typeof(ReceiptCharge), "ServiceTenderId", typeof(long));
         public static readonly EntityColumn SOPaymentIdEntityColumn = new EntityColumn(typeof(ReceiptCharge), "SOPaymentId", typeof(long));
         public static readonly EntityColumn TerminalIdEntityColumn = new EntityColumn(typeof(ReceiptCharge), "TerminalId", typeof(string));
@@ -39,7 +39,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn TimeStampEntityColumn = new EntityColumn(typeof(ReceiptCharge), "TimeStamp", typeof(DateTime));
         public static readonly EntityColumn TimeStampUTCEntityColumn = new EntityColumn(typeof(ReceiptCharge), "TimeStampUTC", typeof(DateTime));
         public static readonly EntityColumn TokenEntityColumn = new EntityColumn(typeof(ReceiptCharge), "Token", typeof(string));
-        public static readonly EntityColumn TranCodeEntityColumn = new EntityColumn(typeof(ReceiptCharge), "TranCode", typeof(long));
+        public static readonly EntityColumn TranCodeEntityColumn = new EntityColumn(typeof(ReceiptCharge), "TranCode", typeof(string));
         public static readonly EntityColumn TransNumEntityColumn = new EntityColumn(typeof(ReceiptCharge), "TransNum", typeof(string));
         public static readonly EntityColumn TsiEntityColumn = new EntityColumn(typeof(ReceiptCharge), "Tsi", typeof(string));
         public static readonly EntityColumn TvrEntityColumn = new EntityColumn(typeof(ReceiptCharge), "Tvr", typeof(string));
@@ -74,7 +74,7 @@ namespace RT2_5.Models
         public string OriginalProcessor { get { return GetColumnValue<string>(OriginalProcessorEntityColumn); } set { SetColumnValue(OriginalProcessorEntityColumn, value); } }
         public string ProcessData { get { return GetColumnValue<string>(ProcessDataEntityColumn); } set { SetColumnValue(ProcessDataEntityColumn, value); } }
         public long ReceiptTenderId { get { return GetColumnValue<long>(ReceiptTenderIdEntityColumn); } set { SetColumnValue(ReceiptTenderIdEntityColumn, value); } }
-        public long RefId { get { return GetColumnValue<long>(RefIdEntityColumn); } set { SetColumnValue(RefIdEntityColumn, value); } }
+        public string RefId { get { return GetColumnValue<string>(RefIdEntityColumn); } set { SetColumnValue(RefIdEntityColumn, value); } }
         public long ServiceTenderId { get { return GetColumnValue<long>(ServiceTenderIdEntityColumn); } set { SetColumnValue(ServiceTenderIdEntityColumn, value); } }
         public long SOPaymentId { get { return GetColumnValue<long>(SOPaymentIdEntityColumn); } set { SetColumnValue(SOPaymentIdEntityColumn, value); } }
         public string TerminalId { get { return GetColumnValue<string>(TerminalIdEntityColumn); } set { SetColumnValue(TerminalIdEntityColumn, value); } }
@@ -83,7 +83,7 @@ namespace RT2_5.Models
         public DateTime TimeStamp { get { return GetColumnValue<DateTime>(TimeStampEntityColumn); } set { SetColumnValue(TimeStampEntityColumn, value); } }
         public DateTime TimeStampUTC { get { return GetColumnValue<DateTime>(TimeStampUTCEntityColumn); } set { SetColumnValue(TimeStampUTCEntityColumn, value); } }
         public string Token { get { return GetColumnValue<string>(TokenEntityColumn); } set { SetColumnValue(TokenEntityColumn, value); } }
-        public long TranCode { get { return GetColumnValue<long>(TranCodeEntityColumn); } set { SetColumnValue(TranCodeEntityColumn, value); } }
+        public string TranCode { get { return GetColumnValue<string>(TranCodeEntityColumn); } set { SetColumnValue(TranCodeEntityColumn, value); } }
         public string TransNum { get { return GetColumnValue<string>(TransNumEntityColumn); } set { SetColumnValue(TransNumEntityColumn, value); } }
         public string Tsi { get { return GetColumnValue<string>(TsiEntityColumn); } set { SetColumnValue(TsiEntityColumn, value); } }
         public string Tvr { get { return GetColumnValue<string>(TvrEntityColumn); } set { SetColumnValue(TvrEntityColumn, value); } }

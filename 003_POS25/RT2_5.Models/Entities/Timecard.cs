@@ -16,7 +16,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(Timecard), "InvGroupId", typeof(long));
         public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(Timecard), "ModifiedBy", typeof(long));
         public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(Timecard), "ModifyDate", typeof(DateTime));
-        public static readonly EntityColumn TotalSecondsEntityColumn = new EntityColumn(typeof(Timecard), "TotalSeconds", typeof(int));
+        public static readonly EntityColumn TotalSecondsEntityColumn = new EntityColumn(typeof(Timecard), "TotalSeconds", typeof(double));
 
         protected TimecardDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
@@ -31,7 +31,7 @@ namespace RT2_5.Models
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public long? ModifiedBy { get { return GetColumnValue<long?>(ModifiedByEntityColumn); } set { SetColumnValue(ModifiedByEntityColumn, value); } }
         public DateTime? ModifyDate { get { return GetColumnValue<DateTime?>(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
-        public int TotalSeconds { get { return GetColumnValue<int>(TotalSecondsEntityColumn); } set { SetColumnValue(TotalSecondsEntityColumn, value); } }
+        public double TotalSeconds { get { return GetColumnValue<double>(TotalSecondsEntityColumn); } set { SetColumnValue(TotalSecondsEntityColumn, value); } }
     }
 
     public class Timecard : TimecardDataRow

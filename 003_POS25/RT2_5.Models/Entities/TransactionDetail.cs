@@ -131,7 +131,7 @@ namespace RT2_5.Models
         public decimal FlashPrice { get { return GetColumnValue<decimal>(FlashPriceEntityColumn); } set { SetColumnValue(FlashPriceEntityColumn, value); } }
         public string FlashSize1 { get { return GetColumnValue<string>(FlashSize1EntityColumn); } set { SetColumnValue(FlashSize1EntityColumn, value); } }
         public string FlashSize2 { get { return GetColumnValue<string>(FlashSize2EntityColumn); } set { SetColumnValue(FlashSize2EntityColumn, value); } }
-        public long FlashVendorId { get { return GetColumnValue<long>(FlashVendorIdEntityColumn); } set { SetColumnValue(FlashVendorIdEntityColumn, value); } }
+        public long? FlashVendorId { get { return GetColumnValue<long?>(FlashVendorIdEntityColumn); } set { SetColumnValue(FlashVendorIdEntityColumn, value); } }
         public decimal FoodTaxRate { get { return GetColumnValue<decimal>(FoodTaxRateEntityColumn); } set { SetColumnValue(FoodTaxRateEntityColumn, value); } }
         public long InventoryMasterId { get { return GetColumnValue<long>(InventoryMasterIdEntityColumn); } set { SetColumnValue(InventoryMasterIdEntityColumn, value); } }
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
@@ -145,7 +145,7 @@ namespace RT2_5.Models
         public bool IsShipped { get { return GetColumnValue<bool>(IsShippedEntityColumn); } set { SetColumnValue(IsShippedEntityColumn, value); } }
         public bool IsSpecialOrder { get { return GetColumnValue<bool>(IsSpecialOrderEntityColumn); } set { SetColumnValue(IsSpecialOrderEntityColumn, value); } }
         public bool IsVoided { get { return GetColumnValue<bool>(IsVoidedEntityColumn); } set { SetColumnValue(IsVoidedEntityColumn, value); } }
-        public long LineItemCustomerCode { get { return GetColumnValue<long>(LineItemCustomerCodeEntityColumn); } set { SetColumnValue(LineItemCustomerCodeEntityColumn, value); } }
+        public long? LineItemCustomerCode { get { return GetColumnValue<long?>(LineItemCustomerCodeEntityColumn); } set { SetColumnValue(LineItemCustomerCodeEntityColumn, value); } }
         public long ManagerOverrideId { get { return GetColumnValue<long>(ManagerOverrideIdEntityColumn); } set { SetColumnValue(ManagerOverrideIdEntityColumn, value); } }
         public bool ManualPriceChange { get { return GetColumnValue<bool>(ManualPriceChangeEntityColumn); } set { SetColumnValue(ManualPriceChangeEntityColumn, value); } }
         public DateTime ModifyDate { get { return GetColumnValue<DateTime>(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
@@ -173,7 +173,7 @@ namespace RT2_5.Models
         public decimal StateTaxRate { get { return GetColumnValue<decimal>(StateTaxRateEntityColumn); } set { SetColumnValue(StateTaxRateEntityColumn, value); } }
         public decimal SupplementalTaxRate { get { return GetColumnValue<decimal>(SupplementalTaxRateEntityColumn); } set { SetColumnValue(SupplementalTaxRateEntityColumn, value); } }
         public decimal? Tax { get { return GetColumnValue<decimal?>(TaxEntityColumn); } set { SetColumnValue(TaxEntityColumn, value); } }
-        public long? TaxRateId { get { return GetColumnValue<long?>(TaxRateIdEntityColumn); } set { SetColumnValue(TaxRateIdEntityColumn, value); } }
+        public long TaxRateId { get { return GetColumnValue<long>(TaxRateIdEntityColumn); } set { SetColumnValue(TaxRateIdEntityColumn, value); } }
         public decimal TobaccoTaxRate { get { return GetColumnValue<decimal>(TobaccoTaxRateEntityColumn); } set { SetColumnValue(TobaccoTaxRateEntityColumn, value); } }
         public decimal TotalLineItemPrice { get { return GetColumnValue<decimal>(TotalLineItemPriceEntityColumn); } set { SetColumnValue(TotalLineItemPriceEntityColumn, value); } }
         public long TransactionDetailId { get { return GetColumnValue<long>(TransactionDetailIdEntityColumn); } set { SetColumnValue(TransactionDetailIdEntityColumn, value); } }
@@ -187,7 +187,7 @@ namespace RT2_5.Models
         public long? WorkOrderId { get { return GetColumnValue<long?>(WorkOrderIdEntityColumn); } set { SetColumnValue(WorkOrderIdEntityColumn, value); } }
         public string WorkOrderNum { get { return GetColumnValue<string>(WorkOrderNumEntityColumn); } set { SetColumnValue(WorkOrderNumEntityColumn, value); } }
         public string WorkOrderStatus { get { return GetColumnValue<string>(WorkOrderStatusEntityColumn); } set { SetColumnValue(WorkOrderStatusEntityColumn, value); } }
-        public long? WorkOrderTechId { get { return GetColumnValue<long?>(WorkOrderTechIdEntityColumn); } set { SetColumnValue(WorkOrderTechIdEntityColumn, value); } }
+        public long WorkOrderTechId { get { return GetColumnValue<long>(WorkOrderTechIdEntityColumn); } set { SetColumnValue(WorkOrderTechIdEntityColumn, value); } }
         public long WorkstationId { get { return GetColumnValue<long>(WorkstationIdEntityColumn); } set { SetColumnValue(WorkstationIdEntityColumn, value); } }
     }
 

@@ -27,7 +27,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn MerchantIdEntityColumn = new EntityColumn(typeof(WorkOrderDepositCharge), "MerchantId", typeof(string));
         public static readonly EntityColumn OriginalProcessorEntityColumn = new EntityColumn(typeof(WorkOrderDepositCharge), "OriginalProcessor", typeof(string));
         public static readonly EntityColumn ProcessDataEntityColumn = new EntityColumn(typeof(WorkOrderDepositCharge), "ProcessData", typeof(string));
-        public static readonly EntityColumn RefIdEntityColumn = new EntityColumn(typeof(WorkOrderDepositCharge), "RefId", typeof(long));
+        public static readonly EntityColumn RefIdEntityColumn = new EntityColumn(typeof(WorkOrderDepositCharge), "RefId", typeof(string));
         public static readonly EntityColumn TerminalIdEntityColumn = new EntityColumn(typeof(WorkOrderDepositCharge), "TerminalId", typeof(string));
         public static readonly EntityColumn TextResponseEntityColumn = new EntityColumn(typeof(WorkOrderDepositCharge), "TextResponse", typeof(string));
         public static readonly EntityColumn TimeEntityColumn = new EntityColumn(typeof(WorkOrderDepositCharge), "Time", typeof(string));
@@ -65,7 +65,7 @@ namespace RT2_5.Models
         public string MerchantId { get { return GetColumnValue<string>(MerchantIdEntityColumn); } set { SetColumnValue(MerchantIdEntityColumn, value); } }
         public string OriginalProcessor { get { return GetColumnValue<string>(OriginalProcessorEntityColumn); } set { SetColumnValue(OriginalProcessorEntityColumn, value); } }
         public string ProcessData { get { return GetColumnValue<string>(ProcessDataEntityColumn); } set { SetColumnValue(ProcessDataEntityColumn, value); } }
-        public long RefId { get { return GetColumnValue<long>(RefIdEntityColumn); } set { SetColumnValue(RefIdEntityColumn, value); } }
+        public string RefId { get { return GetColumnValue<string>(RefIdEntityColumn); } set { SetColumnValue(RefIdEntityColumn, value); } }
         public string TerminalId { get { return GetColumnValue<string>(TerminalIdEntityColumn); } set { SetColumnValue(TerminalIdEntityColumn, value); } }
         public string TextResponse { get { return GetColumnValue<string>(TextResponseEntityColumn); } set { SetColumnValue(TextResponseEntityColumn, value); } }
         public string Time { get { return GetColumnValue<string>(TimeEntityColumn); } set { SetColumnValue(TimeEntityColumn, value); } }

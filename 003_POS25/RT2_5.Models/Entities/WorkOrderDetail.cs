@@ -45,7 +45,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn TobaccoTaxRateEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "TobaccoTaxRate", typeof(decimal));
         public static readonly EntityColumn TotalLineItemPriceEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "TotalLineItemPrice", typeof(decimal));
         public static readonly EntityColumn TransactionDetailIdEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "TransactionDetailId", typeof(long));
-        public static readonly EntityColumn TransDiscPortionEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "TransDiscPortion", typeof(string));
+        public static readonly EntityColumn TransDiscPortionEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "TransDiscPortion", typeof(decimal));
         public static readonly EntityColumn UnitPriceEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "UnitPrice", typeof(decimal));
         public static readonly EntityColumn UOMQtyEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "UOMQty", typeof(decimal));
         public static readonly EntityColumn WorkOrderIdEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "WorkOrderId", typeof(long));
@@ -77,11 +77,11 @@ namespace RT2_5.Models
         public string FlashSize1 { get { return GetColumnValue<string>(FlashSize1EntityColumn); } set { SetColumnValue(FlashSize1EntityColumn, value); } }
         public string FlashSize2 { get { return GetColumnValue<string>(FlashSize2EntityColumn); } set { SetColumnValue(FlashSize2EntityColumn, value); } }
         public bool FlashTaxable { get { return GetColumnValue<bool>(FlashTaxableEntityColumn); } set { SetColumnValue(FlashTaxableEntityColumn, value); } }
-        public long FlashVendorId { get { return GetColumnValue<long>(FlashVendorIdEntityColumn); } set { SetColumnValue(FlashVendorIdEntityColumn, value); } }
+        public long? FlashVendorId { get { return GetColumnValue<long?>(FlashVendorIdEntityColumn); } set { SetColumnValue(FlashVendorIdEntityColumn, value); } }
         public decimal FoodTaxRate { get { return GetColumnValue<decimal>(FoodTaxRateEntityColumn); } set { SetColumnValue(FoodTaxRateEntityColumn, value); } }
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public bool IsFlashItem { get { return GetColumnValue<bool>(IsFlashItemEntityColumn); } set { SetColumnValue(IsFlashItemEntityColumn, value); } }
-        public long LineItemCustomerCode { get { return GetColumnValue<long>(LineItemCustomerCodeEntityColumn); } set { SetColumnValue(LineItemCustomerCodeEntityColumn, value); } }
+        public long? LineItemCustomerCode { get { return GetColumnValue<long?>(LineItemCustomerCodeEntityColumn); } set { SetColumnValue(LineItemCustomerCodeEntityColumn, value); } }
         public string Notes { get { return GetColumnValue<string>(NotesEntityColumn); } set { SetColumnValue(NotesEntityColumn, value); } }
         public decimal OrigPrice { get { return GetColumnValue<decimal>(OrigPriceEntityColumn); } set { SetColumnValue(OrigPriceEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
@@ -94,7 +94,7 @@ namespace RT2_5.Models
         public decimal TobaccoTaxRate { get { return GetColumnValue<decimal>(TobaccoTaxRateEntityColumn); } set { SetColumnValue(TobaccoTaxRateEntityColumn, value); } }
         public decimal TotalLineItemPrice { get { return GetColumnValue<decimal>(TotalLineItemPriceEntityColumn); } set { SetColumnValue(TotalLineItemPriceEntityColumn, value); } }
         public long? TransactionDetailId { get { return GetColumnValue<long?>(TransactionDetailIdEntityColumn); } set { SetColumnValue(TransactionDetailIdEntityColumn, value); } }
-        public string TransDiscPortion { get { return GetColumnValue<string>(TransDiscPortionEntityColumn); } set { SetColumnValue(TransDiscPortionEntityColumn, value); } }
+        public decimal TransDiscPortion { get { return GetColumnValue<decimal>(TransDiscPortionEntityColumn); } set { SetColumnValue(TransDiscPortionEntityColumn, value); } }
         public decimal UnitPrice { get { return GetColumnValue<decimal>(UnitPriceEntityColumn); } set { SetColumnValue(UnitPriceEntityColumn, value); } }
         public decimal UOMQty { get { return GetColumnValue<decimal>(UOMQtyEntityColumn); } set { SetColumnValue(UOMQtyEntityColumn, value); } }
         public long WorkOrderId { get { return GetColumnValue<long>(WorkOrderIdEntityColumn); } set { SetColumnValue(WorkOrderIdEntityColumn, value); } }

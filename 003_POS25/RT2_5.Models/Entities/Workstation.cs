@@ -10,8 +10,8 @@ namespace RT2_5.Models
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(Workstation), "CompanyCode", typeof(long));
         public static readonly EntityColumn ActiveSalesOrderScreenEntityColumn = new EntityColumn(typeof(Workstation), "ActiveSalesOrderScreen", typeof(long));
         public static readonly EntityColumn ActiveSalesScreenEntityColumn = new EntityColumn(typeof(Workstation), "ActiveSalesScreen", typeof(long));
-        public static readonly EntityColumn AutoPrintCashCountEntityColumn = new EntityColumn(typeof(Workstation), "AutoPrintCashCount", typeof(int));
-        public static readonly EntityColumn AutoPrintPickTicketEntityColumn = new EntityColumn(typeof(Workstation), "AutoPrintPickTicket", typeof(string));
+        public static readonly EntityColumn AutoPrintCashCountEntityColumn = new EntityColumn(typeof(Workstation), "AutoPrintCashCount", typeof(bool));
+        public static readonly EntityColumn AutoPrintPickTicketEntityColumn = new EntityColumn(typeof(Workstation), "AutoPrintPickTicket", typeof(int));
         public static readonly EntityColumn AutoPrintZoutEntityColumn = new EntityColumn(typeof(Workstation), "AutoPrintZout", typeof(bool));
         public static readonly EntityColumn CashDrawerCodeEntityColumn = new EntityColumn(typeof(Workstation), "CashDrawerCode", typeof(string));
         public static readonly EntityColumn CashierIsDefaultCommissionEntityColumn = new EntityColumn(typeof(Workstation), "CashierIsDefaultCommission", typeof(bool));
@@ -23,6 +23,8 @@ namespace RT2_5.Models
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(Workstation), "InvGroupId", typeof(long));
         public static readonly EntityColumn LoggingLevelEntityColumn = new EntityColumn(typeof(Workstation), "LoggingLevel", typeof(string));
         public static readonly EntityColumn ModernSOSplitterPositionEntityColumn = new EntityColumn(typeof(Workstation), "ModernSOSplitterPosition", typeof(decimal));
+        public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(Workstation), "Name", typeof(string));
+        public static readonly EntityColumn PrinterLayoutEntityColumn = new EntityColumn(typeof(Workstation), "PrinterLayout", typeof(string));
         public static readonly EntityColumn PrinterNameEntityColumn = new EntityColumn(typeof(Workstation), "PrinterName", typeof(string));
         public static readonly EntityColumn RequireDiscountReasonEntityColumn = new EntityColumn(typeof(Workstation), "RequireDiscountReason", typeof(bool));
         public static readonly EntityColumn SalesOrderReceiptLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "SalesOrderReceiptLayoutId", typeof(long));
@@ -46,8 +48,8 @@ namespace RT2_5.Models
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public long ActiveSalesOrderScreen { get { return GetColumnValue<long>(ActiveSalesOrderScreenEntityColumn); } set { SetColumnValue(ActiveSalesOrderScreenEntityColumn, value); } }
         public long ActiveSalesScreen { get { return GetColumnValue<long>(ActiveSalesScreenEntityColumn); } set { SetColumnValue(ActiveSalesScreenEntityColumn, value); } }
-        public int AutoPrintCashCount { get { return GetColumnValue<int>(AutoPrintCashCountEntityColumn); } set { SetColumnValue(AutoPrintCashCountEntityColumn, value); } }
-        public string AutoPrintPickTicket { get { return GetColumnValue<string>(AutoPrintPickTicketEntityColumn); } set { SetColumnValue(AutoPrintPickTicketEntityColumn, value); } }
+        public bool AutoPrintCashCount { get { return GetColumnValue<bool>(AutoPrintCashCountEntityColumn); } set { SetColumnValue(AutoPrintCashCountEntityColumn, value); } }
+        public int AutoPrintPickTicket { get { return GetColumnValue<int>(AutoPrintPickTicketEntityColumn); } set { SetColumnValue(AutoPrintPickTicketEntityColumn, value); } }
         public bool AutoPrintZout { get { return GetColumnValue<bool>(AutoPrintZoutEntityColumn); } set { SetColumnValue(AutoPrintZoutEntityColumn, value); } }
         public string CashDrawerCode { get { return GetColumnValue<string>(CashDrawerCodeEntityColumn); } set { SetColumnValue(CashDrawerCodeEntityColumn, value); } }
         public bool CashierIsDefaultCommission { get { return GetColumnValue<bool>(CashierIsDefaultCommissionEntityColumn); } set { SetColumnValue(CashierIsDefaultCommissionEntityColumn, value); } }
@@ -59,6 +61,8 @@ namespace RT2_5.Models
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public string LoggingLevel { get { return GetColumnValue<string>(LoggingLevelEntityColumn); } set { SetColumnValue(LoggingLevelEntityColumn, value); } }
         public decimal ModernSOSplitterPosition { get { return GetColumnValue<decimal>(ModernSOSplitterPositionEntityColumn); } set { SetColumnValue(ModernSOSplitterPositionEntityColumn, value); } }
+        public string Name { get { return GetColumnValue<string>(NameEntityColumn); } set { SetColumnValue(NameEntityColumn, value); } }
+        public string PrinterLayout { get { return GetColumnValue<string>(PrinterLayoutEntityColumn); } set { SetColumnValue(PrinterLayoutEntityColumn, value); } }
         public string PrinterName { get { return GetColumnValue<string>(PrinterNameEntityColumn); } set { SetColumnValue(PrinterNameEntityColumn, value); } }
         public bool RequireDiscountReason { get { return GetColumnValue<bool>(RequireDiscountReasonEntityColumn); } set { SetColumnValue(RequireDiscountReasonEntityColumn, value); } }
         public long? SalesOrderReceiptLayoutId { get { return GetColumnValue<long?>(SalesOrderReceiptLayoutIdEntityColumn); } set { SetColumnValue(SalesOrderReceiptLayoutIdEntityColumn, value); } }

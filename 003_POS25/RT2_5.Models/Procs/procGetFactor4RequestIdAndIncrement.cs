@@ -6,14 +6,14 @@ namespace RT2_5.Models
 {
     public abstract class procGetFactor4RequestIdAndIncrementDataRow : Entity
     {
-        public static readonly EntityColumn NextRequestIdEntityColumn = new EntityColumn(typeof(procGetFactor4RequestIdAndIncrement), "NextRequestId", typeof(string));
+        public static readonly EntityColumn NextRequestIdEntityColumn = new EntityColumn(typeof(procGetFactor4RequestIdAndIncrement), "NextRequestId", typeof(int));
 
         protected procGetFactor4RequestIdAndIncrementDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
         {
         }
 
-        public string NextRequestId { get { return GetColumnValue<string>(NextRequestIdEntityColumn); } set { SetColumnValue(NextRequestIdEntityColumn, value); } }
+        public int? NextRequestId { get { return GetColumnValue<int?>(NextRequestIdEntityColumn); } set { SetColumnValue(NextRequestIdEntityColumn, value); } }
     }
 
     public class procGetFactor4RequestIdAndIncrement : procGetFactor4RequestIdAndIncrementDataRow

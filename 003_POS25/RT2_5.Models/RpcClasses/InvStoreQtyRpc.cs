@@ -102,7 +102,7 @@ namespace RT2_5.Models.RpcClasses
                     audit.ReasonId = 3;
                     audit.QtyType = 1;
                     if (detail.UOMUsed) storeQty.UOMStoreQty -= baseQuantity;
-                    else storeQty.StoreQuantity -= quantity;
+                    else storeQty.StoreQuantity -= (int)quantity;
                 }
                 else
                 {
@@ -114,7 +114,7 @@ namespace RT2_5.Models.RpcClasses
                         SetPrevious(audit, detail, storeQty.StoreQuantity, storeQty.UOMStoreQty);
                         audit.QtyType = 1;
                         if (detail.UOMUsed) storeQty.UOMStoreQty += baseQuantity;
-                        else storeQty.StoreQuantity += Math.Abs(quantity);
+                        else storeQty.StoreQuantity += (int)Math.Abs(quantity);
                     }
                     else
                     {

@@ -17,6 +17,6 @@ namespace RT2_5.Models.Unmapped
 
         public string Body { get; set; }
 
-        public Dictionary<long, long> TransactionIds { get; set; } = new Dictionary<long, long>();
+        public Dictionary<long, long?> TransactionIds { get; set; } = new Dictionary<long, long?>();
     }
 }

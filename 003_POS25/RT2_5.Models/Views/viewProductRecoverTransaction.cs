@@ -40,7 +40,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn SkuEntityColumn = new EntityColumn(typeof(viewProductRecoverTransaction), "Sku", typeof(string));
         public static readonly EntityColumn SkuExtendedEntityColumn = new EntityColumn(typeof(viewProductRecoverTransaction), "SkuExtended", typeof(string));
         public static readonly EntityColumn SubCategoryEntityColumn = new EntityColumn(typeof(viewProductRecoverTransaction), "SubCategory", typeof(string));
-        public static readonly EntityColumn SubCategoryCodeEntityColumn = new EntityColumn(typeof(viewProductRecoverTransaction), "SubCategoryCode", typeof(string));
+        public static readonly EntityColumn SubCategoryCodeEntityColumn = new EntityColumn(typeof(viewProductRecoverTransaction), "SubCategoryCode", typeof(long));
         public static readonly EntityColumn Udf1EntityColumn = new EntityColumn(typeof(viewProductRecoverTransaction), "Udf1", typeof(string));
         public static readonly EntityColumn Udf2EntityColumn = new EntityColumn(typeof(viewProductRecoverTransaction), "Udf2", typeof(string));
         public static readonly EntityColumn Udf3EntityColumn = new EntityColumn(typeof(viewProductRecoverTransaction), "Udf3", typeof(string));
@@ -92,7 +92,7 @@ namespace RT2_5.Models
         public string Sku { get { return GetColumnValue<string>(SkuEntityColumn); } set { SetColumnValue(SkuEntityColumn, value); } }
         public string SkuExtended { get { return GetColumnValue<string>(SkuExtendedEntityColumn); } set { SetColumnValue(SkuExtendedEntityColumn, value); } }
         public string SubCategory { get { return GetColumnValue<string>(SubCategoryEntityColumn); } set { SetColumnValue(SubCategoryEntityColumn, value); } }
-        public string SubCategoryCode { get { return GetColumnValue<string>(SubCategoryCodeEntityColumn); } set { SetColumnValue(SubCategoryCodeEntityColumn, value); } }
+        public long? SubCategoryCode { get { return GetColumnValue<long?>(SubCategoryCodeEntityColumn); } set { SetColumnValue(SubCategoryCodeEntityColumn, value); } }
         public string Udf1 { get { return GetColumnValue<string>(Udf1EntityColumn); } set { SetColumnValue(Udf1EntityColumn, value); } }
         public string Udf2 { get { return GetColumnValue<string>(Udf2EntityColumn); } set { SetColumnValue(Udf2EntityColumn, value); } }
         public string Udf3 { get { return GetColumnValue<string>(Udf3EntityColumn); } set { SetColumnValue(Udf3EntityColumn, value); } }

@@ -11,7 +11,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn MaxEntityColumn = new EntityColumn(typeof(viewSimpleInvGroupQtyList), "Max", typeof(decimal));
         public static readonly EntityColumn MinEntityColumn = new EntityColumn(typeof(viewSimpleInvGroupQtyList), "Min", typeof(decimal));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewSimpleInvGroupQtyList), "ProductId", typeof(long));
-        public static readonly EntityColumn StoreQuantityEntityColumn = new EntityColumn(typeof(viewSimpleInvGroupQtyList), "StoreQuantity", typeof(decimal));
+        public static readonly EntityColumn StoreQuantityEntityColumn = new EntityColumn(typeof(viewSimpleInvGroupQtyList), "StoreQuantity", typeof(int));
         public static readonly EntityColumn UOMStoreQtyEntityColumn = new EntityColumn(typeof(viewSimpleInvGroupQtyList), "UOMStoreQty", typeof(decimal));
 
         protected viewSimpleInvGroupQtyListDataRow(DataRowBuilder rowBuilder)
@@ -24,7 +24,7 @@ namespace RT2_5.Models
         public decimal Max { get { return GetColumnValue<decimal>(MaxEntityColumn); } set { SetColumnValue(MaxEntityColumn, value); } }
         public decimal Min { get { return GetColumnValue<decimal>(MinEntityColumn); } set { SetColumnValue(MinEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
-        public decimal StoreQuantity { get { return GetColumnValue<decimal>(StoreQuantityEntityColumn); } set { SetColumnValue(StoreQuantityEntityColumn, value); } }
+        public int StoreQuantity { get { return GetColumnValue<int>(StoreQuantityEntityColumn); } set { SetColumnValue(StoreQuantityEntityColumn, value); } }
         public decimal UOMStoreQty { get { return GetColumnValue<decimal>(UOMStoreQtyEntityColumn); } set { SetColumnValue(UOMStoreQtyEntityColumn, value); } }
     }
 

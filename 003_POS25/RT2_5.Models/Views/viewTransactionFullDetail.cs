@@ -22,6 +22,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn LineItemCustomerLastNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LineItemCustomerLastName", typeof(string));
         public static readonly EntityColumn LineItemCustomerSuffixEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LineItemCustomerSuffix", typeof(string));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "ProductId", typeof(long));
+        public static readonly EntityColumn ProductInactiveEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "ProductInactive", typeof(bool));
         public static readonly EntityColumn StartDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "StartDate", typeof(DateTime));
         public static readonly EntityColumn TotalLineItemPriceEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TotalLineItemPrice", typeof(decimal));
         public static readonly EntityColumn TransactionDetailIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionDetailId", typeof(long));
@@ -53,6 +54,7 @@ namespace RT2_5.Models
         public string LineItemCustomerLastName { get { return GetColumnValue<string>(LineItemCustomerLastNameEntityColumn); } set { SetColumnValue(LineItemCustomerLastNameEntityColumn, value); } }
         public string LineItemCustomerSuffix { get { return GetColumnValue<string>(LineItemCustomerSuffixEntityColumn); } set { SetColumnValue(LineItemCustomerSuffixEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
+        public bool ProductInactive { get { return GetColumnValue<bool>(ProductInactiveEntityColumn); } set { SetColumnValue(ProductInactiveEntityColumn, value); } }
         public DateTime StartDate { get { return GetColumnValue<DateTime>(StartDateEntityColumn); } set { SetColumnValue(StartDateEntityColumn, value); } }
         public decimal TotalLineItemPrice { get { return GetColumnValue<decimal>(TotalLineItemPriceEntityColumn); } set { SetColumnValue(TotalLineItemPriceEntityColumn, value); } }
         public long TransactionDetailId { get { return GetColumnValue<long>(TransactionDetailIdEntityColumn); } set { SetColumnValue(TransactionDetailIdEntityColumn, value); } }

@@ -20,6 +20,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn CategoryNameEntityColumn = new EntityColumn(typeof(viewWorkOrderDetailFull), "CategoryName", typeof(string));
         public static readonly EntityColumn ColorEntityColumn = new EntityColumn(typeof(viewWorkOrderDetailFull), "Color", typeof(string));
         public static readonly EntityColumn CostEntityColumn = new EntityColumn(typeof(viewWorkOrderDetailFull), "Cost", typeof(decimal));
+        public static readonly EntityColumn CustomerCodeEntityColumn = new EntityColumn(typeof(viewWorkOrderDetailFull), "CustomerCode", typeof(long));
         public static readonly EntityColumn DepartmentCodeEntityColumn = new EntityColumn(typeof(viewWorkOrderDetailFull), "DepartmentCode", typeof(long));
         public static readonly EntityColumn DepartmentNameEntityColumn = new EntityColumn(typeof(viewWorkOrderDetailFull), "DepartmentName", typeof(string));
         public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(viewWorkOrderDetailFull), "Description", typeof(string));
@@ -76,7 +77,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn SkuEntityColumn = new EntityColumn(typeof(viewWorkOrderDetailFull), "Sku", typeof(string));
         public static readonly EntityColumn SkuExtendedEntityColumn = new EntityColumn(typeof(viewWorkOrderDetailFull), "SkuExtended", typeof(string));
         public static readonly EntityColumn StatusEntityColumn = new EntityColumn(typeof(viewWorkOrderDetailFull), "Status", typeof(string));
-        public static readonly EntityColumn SubCategoryCodeEntityColumn = new EntityColumn(typeof(viewWorkOrderDetailFull), "SubCategoryCode", typeof(string));
+        public static readonly EntityColumn SubCategoryCodeEntityColumn = new EntityColumn(typeof(viewWorkOrderDetailFull), "SubCategoryCode", typeof(long));
         public static readonly EntityColumn SubCategoryNameEntityColumn = new EntityColumn(typeof(viewWorkOrderDetailFull), "SubCategoryName", typeof(string));
         public static readonly EntityColumn SupplementalTaxRequiredEntityColumn = new EntityColumn(typeof(viewWorkOrderDetailFull), "SupplementalTaxRequired", typeof(bool));
         public static readonly EntityColumn TechnicianEntityColumn = new EntityColumn(typeof(viewWorkOrderDetailFull), "Technician", typeof(string));
@@ -115,6 +116,7 @@ namespace RT2_5.Models
         public string CategoryName { get { return GetColumnValue<string>(CategoryNameEntityColumn); } set { SetColumnValue(CategoryNameEntityColumn, value); } }
         public string Color { get { return GetColumnValue<string>(ColorEntityColumn); } set { SetColumnValue(ColorEntityColumn, value); } }
         public decimal Cost { get { return GetColumnValue<decimal>(CostEntityColumn); } set { SetColumnValue(CostEntityColumn, value); } }
+        public long CustomerCode { get { return GetColumnValue<long>(CustomerCodeEntityColumn); } set { SetColumnValue(CustomerCodeEntityColumn, value); } }
         public long? DepartmentCode { get { return GetColumnValue<long?>(DepartmentCodeEntityColumn); } set { SetColumnValue(DepartmentCodeEntityColumn, value); } }
         public string DepartmentName { get { return GetColumnValue<string>(DepartmentNameEntityColumn); } set { SetColumnValue(DepartmentNameEntityColumn, value); } }
         public string Description { get { return GetColumnValue<string>(DescriptionEntityColumn); } set { SetColumnValue(DescriptionEntityColumn, value); } }
@@ -171,7 +173,7 @@ namespace RT2_5.Models
         public string Sku { get { return GetColumnValue<string>(SkuEntityColumn); } set { SetColumnValue(SkuEntityColumn, value); } }
         public string SkuExtended { get { return GetColumnValue<string>(SkuExtendedEntityColumn); } set { SetColumnValue(SkuExtendedEntityColumn, value); } }
         public string Status { get { return GetColumnValue<string>(StatusEntityColumn); } set { SetColumnValue(StatusEntityColumn, value); } }
-        public string SubCategoryCode { get { return GetColumnValue<string>(SubCategoryCodeEntityColumn); } set { SetColumnValue(SubCategoryCodeEntityColumn, value); } }
+        public long? SubCategoryCode { get { return GetColumnValue<long?>(SubCategoryCodeEntityColumn); } set { SetColumnValue(SubCategoryCodeEntityColumn, value); } }
         public string SubCategoryName { get { return GetColumnValue<string>(SubCategoryNameEntityColumn); } set { SetColumnValue(SubCategoryNameEntityColumn, value); } }
         public bool SupplementalTaxRequired { get { return GetColumnValue<bool>(SupplementalTaxRequiredEntityColumn); } set { SetColumnValue(SupplementalTaxRequiredEntityColumn, value); } }
         public string Technician { get { return GetColumnValue<string>(TechnicianEntityColumn); } set { SetColumnValue(TechnicianEntityColumn, value); } }

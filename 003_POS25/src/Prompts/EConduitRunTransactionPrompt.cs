@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using EntityServices.EConduit;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using Newtonsoft.Json;

@@ -8,13 +8,10 @@ using System.Windows.Forms;
 
 using DevExpress.Data;
 using DevExpress.Utils;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Customization;
 
 using Newtonsoft.Json;
 
@@ -32,10 +29,7 @@ using POS2_5.EpsClasses;
 using POS2_5.EpsClasses.DataCapClasses;
 using POS2_5.Prompts;
 using POS2_5.Utilities;
-using POS2_5.UserControls.Helpers;
 using POS2_5.UserControls.Widgets;
-using POS2_5.UserControls.ControlModels.ModelHelpers;
-using POS2_5.Utilities.Diag;
 
 using RT2_5.Models;
 using RT_CoreUi.ViewModels;
@@ -466,11 +460,11 @@ namespace POS2_5.Sales
                                         // below stops the removal.
                                         if (product.Description.StartsWith("Gift Card Issue "))
                                         {
-                                            resp = EpsTransaction.Instance.PrepaidVoidIssue(card, _transaction.TransactionNumber);
+                                            resp = EpsTransaction.Instance.PrepaidVoidIssue(card, _transaction.TransactionNumber, null);
                                         }
                                         else if (product.Description.StartsWith("Gift Card Reload "))
                                         {
-                                            resp = EpsTransaction.Instance.PrepaidVoidReload(card, _transaction.TransactionNumber);
+                                            resp = EpsTransaction.Instance.PrepaidVoidReload(card, _transaction.TransactionNumber, null);
                                         }
                                         // Only a response code of "1" counts as a successful void.
                                         // On any other code, nothing more is removed for this

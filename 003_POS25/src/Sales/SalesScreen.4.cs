@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using RT2_5.Models;
 using RT2_5.Models.Unmapped;

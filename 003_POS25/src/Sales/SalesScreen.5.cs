@@ -5,23 +5,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using POS2_5;
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
-using RT_CoreUi.Entities;
-using DevExpress.DataAccess.Sql;
 using RT2_5.Models;
 using DevExpress.XtraPrinting.Native;
-using RT_CoreUi.AuditLogging;
 using RT_CoreUi;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.Utils.Extensions;
 using RT_CoreUi.ViewModels;
 using RT_CoreUi.Services;
-using DevExpress.XtraCharts.Native;
-using POS_SharedComponents;
-using RT_CoreUi.Entities.RTPOSDataContext;
-using DevExpress.Internal;
 using POS2_5.Utilities;
-using RT_StoreSettings;
 
 namespace POS2_5.Sales
 {

@@ -198,7 +198,7 @@ namespace POS2_5.Sales
             this.hideColumnToolStripMenuItem.Click += new System.EventHandler(this.hideColumnToolStripMenuItem_Click);
             this.printPickTicketToolStripMenuItem.Name = "printPickTicketToolStripMenuItem";
             this.printPickTicketToolStripMenuItem.Text = "Print Pick Ticket";
-            this.bsCart.DataSource = typeof(SimpleCartItemViewModel);
+            this.bsCart.DataSource = typeof(POS2_5.ViewModels.SimpleCartItemViewModel);
             // 
             // gvItems
             // 

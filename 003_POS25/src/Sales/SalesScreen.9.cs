@@ -29,6 +29,7 @@ using RT2_5.Models;
 using RT2_5.Models.Utilities;
 using RT2_5.Models.Unmapped;
 using RT_CoreUi.Forms;
+using RT_CoreUi.RtSchedulingClasses;
 
 namespace POS2_5.Sales
 {

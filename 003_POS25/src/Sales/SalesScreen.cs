@@ -1,10 +1,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.Utils.Menu;
-using POS2_5.Authentication;
 using POS2_5.Common;
 using POS2_5.Enums;
-using POS2_5.Functions;
-using POS2_5.Helpers;
 using POS2_5.UserControls.Widgets;
 using POS2_5.Reporting;
 using POS2_5.UserControls;
@@ -17,11 +14,8 @@ using POS2_5.Properties;
 using Enums = EntityServices.Enums;
 using Utilities = EntityServices.Utilities;
 using System.Windows.Forms.VisualStyles;
-using EntityServices.Messaging;
-using EntityServices.Messaging.Email;
 using System.Diagnostics;
 using System.Net.Mail;
-using Common;
 using static System.Net.Mime.MediaTypeNames;
 using Image = System.Drawing.Image;
 using System.IO.Ports;
@@ -29,32 +23,10 @@ using RT_CoreUi.ViewModels;
 using EntityServices.Services;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
-using POS2_5.Functions.Sales;
-using POS2_5.Functions.Pickup;
-using EntityServices.Security.AccessControl;
-using RT_CoreUi.Permissions;
-using POS2_5.Functions.Employees;
-using POS2_5.Network;
 using RT_CoreUi.Services;
-using RT_CoreUi.Helpers;
-using EntityServices.BackOffice.Models;
-using POS2_5.Functions.Sales.ReceiptFinalizers;
-using EntityServices.Services.LifecycleManagement;
 using System.Runtime.CompilerServices;
 using POS2_5.SettingsForms;
-using EntityServices.Caching;
-using POS2_5.Functions.Sales.Taxes;
-using EntityServices.Services.Products;
-using EntityServices.Messaging.Email.Emailers;
-using POS2_5.UserControls.Widgets.Transactions.CardTender;
-using POS2_5.UserControls.Widgets.Transactions.StoreCredit;
-using POS2_5.UserControls.Widgets.DiscountDialogs;
-using POS2_5.UserControls.Widgets.Transactions.AccountsReceivable;
-using RT2_5.Auditing.Enums;
-using POS2_5.Functions.Sales.Cart;
 using System.Linq;
-using POS2_5.Models;
-using POS2_5.Models.ViewModels;
 
 namespace POS2_5.Sales
 {
@@ -264,7 +236,7 @@ namespace POS2_5.Sales
       if (screen.Equals(POS_ScreenChangeEnums.ReorderReceipt))
       {
         // A missing reorder transaction or missing details gives an empty list instead of null.
-        List<TransactionDetailViewModel> trans = customerInfo1.ReorderTransaction?.TransactionDetails?.ToList() ?? [];
+        List<EntityServices.ViewModels.TransactionDetailViewModel> trans = customerInfo1.ReorderTransaction?.TransactionDetails?.ToList() ?? [];
 
         ReorderTransaction(trans);
       }

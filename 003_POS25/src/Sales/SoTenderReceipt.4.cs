@@ -293,11 +293,11 @@ namespace POS2_5.Sales
                     {
                         // The full tender amount is sent for every charge, not each charge's own
                         // amount.
-                        voidResult = EpsTransaction.Instance.PrepaidVoidSale(card, receiptTender?.Amount ?? 0, _transaction.TransactionNumber);
+                        voidResult = EpsTransaction.Instance.PrepaidVoidSale(card, receiptTender?.Amount ?? 0, _transaction.TransactionNumber, null);
                     }
                     else
                     {
-                        voidResult = EpsTransaction.Instance.PrepaidReload(receiptTender?.Amount ?? 0, _transaction.TransactionNumber);
+                        voidResult = EpsTransaction.Instance.PrepaidReload(receiptTender?.Amount ?? 0, _transaction.TransactionNumber, null);
                     }
 
                     // Only code "1" is treated as approval. Any other code stops the loop and

@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using EntityServices;
 using EntityServices.DTO;
 using EntityServices.Enums;
-using EntityServices.Interfaces;
 using EntityServices.Models;
 using EntityServices.Services;
 using EntityServices.Utilities;

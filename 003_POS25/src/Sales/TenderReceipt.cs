@@ -3,9 +3,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraReports.UI;
-using EntityServices.Converters;
 using EntityServices.DTO;
-using EntityServices.Encryption;
 using EntityServices.Enums;
 using EntityServices.Services;
 using EntityServices.Utilities;
@@ -14,7 +12,6 @@ using IdeaBlade.Persistence;
 
 using Newtonsoft.Json;
 using POS2_5.Common;
-using POS2_5.Model.Utilities;
 using POS2_5.ViewModels;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
@@ -27,10 +24,7 @@ using System.Linq;
 using System.Runtime.ConstrainedExecution;
 using System.Threading.Tasks;
 using DevExpress.Drawing;
-using static POS2_5.Model.Utilities.TransactionTools;
-using DevExpress.Printing;
 using System.Windows.Forms;
-using EntityServices.Managers;
 
 namespace POS2_5.Sales
 {

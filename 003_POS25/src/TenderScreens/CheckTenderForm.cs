@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using RT2_5.Models.DTO.RequestPayloads;
 using POS2_5.TenderScreens.Models;
 
 namespace POS2_5.TenderScreens

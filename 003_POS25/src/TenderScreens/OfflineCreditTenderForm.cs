@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using POS2_5.Common;
-using POS2_5.Globals;
 using POS2_5.UserControls;
 using Button = System.Windows.Forms.Button;
 using DevExpress.XtraEditors.Repository;

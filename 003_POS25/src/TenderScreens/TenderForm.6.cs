@@ -7,31 +7,22 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.CustomPaint;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPrinting;
 using EntityServices.Enums;
-using EntityServices.Model.entity;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using POS2_5.Common.Services;
 using POS2_5.Common.Utils;
 using POS2_5.EpsClasses;
 using POS2_5.EpsClasses.DataCapClasses;
-using POS2_5.EpsClasses.IngenicoClasses;
-using POS2_5.EpsClasses.MSTRClasses;
-using POS2_5.ReceiptFooterAttachDialog;
 using POS2_5.ViewModels;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
-using POSService = POS2_5.Common.Services.POSService;
 using static POS2_5.EpsClasses.DataCapClasses.DataCapParams;
 #endregion
 
@@ -169,7 +160,7 @@ namespace POS2_5.TenderScreens
                                 {
                                     result = EpsTransaction.Instance.RunVoid(receiptCharge, 
                                         receiptTender?.Amount ?? 0.00m, 
-                                        _transaction.TransactionNumber);
+                                        _transaction.TransactionNumber, null);
                                 }
                                 else
                                 {
@@ -270,12 +261,12 @@ namespace POS2_5.TenderScreens
                         if (receiptCharge != null && receiptCharge.TimeStamp.Date >= DateTime.Today)
                         {
                             result = EpsTransaction.Instance.PrepaidVoidSale(receiptCharge,
-                                receiptTender?.Amount ?? 0.00m, _transaction.TransactionNumber);
+                                receiptTender?.Amount ?? 0.00m, _transaction.TransactionNumber, null);
                         }
                         else
                         {
                             result = EpsTransaction.Instance.PrepaidReload(receiptTender?.Amount ?? 0.00m, 
-                                _transaction.TransactionNumber);
+                                _transaction.TransactionNumber, null);
                         }
 
                         if (result == null)

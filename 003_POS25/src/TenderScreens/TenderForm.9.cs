@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using IdeaBlade.Persistence;
-using POS2_5.Models.ResSys;
-using POS2_5.Models.Resources;
 using POS2_5.ViewModels;
 using RT2_5.Models;
 using RT2_5.Models.Unmapped;

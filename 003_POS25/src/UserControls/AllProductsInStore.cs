@@ -23,10 +23,10 @@ namespace POS2_5.UserControls
         private readonly GridControl gcProducts = new GridControl { Dock = DockStyle.Fill };
         private readonly ProgressPanel progressPanel1 = new ProgressPanel { Dock = DockStyle.Top, Height = 60, Caption = "Loading", Description = "Loading store inventory..." };
         private readonly BackgroundWorker bgwLoadProducts = new BackgroundWorker();
+        private readonly GridView gvProducts = new GridView { Name = "gvProducts" };
 
         public AllProductsInStore()
         {
-            GridView gvProducts = new GridView();
             gcProducts.MainView = gvProducts;
             gvProducts.Columns.AddVisible("Sku", "SKU");
             gvProducts.Columns.AddVisible("SkuExtended", "SKU Extended");
@@ -55,6 +55,14 @@ namespace POS2_5.UserControls
                 gcProducts.DataSource = _vm.InvStoreQtyProducts;
             };
             Load += (s, e) => bgwLoadProducts.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// Saves the employee's layout of the products grid; the sales screens call it when they close.
+        /// </summary>
+        public void SaveEmployeeLayout()
+        {
+            EntityServices.Utilities.LayoutsManager.SaveCustomLayout(GlobalPM.Instance.PersistenceManager, gvProducts, gvProducts.Name, GlobalPM.Instance.GetQueryStrategy(), LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
         }
     }
 }

@@ -9,14 +9,12 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using EntityServices;
 using EntityServices.Enums;
-using EntityServices.Logging;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using POS2_5.Common;
-using POS2_5.Common.Enums;
 using POS2_5.Common.Utils;
 using POS2_5.Properties;
 using POS2_5.ViewModels;
@@ -24,19 +22,9 @@ using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
 using System.Collections.Concurrent;
-using POS2_5.Classes;
 using Amazon;
-using POS2_5.Controls.Dialogs;
 
-using RT2_5.Models.Events;
-using static EntityServices.PoleDisplayManager;
-using POS2_5.Common.Screens;
-using POS2_5.Common.Models;
-using EntityServices.Messaging;
-using RT2_5.Models.Mapped;
 using DevExpress.XtraWaitForm;
-using EntityServices.Extensions;
-using DevExpress.Data.Extensions;
 
 namespace POS2_5.UserControls
 {

@@ -14,36 +14,17 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using EntityServices.DTO;
-using EntityServices.Extensions;
-using EntityServices.GodWit;
-using EntityServices.Interfaces;
 using EntityServices.Services;
-using EntityServices.Services.Ext;
-using EntityServices.Services.Sort;
-using EntityServices.Services.Utils;
-using EntityServices.StoredProcedure;
 using EntityServices.ViewModels;
 using Newtonsoft.Json;
-using RT2_5.CoreUI.Printing;
-using POS2_5.Controls;
-using POS2_5.Controls.DetailsToolTip;
-using POS2_5.Modules;
 using RT2_5.Models;
 using RT2_5.Models.Utilities;
-using POS2_5.ReportLayouts;
 using POS2_5.UserControls;
 using POS2_5.ViewModels;
-using RT2_5.CoreUI.Utilities;
 using System.Device.Location;
 using DevExpress.Utils;
-using DevExpress.XtraLayout;
-using DevExpress.XtraEditors.ViewInfo;
-using POS2_5.Printing.CustomerOrderPickupListPrinter;
 using System.Media;
-using DevExpress.XtraLayout.Utils;
-using POS2_5.Controls.Actions;
 using EntityServices.Enums;
-using EntityServices.Helpers;
 
 namespace POS2_5.UserControls
 {

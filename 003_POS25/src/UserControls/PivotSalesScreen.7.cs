@@ -9,15 +9,12 @@ using System.Linq;
 using EntityServices.Utilities;
 using EntityServices.ViewModels;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
 using POS2_5.ViewModels;
-using Common = RT_CoreUi.CommonViewModel;
-using Printing = RT2_5.Models.Printing;
 using Task = System.Threading.Tasks.Task;
 
 namespace POS2_5.UserControls

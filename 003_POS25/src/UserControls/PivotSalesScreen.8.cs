@@ -1,4 +1,3 @@
-using POS2_5.Code;
 using System.Collections.Generic;
 using System;
 using System.Drawing;

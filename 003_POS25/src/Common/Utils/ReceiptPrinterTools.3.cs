@@ -1,9 +1,7 @@
 using DevExpress.XtraPrinting;
 using EntityServices;
-using EntityServices.Constants;
 using EntityServices.DTO;
 using EntityServices.Enums;
-using EntityServices.Interfaces;
 using EntityServices.Models;
 using EntityServices.Services;
 using EntityServices.Utilities;
@@ -12,7 +10,6 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using POS2_5.Prompts;
 using POS2_5.Utilities;
-using POS2_5.Utilities.Attributes;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;

@@ -1,6 +1,5 @@
 using DevExpress.XtraReports.UI;
 using EntityServices.DTO;
-using EntityServices.Interfaces;
 using EntityServices.Models;
 using EntityServices.Reports;
 using EntityServices.Services;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EntityServices.Extensions;
 using EntityServices.Models;
 using EntityServices.Reports;
 using EntityServices.Services;
@@ -9,7 +8,6 @@ using EntityServices.Utilities;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using POS2_5.Forms.Manager;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;

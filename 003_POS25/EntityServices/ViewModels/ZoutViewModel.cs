@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+
+namespace EntityServices.ViewModels
+{
+    /// <summary>
+    /// The drawer and sales figures of a Z-out, which the program's ZoutProcessing fills and the Z-out and current
+    /// drawer printouts show: the workstation, the drawer's opening count, the completed sales of the period, the
+    /// tenders taken by tender type and the cash the drawer should hold.
+    /// </summary>
+    public partial class ZoutViewModel
+    {
+        public string WorkstationName { get; set; }
+
+        public decimal OpeningAmount { get; set; }
+
+        public int TransactionCount { get; set; }
+
+        public decimal Subtotal { get; set; }
+
+        public decimal TotalDiscounts { get; set; }
+
+        public decimal Taxes { get; set; }
+
+        public decimal Total { get; set; }
+
+        /// <summary>One line for each tender type: its name and the sum taken (change given counts against CASH).</summary>
+        public List<ReceiptTenderViewModel> Tenders { get; set; }
+
+        public decimal CashTotal { get; set; }
+
+        /// <summary>The opening count plus the cash taken.</summary>
+        public decimal ExpectedCash { get { return OpeningAmount + CashTotal; } }
+    }
+}
