@@ -32,3 +32,24 @@ namespace EntityServices.Models
         public bool UsePrintStyles { get; set; } = true;
     }
 }
+
+namespace EntityServices.Models
+{
+    /// <summary>What a report form needs from the session that opens it.</summary>
+    public class ReportConfigProperties
+    {
+        public IdeaBlade.Persistence.QueryStrategy QueryStrategy { get; set; }
+
+        public RT2_5.Models.Unmapped.ExCoreInfo ExCoreInfo { get; set; }
+
+        public RT2_5.Models.Interfaces.ILoggingService LoggingService { get; set; }
+
+        public bool UseNaturalSortForSku { get; set; }
+
+        public bool UseNaturalSortForSkuExt { get; set; }
+
+        public bool CashAdvantageEnabled { get; set; }
+
+        public bool CanSeeProductCost { get; set; }
+    }
+}

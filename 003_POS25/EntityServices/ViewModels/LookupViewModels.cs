@@ -96,7 +96,7 @@ namespace EntityServices.ViewModels
 
         public decimal Price { get; set; }
 
-        public int LabelCount { get; set; }
+        public decimal LabelCount { get; set; }
 
         public string StoreName { get; set; }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Linq;
 using IdeaBlade.Persistence;
 using RT2_5.Models;
 
@@ -117,14 +118,24 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public CommentViewModel(object comment)
+        public CommentViewModel(Comment comment)
         {
-            Set(nameof(Comment), comment);
+            CopyFrom(comment);
+            EmployeeUsername = comment.PersistenceManager == null ? null
+                : Utilities.EntityTools.GetEmployeeById(comment.PersistenceManager, comment.EmployeeId, QueryStrategy.Normal)?.UserName;
         }
+
+        public long Id { get; set; }
 
         public string Comment { get; set; }
 
-        public long WorkOrderId { get; set; }
+        public DateTime CreateDate { get; set; }
+
+        public string EmployeeUsername { get; set; }
+
+        public bool Selected { get; set; }
+
+        public long? WorkOrderId { get; set; }
 
         public bool IsMarkedForDeletion { get; set; }
     }
@@ -359,7 +370,7 @@ namespace EntityServices.ViewModels
 
         public string ReferalType { get; set; }
 
-        public long CustomerCompanyId { get; set; }
+        public long? CustomerCompanyId { get; set; }
 
         public string TaxCertificateNum { get; set; }
 
@@ -495,7 +506,7 @@ namespace EntityServices.ViewModels
 
         public string UserName { get; set; }
 
-        public string MustChangePassword { get; set; }
+        public bool MustChangePassword { get; set; }
     }
 
     public partial class FieldNamesViewModel : BaseViewModel
@@ -589,6 +600,8 @@ namespace EntityServices.ViewModels
             CopyFrom(bbb);
         }
 
+        public long Id { get; set; }
+
         public long ProductId { get; set; }
 
         public string Sku { get; set; }
@@ -599,7 +612,9 @@ namespace EntityServices.ViewModels
 
         public int StoreQuantity { get; set; }
 
-        public DateTime LastSold { get; set; }
+        public DateTime? LastSold { get; set; }
+
+        public string InvGroupName { get; set; }
     }
 
     public partial class LoadIntoReceivingViewModel : BaseViewModel
@@ -1220,7 +1235,7 @@ namespace EntityServices.ViewModels
 
         public string Barcode { get; set; }
 
-        public long FlashVendorId { get; set; }
+        public long? FlashVendorId { get; set; }
 
         public bool DeleteMe { get; set; }
 
@@ -1875,9 +1890,9 @@ namespace EntityServices.ViewModels
 
         public bool IsTaxable { get; set; }
 
-        public string Returnable { get; set; }
+        public bool Returnable { get; set; }
 
-        public string Commissionable { get; set; }
+        public bool Commissionable { get; set; }
 
         public string FlashSize1 { get; set; }
 
@@ -2217,23 +2232,36 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public StoreSalesByHourViewModel(object invGroupId, object entity)
+        /// <summary>The store's sales in one hour of the day, as the procedure sums them.</summary>
+        public StoreSalesByHourViewModel(long invGroupId, procStoreSalesByHour entity)
         {
-            CopyFrom(invGroupId);
             CopyFrom(entity);
+            InvGroupId = invGroupId;
+            Hour = entity.SaleHour.GetValueOrDefault();
         }
 
-        public StoreSalesByHourViewModel(object invGroupId, object displayName, object saleYear, object saleMonth, object saleDay, object salesHour)
+        /// <summary>An hour of the day in which the store sold nothing.</summary>
+        public StoreSalesByHourViewModel(long invGroupId, string displayName, int saleYear, int saleMonth, int saleDay, int salesHour)
         {
-            CopyFrom(invGroupId);
-            CopyFrom(displayName);
-            CopyFrom(saleYear);
-            CopyFrom(saleMonth);
-            CopyFrom(saleDay);
-            CopyFrom(salesHour);
+            InvGroupId = invGroupId;
+            DisplayName = displayName;
+            SaleYear = saleYear;
+            SaleMonth = saleMonth;
+            SaleDay = saleDay;
+            Hour = salesHour;
         }
 
-        public string Hour { get; set; }
+        public long InvGroupId { get; set; }
+
+        public string DisplayName { get; set; }
+
+        public int SaleYear { get; set; }
+
+        public int SaleMonth { get; set; }
+
+        public int SaleDay { get; set; }
+
+        public int Hour { get; set; }
     }
 
     public partial class StoreTimecardViewModel : BaseViewModel
@@ -2686,12 +2714,37 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public TransferBaseViewModel(object transfer, object details, object printerLayout)
+        /// <summary>A transfer from its header row, with its lines when asked for.</summary>
+        public TransferBaseViewModel(Transfer transfer, PrinterLayout printerLayout, bool loadChildren = false)
         {
             CopyFrom(transfer);
-            CopyFrom(details);
-            CopyFrom(printerLayout);
+            TransferDetails = loadChildren
+                ? transfer.TransferDetails.Select(d => new TransferDetailBaseViewModel(d, null, printerLayout)).ToList()
+                : new List<TransferDetailBaseViewModel>();
         }
+
+        /// <summary>A transfer from the rows of its full-detail view: the header from the first row, a line from each row.</summary>
+        public TransferBaseViewModel(viewTransferFullDetail transfer, List<viewTransferFullDetail> detailList, PrinterLayout printerLayout)
+        {
+            CopyFrom(transfer);
+            if (transfer != null)
+                Id = transfer.TransferId;
+            TransferDetails = (detailList ?? new List<viewTransferFullDetail>()).Select(d => new TransferDetailBaseViewModel(d)).ToList();
+        }
+
+        /// <summary>Takes the serial numbers moved on this transfer.</summary>
+        public void LoadSerialNumbers(List<viewSerialNumberAuditViewModel> serials)
+        {
+            SerialNumbers = serials ?? new List<viewSerialNumberAuditViewModel>();
+        }
+
+        public bool IsReceived { get; set; }
+
+        public bool IsRequested { get; set; }
+
+        public long TransferTypeId { get; set; }
+
+        public List<viewSerialNumberAuditViewModel> SerialNumbers { get; set; }
 
         public long SourceInvGroupId { get; set; }
 
@@ -2703,7 +2756,7 @@ namespace EntityServices.ViewModels
 
         public string SourceInvGroupName { get; set; }
 
-        public long TransferNum { get; set; }
+        public string TransferNum { get; set; }
 
         public string Notes { get; set; }
 
@@ -2779,12 +2832,39 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public TransferDetailBaseViewModel(object tf, object arg1, object arg2)
+        /// <summary>A line of a transfer from its row of the transfer's full-detail view.</summary>
+        public TransferDetailBaseViewModel(viewTransferFullDetail row)
         {
-            CopyFrom(tf);
-            CopyFrom(arg1);
-            CopyFrom(arg2);
+            CopyFrom(row);
         }
+
+        /// <summary>A saved transfer line, with its product's descriptions, at the given stage of the transfer.</summary>
+        public TransferDetailBaseViewModel(TransferDetail transferDetail, string status, PrinterLayout printerLayout)
+        {
+            CopyFrom(transferDetail.Product);
+            CopyFrom(transferDetail);
+            Status = status;
+        }
+
+        /// <summary>A new transfer line of the quantity of a catalog product.</summary>
+        public TransferDetailBaseViewModel(viewProductCatalog product, decimal quantity, PrinterLayout printerLayout)
+        {
+            CopyFrom(product);
+            Id = 0;
+            ProductId = product.Id;
+            Quantity = quantity;
+        }
+
+        /// <summary>A new transfer line of the quantity of a product offered for transfer.</summary>
+        public TransferDetailBaseViewModel(viewProductsForTransfer product, decimal quantity, PrinterLayout printerLayout)
+        {
+            CopyFrom(product);
+            Id = 0;
+            ProductId = product.Id;
+            Quantity = quantity;
+        }
+
+        public string Status { get; set; }
 
         public long TransferDetailId { get; set; }
 
@@ -3088,16 +3168,51 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public WorkOrderImageViewModel(object image)
+        public WorkOrderImageViewModel(WorkOrderImage image)
         {
-            Set(nameof(Image), image);
+            CopyFrom(image);
+            ImageIndex = image.SortOrder;
         }
+
+        private System.Drawing.Image _image;
 
         public string Notes { get; set; }
 
         public long Id { get; set; }
 
-        public System.Drawing.Image Image { get; set; }
+        public string ImageUrl { get; set; }
+
+        public int ImageIndex { get; set; }
+
+        public bool Selected { get; set; }
+
+        /// <summary>The picture at ImageUrl, downloaded the first time it is shown; null when it can't be had.</summary>
+        public System.Drawing.Image Image
+        {
+            get
+            {
+                if (_image == null && !string.IsNullOrWhiteSpace(ImageUrl))
+                {
+                    try
+                    {
+                        using (var web = new System.Net.WebClient())
+                        using (var stream = new System.IO.MemoryStream(web.DownloadData(ImageUrl)))
+                        {
+                            _image = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(stream));
+                        }
+                    }
+                    catch (Exception ex) when (ex is System.Net.WebException || ex is ArgumentException || ex is NotSupportedException)
+                    {
+                        ImageUrl = null;
+                    }
+                }
+                return _image;
+            }
+            set
+            {
+                _image = value;
+            }
+        }
     }
 
     public partial class WorkOrderMinimalViewModel : BaseViewModel
@@ -3180,12 +3295,17 @@ namespace EntityServices.ViewModels
             CopyFrom(p);
         }
 
-        public WorkOrderPropertyViewModel(object name, object value, object companyCode)
+        /// <summary>A new property (label and value) entered for the order.</summary>
+        public WorkOrderPropertyViewModel(string name, string value, long companyCode)
         {
-            CopyFrom(name);
-            CopyFrom(value);
-            CopyFrom(companyCode);
+            LabelName = name;
+            LabelValue = value;
+            IsNew = true;
         }
+
+        public bool IsNew { get; set; }
+
+        public bool Selected { get; set; }
 
         public bool IsMarkedForDeletion { get; set; }
 
@@ -3202,17 +3322,37 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public WorkOrderTechnicianViewModel(object emp)
+        /// <summary>
+        /// A labor line of the order from its stored technician row, or a new line (no hours yet) for an employee
+        /// picked for the order.
+        /// </summary>
+        public WorkOrderTechnicianViewModel(object technician)
         {
-            CopyFrom(emp);
+            CopyFrom(technician);
+            var employee = technician as Employee;
+            var employeeViewModel = technician as EmployeeBaseViewModel;
+            if (employee != null || employeeViewModel != null)
+            {
+                Id = 0;
+                IsNew = true;
+                TechnicianUserName = employee?.UserName ?? employeeViewModel.UserName;
+                var fullName = employee == null ? string.Empty : $"{employee.FirstName} {employee.LastName}".Trim();
+                TechnicianName = string.IsNullOrEmpty(fullName) ? TechnicianUserName : fullName;
+            }
         }
 
-        public WorkOrderTechnicianViewModel(object companyCode, object emp, object hrs)
+        /// <summary>A new labor line for the employee with the hours worked.</summary>
+        public WorkOrderTechnicianViewModel(long companyCode, Employee employee, decimal totalHours)
+            : this(employee)
         {
-            CopyFrom(companyCode);
-            CopyFrom(emp);
-            CopyFrom(hrs);
+            TotalHours = totalHours;
         }
+
+        public long Id { get; set; }
+
+        public bool IsNew { get; set; }
+
+        public string TechnicianName { get; set; }
 
         public long EmployeeId { get; set; }
 

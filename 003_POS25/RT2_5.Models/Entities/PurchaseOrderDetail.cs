@@ -15,7 +15,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn ItemNotesEntityColumn = new EntityColumn(typeof(PurchaseOrderDetail), "ItemNotes", typeof(string));
         public static readonly EntityColumn ModifiedByEntityColumn = new EntityColumn(typeof(PurchaseOrderDetail), "ModifiedBy", typeof(long));
         public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(PurchaseOrderDetail), "ModifyDate", typeof(DateTime));
-        public static readonly EntityColumn OrderQuantityEntityColumn = new EntityColumn(typeof(PurchaseOrderDetail), "OrderQuantity", typeof(decimal));
+        public static readonly EntityColumn OrderQuantityEntityColumn = new EntityColumn(typeof(PurchaseOrderDetail), "OrderQuantity", typeof(int));
         public static readonly EntityColumn PONumberEntityColumn = new EntityColumn(typeof(PurchaseOrderDetail), "PONumber", typeof(string));
         public static readonly EntityColumn ProductVendorIdEntityColumn = new EntityColumn(typeof(PurchaseOrderDetail), "ProductVendorId", typeof(long));
         public static readonly EntityColumn PurchaseOrderIdEntityColumn = new EntityColumn(typeof(PurchaseOrderDetail), "PurchaseOrderId", typeof(long));
@@ -39,7 +39,7 @@ namespace RT2_5.Models
         public string ItemNotes { get { return GetColumnValue<string>(ItemNotesEntityColumn); } set { SetColumnValue(ItemNotesEntityColumn, value); } }
         public long? ModifiedBy { get { return GetColumnValue<long?>(ModifiedByEntityColumn); } set { SetColumnValue(ModifiedByEntityColumn, value); } }
         public DateTime ModifyDate { get { return GetColumnValue<DateTime>(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
-        public decimal OrderQuantity { get { return GetColumnValue<decimal>(OrderQuantityEntityColumn); } set { SetColumnValue(OrderQuantityEntityColumn, value); } }
+        public int OrderQuantity { get { return GetColumnValue<int>(OrderQuantityEntityColumn); } set { SetColumnValue(OrderQuantityEntityColumn, value); } }
         public string PONumber { get { return GetColumnValue<string>(PONumberEntityColumn); } set { SetColumnValue(PONumberEntityColumn, value); } }
         public long ProductVendorId { get { return GetColumnValue<long>(ProductVendorIdEntityColumn); } set { SetColumnValue(ProductVendorIdEntityColumn, value); } }
         public long PurchaseOrderId { get { return GetColumnValue<long>(PurchaseOrderIdEntityColumn); } set { SetColumnValue(PurchaseOrderIdEntityColumn, value); } }

@@ -21,7 +21,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn PreviousOnHandEntityColumn = new EntityColumn(typeof(ReceivingDetail), "PreviousOnHand", typeof(decimal));
         public static readonly EntityColumn ProductVendorIdEntityColumn = new EntityColumn(typeof(ReceivingDetail), "ProductVendorId", typeof(long));
         public static readonly EntityColumn PurchaseOrderDetailIdEntityColumn = new EntityColumn(typeof(ReceivingDetail), "PurchaseOrderDetailId", typeof(long));
-        public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(ReceivingDetail), "Quantity", typeof(decimal));
+        public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(ReceivingDetail), "Quantity", typeof(int));
         public static readonly EntityColumn ReceivingIdEntityColumn = new EntityColumn(typeof(ReceivingDetail), "ReceivingId", typeof(long));
         public static readonly EntityColumn UOMPreviousOnHandEntityColumn = new EntityColumn(typeof(ReceivingDetail), "UOMPreviousOnHand", typeof(decimal));
         public static readonly EntityColumn UOMQuantityEntityColumn = new EntityColumn(typeof(ReceivingDetail), "UOMQuantity", typeof(decimal));
@@ -46,7 +46,7 @@ namespace RT2_5.Models
         public decimal PreviousOnHand { get { return GetColumnValue<decimal>(PreviousOnHandEntityColumn); } set { SetColumnValue(PreviousOnHandEntityColumn, value); } }
         public long ProductVendorId { get { return GetColumnValue<long>(ProductVendorIdEntityColumn); } set { SetColumnValue(ProductVendorIdEntityColumn, value); } }
         public long? PurchaseOrderDetailId { get { return GetColumnValue<long?>(PurchaseOrderDetailIdEntityColumn); } set { SetColumnValue(PurchaseOrderDetailIdEntityColumn, value); } }
-        public decimal Quantity { get { return GetColumnValue<decimal>(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
+        public int Quantity { get { return GetColumnValue<int>(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
         public long ReceivingId { get { return GetColumnValue<long>(ReceivingIdEntityColumn); } set { SetColumnValue(ReceivingIdEntityColumn, value); } }
         public decimal UOMPreviousOnHand { get { return GetColumnValue<decimal>(UOMPreviousOnHandEntityColumn); } set { SetColumnValue(UOMPreviousOnHandEntityColumn, value); } }
         public decimal UOMQuantity { get { return GetColumnValue<decimal>(UOMQuantityEntityColumn); } set { SetColumnValue(UOMQuantityEntityColumn, value); } }

@@ -106,7 +106,7 @@ namespace RT2_5.Models
         public bool AllowAllocate { get { return GetColumnValue<bool>(AllowAllocateEntityColumn); } set { SetColumnValue(AllowAllocateEntityColumn, value); } }
         public decimal AltTaxRate { get { return GetColumnValue<decimal>(AltTaxRateEntityColumn); } set { SetColumnValue(AltTaxRateEntityColumn, value); } }
         public string BundleGUID { get { return GetColumnValue<string>(BundleGUIDEntityColumn); } set { SetColumnValue(BundleGUIDEntityColumn, value); } }
-        public long BundleId { get { return GetColumnValue<long>(BundleIdEntityColumn); } set { SetColumnValue(BundleIdEntityColumn, value); } }
+        public long? BundleId { get { return GetColumnValue<long?>(BundleIdEntityColumn); } set { SetColumnValue(BundleIdEntityColumn, value); } }
         public string CapturedDL { get { return GetColumnValue<string>(CapturedDLEntityColumn); } set { SetColumnValue(CapturedDLEntityColumn, value); } }
         public string CapturedDOB { get { return GetColumnValue<string>(CapturedDOBEntityColumn); } set { SetColumnValue(CapturedDOBEntityColumn, value); } }
         public decimal CatalogPrice { get { return GetColumnValue<decimal>(CatalogPriceEntityColumn); } set { SetColumnValue(CatalogPriceEntityColumn, value); } }
@@ -155,7 +155,7 @@ namespace RT2_5.Models
         public long? OrigTransactionDetailId { get { return GetColumnValue<long?>(OrigTransactionDetailIdEntityColumn); } set { SetColumnValue(OrigTransactionDetailIdEntityColumn, value); } }
         public bool? PickedUp { get { return GetColumnValue<bool?>(PickedUpEntityColumn); } set { SetColumnValue(PickedUpEntityColumn, value); } }
         public bool PickedUpChanged { get { return GetColumnValue<bool>(PickedUpChangedEntityColumn); } set { SetColumnValue(PickedUpChangedEntityColumn, value); } }
-        public DateTime PickedUpOn { get { return GetColumnValue<DateTime>(PickedUpOnEntityColumn); } set { SetColumnValue(PickedUpOnEntityColumn, value); } }
+        public DateTime? PickedUpOn { get { return GetColumnValue<DateTime?>(PickedUpOnEntityColumn); } set { SetColumnValue(PickedUpOnEntityColumn, value); } }
         public string PrimaryVendor { get { return GetColumnValue<string>(PrimaryVendorEntityColumn); } set { SetColumnValue(PrimaryVendorEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
         public long? PromotionId { get { return GetColumnValue<long?>(PromotionIdEntityColumn); } set { SetColumnValue(PromotionIdEntityColumn, value); } }
@@ -173,7 +173,7 @@ namespace RT2_5.Models
         public decimal StateTaxRate { get { return GetColumnValue<decimal>(StateTaxRateEntityColumn); } set { SetColumnValue(StateTaxRateEntityColumn, value); } }
         public decimal SupplementalTaxRate { get { return GetColumnValue<decimal>(SupplementalTaxRateEntityColumn); } set { SetColumnValue(SupplementalTaxRateEntityColumn, value); } }
         public decimal? Tax { get { return GetColumnValue<decimal?>(TaxEntityColumn); } set { SetColumnValue(TaxEntityColumn, value); } }
-        public long TaxRateId { get { return GetColumnValue<long>(TaxRateIdEntityColumn); } set { SetColumnValue(TaxRateIdEntityColumn, value); } }
+        public long? TaxRateId { get { return GetColumnValue<long?>(TaxRateIdEntityColumn); } set { SetColumnValue(TaxRateIdEntityColumn, value); } }
         public decimal TobaccoTaxRate { get { return GetColumnValue<decimal>(TobaccoTaxRateEntityColumn); } set { SetColumnValue(TobaccoTaxRateEntityColumn, value); } }
         public decimal TotalLineItemPrice { get { return GetColumnValue<decimal>(TotalLineItemPriceEntityColumn); } set { SetColumnValue(TotalLineItemPriceEntityColumn, value); } }
         public long TransactionDetailId { get { return GetColumnValue<long>(TransactionDetailIdEntityColumn); } set { SetColumnValue(TransactionDetailIdEntityColumn, value); } }
@@ -187,7 +187,7 @@ namespace RT2_5.Models
         public long? WorkOrderId { get { return GetColumnValue<long?>(WorkOrderIdEntityColumn); } set { SetColumnValue(WorkOrderIdEntityColumn, value); } }
         public string WorkOrderNum { get { return GetColumnValue<string>(WorkOrderNumEntityColumn); } set { SetColumnValue(WorkOrderNumEntityColumn, value); } }
         public string WorkOrderStatus { get { return GetColumnValue<string>(WorkOrderStatusEntityColumn); } set { SetColumnValue(WorkOrderStatusEntityColumn, value); } }
-        public long WorkOrderTechId { get { return GetColumnValue<long>(WorkOrderTechIdEntityColumn); } set { SetColumnValue(WorkOrderTechIdEntityColumn, value); } }
+        public long? WorkOrderTechId { get { return GetColumnValue<long?>(WorkOrderTechIdEntityColumn); } set { SetColumnValue(WorkOrderTechIdEntityColumn, value); } }
         public long WorkstationId { get { return GetColumnValue<long>(WorkstationIdEntityColumn); } set { SetColumnValue(WorkstationIdEntityColumn, value); } }
     }
 

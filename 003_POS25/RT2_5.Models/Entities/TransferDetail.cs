@@ -14,12 +14,12 @@ namespace RT2_5.Models
         public static readonly EntityColumn QtyRequestedEntityColumn = new EntityColumn(typeof(TransferDetail), "QtyRequested", typeof(decimal));
         public static readonly EntityColumn QtyShippedEntityColumn = new EntityColumn(typeof(TransferDetail), "QtyShipped", typeof(decimal));
         public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(TransferDetail), "Quantity", typeof(decimal));
-        public static readonly EntityColumn QuantityReceivedEntityColumn = new EntityColumn(typeof(TransferDetail), "QuantityReceived", typeof(decimal));
+        public static readonly EntityColumn QuantityReceivedEntityColumn = new EntityColumn(typeof(TransferDetail), "QuantityReceived", typeof(int));
         public static readonly EntityColumn QuantityRequestedEntityColumn = new EntityColumn(typeof(TransferDetail), "QuantityRequested", typeof(int));
         public static readonly EntityColumn QuantityShippedEntityColumn = new EntityColumn(typeof(TransferDetail), "QuantityShipped", typeof(int));
         public static readonly EntityColumn TransferDetailIdEntityColumn = new EntityColumn(typeof(TransferDetail), "TransferDetailId", typeof(long));
         public static readonly EntityColumn TransferIdEntityColumn = new EntityColumn(typeof(TransferDetail), "TransferId", typeof(long));
-        public static readonly EntityColumn TransferQuantityEntityColumn = new EntityColumn(typeof(TransferDetail), "TransferQuantity", typeof(decimal));
+        public static readonly EntityColumn TransferQuantityEntityColumn = new EntityColumn(typeof(TransferDetail), "TransferQuantity", typeof(int));
         public static readonly EntityColumn UnitCostEntityColumn = new EntityColumn(typeof(TransferDetail), "UnitCost", typeof(decimal));
         public static readonly EntityColumn UOMQtyReceivedEntityColumn = new EntityColumn(typeof(TransferDetail), "UOMQtyReceived", typeof(decimal));
         public static readonly EntityColumn UOMQtyRequestedEntityColumn = new EntityColumn(typeof(TransferDetail), "UOMQtyRequested", typeof(decimal));
@@ -41,12 +41,12 @@ namespace RT2_5.Models
         public decimal QtyRequested { get { return GetColumnValue<decimal>(QtyRequestedEntityColumn); } set { SetColumnValue(QtyRequestedEntityColumn, value); } }
         public decimal QtyShipped { get { return GetColumnValue<decimal>(QtyShippedEntityColumn); } set { SetColumnValue(QtyShippedEntityColumn, value); } }
         public decimal Quantity { get { return GetColumnValue<decimal>(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
-        public decimal QuantityReceived { get { return GetColumnValue<decimal>(QuantityReceivedEntityColumn); } set { SetColumnValue(QuantityReceivedEntityColumn, value); } }
+        public int QuantityReceived { get { return GetColumnValue<int>(QuantityReceivedEntityColumn); } set { SetColumnValue(QuantityReceivedEntityColumn, value); } }
         public int QuantityRequested { get { return GetColumnValue<int>(QuantityRequestedEntityColumn); } set { SetColumnValue(QuantityRequestedEntityColumn, value); } }
         public int QuantityShipped { get { return GetColumnValue<int>(QuantityShippedEntityColumn); } set { SetColumnValue(QuantityShippedEntityColumn, value); } }
         public long TransferDetailId { get { return GetColumnValue<long>(TransferDetailIdEntityColumn); } set { SetColumnValue(TransferDetailIdEntityColumn, value); } }
         public long TransferId { get { return GetColumnValue<long>(TransferIdEntityColumn); } set { SetColumnValue(TransferIdEntityColumn, value); } }
-        public decimal TransferQuantity { get { return GetColumnValue<decimal>(TransferQuantityEntityColumn); } set { SetColumnValue(TransferQuantityEntityColumn, value); } }
+        public int TransferQuantity { get { return GetColumnValue<int>(TransferQuantityEntityColumn); } set { SetColumnValue(TransferQuantityEntityColumn, value); } }
         public decimal UnitCost { get { return GetColumnValue<decimal>(UnitCostEntityColumn); } set { SetColumnValue(UnitCostEntityColumn, value); } }
         public decimal UOMQtyReceived { get { return GetColumnValue<decimal>(UOMQtyReceivedEntityColumn); } set { SetColumnValue(UOMQtyReceivedEntityColumn, value); } }
         public decimal UOMQtyRequested { get { return GetColumnValue<decimal>(UOMQtyRequestedEntityColumn); } set { SetColumnValue(UOMQtyRequestedEntityColumn, value); } }

@@ -39,12 +39,12 @@ namespace RT2_5.Models
 
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
-        public long? CreatedBy { get { return GetColumnValue<long?>(CreatedByEntityColumn); } set { SetColumnValue(CreatedByEntityColumn, value); } }
+        public long CreatedBy { get { return GetColumnValue<long>(CreatedByEntityColumn); } set { SetColumnValue(CreatedByEntityColumn, value); } }
         public long? CustomerCode { get { return GetColumnValue<long?>(CustomerCodeEntityColumn); } set { SetColumnValue(CustomerCodeEntityColumn, value); } }
         public DateTime? DueDate { get { return GetColumnValue<DateTime?>(DueDateEntityColumn); } set { SetColumnValue(DueDateEntityColumn, value); } }
         public DateTime EndDate { get { return GetColumnValue<DateTime>(EndDateEntityColumn); } set { SetColumnValue(EndDateEntityColumn, value); } }
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
-        public bool? IsTaxExempt { get { return GetColumnValue<bool?>(IsTaxExemptEntityColumn); } set { SetColumnValue(IsTaxExemptEntityColumn, value); } }
+        public bool IsTaxExempt { get { return GetColumnValue<bool>(IsTaxExemptEntityColumn); } set { SetColumnValue(IsTaxExemptEntityColumn, value); } }
         public bool IsVoided { get { return GetColumnValue<bool>(IsVoidedEntityColumn); } set { SetColumnValue(IsVoidedEntityColumn, value); } }
         public string Notes { get { return GetColumnValue<string>(NotesEntityColumn); } set { SetColumnValue(NotesEntityColumn, value); } }
         public byte Origin { get { return GetColumnValue<byte>(OriginEntityColumn); } set { SetColumnValue(OriginEntityColumn, value); } }
@@ -80,7 +80,7 @@ namespace RT2_5.Models
             return entity;
         }
 
-        public Customer Customer { get { return GetParent<Customer>(CustomerCodeEntityColumn); } }
+        public Customer Customer { get { return GetParent<Customer>(CustomerCodeEntityColumn); } set { CustomerCode = value?.CustomerCode; } }
         public EntityList<WorkOrderTechnician> WorkOrderTechnicians { get { return GetChildren<WorkOrderTechnician>(WorkOrderTechnician.WorkOrderIdEntityColumn); } }
         public EntityList<WorkOrderProperty> WorkOrderProperties { get { return GetChildren<WorkOrderProperty>(WorkOrderProperty.WorkOrderIdEntityColumn); } }
         public EntityList<WorkOrderDeposit> WorkOrderDeposits { get { return GetChildren<WorkOrderDeposit>(WorkOrderDeposit.WorkOrderIdEntityColumn); } }

@@ -36,7 +36,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn NotesEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "Notes", typeof(string));
         public static readonly EntityColumn OrigPriceEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "OrigPrice", typeof(decimal));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "ProductId", typeof(long));
-        public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "Quantity", typeof(decimal));
+        public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "Quantity", typeof(int));
         public static readonly EntityColumn RecordedTaxRateEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "RecordedTaxRate", typeof(decimal));
         public static readonly EntityColumn StateTaxRateEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "StateTaxRate", typeof(decimal));
         public static readonly EntityColumn StatusEntityColumn = new EntityColumn(typeof(WorkOrderDetail), "Status", typeof(string));
@@ -85,7 +85,7 @@ namespace RT2_5.Models
         public string Notes { get { return GetColumnValue<string>(NotesEntityColumn); } set { SetColumnValue(NotesEntityColumn, value); } }
         public decimal OrigPrice { get { return GetColumnValue<decimal>(OrigPriceEntityColumn); } set { SetColumnValue(OrigPriceEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
-        public decimal Quantity { get { return GetColumnValue<decimal>(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
+        public int Quantity { get { return GetColumnValue<int>(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
         public decimal RecordedTaxRate { get { return GetColumnValue<decimal>(RecordedTaxRateEntityColumn); } set { SetColumnValue(RecordedTaxRateEntityColumn, value); } }
         public decimal StateTaxRate { get { return GetColumnValue<decimal>(StateTaxRateEntityColumn); } set { SetColumnValue(StateTaxRateEntityColumn, value); } }
         public string Status { get { return GetColumnValue<string>(StatusEntityColumn); } set { SetColumnValue(StatusEntityColumn, value); } }
@@ -109,7 +109,7 @@ namespace RT2_5.Models
         {
         }
 
-        public static WorkOrderDetail Create(PersistenceManager pm, long taxRateId, long companyCode, long invGroupId, long workOrderId, long productId, decimal quantity, ILoggingService logger, ExCoreInfo exCoreInfo)
+        public static WorkOrderDetail Create(PersistenceManager pm, long taxRateId, long companyCode, long invGroupId, long workOrderId, long productId, int quantity, ILoggingService logger, ExCoreInfo exCoreInfo)
         {
             WorkOrderDetail entity = pm.CreateEntity<WorkOrderDetail>();
             entity.TaxRateId = taxRateId;

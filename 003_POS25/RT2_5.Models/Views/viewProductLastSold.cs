@@ -16,7 +16,7 @@ namespace RT2_5.Models
         }
 
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
-        public DateTime? LastSold { get { return GetColumnValue<DateTime?>(LastSoldEntityColumn); } set { SetColumnValue(LastSoldEntityColumn, value); } }
+        public DateTime LastSold { get { return GetColumnValue<DateTime>(LastSoldEntityColumn); } set { SetColumnValue(LastSoldEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
     }
 

@@ -1,4 +1,5 @@
 using DevExpress.XtraEditors;
+using EntityServices.EConduit;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using Newtonsoft.Json;

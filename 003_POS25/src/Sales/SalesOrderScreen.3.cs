@@ -436,7 +436,7 @@ namespace POS2_5.Sales
                 if (GlobalPM.Instance.CompanyInfo.EnableFlashItems && GlobalPM.Instance.DefaultFlashItem is not null && !GlobalPM.Instance.DefaultFlashItem.IsNullEntity)
                 {
                     Product flashProduct = GlobalPM.Instance.DefaultFlashItem;
-                    using (CreateFlashItem createFlashItem = new CreateFlashItem(false))
+                    using (FlashItem.CreateFlashItem createFlashItem = new FlashItem.CreateFlashItem(false))
                     {
                         if (createFlashItem.ShowDialog() == DialogResult.OK)
                         {

@@ -80,7 +80,7 @@ namespace POS2_5.Sales
                 decimal amountPositive = decimal.Zero - (receiptTender != null ? receiptTender.Amount : decimal.Zero);
                 ReceiptTender rt = ReceiptTender.Create(
                     GlobalPM.Instance.PersistenceManager,
-                    GlobalPM.Instance.CompanyCode, GlobalPM.Instance.CompanyCode,
+                    GlobalPM.Instance.CompanyCode, GlobalPM.Instance.InvGroupId,
                     GlobalPM.Instance.Workstation.WorkstationId, GlobalPM.Instance.Employee.EmployeeId,
                     _transaction.Id,
                     receiptTender.TenderId,
@@ -523,7 +523,7 @@ namespace POS2_5.Sales
                     
                     foreach (var tType in results.ToList())
                     {
-                        _customTenders.Add(new EntityServices.ViewModels.TenderTypeViewModel(tType));
+                        _customTenders.Add(new POS2_5.ViewModels.TenderTypeViewModel(tType));
                     }
                 }
                 

@@ -44,7 +44,7 @@ namespace POS2_5.Sales
         decimal _minDepositAmt = 0.0M;
         public string TransactionStatusNew = "Held";
 
-        List<EntityServices.ViewModels.TenderTypeViewModel> _customTenders;
+        List<POS2_5.ViewModels.TenderTypeViewModel> _customTenders;
 
         /// <summary>
         /// These messages are shown or logged as they are written, so any changes appear as-is to
@@ -109,7 +109,7 @@ namespace POS2_5.Sales
             _woCount = woCount;
             _openWoCount = openWoCount;
             _loyaltyPoints = points;
-            _customTenders = new List<EntityServices.ViewModels.TenderTypeViewModel>();
+            _customTenders = new List<POS2_5.ViewModels.TenderTypeViewModel>();
             _tenders = new List<ReceiptTenderDisplayViewModel>();
             _minDepositPerc = GlobalPM.Instance.CompanyInfo.UseSOMinDeposit ? GlobalPM.Instance.CompanyInfo.SOMinDeposit : 0.0M;
             // The deposit is a fraction of the total, not a percentage: a 200.00 order with

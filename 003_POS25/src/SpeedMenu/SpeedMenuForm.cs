@@ -498,7 +498,7 @@ namespace POS2_5.SpeedMenu {
 
                             // Only SalesOrder and Sale are checked against their allow flags. Any
                             // other transaction type lets the product through.
-                            if ( _transactionTypeId == (long)ZedTransactionTypeEnum.SalesOrder ) {
+                            if ( _transactionTypeId == (long)EntityServices.Enums.ZedTransactionTypeEnum.SalesOrder ) {
                                 var checkAvailable = result.AllowOnSalesOrder;
                                 if ( checkAvailable == false ) {
                                     using (ScanWarningPrompt prompt = 
@@ -508,7 +508,7 @@ namespace POS2_5.SpeedMenu {
                                     
                                     allowed = false;
                                 }
-                            } else if ( _transactionTypeId == (long)ZedTransactionTypeEnum.Sale ) {
+                            } else if ( _transactionTypeId == (long)EntityServices.Enums.ZedTransactionTypeEnum.Sale ) {
                                 var checkAvailable = result.AllowOnSales;
                                 if ( checkAvailable == false ) {
                                     using (ScanWarningPrompt prompt = 

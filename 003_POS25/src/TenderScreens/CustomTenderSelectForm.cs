@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using EntityServices.ViewModels;
+using POS2_5.ViewModels;
 
 namespace POS2_5.TenderScreens;
 

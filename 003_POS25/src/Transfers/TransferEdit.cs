@@ -592,7 +592,7 @@ namespace POS2_5.Transfers
                         {
                             var label = new TransferLabel4x6();
                             label.DataSource = new List<TransferViewModel> { _transferVM };
-                            label.ShowPreviewDialog(LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
+                            PrinterTools.ShowPreviewDialog(label, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
                         }
                     }
                     else
@@ -616,7 +616,7 @@ namespace POS2_5.Transfers
 
                             var rpt = new TransferPrintout();
                             rpt.DataSource = new List<TransferViewModel> { _transferVM };
-                            rpt.ShowPreviewDialog(LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
+                            PrinterTools.ShowPreviewDialog(rpt, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
                         }
                     }
 

@@ -401,7 +401,7 @@ namespace POS2_5.UserControls
         {
             if (_enableSecondScreenDisplay)
             {
-                var pdParams = new PoleDisplayParams()
+                var pdParams = new RT2_5.Models.Unmapped.PoleDisplayParams()
                 {
                     Taxes = _vm.TotalTax,
                     Total = _vm.Total,
@@ -606,7 +606,7 @@ namespace POS2_5.UserControls
 
         private void ProcessXout()
         {
-            var zout = new ZoutProcessing().BuildZout();
+            var zout = new Reporting.ZoutProcessing().BuildZout();
             ReceiptPrinterTools.PrintZout(zout, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
         }
 
@@ -615,7 +615,7 @@ namespace POS2_5.UserControls
         /// </summary>
         private void ProcessXoutStore()
         {
-            var zout = new ZoutProcessing().BuildZout();
+            var zout = new Reporting.ZoutProcessing().BuildZout();
             ReceiptPrinterTools.PrintZout(zout, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo, true);
         }
 
@@ -639,7 +639,7 @@ namespace POS2_5.UserControls
         {
             if (_vm.CartItems.Count == 0)
             {
-                var report = new CurrentDrawerPrintout() { DataSource = new List<ZoutViewModel>() { new ZoutProcessing().BuildZout() } };
+                var report = new Reporting.CurrentDrawerPrintout() { DataSource = new List<ZoutViewModel>() { new Reporting.ZoutProcessing().BuildZout() } };
                 PrinterTools.ShowPreviewDialog(report, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
             }
         }
@@ -711,7 +711,7 @@ namespace POS2_5.UserControls
                 XtraMessageBox.Show("No Audits are available");
                 return;
             }
-            using (var prompt = new ManageTransactionAudits(audits.Select(a => new TransactionAuditViewModel(a)).ToList(), GlobalPM.Instance.PersistenceManager))
+            using (var prompt = new RT_CoreUi.Forms.ManageTransactionAudits(audits.Select(a => new TransactionAuditViewModel(a)).ToList(), GlobalPM.Instance.PersistenceManager))
             {
                 prompt.ShowDialog();
             }

@@ -112,7 +112,7 @@ namespace POS2_5.UserControls
         EntityServices.Services.LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
       }
       // Timing is logged after the catch, so it is recorded on success and on failure alike.
-      timingMsg = LogLineUtil.Timing("GetActivePromotionsForStore", ref timingSw);
+      timingMsg = EntityServices.LogLineUtil.Timing("GetActivePromotionsForStore", ref timingSw);
       EntityServices.Services.LoggingService.Instance.LogDebug(timingMsg, GlobalPM.Instance.LoggingLevel);
       return promotionViewModels;
     }

@@ -268,7 +268,7 @@ public partial class PivotSalesScreen : XtraUserControl
             stopWatchTotalProcess.Start();
             var entities = new EntityList<Entity>();
             var products = _vm.CartItems.Select(s => s.ToTransactionDetailViewModel()).ToList();
-            var serialNumberOptions = new SerialNumberEntryOptions(_icon) { PromptToEnter = false, AllowSkipEntry = false };
+            var serialNumberOptions = new RT_CoreUi.Forms.SerialNumberEntryOptions(_icon) { PromptToEnter = false, AllowSkipEntry = false };
             // Entry is neither prompted nor skippable, so serial numbers are handled without
             // asking the cashier.
             SerialNumberUtility.ProcessEnableSN(products, serialNumberOptions, "Sold");

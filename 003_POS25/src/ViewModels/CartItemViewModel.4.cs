@@ -297,7 +297,7 @@ namespace POS2_5.ViewModels
         {
             return new TransactionDetailViewModel
             {
-                Id = TransactionDetailId ?? 0,
+                Id = TransactionDetailId,
                 ProductId = ProductId,
                 ProductSku = Sku,
                 ProductSkuExtended = SkuExtended,

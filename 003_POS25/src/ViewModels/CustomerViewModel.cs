@@ -97,7 +97,7 @@ namespace POS2_5.ViewModels
             IsGlobalDisc = customer.IsGlobalDisc;
             // The stored fraction is scaled by 100 to show as a percentage, so 0.15 becomes 15
             // before DecimalTools.Truncate is applied with 0 places.
-            GlobalDiscPerc = DecimalTools.Truncate(customer.GlobalDiscPerc * 100m, 0);
+            GlobalDiscPerc = RT2_5.Models.Utilities.DecimalTools.Truncate(customer.GlobalDiscPerc * 100m, 0);
             UsePriceLevel = customer.UsePriceLevel;
             PriceLevel = customer.PriceLevel;
             CustomerCompany = customer.CustomerCompany;

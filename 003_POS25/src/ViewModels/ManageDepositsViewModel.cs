@@ -62,7 +62,7 @@ namespace POS2_5.ViewModels
                 // recorded as -25.00 and nets out against the positive deposits.
                 WorkOrderDeposit workOrderDeposit = WorkOrderDeposit.Create(
                     GlobalPM.Instance.PersistenceManager,
-                    GlobalPM.Instance.CompanyCode,
+                    customerCode,
                     GlobalPM.Instance.Workstation.WorkstationId,
                     this._workOrderId,
                     type.TenderType, decimal.Zero - refundAmount,

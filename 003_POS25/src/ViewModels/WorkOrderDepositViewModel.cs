@@ -33,7 +33,7 @@ namespace POS2_5.ViewModels
 
         public long Id { get; set; }
 
-        public long CustomerCode { get; set; }
+        public long? CustomerCode { get; set; }
 
         public string TenderType { get; set; }
 

@@ -1,7 +1,6 @@
 using IdeaBlade.Persistence;
 using RT2_5.Models;
 
-// Left out of the build (see RT_CoreUi.csproj) until RT2_5.Models has the SubCategory and Brand entities.
 namespace RT_CoreUi.Forms.ProductForms
 {
     /// <summary>Adds a subcategory under a category.</summary>
