@@ -818,6 +818,19 @@ namespace EntityServices.DTO
         public long? InvGroupId { get; set; }
     }
 
+    public class viewProductSalesSearchDTO : SearchDTOBase
+    {
+        public long? CompanyCode { get; set; }
+
+        public long? InvGroupId { get; set; }
+
+        [Filter("EndDate", EntityQueryOp.GE)]
+        public DateTime? StartDate { get; set; }
+
+        [Filter("EndDate", EntityQueryOp.LE)]
+        public DateTime? EndDate { get; set; }
+    }
+
     public class viewProductSkuExtendedListSearchDTO : SearchDTOBase
     {
         public string Sku { get; set; }

@@ -144,14 +144,14 @@ namespace EntityServices.Services
     /// </summary>
     public abstract class EntityServiceBase<T, TDto> : EntityServiceBase<T> where T : Entity where TDto : SearchDTOBase
     {
-        public virtual EntityList<T> SearchBy(PersistenceManager pm, TDto dto, ILoggingService logger, QueryStrategy strategy, LogLevel loggingLevel)
+        public virtual EntityList<T> SearchBy(PersistenceManager manager, TDto dto, ILoggingService loggingService, QueryStrategy qs, LogLevel loggingLevel)
         {
             if (typeof(T).Name.StartsWith("proc", StringComparison.Ordinal))
-                return ProcRunner.Run<T>(pm, typeof(T).Name, dto.GetParameters(), logger, loggingLevel);
+                return ProcRunner.Run<T>(manager, typeof(T).Name, dto.GetParameters(), loggingService, loggingLevel);
             var query = dto.BuildQuery(typeof(T));
             if (dto.PageSize > 0)
-                return ToEntityListPaged(pm, logger, new PagedRdbQuery(query) { PageSize = dto.PageSize }, strategy, loggingLevel);
-            return ToEntityList(pm, logger, query, strategy, loggingLevel);
+                return ToEntityListPaged(manager, loggingService, new PagedRdbQuery(query) { PageSize = dto.PageSize }, qs, loggingLevel);
+            return ToEntityList(manager, loggingService, query, qs, loggingLevel);
         }
     }
 }

@@ -355,6 +355,10 @@ namespace EntityServices.Services
     {
     }
 
+    public partial class viewProductSalesService : EntityServiceBase<viewProductSales, viewProductSalesSearchDTO>
+    {
+    }
+
     public partial class viewProductSkuExtendedListService : EntityServiceBase<viewProductSkuExtendedList, viewProductSkuExtendedListSearchDTO>
     {
     }

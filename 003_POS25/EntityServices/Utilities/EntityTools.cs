@@ -619,5 +619,30 @@ namespace EntityServices.Utilities
         }
 
         #endregion
+
+        #region Bundles
+
+        /// <summary>Every item of every bundle of the company, one row an item. The query runs off the UI thread, so blockUi is only passed on.</summary>
+        public static EntityList<viewBundleFullDetail> GetViewBundleFullDetail(PersistenceManager pm, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo,
+            bool blockUi = true)
+        {
+            return Logged(logger, exCoreInfo, null, () => Query<viewBundleFullDetail>(pm, strategy, "CompanyCode", exCoreInfo?.CompanyCode ?? GlobalPM.Instance.CompanyCode),
+                new EntityList<viewBundleFullDetail>());
+        }
+
+        #endregion
+
+        #region Data binding
+
+        /// <summary>A two-way binding of the control's property to the data source's member that the expression names.</summary>
+        public static System.Windows.Forms.Binding NewDataBinding<TSource, TValue>(string propertyName, TSource dataSource,
+            System.Linq.Expressions.Expression<Func<TSource, TValue>> dataMember)
+        {
+            var body = dataMember.Body is System.Linq.Expressions.UnaryExpression unary ? unary.Operand : dataMember.Body;
+            var member = ((System.Linq.Expressions.MemberExpression)body).Member.Name;
+            return new System.Windows.Forms.Binding(propertyName, dataSource, member, true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
+        }
+
+        #endregion
     }
 }

@@ -37,12 +37,14 @@ namespace EntityServices.Utilities
                 .OrderByDescending(l => l.EmployeeId == employeeId).FirstOrDefault();
         }
 
-        /// <summary>Applies the saved layout of the grid, then hides the cost columns unless canSeeCost.</summary>
-        public static void LoadCustomLayout(PersistenceManager pm, GridView view, bool canSeeCost, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo)
+        /// <summary>Applies the saved layout of the grid, then hides the cost columns unless canSeeCost; returns the layout applied (null when none).</summary>
+        public static Layout LoadCustomLayout(PersistenceManager pm, GridView view, bool canSeeCost, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo)
         {
+            Layout layout = null;
             try
             {
-                var xml = FindGridLayout(pm, view.Name, strategy, exCoreInfo)?.Value<string>("LayoutData");
+                layout = FindGridLayout(pm, view.Name, strategy, exCoreInfo);
+                var xml = layout?.Value<string>("LayoutData");
                 if (!string.IsNullOrWhiteSpace(xml))
                 {
                     using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(xml)))
@@ -61,11 +63,12 @@ namespace EntityServices.Utilities
             {
                 logger?.LogException(ex, exCoreInfo);
             }
+            return layout;
         }
 
-        public static void LoadSalesScreenLayout(PersistenceManager pm, GridView view, bool canSeeCost, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo)
+        public static Layout LoadSalesScreenLayout(PersistenceManager pm, GridView view, bool canSeeCost, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo)
         {
-            LoadCustomLayout(pm, view, canSeeCost, strategy, logger, exCoreInfo);
+            return LoadCustomLayout(pm, view, canSeeCost, strategy, logger, exCoreInfo);
         }
 
         /// <summary>Saves the grid's current layout as the employee's layout of that grid, and saves it to the store.</summary>

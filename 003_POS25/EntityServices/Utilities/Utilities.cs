@@ -394,15 +394,28 @@ namespace EntityServices.Utilities
         /// <summary>"TotalAmount" becomes "Total Amount"; fields without a field name are hidden when so asked.</summary>
         public void SetAllPivotGridFields()
         {
-            foreach (PivotGridField field in _pivot.Fields)
+            SetAllPivotGridFields(_pivot, true, _hideUnmapped, false);
+        }
+
+        public void SetAllPivotGridFields(PivotGridControl pivot)
+        {
+            SetAllPivotGridFields(pivot, true, _hideUnmapped, false);
+        }
+
+        /// <summary>Maps the pivot's fields: captions from the field names, unmapped fields hidden, every mapped field shown, each when asked.</summary>
+        public void SetAllPivotGridFields(PivotGridControl pivot, bool setCaptions, bool hideUnmapped, bool showAllFields)
+        {
+            foreach (PivotGridField field in pivot.Fields)
             {
                 if (string.IsNullOrEmpty(field.FieldName))
                 {
-                    if (_hideUnmapped)
+                    if (hideUnmapped)
                         field.Visible = false;
                     continue;
                 }
-                if (string.IsNullOrEmpty(field.Caption))
+                if (showAllFields)
+                    field.Visible = true;
+                if (setCaptions && string.IsNullOrEmpty(field.Caption))
                     field.Caption = System.Text.RegularExpressions.Regex.Replace(field.FieldName, "(?<=[a-z0-9])(?=[A-Z])", " ");
             }
         }

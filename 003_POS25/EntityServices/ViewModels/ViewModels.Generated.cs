@@ -81,14 +81,25 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public BundleViewModel(object bundleDetail)
+        /// <summary>A bundle from the rows of its items.</summary>
+        public BundleViewModel(List<viewBundleFullDetail> bundleDetail)
         {
-            CopyFrom(bundleDetail);
+            BundleItems = bundleDetail ?? new List<viewBundleFullDetail>();
+            var first = BundleItems.FirstOrDefault();
+            BundleId = first?.BundleId ?? 0;
+            BundleName = first?.BundleName;
+            BundlePrice = first?.BundlePrice ?? 0;
         }
 
-        public decimal Value { get; set; }
+        public long BundleId { get; set; }
 
-        public string BundleItems { get; set; }
+        public string BundleName { get; set; }
+
+        public decimal BundlePrice { get; set; }
+
+        public int TotalItemsInBundle => BundleItems?.Sum(i => i.Quantity) ?? 0;
+
+        public List<viewBundleFullDetail> BundleItems { get; set; }
     }
 
     public partial class CashDrawerCountViewModel : BaseViewModel
@@ -1431,10 +1442,11 @@ namespace EntityServices.ViewModels
             CopyFrom(promo);
         }
 
-        public PromotionViewModel(object first, object items)
+        /// <summary>A promotion from the rows of its full-detail view: the promotion from the first row, its package items from all rows.</summary>
+        public PromotionViewModel(viewPromotionFullDetail first, List<viewPromotionFullDetail> items)
         {
             CopyFrom(first);
-            CopyFrom(items);
+            PackageDetails = items ?? new List<viewPromotionFullDetail>();
         }
 
         public string Name { get; set; }
@@ -1507,7 +1519,7 @@ namespace EntityServices.ViewModels
 
         public decimal Price { get; set; }
 
-        public string PackageDetails { get; set; }
+        public List<viewPromotionFullDetail> PackageDetails { get; set; }
 
         public decimal PackagePrice { get; set; }
 
@@ -1548,8 +1560,6 @@ namespace EntityServices.ViewModels
         public decimal PriceAfterDiscount { get; set; }
 
         public string Sku { get; set; }
-
-        public string Constructors { get; set; }
     }
 
     public partial class PurchaseOrderBaseViewModel : BaseViewModel
@@ -1658,27 +1668,42 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public ReceiveWithoutPurchaseOrderViewModel(object companyInfo, object invGroup, object workstation, object employee, object arg4, object storeAbvName, object getNextReceivingNumber, object vendor)
+        /// <summary>A new receiving document of the store from the vendor, taken in at this workstation by the employee.</summary>
+        public ReceiveWithoutPurchaseOrderViewModel(CompanyInfo companyInfo, InvGroup invGroup, Workstation workstation, Employee employee, string receivingNum, Vendor vendor)
         {
-            CopyFrom(companyInfo);
-            CopyFrom(invGroup);
-            CopyFrom(workstation);
-            CopyFrom(employee);
-            CopyFrom(arg4);
-            CopyFrom(storeAbvName);
-            CopyFrom(getNextReceivingNumber);
-            CopyFrom(vendor);
+            InvGroupId = invGroup.InvGroupId;
+            InvGroupName = invGroup.DisplayName;
+            WorkstationName = workstation.Name;
+            EmployeeName = $"{employee.FirstName} {employee.LastName}".Trim();
+            ReceivingNum = receivingNum;
+            VendorId = vendor.VendorId;
+            VendorName = vendor.Name;
+            ProductsToOrder = new ObservableCollection<VendorProductOrderViewModel>();
         }
 
         public string EmployeeName { get; set; }
 
         public string InvGroupName { get; set; }
 
-        public long ReceivingNum { get; set; }
+        public string ReceivingNum { get; set; }
 
         public string WorkstationName { get; set; }
 
-        public string ProductsToOrder { get; set; }
+        public long VendorId { get; set; }
+
+        public string VendorName { get; set; }
+
+        public string InvoiceNum { get; set; }
+
+        public string InternalNotes { get; set; }
+
+        public decimal Discount { get; set; }
+
+        public decimal TotalFreight { get; set; }
+
+        public decimal TotalCost { get; set; }
+
+        public ObservableCollection<VendorProductOrderViewModel> ProductsToOrder { get; set; }
 
         public long InvGroupId { get; set; }
     }
@@ -3541,10 +3566,132 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public viewProductSalesViewModel(object s)
+        public viewProductSalesViewModel(viewProductSales s)
         {
             CopyFrom(s);
         }
+
+        public string Brand { get; set; }
+
+        public string Category { get; set; }
+
+        public decimal CityTaxAmount { get; set; }
+
+        public string Color { get; set; }
+
+        public decimal Cost { get; set; }
+
+        public decimal CountyTaxAmount { get; set; }
+
+        public string CustCity { get; set; }
+
+        public string CustCityStateZip { get; set; }
+
+        public string CustCountry { get; set; }
+
+        public string CustEmail { get; set; }
+
+        public string CustFax { get; set; }
+
+        public string CustFirstName { get; set; }
+
+        public string CustFullName { get; set; }
+
+        public string CustId { get; set; }
+
+        public string CustLastName { get; set; }
+
+        public string CustMobile { get; set; }
+
+        public string CustPhone { get; set; }
+
+        public string CustState { get; set; }
+
+        public string CustZip { get; set; }
+
+        public string CustomerCompany { get; set; }
+
+        public decimal CustomerStoreCredit { get; set; }
+
+        public string Department { get; set; }
+
+        public string Description { get; set; }
+
+        public decimal DiscountAmount { get; set; }
+
+        public string DisplayName { get; set; }
+
+        public string EmpFirstName { get; set; }
+
+        public string EmpLastName { get; set; }
+
+        public string EmpUsername { get; set; }
+
+        public DateTime EndDate { get; set; }
+
+        public decimal FoodTaxAmount { get; set; }
+
+        public bool IsTaxable { get; set; }
+
+        public decimal LastCost { get; set; }
+
+        public decimal Margin { get; set; }
+
+        public decimal MarginPerc { get; set; }
+
+        public decimal Msrp { get; set; }
+
+        public string Notes { get; set; }
+
+        public decimal OrigPrice { get; set; }
+
+        public string PrimaryVendor { get; set; }
+
+        public string PromotionName { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public string ReturnReason { get; set; }
+
+        public string ReturnType { get; set; }
+
+        public string Sku { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public decimal SoldQty { get; set; }
+
+        public decimal SpecialTaxAmount { get; set; }
+
+        public decimal StateTaxAmount { get; set; }
+
+        public string StoreCity { get; set; }
+
+        public string StoreState { get; set; }
+
+        public string StoreZip { get; set; }
+
+        public string StyleDescription { get; set; }
+
+        public string SubCategory { get; set; }
+
+        public decimal Tax { get; set; }
+
+        public decimal TobaccoTaxAmount { get; set; }
+
+        public decimal TotalLineItemPrice { get; set; }
+
+        public int TransactionAge { get; set; }
+
+        public string TransactionNumber { get; set; }
+
+        public string TransactionStatus { get; set; }
+
+        public string TransactionType { get; set; }
+
+        public decimal UnitPrice { get; set; }
+
+        public string WorkstationName { get; set; }
     }
 
     public partial class viewSerialNumberAuditViewModel : BaseViewModel

@@ -7,9 +7,13 @@ namespace RT2_5.Models
     public abstract class viewWorkOrderLiteDataRow : Entity
     {
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "CompanyCode", typeof(long));
+        public static readonly EntityColumn CustomerEmailEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "CustomerEmail", typeof(string));
+        public static readonly EntityColumn CustomerNameEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "CustomerName", typeof(string));
+        public static readonly EntityColumn CustomerPhoneEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "CustomerPhone", typeof(string));
         public static readonly EntityColumn DueDateEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "DueDate", typeof(DateTime));
         public static readonly EntityColumn EndDateEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "EndDate", typeof(DateTime));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "InvGroupId", typeof(long));
+        public static readonly EntityColumn NotesEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "Notes", typeof(string));
         public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "TransactionId", typeof(long));
         public static readonly EntityColumn WorkOrderIdEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "WorkOrderId", typeof(long));
         public static readonly EntityColumn WorkOrderNumEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "WorkOrderNum", typeof(string));
@@ -22,9 +26,13 @@ namespace RT2_5.Models
         }
 
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
+        public string CustomerEmail { get { return GetColumnValue<string>(CustomerEmailEntityColumn); } set { SetColumnValue(CustomerEmailEntityColumn, value); } }
+        public string CustomerName { get { return GetColumnValue<string>(CustomerNameEntityColumn); } set { SetColumnValue(CustomerNameEntityColumn, value); } }
+        public string CustomerPhone { get { return GetColumnValue<string>(CustomerPhoneEntityColumn); } set { SetColumnValue(CustomerPhoneEntityColumn, value); } }
         public DateTime DueDate { get { return GetColumnValue<DateTime>(DueDateEntityColumn); } set { SetColumnValue(DueDateEntityColumn, value); } }
         public DateTime EndDate { get { return GetColumnValue<DateTime>(EndDateEntityColumn); } set { SetColumnValue(EndDateEntityColumn, value); } }
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
+        public string Notes { get { return GetColumnValue<string>(NotesEntityColumn); } set { SetColumnValue(NotesEntityColumn, value); } }
         public long TransactionId { get { return GetColumnValue<long>(TransactionIdEntityColumn); } set { SetColumnValue(TransactionIdEntityColumn, value); } }
         public long WorkOrderId { get { return GetColumnValue<long>(WorkOrderIdEntityColumn); } set { SetColumnValue(WorkOrderIdEntityColumn, value); } }
         public string WorkOrderNum { get { return GetColumnValue<string>(WorkOrderNumEntityColumn); } set { SetColumnValue(WorkOrderNumEntityColumn, value); } }

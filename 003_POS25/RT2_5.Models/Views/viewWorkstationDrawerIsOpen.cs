@@ -6,6 +6,7 @@ namespace RT2_5.Models
 {
     public abstract class viewWorkstationDrawerIsOpenDataRow : Entity
     {
+        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(viewWorkstationDrawerIsOpen), "Id", typeof(long), true);
         public static readonly EntityColumn DrawerIsOpenEntityColumn = new EntityColumn(typeof(viewWorkstationDrawerIsOpen), "DrawerIsOpen", typeof(bool));
 
         protected viewWorkstationDrawerIsOpenDataRow(DataRowBuilder rowBuilder)
@@ -13,6 +14,7 @@ namespace RT2_5.Models
         {
         }
 
+        public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public bool? DrawerIsOpen { get { return GetColumnValue<bool?>(DrawerIsOpenEntityColumn); } set { SetColumnValue(DrawerIsOpenEntityColumn, value); } }
     }
 

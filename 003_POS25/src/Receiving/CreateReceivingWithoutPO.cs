@@ -42,7 +42,7 @@ namespace POS2_5.Receiving
         private List<StyleQuantitySelectionViewModel> _selectedItems;
         private EntityList<InvStoreQty> _invStoreQtyList;
         private SaveResultWrapper _srw;
-        private List<SerialNumberReceiveViewModel> _snTempList;
+        private List<RT_CoreUi.Forms.SerialNumberReceiveViewModel> _snTempList;
         private List<SerialNumber> _snItems;
         private EntityList<Entity> _eList;
 

@@ -361,7 +361,7 @@ namespace POS2_5.Receiving
             var enforceSnItemsReceied = _vm.ReceivingDetails.Where(w => w.EnforceSN).ToList();
             if (enforceSnItemsReceied.Count > 0)
             {
-                var options = new SerialNumberEntryOptions(this.IconOptions.Icon) { PromptToEnter = true, AllowSkipEntry = true };
+                var options = new RT_CoreUi.Forms.SerialNumberEntryOptions(this.IconOptions.Icon) { PromptToEnter = true, AllowSkipEntry = true };
                 _snTempList = POS2_5.Utilities.SerialNumberUtility.PromptForReceiveSn(enforceSnItemsReceied, options);
                 // Only the entries that are actual SerialNumber entities are kept for saving;
                 // other entry types in the prompt result are ignored.

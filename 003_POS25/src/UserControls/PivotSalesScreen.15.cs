@@ -1159,7 +1159,7 @@ namespace POS2_5.UserControls
             wo.WorkOrderNum = WorkOrderUtils.GetWorkOrderNum(gpm.PersistenceManager, gpm.InvGroupId, LoggingService.Instance, gpm.GetQueryStrategy(), gpm.ExCoreInfo);
             wo.TransactionId = _vm.Transaction.Id;
             wo.StartDate = DateTime.Now;
-            wo.IsTaxExempt = _vm.SelectedCustomer.IsTaxExempt;
+            wo.IsTaxExempt = _vm.SelectedCustomer.IsTaxExempt ?? false;
             wo.Notes = string.Empty;
             wo.Origin = (byte)WorkOrderOriginEnum.SalesOrderScreen;
             SendLinesToWorkOrder(wo, items);

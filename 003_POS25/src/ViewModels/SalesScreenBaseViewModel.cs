@@ -195,7 +195,7 @@ namespace POS2_5.ViewModels
             InvGroupCategoryTaxRuleViewModel result = null;
             // This returns null when category exemptions are disabled or the category is null. In
             // that case no category rule affects the tax.
-            if (!EntityServices.GlobalPM.Instance.EnableTaxCatgExemptions ||
+            if (!GlobalPM.Instance.EnableTaxCatgExemptions ||
                 categoryCode == null) return null;
 
             List<InvGroupCategoryTaxRuleViewModel> temporaryItems =
@@ -226,7 +226,7 @@ namespace POS2_5.ViewModels
         public void GetInvGroupCategoryTaxRules()
         {
             // If the rules are disabled, do nothing.
-            if (!EntityServices.GlobalPM.Instance.EnableTaxCatgExemptions) return;
+            if (!GlobalPM.Instance.EnableTaxCatgExemptions) return;
 
             try
             {
@@ -239,7 +239,7 @@ namespace POS2_5.ViewModels
                 timingSb += $"{ Environment.NewLine }Clear VM List Total Milliseconds:{ DateTime.Now.Subtract(timingstart).TotalMilliseconds}";
 
                 timingstart = DateTime.Now;
-                QueryStrategy qs = EntityServices.GlobalPM.Instance.GetQueryStrategy();
+                QueryStrategy qs = GlobalPM.Instance.GetQueryStrategy();
                 timingSb += $"{ Environment.NewLine }Get QueryStrategy Total Milliseconds:{ DateTime.Now.Subtract(timingstart).TotalMilliseconds}";
 
                 timingstart = DateTime.Now;
@@ -248,15 +248,15 @@ namespace POS2_5.ViewModels
                 // calling this again.
                 q.AddClause(
                     viewInvGroupCategoryTaxExemptionsDataRow.InvGroupIdEntityColumn, 
-                    EntityQueryOp.EQ, EntityServices.GlobalPM.Instance.InvGroupId);
+                    EntityQueryOp.EQ, GlobalPM.Instance.InvGroupId);
                 timingSb += $"{ Environment.NewLine }Build Query Total Milliseconds:{ DateTime.Now.Subtract(timingstart).TotalMilliseconds}";
 
                 timingstart = DateTime.Now;
-                var entities = EntityServices.GlobalPM.Instance.PersistenceManager.GetEntities<viewInvGroupCategoryTaxExemptions>(q, qs);
+                var entities = GlobalPM.Instance.PersistenceManager.GetEntities<viewInvGroupCategoryTaxExemptions>(q, qs);
                 timingSb += $"{ Environment.NewLine }Retrieve InvGroupCategoryTaxRules Total Milliseconds:{ DateTime.Now.Subtract(timingstart).TotalMilliseconds}";
 
                 timingstart = DateTime.Now;
-                var compcd = EntityServices.GlobalPM.Instance.CompanyCode;
+                var compcd = GlobalPM.Instance.CompanyCode;
                 timingSb += $"{ Environment.NewLine }Retrieve CompanyCode Total Milliseconds:{ DateTime.Now.Subtract(timingstart).TotalMilliseconds}";
 
                 timingstart = DateTime.Now;

@@ -114,7 +114,7 @@ namespace IdeaBlade.Persistence
         /// <summary>The rows of an entity type to read: a defined view is computed from the tables, else its table.</summary>
         public DataTable ReadTable(EntitySchema schema)
         {
-            StoreView view = schema.IsReadOnlyType && Data.Tables[schema.TableName] == null ? StoreView.Find(schema.TableName) : null;
+            StoreView view = schema.IsReadOnlyType ? StoreView.Find(schema.TableName) : null;
             return view == null ? EnsureTable(schema) : view.Compute(this, schema);
         }
 

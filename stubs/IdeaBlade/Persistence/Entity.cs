@@ -257,6 +257,14 @@ namespace IdeaBlade.Persistence
             {
                 EntityTable.Identity.Remove(key);
             }
+            else
+            {
+                // A changed row of a keyless view is filed under the key it was fetched with.
+                foreach (PrimaryKey filed in EntityTable.Identity.Where(p => ReferenceEquals(p.Value, this)).Select(p => p.Key).ToList())
+                {
+                    EntityTable.Identity.Remove(filed);
+                }
+            }
             if (RowState == DataRowState.Deleted)
             {
                 AcceptChanges();

@@ -493,6 +493,16 @@ namespace IdeaBlade.Persistence
                 {
                     result.Add(Merge(table, row, merge));
                 }
+                if (table.Schema.IsReadOnlyType)
+                {
+                    // A view is recomputed when queried: its cached rows that the query matches and the store no longer gives go.
+                    var fetched = new HashSet<Entity>(result);
+                    foreach (Entity stale in CacheMatches(query, table).Where(e => !fetched.Contains(e)
+                        && (e.RowState == DataRowState.Unchanged || merge != MergeStrategy.PreserveChanges)))
+                    {
+                        stale.Detach();
+                    }
+                }
                 foreach (EntityRelation span in query.Spans)
                 {
                     bool fromParent = span.ParentType == query.EntityType;

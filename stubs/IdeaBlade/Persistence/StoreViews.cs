@@ -19,6 +19,7 @@ namespace IdeaBlade.Persistence
         private readonly List<Source> _sources = new List<Source>();
         private readonly Dictionary<string, Func<Func<string, string, object>, object>> _maps =
             new Dictionary<string, Func<Func<string, string, object>, object>>(StringComparer.OrdinalIgnoreCase);
+        private Func<Func<string, string, object>, bool> _filter;
 
         private StoreView(string table, string alias)
         {
@@ -115,6 +116,47 @@ namespace IdeaBlade.Persistence
                 .Join("Product", "Product", "WorkOrderDetail.ProductId", "Product.Id").Join("Customer", "Customer", "WorkOrder.CustomerCode", "Customer.CustomerCode");
             Define("viewWorkOrderProperty", "WorkOrderProperty", "p");
             Define("viewWorkOrderTechLite", "WorkOrderTechnician", "t").Join("Employee", "e", "t.EmployeeId", "e.EmployeeId");
+            Define("viewWorkstationDrawerIsOpen", "Workstation", "w").Map("Id", "w.WorkstationId")
+                .Map("DrawerIsOpen", Over("CashDrawerCount", rows => rows.OrderBy(r => Date(Value(r, "CountDate"))).Select(r => Flag(Value(r, "IsOpeningCount"))).LastOrDefault(),
+                    "WorkstationId=w.WorkstationId"));
+            Define("viewCashierSalesStat", "EmployeeAssignStore", "a")
+                .Map("TodaySales", Sales(() => DateTime.Today, false, "Cashier=a.EmployeeId", "InvGroupId=a.InvGroupId"))
+                .Map("TodayCount", Sales(() => DateTime.Today, true, "Cashier=a.EmployeeId", "InvGroupId=a.InvGroupId"))
+                .Map("MonthSales", Sales(() => DateTime.Today.AddDays(1 - DateTime.Today.Day), false, "Cashier=a.EmployeeId", "InvGroupId=a.InvGroupId"))
+                .Map("MonthCount", Sales(() => DateTime.Today.AddDays(1 - DateTime.Today.Day), true, "Cashier=a.EmployeeId", "InvGroupId=a.InvGroupId"));
+            foreach (string name in new[] { "viewCustomerSalesStat", "viewCustomerSalesHistoryTotal" })
+            {
+                Define(name, "Customer", "c").Map("Id", "c.CustomerCode")
+                    .Map("LastTwelveMonths", Sales(() => DateTime.Today.AddMonths(-12), false, "CustomerCode=c.CustomerCode"))
+                    .Map("Lifetime", Sales(() => DateTime.MinValue, false, "CustomerCode=c.CustomerCode"))
+                    .Map("TransactionCount", Sales(() => DateTime.MinValue, true, "CustomerCode=c.CustomerCode"));
+            }
+            foreach (string name in new[] { "viewDashboardByDept", "viewDashboardByHour", "viewProductSales" })
+            {
+                Define(name, "TransactionDetail", "d").Join("Transaction", "t", "d.TransactionId", "t.Id").Join("Product", "Product", "d.ProductId", "Product.Id")
+                    .Join("Department", "Department", "Product.DepartmentId", "Department.Id").Join("Category", "Category", "Product.CategoryId", "Category.Id")
+                    .Join("SubCategory", "SubCategory", "Product.SubCategoryCode", "SubCategory.Id").Join("Brand", "Brand", "Product.BrandId", "Brand.BrandCode")
+                    .Join("TransactionType", "tt", "t.TransactionTypeId", "tt.Id").Join("ReturnType", "rt", "d.ReturnTypeId", "rt.Id")
+                    .Join("Customer", "Cust", "t.CustomerCode", "Cust.CustomerCode").Join("CustomerAddress", "CustAddr", "t.CustomerCode", "CustAddr.CustomerCode", "IsPrimary")
+                    .Join("Employee", "Emp", "t.Cashier", "Emp.EmployeeId").Join("InvGroup", "Store", "t.InvGroupId", "Store.InvGroupId")
+                    .Join("Workstation", "w", "t.WorkstationId", "w.WorkstationId")
+                    .Where(read => IsSale(read("t", "TransactionStatus"), read("t", "IsVoided")) && !Flag(read("d", "IsVoided")))
+                    .Map("SaleDate", read => Date(read("t", "EndDate")).Date).Map("SaleDateHour", read => Date(read("t", "EndDate")).Hour.ToString(CultureInfo.InvariantCulture))
+                    .Map("DepartmentName", "Department.Description").Map("CategoryName", "Category.Description").Map("Department", "Department.Description")
+                    .Map("Category", "Category.Description").Map("SubCategory", "SubCategory.Description").Map("Brand", "Brand.Description")
+                    .Map("TransactionType", "tt.Display").Map("ReturnType", "rt.Name").Map("CustFullName", FullName("Cust")).Map("EmpUsername", "Emp.UserName")
+                    .Map("CustAddress1", "CustAddr.Address1").Map("CustAddress2", "CustAddr.Address2").Map("CustCity", "CustAddr.City")
+                    .Map("CustState", "CustAddr.State").Map("CustZip", "CustAddr.Zip").Map("CustCountry", "CustAddr.Country").Map("EndDate", "t.EndDate")
+                    .Map("Notes", "d.Notes").Map("SoldQty", "d.Quantity").Map("Description", "Product.Description");
+            }
+            Define("viewDashboardDailyStats", "Transaction", "t").Where(read => IsSale(read("t", "TransactionStatus"), read("t", "IsVoided")))
+                .Map("EndDate", read => Date(read("t", "EndDate")).Date).Map("TransactionCount", read => 1)
+                .Map("QuantitySold", Over("TransactionDetail", rows => rows.Sum(r => Number(Value(r, "Quantity"))), "TransactionId=t.Id"))
+                .Map("UOMQty", Over("TransactionDetail", rows => rows.Sum(r => Number(Value(r, "UOMQty"))), "TransactionId=t.Id"))
+                .Map("SumTotalLineItemPrice", Over("TransactionDetail", rows => rows.Sum(r => Number(Value(r, "TotalLineItemPrice"))), "TransactionId=t.Id"));
+            Define("procAudit", "TransactionAudit", "a");
+            Define("viewEpsHistory", "ReceiptTender", "rt").Join("Transaction", "t", "rt.TransactionId", "t.Id")
+                .Where(read => Text(read("rt", "Token")).Length > 0).Map("TransactionDate", "rt.TenderTimeStamp");
         }
 
         private static StoreView Define(string name, string table, string alias)
@@ -133,6 +175,14 @@ namespace IdeaBlade.Persistence
         private StoreView Join(string table, string alias, string from, string to, string preferFlag = null)
         {
             _sources.Add(new Source { Table = table, Alias = alias, From = from, To = to.Substring(to.IndexOf('.') + 1), Prefer = preferFlag });
+            return this;
+        }
+
+        /// <summary>Left-joins every matching row of a table: one view row per match, or one with nulls when none matches.</summary>
+        private StoreView JoinAll(string table, string alias, string from, string to)
+        {
+            Join(table, alias, from, to);
+            _sources[_sources.Count - 1].All = true;
             return this;
         }
 
@@ -159,15 +209,60 @@ namespace IdeaBlade.Persistence
         /// <summary>The sum of a column over a table's rows whose key column holds the value of alias.column.</summary>
         private static Func<Func<string, string, object>, object> Sum(string table, string keyColumn, string aliasColumn, string column)
         {
-            int dot = aliasColumn.IndexOf('.');
+            return Over(table, rows => rows.Sum(r => Number(Value(r, column))), keyColumn + "=" + aliasColumn);
+        }
+
+        /// <summary>An aggregate over a table's rows linked to the view row ("Column=alias.Column", all of them).</summary>
+        private static Func<Func<string, string, object>, object> Over(string table, Func<IEnumerable<DataRow>, object> aggregate, params string[] links)
+        {
             return read =>
             {
                 var store = (DataStore)read(null, "#store");
-                string key = Text(read(aliasColumn.Substring(0, dot), aliasColumn.Substring(dot + 1)));
-                return store.Rows(store.FindTable(table))
-                    .Where(r => r.RowState != DataRowState.Deleted && r.Table.Columns.Contains(keyColumn) && Text(r[keyColumn]) == key)
-                    .Sum(r => ValueConvert.To(r[column], typeof(decimal)) is decimal d ? d : 0m);
+                var keys = links.Select(l => l.Split('=', '.')).Select(l => new { Column = l[0], Value = Text(read(l[1], l[2])) }).ToList();
+                return aggregate(store.Rows(store.FindTable(table)).Where(r => r.RowState != DataRowState.Deleted
+                    && keys.All(k => r.Table.Columns.Contains(k.Column) && Text(r[k.Column]) == k.Value)).ToList());
             };
+        }
+
+        /// <summary>The total (or the count) of the completed, unvoided transactions linked to the view row since a day.</summary>
+        private static Func<Func<string, string, object>, object> Sales(Func<DateTime> since, bool count, params string[] links)
+        {
+            return Over("Transaction", rows =>
+            {
+                List<DataRow> sales = rows.Where(r => IsSale(Value(r, "TransactionStatus"), Value(r, "IsVoided")) && Date(Value(r, "EndDate")) >= since()).ToList();
+                return count ? (object)sales.Count : sales.Sum(r => Number(Value(r, "Total")));
+            }, links);
+        }
+
+        private static bool IsSale(object status, object voided)
+        {
+            return Text(status) == "Complete" && !Flag(voided);
+        }
+
+        private StoreView Where(Func<Func<string, string, object>, bool> filter)
+        {
+            _filter = filter;
+            return this;
+        }
+
+        private static object Value(DataRow row, string column)
+        {
+            return row.Table.Columns.Contains(column) ? row[column] : DBNull.Value;
+        }
+
+        private static DateTime Date(object value)
+        {
+            return ValueConvert.To(value, typeof(DateTime)) is DateTime d ? d : DateTime.MinValue;
+        }
+
+        private static decimal Number(object value)
+        {
+            return ValueConvert.To(value, typeof(decimal)) is decimal d ? d : 0m;
+        }
+
+        private static bool Flag(object value)
+        {
+            return ValueConvert.To(value, typeof(bool)) is bool b && b;
         }
 
         private static string Text(object value)
@@ -184,45 +279,57 @@ namespace IdeaBlade.Persistence
                 result.Columns.Add(column.ColumnName, column.DataType);
             }
             var tables = _sources.ToDictionary(s => s.Alias, s => store.FindTable(s.Table), StringComparer.OrdinalIgnoreCase);
-            var lookups = new Dictionary<string, Dictionary<string, DataRow>>(StringComparer.OrdinalIgnoreCase);
+            var lookups = new Dictionary<string, Dictionary<string, List<DataRow>>>(StringComparer.OrdinalIgnoreCase);
             foreach (Source source in _sources.Skip(1))
             {
-                var index = new Dictionary<string, DataRow>();
+                var index = new Dictionary<string, List<DataRow>>();
                 IEnumerable<DataRow> rows = store.Rows(tables[source.Alias]).Where(r => r.RowState != DataRowState.Deleted && r.Table.Columns.Contains(source.To));
                 if (source.Prefer != null)
                 {
-                    rows = rows.OrderByDescending(r => r.Table.Columns.Contains(source.Prefer) && ValueConvert.To(r[source.Prefer], typeof(bool)) is bool b && b);
+                    rows = rows.OrderByDescending(r => r.Table.Columns.Contains(source.Prefer) && Flag(r[source.Prefer]));
                 }
                 foreach (DataRow row in rows)
                 {
                     string key = Text(row[source.To]);
-                    if (!index.ContainsKey(key))
+                    if (!index.TryGetValue(key, out List<DataRow> matches))
                     {
-                        index.Add(key, row);
+                        index.Add(key, matches = new List<DataRow>());
                     }
+                    matches.Add(row);
                 }
                 lookups[source.Alias] = index;
             }
             List<Func<Func<string, string, object>, object>> resolvers = schema.Columns.Select(c => Resolver(c.ColumnName, tables)).ToList();
+            object Read(Dictionary<string, DataRow> current, string alias, string column)
+            {
+                if (alias == null)
+                {
+                    return store;
+                }
+                return current.TryGetValue(alias, out DataRow row) && row != null && row.Table.Columns.Contains(column) ? row[column] : DBNull.Value;
+            }
             foreach (DataRow baseRow in store.Rows(tables[_sources[0].Alias]).Where(r => r.RowState != DataRowState.Deleted))
             {
-                var current = new Dictionary<string, DataRow>(StringComparer.OrdinalIgnoreCase) { { _sources[0].Alias, baseRow } };
-                object Read(string alias, string column)
-                {
-                    if (alias == null)
-                    {
-                        return store;
-                    }
-                    return current.TryGetValue(alias, out DataRow row) && row != null && row.Table.Columns.Contains(column) ? row[column] : DBNull.Value;
-                }
+                var rows = new List<Dictionary<string, DataRow>> { new Dictionary<string, DataRow>(StringComparer.OrdinalIgnoreCase) { { _sources[0].Alias, baseRow } } };
                 foreach (Source source in _sources.Skip(1))
                 {
                     int dot = source.From.IndexOf('.');
-                    string key = Text(Read(source.From.Substring(0, dot), source.From.Substring(dot + 1)));
-                    lookups[source.Alias].TryGetValue(key, out DataRow joined);
-                    current[source.Alias] = joined;
+                    rows = rows.SelectMany(current =>
+                    {
+                        string key = Text(Read(current, source.From.Substring(0, dot), source.From.Substring(dot + 1)));
+                        lookups[source.Alias].TryGetValue(key, out List<DataRow> matches);
+                        IEnumerable<DataRow> joined = matches == null ? new DataRow[] { null } : source.All ? matches : matches.Take(1);
+                        return joined.Select(row => new Dictionary<string, DataRow>(current, StringComparer.OrdinalIgnoreCase) { [source.Alias] = row });
+                    }).ToList();
                 }
-                result.Rows.Add(schema.Columns.Select((c, i) => ValueConvert.To(resolvers[i](Read), c.DataType)).ToArray());
+                foreach (Dictionary<string, DataRow> current in rows)
+                {
+                    Func<string, string, object> read = (alias, column) => Read(current, alias, column);
+                    if (_filter == null || _filter(read))
+                    {
+                        result.Rows.Add(schema.Columns.Select((c, i) => ValueConvert.To(resolvers[i](read), c.DataType)).ToArray());
+                    }
+                }
             }
             result.AcceptChanges();
             return result;
@@ -271,6 +378,7 @@ namespace IdeaBlade.Persistence
             public string From;
             public string To;
             public string Prefer;
+            public bool All;
         }
     }
 }

@@ -33,6 +33,64 @@ namespace IdeaBlade.Persistence
                 case "procnexttransferdefectivesequence":
                     changed = true;
                     return Single("NextId", NextSequence(store, "WorkstationSequenceNum", "WorkstationId", Param(parameters, "WorkstationId"), "TRANSFERDEFECTIVE"));
+                case "procgetfactor4requestidandincrement":
+                    changed = true;
+                    return Single("NextRequestId", (int)NextSequence(store, "CompanySequenceNum", "CompanyCode", DBNull.Value, "FACTOR4REQUEST"));
+                case "proccreatetransactionaudit":
+                    changed = true;
+                    return procCreateTransactionAudit(store, parameters);
+                case "procdashboardsalescomp":
+                    return procDashboardSalesComp(store, parameters);
+                case "procgetgenerallookup":
+                    return procGetGeneralLookup(store, parameters);
+                case "procgetheldsalesorderdetails":
+                    return procGetHeldSalesOrderDetails(store, parameters);
+                case "procgetstoreqtyfortransfer":
+                    return Flat(Rows(store, "InvStoreQty").Where(q => Is(q, "InvGroupId", Param(parameters, "InvGroupId")) && Is(q, "ProductId", Param(parameters, "ProductId")))
+                        .Select(q => Parts(new Dictionary<string, object> { { "IsUOM", IsUom(store, Value(q, "ProductId")) } }, q)));
+                case "procgetstylebyskuandinvgroup":
+                    return Flat(Style(store, parameters).Select(p => Parts(new Dictionary<string, object>
+                    {
+                        { "ProductId", Value(p, "Id") }, { "StoreQty", StoreQty(store, p, Param(parameters, "InvGroupId")) }
+                    }, p)));
+                case "procgettransferstyleitem":
+                    return Flat(Style(store, parameters).Select(p => Parts(new Dictionary<string, object>
+                    {
+                        { "ProductId", Value(p, "Id") }, { "FromStoreQty", StoreQty(store, p, Param(parameters, "FromInvGroupId")) },
+                        { "ToStoreQty", StoreQty(store, p, Param(parameters, "ToInvGroupId")) }
+                    }, p)));
+                case "procproductsalesbyvendorinvgroupanddate":
+                    var vendorProducts = new HashSet<decimal>(Rows(store, "ProductVendor").Where(v => Is(v, "VendorId", Param(parameters, "VendorId")))
+                        .Select(v => Number(Value(v, "ProductId"))).Concat(Rows(store, "Product")
+                        .Where(p => Is(p, "PrimaryVendorId", Param(parameters, "VendorId"))).Select(p => Number(Value(p, "Id")))));
+                    return Result(Lines(store, Sales(store, parameters)).Where(d => vendorProducts.Contains(Number(Value(d, "ProductId"))))
+                        .GroupBy(d => (long)Number(Value(d, "ProductId")))
+                        .Select(g => new { ProductId = g.Key, QuantitySold = g.Sum(d => Number(Value(d, "Quantity"))) }));
+                case "procstoresalesbyhour":
+                    return Result(Sales(store, parameters).GroupBy(t => Date(t).Date.AddHours(Date(t).Hour)).OrderBy(g => g.Key).Select(g => new
+                    {
+                        SaleYear = g.Key.Year, SaleMonth = g.Key.Month, SaleDay = g.Key.Day, SaleHour = g.Key.Hour, Total = g.Sum(t => Number(Value(t, "Total"))),
+                        TransactionCount = g.Count()
+                    }));
+                case "procstoretopproductsales":
+                case "proctopstoreproductquantitiessold":
+                    bool byQuantity = name.ToLowerInvariant() == "proctopstoreproductquantitiessold";
+                    return Result(Lines(store, Sales(store, parameters)).GroupBy(d => (long)Number(Value(d, "ProductId")))
+                        .Select(g => new
+                        {
+                            ProductId = g.Key, Sku = Text(Value(Product(store, g.Key), "Sku")), SkuExtended = Text(Value(Product(store, g.Key), "SkuExtended")),
+                            Description = Text(Value(Product(store, g.Key), "Description")), QuantitySold = g.Sum(d => Number(Value(d, "Quantity"))),
+                            TotalSales = g.Sum(d => Number(Value(d, "TotalLineItemPrice")))
+                        })
+                        .OrderByDescending(r => byQuantity ? r.QuantitySold : r.TotalSales).Take(Top(parameters)));
+                case "proctopemployeesininvgroupbysales":
+                    return Result(Sales(store, parameters).GroupBy(t => (long)Number(Value(t, "Cashier"))).Select(g => new
+                    {
+                        EmployeeId = g.Key, UserName = Text(Value(Employee(store, g.Key), "UserName")), FirstName = Text(Value(Employee(store, g.Key), "FirstName")),
+                        LastName = Text(Value(Employee(store, g.Key), "LastName")), TotalSales = g.Sum(t => Number(Value(t, "Total"))), TransactionCount = g.Count()
+                    }).OrderByDescending(r => r.TotalSales).Take(Top(parameters)));
+                case "proctotalstoresalesbydaterange":
+                    return Result(new[] { new { Total = Sales(store, parameters).Sum(t => Number(Value(t, "Total"))) } });
                 default:
                     throw new PersistenceServerException("Could not find stored procedure '" + name + "'.");
             }
@@ -228,6 +286,224 @@ namespace IdeaBlade.Persistence
                 }
                 row["CatalogPrice"] = Number(Value(product, "Price"));
                 result.Rows.Add(row);
+            }
+            return result;
+        }
+
+        /// <summary>Records an audit entry of a transaction (the TransactionAudit table, read through procAudit).</summary>
+        private static DataTable procCreateTransactionAudit(DataStore store, IDictionary<string, object> parameters)
+        {
+            DataTable table = store.FindTable("TransactionAudit") ?? store.Data.Tables.Add("TransactionAudit");
+            DataStore.EnsureColumn(table, "Id", typeof(long));
+            foreach (KeyValuePair<string, object> parameter in parameters)
+            {
+                DataStore.EnsureColumn(table, parameter.Key, ValueConvert.IsNull(parameter.Value) ? typeof(string) : parameter.Value.GetType());
+            }
+            DataRow row = table.NewRow();
+            row["Id"] = store.NextId(table, "Id");
+            foreach (KeyValuePair<string, object> parameter in parameters)
+            {
+                row[parameter.Key] = ValueConvert.To(parameter.Value, table.Columns[parameter.Key].DataType);
+            }
+            table.Rows.Add(row);
+            return new DataTable("Result");
+        }
+
+        /// <summary>One row of the store's sales totals of today, yesterday, the month, quarter and year to date, each also a year back.</summary>
+        private static DataTable procDashboardSalesComp(DataStore store, IDictionary<string, object> parameters)
+        {
+            List<DataRow> sales = Sales(store, new Dictionary<string, object> { { "InvGroupId", Param(parameters, "InvGroupId") } }).ToList();
+            DateTime today = DateTime.Today;
+            decimal Total(DateTime from, DateTime to)
+            {
+                return sales.Where(t => Date(t) >= from && Date(t) < to).Sum(t => Number(Value(t, "Total")));
+            }
+            decimal ToDate(DateTime from, int yearsBack)
+            {
+                return Total(from.AddYears(-yearsBack), today.AddDays(1).AddYears(-yearsBack));
+            }
+            DateTime month = today.AddDays(1 - today.Day);
+            DateTime quarter = new DateTime(today.Year, (today.Month - 1) / 3 * 3 + 1, 1);
+            DateTime year = new DateTime(today.Year, 1, 1);
+            return Result(new[]
+            {
+                new
+                {
+                    TotalToday = ToDate(today, 0), TotalTodayLy = ToDate(today, 1), TotalYest = Total(today.AddDays(-1), today),
+                    TotalYestLy = Total(today.AddDays(-1).AddYears(-1), today.AddYears(-1)), TotalMtd = ToDate(month, 0), TotalMtdLy = ToDate(month, 1),
+                    TotalQtd = ToDate(quarter, 0), TotalQtdLy = ToDate(quarter, 1), TotalYtd = ToDate(year, 0), TotalYtdLy = ToDate(year, 1)
+                }
+            });
+        }
+
+        /// <summary>The lookups a product is set up with, each tagged by kind: 0 departments, 1 categories, 2 subcategories, 3 brands, 4 vendors, 8 stores.</summary>
+        private static DataTable procGetGeneralLookup(DataStore store, IDictionary<string, object> parameters)
+        {
+            var kinds = new[]
+            {
+                new { Type = 0, Flag = "IncludeDept", Table = "Department", Id = "Id", Code = "DepartmentCode", Description = "Description" },
+                new { Type = 1, Flag = "IncludeCatg", Table = "Category", Id = "Id", Code = "CategoryCode", Description = "Description" },
+                new { Type = 2, Flag = "IncludeSubCatg", Table = "SubCategory", Id = "Id", Code = "CategoryCode", Description = "Description" },
+                new { Type = 3, Flag = "IncludeBrand", Table = "Brand", Id = "BrandCode", Code = "BrandCode", Description = "Description" },
+                new { Type = 4, Flag = "IncludeVend", Table = "Vendor", Id = "VendorId", Code = "VendorId", Description = "Name" },
+                new { Type = 8, Flag = "IncludeInvGroup", Table = "InvGroup", Id = "InvGroupId", Code = "InvGroupId", Description = "InvGroupName" }
+            };
+            bool Included(string flag)
+            {
+                object value = Param(parameters, flag);
+                return ValueConvert.IsNull(value) || (ValueConvert.To(value, typeof(bool)) is bool b && b);
+            }
+            bool excludeInactive = !ValueConvert.IsNull(Param(parameters, "ExcludeInactive")) && Included("ExcludeInactive");
+            return Result(kinds.Where(k => Included(k.Flag)).SelectMany(k => Rows(store, k.Table)
+                .Where(r => Is(r, "CompanyCode", Param(parameters, "CompanyCode")) && !(excludeInactive && Flag(r, "Inactive")))
+                .Select(r => new
+                {
+                    TypeEnum = k.Type, Id = (long)Number(Value(r, k.Id)), Code = (long)Number(Value(r, k.Code)), Description = Text(Value(r, k.Description)),
+                    Inactive = Flag(r, "Inactive")
+                })));
+        }
+
+        /// <summary>The lines (with their transaction's columns) of the store's sales orders in the chosen states, started in the date range.</summary>
+        private static DataTable procGetHeldSalesOrderDetails(DataStore store, IDictionary<string, object> parameters)
+        {
+            var states = new Dictionary<string, string>
+            {
+                { "Open", "IncludeOpen" }, { "Held", "IncludeHeld" }, { "Recalled", "IncludeRecalled" }, { "Complete", "IncludeClosed" }, { "Voided", "IncludeVoided" }
+            };
+            bool Included(string status)
+            {
+                return states.TryGetValue(status, out string flag) && ValueConvert.To(Param(parameters, flag), typeof(bool)) is bool b && b;
+            }
+            bool ignoreDates = ValueConvert.To(Param(parameters, "IgnoreDateRange"), typeof(bool)) is bool ignore && ignore;
+            var from = ValueConvert.To(Param(parameters, "StartDate_begin"), typeof(DateTime)) as DateTime?;
+            var to = ValueConvert.To(Param(parameters, "StartDate_end"), typeof(DateTime)) as DateTime?;
+            List<DataRow> lines = Rows(store, "TransactionDetail").ToList();
+            return Flat(Rows(store, "Transaction")
+                .Where(t => Number(Value(t, "TransactionTypeId")) == 3 && Is(t, "InvGroupId", Param(parameters, "InvGroupId")) && Included(Text(Value(t, "TransactionStatus"))))
+                .Where(t => (ignoreDates && (Text(Value(t, "TransactionStatus")) == "Open" || Text(Value(t, "TransactionStatus")) == "Held"))
+                    || (!(ValueConvert.To(Value(t, "StartDate"), typeof(DateTime)) is DateTime start) || ((from == null || start >= from) && (to == null || start <= to))))
+                .SelectMany(t => lines.Where(d => Number(Value(d, "TransactionId")) == Number(Value(t, "Id"))).DefaultIfEmpty()
+                    .Select(d => Parts(new Dictionary<string, object>
+                    {
+                        { "TransactionId", Value(t, "Id") }, { "TransactionDetailId", d == null ? DBNull.Value : Value(d, "Id") }
+                    }, t, d))));
+        }
+
+        /// <summary>The completed (or given status), unvoided transactions of the company and store that ended in [StartDate, EndDate).</summary>
+        private static IEnumerable<DataRow> Sales(DataStore store, IDictionary<string, object> parameters)
+        {
+            object status = Param(parameters, "TransactionStatus");
+            object from = Param(parameters, "StartDate");
+            object to = Param(parameters, "EndDate");
+            return Rows(store, "Transaction").Where(t => Text(Value(t, "TransactionStatus")) == (ValueConvert.IsNull(status) ? "Complete" : Text(status))
+                && !Flag(t, "IsVoided") && Is(t, "CompanyCode", Param(parameters, "CompanyCode")) && Is(t, "InvGroupId", Param(parameters, "InvGroupId"))
+                && (ValueConvert.IsNull(from) || Date(t) >= (DateTime)ValueConvert.To(from, typeof(DateTime)))
+                && (ValueConvert.IsNull(to) || Date(t) < (DateTime)ValueConvert.To(to, typeof(DateTime))));
+        }
+
+        /// <summary>The unvoided lines of the transactions.</summary>
+        private static IEnumerable<DataRow> Lines(DataStore store, IEnumerable<DataRow> transactions)
+        {
+            var ids = new HashSet<decimal>(transactions.Select(t => Number(Value(t, "Id"))));
+            return Rows(store, "TransactionDetail").Where(d => ids.Contains(Number(Value(d, "TransactionId"))) && !Flag(d, "IsVoided"));
+        }
+
+        /// <summary>The products of a style: the company's products with the Sku.</summary>
+        private static IEnumerable<DataRow> Style(DataStore store, IDictionary<string, object> parameters)
+        {
+            string sku = Text(Param(parameters, "Sku")).Trim();
+            return Rows(store, "Product").Where(p => Text(Value(p, "Sku")).Trim().Equals(sku, StringComparison.OrdinalIgnoreCase)
+                && Is(p, "CompanyCode", Param(parameters, "CompanyCode")))
+                .OrderBy(p => Text(Value(p, "SkuExtended")), StringComparer.OrdinalIgnoreCase);
+        }
+
+        private static decimal StoreQty(DataStore store, DataRow product, object invGroupId)
+        {
+            DataRow quantity = ValueConvert.IsNull(invGroupId) ? null : StoreQuantity(store, Number(Value(product, "Id")), invGroupId);
+            return quantity == null ? 0m : Number(Value(quantity, "StoreQuantity"));
+        }
+
+        private static bool IsUom(DataStore store, object productId)
+        {
+            return Number(Value(Product(store, Number(productId)), "UomBaseProductId")) != 0m;
+        }
+
+        private static DataRow Product(DataStore store, decimal id)
+        {
+            return Rows(store, "Product").FirstOrDefault(p => Number(Value(p, "Id")) == id);
+        }
+
+        private static DataRow Employee(DataStore store, decimal id)
+        {
+            return Rows(store, "Employee").FirstOrDefault(e => Number(Value(e, "EmployeeId")) == id);
+        }
+
+        private static int Top(IDictionary<string, object> parameters)
+        {
+            object top = Param(parameters, "Top");
+            return ValueConvert.IsNull(top) ? int.MaxValue : (int)Number(top);
+        }
+
+        /// <summary>True when no value is given or the row's column holds it.</summary>
+        private static bool Is(DataRow row, string column, object value)
+        {
+            return ValueConvert.IsNull(value) || ValueConvert.Compare(Value(row, column), value) == 0;
+        }
+
+        private static DateTime Date(DataRow transaction)
+        {
+            object value = ValueConvert.To(Value(transaction, "EndDate"), typeof(DateTime));
+            return value is DateTime date ? date : (ValueConvert.To(Value(transaction, "StartDate"), typeof(DateTime)) as DateTime?) ?? DateTime.MinValue;
+        }
+
+        /// <summary>A result set of the public properties of the rows (anonymous objects), in declaration order.</summary>
+        private static DataTable Result<T>(IEnumerable<T> rows)
+        {
+            System.Reflection.PropertyInfo[] properties = typeof(T).GetProperties();
+            var result = new DataTable("Result") { Locale = CultureInfo.InvariantCulture };
+            foreach (System.Reflection.PropertyInfo property in properties)
+            {
+                result.Columns.Add(property.Name, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType);
+            }
+            foreach (T row in rows)
+            {
+                result.Rows.Add(properties.Select(p => p.GetValue(row) ?? DBNull.Value).ToArray());
+            }
+            return result;
+        }
+
+        private static KeyValuePair<IDictionary<string, object>, DataRow[]> Parts(IDictionary<string, object> named, params DataRow[] rows)
+        {
+            return new KeyValuePair<IDictionary<string, object>, DataRow[]>(named, rows);
+        }
+
+        /// <summary>A result set of named values followed by the columns of the store rows (the first holder of a name gives it).</summary>
+        private static DataTable Flat(IEnumerable<KeyValuePair<IDictionary<string, object>, DataRow[]>> rows)
+        {
+            var result = new DataTable("Result") { Locale = CultureInfo.InvariantCulture };
+            foreach (KeyValuePair<IDictionary<string, object>, DataRow[]> parts in rows.ToList())
+            {
+                var values = new Dictionary<string, object>(parts.Key, StringComparer.OrdinalIgnoreCase);
+                foreach (DataRow row in parts.Value.Where(r => r != null))
+                {
+                    foreach (DataColumn column in row.Table.Columns)
+                    {
+                        if (!values.ContainsKey(column.ColumnName))
+                        {
+                            values[column.ColumnName] = row[column];
+                        }
+                    }
+                }
+                foreach (KeyValuePair<string, object> value in values.Where(v => !result.Columns.Contains(v.Key)))
+                {
+                    result.Columns.Add(value.Key, typeof(object));
+                }
+                DataRow resultRow = result.NewRow();
+                foreach (KeyValuePair<string, object> value in values)
+                {
+                    resultRow[value.Key] = value.Value ?? DBNull.Value;
+                }
+                result.Rows.Add(resultRow);
             }
             return result;
         }
