@@ -44,6 +44,14 @@ namespace EntityServices.Models
 
         public RT2_5.Models.Interfaces.ILoggingService LoggingService { get; set; }
 
+        public bool WebOrderAllowed { get; set; }
+
+        public string ClientId { get; set; }
+
+        public string MailChimpApiKey { get; set; }
+
+        public bool InvUseNaturalSort { get; set; }
+
         public bool UseNaturalSortForSku { get; set; }
 
         public bool UseNaturalSortForSkuExt { get; set; }

@@ -1,6 +1,6 @@
 namespace EntityServices.Models
 {
-    /// <summary>One line of a scanner count file: SkuExtended, Quantity, Date, Time.</summary>
+    /// <summary>One line of a scanner count file: SkuExtended, Quantity, Date, Time, DateTime.</summary>
     public class QtyImportRecord
     {
         public string SkuExtended { get; set; }
@@ -11,10 +11,7 @@ namespace EntityServices.Models
 
         public string Time { get; set; }
 
-        /// <summary>The scan's date and time, when the file gives a readable one.</summary>
-        public System.DateTime? DateTime
-        {
-            get { return System.DateTime.TryParse($"{Date} {Time}".Trim(), out var value) ? value : (System.DateTime?)null; }
-        }
+        /// <summary>The scan's date and time in one field, for files that give them together.</summary>
+        public string DateTime { get; set; }
     }
 }

@@ -88,7 +88,7 @@ namespace EntityServices.Services
             Write("INFO", loggingLevel, source, message);
         }
 
-        public void LogInfo(string source, string method, long elapsedMilliseconds, string loggingLevel)
+        public void LogInfo(string source, string method, double elapsedMilliseconds, string loggingLevel)
         {
             Write("INFO", loggingLevel, source, $"{method} {elapsedMilliseconds} ms");
         }

@@ -40,18 +40,11 @@ namespace EntityServices.Services
 
     public partial class EmailConfigService
     {
-        /// <summary>The store's settings for the search's type; the company's (no store) when the store has none.</summary>
-        public EmailConfig GetByInvGroupId(PersistenceManager pm, EmailConfigSearchDTO search, ILoggingService logger, QueryStrategy strategy, string loggingLevel, ExCoreInfo exCoreInfo)
+        /// <summary>The settings of the search's store, or the company-wide ones (kept with no store) when the search names no store.</summary>
+        public EntityList<EmailConfig> GetByInvGroupId(PersistenceManager pm, EmailConfigSearchDTO search, ILoggingService logger, QueryStrategy strategy, string loggingLevel,
+            ExCoreInfo exCoreInfo)
         {
-            var list = SearchBy(pm, search, logger, strategy, loggingLevel);
-            if (list.Count == 0 && search.InvGroupId != null)
-            {
-                var invGroupId = search.InvGroupId;
-                search.InvGroupId = null;
-                list = new EntityList<EmailConfig>(SearchBy(pm, search, logger, strategy, loggingLevel).Where(c => c.Value<long?>("InvGroupId") == null));
-                search.InvGroupId = invGroupId;
-            }
-            return First(pm, list);
+            return new EntityList<EmailConfig>(SearchBy(pm, search, logger, strategy, loggingLevel).Where(c => c.Value<long?>("InvGroupId") == search.InvGroupId));
         }
     }
 
@@ -136,9 +129,9 @@ namespace EntityServices.Services
 
     public partial class PrinterLayoutService
     {
-        public PrinterLayout GetByPrinterTypeName(PersistenceManager pm, string printerTypeName, ILoggingService logger, QueryStrategy strategy, LogLevel loggingLevel)
+        public EntityList<PrinterLayout> GetByPrinterTypeName(PersistenceManager pm, string printerTypeName, ILoggingService logger, QueryStrategy strategy, LogLevel loggingLevel)
         {
-            return First(pm, GetBy(pm, logger, strategy, loggingLevel, "PrinterTypeName", printerTypeName));
+            return GetBy(pm, logger, strategy, loggingLevel, "PrinterTypeName", printerTypeName);
         }
     }
 

@@ -108,7 +108,7 @@ namespace EntityServices.Utilities
             return Logged(logger, exCoreInfo, null, () => One<PrinterLayout>(pm, strategy, "PrinterTypeName", "PurchaseOrder"), pm.GetNullEntity<PrinterLayout>());
         }
 
-        public static TaxRate GetTaxRateById(PersistenceManager pm, QueryStrategy strategy, ExCoreInfo exCoreInfo, ILoggingService logger, long id)
+        public static TaxRate GetTaxRateById(PersistenceManager pm, QueryStrategy strategy, ExCoreInfo exCoreInfo, ILoggingService logger, long? id)
         {
             return Logged(logger, exCoreInfo, null, () => One<TaxRate>(pm, strategy, "Id", id), pm.GetNullEntity<TaxRate>());
         }
@@ -500,16 +500,26 @@ namespace EntityServices.Utilities
         }
 
         /// <summary>Deletes an unsaved-or-saved cash tender of the given amount; true when one was found and deleted.</summary>
-        public static bool DeleteCashTenderById(PersistenceManager pm, long id, decimal amount, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo)
+        /// <summary>
+        /// Deletes the stored cash tender of that amount and saves the deletion. The result tells what happened: empty when no such
+        /// tender was found, a text beginning with "Exception" when the deletion failed, else the line the transaction audit records.
+        /// </summary>
+        public static string DeleteCashTenderById(PersistenceManager pm, long id, decimal amount, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo)
         {
-            return Logged(logger, exCoreInfo, null, () =>
+            try
             {
                 var tender = One<ReceiptTender>(pm, strategy, "Id", id);
                 if (tender.IsNullEntity || tender.Amount != amount)
-                    return false;
+                    return string.Empty;
                 tender.Delete();
-                return true;
-            });
+                pm.SaveChanges(new[] { tender });
+                return $"Deleted cash tender {id} of {amount:C}";
+            }
+            catch (Exception ex)
+            {
+                logger?.LogException(ex, exCoreInfo);
+                return $"Exception deleting cash tender {id}: {ex.Message}";
+            }
         }
 
         public static SerialNumberAudit BuildSerialNumberAudit(PersistenceManager pm, long companyCode, long invGroupId, long employeeId, string action, string notes,
@@ -604,7 +614,7 @@ namespace EntityServices.Utilities
 
         #region Speed menus
 
-        public static EntityList<viewSpeedMenuPageItemsFullDetail> GetViewSpeedMenuPageItemFullDetailsBySpeedMenuId(PersistenceManager pm, QueryStrategy strategy, long speedMenuId,
+        public static EntityList<viewSpeedMenuPageItemsFullDetail> GetViewSpeedMenuPageItemFullDetailsBySpeedMenuId(PersistenceManager pm, QueryStrategy strategy, long? speedMenuId,
             ILoggingService logger, ExCoreInfo exCoreInfo)
         {
             return Logged(logger, exCoreInfo, null, () => Query<viewSpeedMenuPageItemsFullDetail>(pm, strategy, "SpeedMenuId", speedMenuId),

@@ -236,6 +236,13 @@ namespace EntityServices.Utilities
             return OpenCashDrawer(pm, layout, cashDrawerCode, logger, strategy, exCoreInfo);
         }
 
+        /// <summary>Opens the drawer on the printer of the first of the workstation's layouts.</summary>
+        public static bool OpenCashDrawer(PersistenceManager pm, IEnumerable<WorkstationPrinterLayout> layouts, string cashDrawerCode, ILoggingService logger,
+            QueryStrategy strategy, ExCoreInfo exCoreInfo)
+        {
+            return OpenCashDrawer(pm, layouts?.FirstOrDefault(l => !l.IsNullEntity), cashDrawerCode, logger, strategy, exCoreInfo);
+        }
+
         public static bool OpenCashDrawer(PersistenceManager pm, WorkstationPrinterLayout layout, string cashDrawerCode, ILoggingService logger, QueryStrategy strategy,
             ExCoreInfo exCoreInfo)
         {
@@ -301,16 +308,16 @@ namespace EntityServices.Utilities
             return result;
         }
 
-        /// <summary>The store rows of the SKUs; every SKU must have one, else the result says which are missing.</summary>
-        public static MethodResult<InvStoreQty> RetrieveQuantityRecords(PersistenceManager pm, IEnumerable<string> skuExtendeds, long invGroupId, ILoggingService logger,
+        /// <summary>The store rows of the products (product id to extended SKU); every product must have one, else the result names the SKUs missing.</summary>
+        public static MethodResult<InvStoreQty> RetrieveQuantityRecords(PersistenceManager pm, Dictionary<long, string> productSkus, long invGroupId, ILoggingService logger,
             ExCoreInfo exCoreInfo)
         {
             var result = new MethodResult<InvStoreQty>();
             try
             {
-                var skus = skuExtendeds?.Distinct().ToList() ?? new List<string>();
-                result.ResultList.AddRange(EntityTools.Query<InvStoreQty>(pm, QueryStrategy.DataSourceThenCache, "SkuExtended", skus, "InvGroupId", invGroupId));
-                var missing = skus.Except(result.ResultList.Select(q => q.SkuExtended)).ToList();
+                productSkus = productSkus ?? new Dictionary<long, string>();
+                result.ResultList.AddRange(EntityTools.Query<InvStoreQty>(pm, QueryStrategy.DataSourceThenCache, "ProductId", productSkus.Keys.ToList(), "InvGroupId", invGroupId));
+                var missing = productSkus.Where(p => result.ResultList.All(q => q.ProductId != p.Key)).Select(p => p.Value).ToList();
                 result.ContinueOn = missing.Count == 0;
                 if (!result.ContinueOn)
                 {
@@ -520,10 +527,27 @@ namespace EntityServices.Utilities
         }
     }
 
+    public static class TransferOperations
+    {
+        /// <summary>Releases the lock of the transfer, when its row carries one, and saves the release.</summary>
+        public static Transfer UnLockTransfer(PersistenceManager pm, Transfer transfer, ILoggingService logger, string loggingLevel)
+        {
+            if (transfer == null || transfer.IsNullEntity || !transfer.Table.Columns.Contains("IsLocked") || !transfer.Value<bool>("IsLocked"))
+                return transfer;
+            transfer.Assign("IsLocked", false);
+            transfer.Assign("LockedReason", null);
+            transfer.Assign("LockedBy", null);
+            transfer.Assign("LockedWorkstationId", null);
+            pm.SaveChanges(new Entity[] { transfer });
+            logger?.LogTrace("Transfer", $"Unlocked {transfer.Id}", loggingLevel);
+            return transfer;
+        }
+    }
+
     public static class PurchaseOrderOperations
     {
         /// <summary>Marks the purchase order as being worked on (why, by whom, where) and saves it, so other workstations see the lock.</summary>
-        public static void LockPurchaseOrder(PersistenceManager pm, PurchaseOrder purchaseOrder, string reason, long employeeId, long workstationId, ILoggingService logger,
+        public static PurchaseOrder LockPurchaseOrder(PersistenceManager pm, PurchaseOrder purchaseOrder, string reason, long employeeId, long workstationId, ILoggingService logger,
             string loggingLevel)
         {
             purchaseOrder.Assign("IsLocked", true);
@@ -532,9 +556,10 @@ namespace EntityServices.Utilities
             purchaseOrder.Assign("LockedWorkstationId", workstationId);
             pm.SaveChanges(new Entity[] { purchaseOrder });
             logger?.LogTrace("PurchaseOrder", $"Locked {purchaseOrder.Id}: {reason}", loggingLevel);
+            return purchaseOrder;
         }
 
-        public static void UnLockPurchaseOrder(PersistenceManager pm, PurchaseOrder purchaseOrder, ILoggingService logger, string loggingLevel)
+        public static PurchaseOrder UnLockPurchaseOrder(PersistenceManager pm, PurchaseOrder purchaseOrder, ILoggingService logger, string loggingLevel)
         {
             purchaseOrder.Assign("IsLocked", false);
             purchaseOrder.Assign("LockedReason", null);
@@ -542,6 +567,7 @@ namespace EntityServices.Utilities
             purchaseOrder.Assign("LockedWorkstationId", null);
             pm.SaveChanges(new Entity[] { purchaseOrder });
             logger?.LogTrace("PurchaseOrder", $"Unlocked {purchaseOrder.Id}", loggingLevel);
+            return purchaseOrder;
         }
     }
 

@@ -621,6 +621,8 @@ namespace EntityServices.ViewModels
 
         public string Description { get; set; }
 
+        public long? CategoryCode { get; set; }
+
         public int StoreQuantity { get; set; }
 
         public DateTime? LastSold { get; set; }
@@ -706,11 +708,50 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public PriceBookEntryViewModel(object item, object customerCode)
+        /// <summary>A stored entry of the customer's price book, beside the product's catalog price.</summary>
+        public PriceBookEntryViewModel(viewCustomerPriceBook item, decimal catalogPrice)
         {
             CopyFrom(item);
-            CopyFrom(customerCode);
+            CatalogPrice = catalogPrice;
+            KeepStoredPrice();
         }
+
+        /// <summary>A new entry for the product in the customer's price book, at the catalog price until it is changed.</summary>
+        public PriceBookEntryViewModel(viewProductPriceBook product, long customerCode)
+        {
+            CopyFrom(product);
+            Id = 0;
+            ProductId = product.Id;
+            CustomerCode = customerCode;
+            CustomerPrice = CatalogPrice;
+            IsNew = true;
+            KeepStoredPrice();
+        }
+
+        private decimal _storedCustomerPrice;
+        private bool _storedUsePercentCalc;
+        private decimal _storedPercentOffCatalog;
+
+        private void KeepStoredPrice()
+        {
+            _storedCustomerPrice = CustomerPrice;
+            _storedUsePercentCalc = UsePercentCalc;
+            _storedPercentOffCatalog = PercentOffCatalog;
+        }
+
+        public long CustomerCode { get; set; }
+
+        public string Sku { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public string Description { get; set; }
+
+        public string Description2 { get; set; }
+
+        public string Description3 { get; set; }
+
+        public string Description4 { get; set; }
 
         public bool IsNew { get; set; }
 
@@ -744,13 +785,22 @@ namespace EntityServices.ViewModels
 
         public decimal PercentOffCatalog { get; set; }
 
-        public decimal CalculatedPrice { get; set; }
+        /// <summary>The customer's price as the grid shows and edits it.</summary>
+        public decimal CalculatedPrice
+        {
+            get { return CustomerPrice; }
+            set { CustomerPrice = value; }
+        }
 
         public decimal CatalogPrice { get; set; }
 
         public bool Remove { get; set; }
 
-        public bool PriceHasChanged { get; set; }
+        /// <summary>Whether the price, or how it is calculated, differs from what was stored.</summary>
+        public bool PriceHasChanged
+        {
+            get { return CustomerPrice != _storedCustomerPrice || UsePercentCalc != _storedUsePercentCalc || PercentOffCatalog != _storedPercentOffCatalog; }
+        }
     }
 
     public partial class PrintableWorkOrderViewModel : BaseViewModel
@@ -2104,7 +2154,7 @@ namespace EntityServices.ViewModels
             CopyFrom(a);
         }
 
-        public long WorkOrderId { get; set; }
+        public long? WorkOrderId { get; set; }
     }
 
     public partial class ServicedItemViewModel : BaseViewModel
@@ -2136,6 +2186,15 @@ namespace EntityServices.ViewModels
         public SpeedMenuPageItemViewModel()
         {
         }
+
+        public SpeedMenuPageItemViewModel(viewSpeedMenuPageItemsFullDetail item)
+        {
+            CopyFrom(item);
+        }
+
+        public int Index { get; set; }
+
+        public bool VisibleOnMenu { get; set; }
 
         public string Description { get; set; }
 
@@ -2220,7 +2279,7 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public string PageItems { get; set; }
+        public List<SpeedMenuPageItemViewModel> PageItems { get; set; }
 
         public string PageName { get; set; }
     }
@@ -2231,9 +2290,16 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public SpeedMenuViewModel(object tempList)
+        /// <summary>The menu from the rows of its page items: a page for each menu page, its items in their order.</summary>
+        public SpeedMenuViewModel(List<viewSpeedMenuPageItemsFullDetail> tempList)
         {
-            CopyFrom(tempList);
+            Pages = (tempList ?? new List<viewSpeedMenuPageItemsFullDetail>())
+                .GroupBy(i => Utilities.RowValues.Value<long>(i, "SpeedMenuPageId"))
+                .Select(g => new SpeedMenuPageViewModel(g.First())
+                {
+                    PageItems = g.Select(i => new SpeedMenuPageItemViewModel(i)).OrderBy(i => i.Index).ToList()
+                })
+                .ToList();
         }
 
         public List<SpeedMenuPageViewModel> Pages { get; set; }
@@ -2327,22 +2393,24 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public StyleQuantitySelectionViewModel(object productId, object description, object sku, object skuExtended, object size1, object size2, object color, object storeQty, object companyQty, object qtySoldInRange, object onOrderQty, object companyOnOrderQty, object min, object max)
+        /// <summary>An item of a style with its quantities in the store and the company, sold in the range, on order, and its store minimum and maximum.</summary>
+        public StyleQuantitySelectionViewModel(long productId, string description, string sku, string skuExtended, string size1, string size2, string color,
+            decimal storeQty, decimal companyQty, decimal qtySoldInRange, decimal onOrderQty, decimal companyOnOrderQty, decimal min, decimal max)
         {
-            Set(nameof(ProductId), productId);
-            CopyFrom(description);
-            Set(nameof(Sku), sku);
-            Set(nameof(SkuExtended), skuExtended);
-            CopyFrom(size1);
-            CopyFrom(size2);
-            CopyFrom(color);
-            CopyFrom(storeQty);
-            CopyFrom(companyQty);
-            CopyFrom(qtySoldInRange);
-            CopyFrom(onOrderQty);
-            CopyFrom(companyOnOrderQty);
-            CopyFrom(min);
-            CopyFrom(max);
+            ProductId = productId;
+            Description = description;
+            Sku = sku;
+            SkuExtended = skuExtended;
+            Size1 = size1;
+            Size2 = size2;
+            Color = color;
+            StoreQty = storeQty;
+            CompanyQty = companyQty;
+            QtySoldInRange = qtySoldInRange;
+            OnOrderQty = onOrderQty;
+            CompanyOnOrderQty = companyOnOrderQty;
+            Min = min;
+            Max = max;
         }
 
         public string Sku { get; set; }
@@ -2352,6 +2420,28 @@ namespace EntityServices.ViewModels
         public long ProductId { get; set; }
 
         public string SkuExtended { get; set; }
+
+        public string Description { get; set; }
+
+        public string Size1 { get; set; }
+
+        public string Size2 { get; set; }
+
+        public string Color { get; set; }
+
+        public decimal StoreQty { get; set; }
+
+        public decimal CompanyQty { get; set; }
+
+        public decimal QtySoldInRange { get; set; }
+
+        public decimal OnOrderQty { get; set; }
+
+        public decimal CompanyOnOrderQty { get; set; }
+
+        public decimal Min { get; set; }
+
+        public decimal Max { get; set; }
     }
 
     public partial class StyleViewModel : BaseViewModel
@@ -3026,6 +3116,10 @@ namespace EntityServices.ViewModels
 
         public decimal Quantity { get; set; }
 
+        public bool PrintLabels { get; set; }
+
+        public long? UomBaseProductId { get; set; }
+
         public bool ByPalletOnly { get; set; }
 
         public decimal QtyOnPallet { get; set; }
@@ -3246,7 +3340,7 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public int WorkOrderNumber { get; set; }
+        public string WorkOrderNumber { get; set; }
 
         public string WorkOrderStatus { get; set; }
 

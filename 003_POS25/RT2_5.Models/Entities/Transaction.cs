@@ -132,7 +132,7 @@ namespace RT2_5.Models
 
         public Customer Customer { get { return GetParent<Customer>(CustomerCodeEntityColumn); } }
         public TransactionType TransactionType { get { return GetParent<TransactionType>(TransactionTypeIdEntityColumn); } }
-        public Employee CashierEmployee { get { return GetParent<Employee>(CashierEntityColumn); } }
+        public Employee CashierEmployee { get { return GetParent<Employee>(CashierEntityColumn); } set { Cashier = value?.EmployeeId; } }
         public EntityList<TransactionDetail> TransactionDetails { get { return GetChildren<TransactionDetail>(TransactionDetail.TransactionIdEntityColumn); } }
         public EntityList<ReceiptTender> ReceiptTenders { get { return GetChildren<ReceiptTender>(ReceiptTender.TransactionIdEntityColumn); } }
         public EntityList<WorkOrder> WorkOrders { get { return GetChildren<WorkOrder>(WorkOrder.TransactionIdEntityColumn); } }

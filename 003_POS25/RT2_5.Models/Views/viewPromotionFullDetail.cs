@@ -11,6 +11,8 @@ namespace RT2_5.Models
         public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(viewPromotionFullDetail), "Inactive", typeof(bool));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewPromotionFullDetail), "InvGroupId", typeof(long));
         public static readonly EntityColumn PkIdEntityColumn = new EntityColumn(typeof(viewPromotionFullDetail), "PkId", typeof(long));
+        public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewPromotionFullDetail), "ProductId", typeof(long));
+        public static readonly EntityColumn QuantityRequiredEntityColumn = new EntityColumn(typeof(viewPromotionFullDetail), "QuantityRequired", typeof(int));
         public static readonly EntityColumn StartDateEntityColumn = new EntityColumn(typeof(viewPromotionFullDetail), "StartDate", typeof(DateTime));
 
         protected viewPromotionFullDetailDataRow(DataRowBuilder rowBuilder)
@@ -23,6 +25,8 @@ namespace RT2_5.Models
         public bool Inactive { get { return GetColumnValue<bool>(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public long PkId { get { return GetColumnValue<long>(PkIdEntityColumn); } set { SetColumnValue(PkIdEntityColumn, value); } }
+        public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
+        public int QuantityRequired { get { return GetColumnValue<int>(QuantityRequiredEntityColumn); } set { SetColumnValue(QuantityRequiredEntityColumn, value); } }
         public DateTime? StartDate { get { return GetColumnValue<DateTime?>(StartDateEntityColumn); } set { SetColumnValue(StartDateEntityColumn, value); } }
     }
 

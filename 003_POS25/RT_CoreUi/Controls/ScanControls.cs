@@ -54,9 +54,12 @@ namespace RT_CoreUi.Controls
             }
         }
 
-        private Dictionary<long, string> Find(string scanned)
+        private Dictionary<long, bool> Find(string scanned)
         {
             var qs = _params.QueryStrategy;
+            var tagged = new HashSet<long>(_pm.GetEntities<ProductVendor>(qs)
+                .Where(pv => pv.VendorId == _vendorId && !pv.Inactive)
+                .Select(pv => pv.ProductId));
             var ids = new HashSet<long>(_pm.GetEntities<ProductVendor>(qs)
                 .Where(pv => pv.VendorId == _vendorId && !pv.Inactive && string.Equals(pv.VendorItemNum, scanned, StringComparison.OrdinalIgnoreCase))
                 .Select(pv => pv.ProductId));
@@ -64,7 +67,7 @@ namespace RT_CoreUi.Controls
             ids.UnionWith(_pm.GetEntities<Product>(qs)
                 .Where(p => string.Equals(p.Sku, scanned, StringComparison.OrdinalIgnoreCase) || string.Equals(p.SkuExtended, scanned, StringComparison.OrdinalIgnoreCase))
                 .Select(p => p.Id));
-            return _pm.GetEntities<Product>(qs).Where(p => ids.Contains(p.Id)).ToDictionary(p => p.Id, p => p.Description);
+            return _pm.GetEntities<Product>(qs).Where(p => ids.Contains(p.Id)).ToDictionary(p => p.Id, p => tagged.Contains(p.Id));
         }
     }
 

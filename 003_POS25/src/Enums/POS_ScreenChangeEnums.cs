@@ -90,6 +90,7 @@ namespace POS2_5.Enums
 		ShowParent,
 		ShowAlert,
 		EstimateConvertToSalesOrder,
+		PosTimeoutReset,
 	}
 
 	/// <summary>

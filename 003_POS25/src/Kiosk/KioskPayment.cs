@@ -52,7 +52,8 @@ namespace POS2_5.Kiosk
                     lblMessage.Text = "The card was not approved. Please try again.";
                     return;
                 }
-                _transaction.TotalPayments += result.EpsCardResponse.Amount;
+                decimal.TryParse(result.EpsCardResponse.Amount, out decimal approvedAmount);
+                _transaction.TotalPayments += approvedAmount;
                 if (AmountDue > 0)
                 {
                     lblMessage.Text = string.Format("Amount Due: {0:C}", AmountDue);

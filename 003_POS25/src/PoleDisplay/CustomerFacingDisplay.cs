@@ -249,7 +249,7 @@ namespace POS2_5.PoleDisplay
                 lblCustomerSince.Text = _vm.Customer.CreateDate.Year.ToString();
                 pnlCustomerSince.Visible = _vm.PoleDisplaySettings.ShowCustomerYear;
 
-                lblTaxExempt.Visible = _vm.Customer.IsTaxExempt;
+                lblTaxExempt.Visible = _vm.Customer.IsTaxExempt == true;
                 lblUsesPriceLevel.Visible = _vm.Customer.UsePriceLevel;
                 lblWholesaler.Visible = _vm.Customer.IsWholesaler;
             }

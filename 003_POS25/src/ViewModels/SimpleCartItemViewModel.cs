@@ -254,7 +254,7 @@ namespace POS2_5.ViewModels
         public string InternalNotes { get; set; }
         public string PrimaryImage { get; set; }
         public string PrimaryVendor { get; set; }
-        public long FlashVendorId { get; set; }
+        public long? FlashVendorId { get; set; }
         public string PromoTag { get; set; }
         public string WeightUnit { get; set; }
         public decimal AverageCost { get; set; }

@@ -306,10 +306,11 @@ namespace POS2_5.WorkOrders
 				}
 
 				using (var form = new EConduitRunTransactionPrompt(
+					eConduitSettings: GlobalPM.Instance.PersistenceManager.GetEntities<EConduitSettings>(new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(EConduitSettings)), GlobalPM.Instance.GetQueryStrategy()).FirstOrDefault(),
 					transactionId: 0L,
 					transactionType: transType,
 					amount: vm.TenderAmount,
-					voidTransaction: false,
+					isWorkOrderDeposit: true,
 					workOrderId: null,
 					customerCode: null,
 					refId: workOrderCharge?.RefId ?? string.Empty))

@@ -523,7 +523,7 @@ namespace POS2_5.WorkOrders
         {
             if (_vm.Customer == null || _vm.Customer.IsNullEntity)
                 return;
-            using (AddOrUpdateCustomer nf = new AddOrUpdateCustomer(_vm.Customer, true))
+            using (AddOrUpdateCustomer nf = new AddOrUpdateCustomer(_vm.Customer, true, false))
             {
                 nf.ShowDialog();
             }

@@ -8,7 +8,8 @@ using System.Linq;
 namespace IdeaBlade.Persistence
 {
     /// <summary>
-    /// A view of the data store: a base table, left-joined (first match) to the tables it looks up. A column of the
+    /// A view of the data store: a base table, left-joined (first match, or every match for JoinAll) to the tables it
+    /// looks up, optionally filtered; mappings may total linked rows (Over, Sales). A column of the
     /// view is, in this order: an explicit mapping; an alias followed by a column of that source (EASInvGroupId is
     /// EAS.InvGroupId); the first source holding a column of that name; the Id of the source whose table name
     /// followed by "Id" it is (TransactionId is the Transaction's Id); else null.
@@ -56,7 +57,7 @@ namespace IdeaBlade.Persistence
             Define("viewGetDefectiveQtys", "DefectiveItem", "d").Join("Product", "p", "d.ProductId", "p.Id");
             Define("viewHeldSalesDetail", "Transaction", "t").Join("TransactionType", "tt", "t.TransactionTypeId", "tt.Id")
                 .Join("Customer", "Customer", "t.CustomerCode", "Customer.CustomerCode").Map("TransactionType", "tt.Display");
-            Define("viewInvGroupBarcodeSearch", "ProductBarcode", "b").Join("Product", "p", "b.ProductId", "p.Id");
+            Define("viewInvGroupBarcodeSearch", "ProductBarcode", "b").Join("Product", "p", "b.ProductId", "p.Id").Map("ProductInactive", "p.Inactive");
             Define("viewInvGroupDetails", "InvGroup", "g");
             Define("viewInvStoreQty", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id");
             Define("viewInvStoreQtyProductDetail", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
@@ -71,7 +72,8 @@ namespace IdeaBlade.Persistence
             Define("viewProductListHO", "Product", "p").Map("CatalogPrice", "p.Price");
             Define("viewProductListLite", "Product", "p").Map("CatalogPrice", "p.Price");
             Define("viewProductPriceBook", "Product", "p").Map("CatalogPrice", "p.Price");
-            Define("viewProductRecoverTransaction", "Product", "p").Map("Category", "p.CategoryCode").Map("Department", "p.DepartmentCode");
+            Define("viewProductRecoverTransaction", "Product", "p").Join("Department", "Dept", "p.DepartmentId", "Dept.Id").Join("Brand", "b", "p.BrandId", "b.BrandCode")
+                .Map("Category", "p.CategoryCode").Map("Department", "p.DepartmentCode").Map("Brand", "b.Description");
             Define("viewProductSkuExtendedList", "Product", "p");
             Define("viewProductVendorProductId", "ProductVendor", "ProductVendor").Join("Product", "Product", "ProductVendor.ProductId", "Product.Id")
                 .Map("IsPrimaryVendor", r => Equals(Text(r("ProductVendor", "VendorId")), Text(r("Product", "PrimaryVendorId"))));
@@ -95,9 +97,14 @@ namespace IdeaBlade.Persistence
             Define("viewTechnicianWorkLoad", "WorkOrderTechnician", "t").Join("WorkOrder", "WorkOrder", "t.WorkOrderId", "WorkOrder.Id")
                 .Join("Employee", "Technician", "t.EmployeeId", "Technician.EmployeeId").Map("TechnicianId", "t.EmployeeId");
             Define("viewTimeCard", "Timecard", "t").Join("Employee", "Employee", "t.EmployeeId", "Employee.EmployeeId");
-            Define("viewTransQtysToDeduct", "TransactionDetail", "d").Join("Product", "p", "d.ProductId", "p.Id");
+            Define("viewTransQtysToDeduct", "TransactionDetail", "d").Join("Product", "p", "d.ProductId", "p.Id").Map("IsReturnItem", "d.IsReturned")
+                .Map("NonInventory", read => ValueConvert.IsNull(read("p", "Id")) ? DBNull.Value : (object)Flag(read("p", "IsNonInventory")));
             Define("viewTransactionBinInfo", "TransactionDetail", "d");
-            Define("viewTransactionFullDetail", "Transaction", "t").Join("Customer", "Customer", "t.CustomerCode", "Customer.CustomerCode");
+            Define("viewTransactionFullDetail", "Transaction", "t").JoinAll("TransactionDetail", "d", "t.Id", "d.TransactionId")
+                .Join("Customer", "Customer", "t.CustomerCode", "Customer.CustomerCode").Join("Customer", "LineItemCustomer", "d.LineItemCustomerCode", "LineItemCustomer.CustomerCode")
+                .Join("Employee", "Cashier", "t.Cashier", "Cashier.EmployeeId").Join("Product", "Product", "d.ProductId", "Product.Id")
+                .Join("Department", "Department", "Product.DepartmentId", "Department.Id").Map("TransactionId", "t.Id").Map("TransactionDetailId", "d.Id")
+                .Map("LineCustPhone", "LineItemCustomer.Phone").Map("Department", "Department.Description");
             Define("viewTransactionSummary", "Transaction", "t");
             Define("viewTransferFullDetail", "TransferDetail", "TD").Join("Transfer", "Transfer", "TD.TransferId", "Transfer.Id")
                 .Join("Product", "Product", "TD.ProductId", "Product.Id");
@@ -107,13 +114,26 @@ namespace IdeaBlade.Persistence
             Define("viewWODMinimal", "WorkOrderDetail", "WOD").Join("WorkOrder", "WO", "WOD.WorkOrderId", "WO.Id")
                 .Join("Product", "Product", "WOD.ProductId", "Product.Id").Join("Customer", "WOCustomer", "WO.CustomerCode", "WOCustomer.CustomerCode")
                 .Map("WODStatus", "WOD.Status").Map("WorkOrderStatus", "WO.WorkOrderStatus").Map("WOCustomerName", FullName("WOCustomer"))
-                .Map("CustomerCode", "WO.CustomerCode");
+                .Map("CustomerCode", "WO.CustomerCode").Join("Customer", "LineItemCustomer", "WOD.LineItemCustomerCode", "LineItemCustomer.CustomerCode")
+                .Join("Employee", "Tech", "WOD.WorkOrderTechId", "Tech.EmployeeId").Join("Department", "Dept", "Product.DepartmentId", "Dept.Id")
+                .Map("WOCustomerCompany", "WOCustomer.CustomerCompany").Map("Department", "Dept.Description").Map("Technician", FullName("Tech"))
+                .Map("LineItemCustomer", FullName("LineItemCustomer"));
             Define("viewWorkOrderDetailFull", "WorkOrderDetail", "wod").Join("TransactionDetail", "td", "wod.TransactionDetailId", "td.Id")
-                .Join("Product", "Product", "wod.ProductId", "Product.Id").Map("CatalogPrice", "Product.Price");
+                .Join("Product", "Product", "wod.ProductId", "Product.Id").Join("Department", "Department", "Product.DepartmentId", "Department.Id")
+                .Join("Category", "Category", "Product.CategoryId", "Category.Id").Join("SubCategory", "SubCategory", "Product.SubCategoryCode", "SubCategory.Id")
+                .Join("Brand", "b", "Product.BrandId", "b.BrandCode").Join("Employee", "Tech", "wod.WorkOrderTechId", "Tech.EmployeeId")
+                .Join("Customer", "LineItemCustomer", "wod.LineItemCustomerCode", "LineItemCustomer.CustomerCode").Map("CatalogPrice", "Product.Price")
+                .Map("DepartmentName", "Department.Description").Map("CategoryName", "Category.Description").Map("SubCategoryName", "SubCategory.Description")
+                .Map("Brand", "b.Description").Map("PrimaryImage", "Product.PrimaryImageUrl").Map("Technician", FullName("Tech"))
+                .Map("LineItemCustomerFullName", FullName("LineItemCustomer"));
             Define("viewWorkOrderDetailsLite", "WorkOrderDetail", "wod");
             Define("viewWorkOrderLite", "WorkOrder", "wo").Join("Transaction", "t", "wo.TransactionId", "t.Id").Map("WOStartDate", "wo.StartDate");
             Define("viewWorkOrderPrint", "WorkOrderDetail", "WorkOrderDetail").Join("WorkOrder", "WorkOrder", "WorkOrderDetail.WorkOrderId", "WorkOrder.Id")
-                .Join("Product", "Product", "WorkOrderDetail.ProductId", "Product.Id").Join("Customer", "Customer", "WorkOrder.CustomerCode", "Customer.CustomerCode");
+                .Join("Product", "Product", "WorkOrderDetail.ProductId", "Product.Id").Join("Customer", "Customer", "WorkOrder.CustomerCode", "Customer.CustomerCode")
+                .Join("ServicedItem", "ServicedItem", "WorkOrder.ServicedItemId", "ServicedItem.Id")
+                .Join("Customer", "LineItemCustomer", "WorkOrderDetail.LineItemCustomerCode", "LineItemCustomer.CustomerCode")
+                .Join("TransactionDetail", "TransactionDetail", "WorkOrderDetail.TransactionDetailId", "TransactionDetail.Id")
+                .Map("ServicedItemId", "WorkOrder.ServicedItemId").Map("LineItemCustomerName", FullName("LineItemCustomer"));
             Define("viewWorkOrderProperty", "WorkOrderProperty", "p");
             Define("viewWorkOrderTechLite", "WorkOrderTechnician", "t").Join("Employee", "e", "t.EmployeeId", "e.EmployeeId");
             Define("viewWorkstationDrawerIsOpen", "Workstation", "w").Map("Id", "w.WorkstationId")

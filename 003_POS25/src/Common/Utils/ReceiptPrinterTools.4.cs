@@ -166,7 +166,7 @@ namespace POS2_5.Common.Utils
 
             // When the provider is SendGrid, the barcode is always hidden, whatever the company
             // setting checked above says.
-            if (emailConfig.ProviderId.Equals((int)EmailServiceProviderEnum.SendGrid))
+            if (emailConfig.ProviderId.Equals((int)EntityServices.Enums.EmailServiceProviderEnum.SendGrid))
             {
                 Report.HideBarcode();
             }
