@@ -250,7 +250,7 @@ public class POS_LoadingScreen : DevExpress.XtraSplashScreen.SplashScreen
     {
       // ReplaceRange swaps in the full fresh list, so earlier entries are not kept alongside it.
       using (TransactionTypeService service = new TransactionTypeService())
-        GlobalPM.Instance.TransactionTypes.ReplaceRange(service.ToEntityList(GlobalPM.Instance.PersistenceManager, LoggingService.Instance, new RdbQuery(typeof(TransactionType)), QueryStrategy.Normal, GlobalPM.Instance.LoggingLevel));
+        GlobalPM.Instance.TransactionTypes.ReplaceRange(service.ToEntityList(GlobalPM.Instance.PersistenceManager, LoggingService.Instance, new RdbQuery(typeof(RT2_5.Models.TransactionType)), QueryStrategy.Normal, GlobalPM.Instance.LoggingLevel));
     }
     catch (PersistenceServerException ex)
     {

@@ -64,6 +64,23 @@ namespace EntityServices.ViewModels
 
     public partial class TransactionDetailViewModel
     {
+        /// <summary>A stored line of a transaction with the descriptions of its product.</summary>
+        public TransactionDetailViewModel(TransactionDetail detail)
+            : this((object)detail)
+        {
+            var product = detail.Product;
+            if (product == null || product.IsNullEntity)
+                return;
+            ProductSku = product.Sku;
+            ProductSkuExtended = product.SkuExtended;
+            ProductDescription = product.Description;
+            ProductSize1 = product.Size1;
+            ProductSize2 = product.Size2;
+            ProductColor = product.Color;
+            EnableSN = product.EnableSN;
+            EnforceSN = product.EnforceSN;
+        }
+
         public void LoadSerialNumbers(List<viewSerialNumberAuditViewModel> serials)
         {
             SerialNumbers = (serials ?? new List<viewSerialNumberAuditViewModel>()).Select(s => new SerialNumberPrintViewModel(s)).ToList();
@@ -152,8 +169,8 @@ namespace EntityServices.ViewModels
             try
             {
                 var products = EntityTools.Query<Product>(pm, strategy, "CompanyCode", companyCode).Where(p => !p.Inactive);
-                if (Vendor != null && !Vendor.IsNullEntity)
-                    products = products.Where(p => p.PrimaryVendorId == Vendor.VendorId);
+                if (VendorId > 0)
+                    products = products.Where(p => p.PrimaryVendorId == VendorId);
                 Styles = products.GroupBy(p => p.Sku).Select(g => new StyleViewModel(g.First())).ToList();
                 logger?.LogTrace("SearchStyles", $"{Styles.Count} styles", loggingLevel);
             }
@@ -240,6 +257,42 @@ namespace EntityServices.ViewModels
             }
             LimitReceiptProductText = limitReceiptProductText as bool? ?? false;
             Flags = flags;
+            TransactionDetails = TransactionDetails ?? new List<TransactionDetailViewModel>();
+            BuildConsolidated();
+        }
+
+        /// <summary>A transaction from its entity; with loadChildren its lines and tenders are read from it too.</summary>
+        public TransactionViewModel(Transaction transaction, PrinterLayout printerLayout, bool loadChildren)
+            : this(transaction, printerLayout, false, loadChildren)
+        {
+        }
+
+        /// <summary>A transaction from its entity, as a receipt shows it; with loadChildren its lines and tenders are read from it too.</summary>
+        public TransactionViewModel(Transaction transaction, PrinterLayout printerLayout, bool showConsolidated, bool loadChildren, bool isReturn = false)
+            : this(transaction, printerLayout)
+        {
+            Flags = new List<bool> { showConsolidated, loadChildren, isReturn };
+            if (loadChildren && transaction != null && !transaction.IsNullEntity)
+            {
+                AddRows(transaction.TransactionDetails);
+                AddRows(transaction.ReceiptTenders);
+                BuildConsolidated();
+            }
+        }
+
+        /// <summary>One line for each product at each unit price, its quantities summed.</summary>
+        private void BuildConsolidated()
+        {
+            TransactionDetailsConsolidated = TransactionDetails
+                .GroupBy(d => new { d.ProductId, d.UnitPrice })
+                .Select(g =>
+                {
+                    var line = new TransactionDetailViewModel(g.First());
+                    line.Quantity = g.Sum(d => d.Quantity);
+                    line.UOMQty = g.Sum(d => d.UOMQty);
+                    return line;
+                })
+                .ToList();
         }
 
         /// <summary>Sorts a list into the lines, tenders or shipping details by the kind of its rows; line view rows also carry the header.</summary>
@@ -259,7 +312,8 @@ namespace EntityServices.ViewModels
                         CopyFrom(row);
                         Header = row;
                     }
-                    (TransactionDetails = TransactionDetails ?? new List<TransactionDetailViewModel>()).Add(new TransactionDetailViewModel(row));
+                    (TransactionDetails = TransactionDetails ?? new List<TransactionDetailViewModel>())
+                        .Add(row is TransactionDetail detail ? new TransactionDetailViewModel(detail) : new TransactionDetailViewModel(row));
                 }
             }
         }

@@ -162,15 +162,21 @@ namespace EntityServices.ViewModels
             CopyFrom(comm);
         }
 
-        public CommissionViewModel(object cashier, object usedCommissionRate, object productId, object totalLineItemPrice, object m, object uOMQty)
+        /// <summary>The employee's share (splitPercent) of the commission on a line: the unit price times the quantity, at the rate.</summary>
+        public CommissionViewModel(Employee employee, decimal commissionRate, long productId, decimal unitPrice, decimal splitPercent, decimal quantity)
         {
-            CopyFrom(cashier);
-            CopyFrom(usedCommissionRate);
-            CopyFrom(productId);
-            CopyFrom(totalLineItemPrice);
-            CopyFrom(m);
-            CopyFrom(uOMQty);
+            EmployeeId = employee.EmployeeId;
+            EmployeeUserName = employee.UserName;
+            CommissionRate = commissionRate;
+            ProductId = productId;
+            UnitPrice = unitPrice;
+            SplitPercent = splitPercent;
+            Quantity = quantity;
+            CommissionAmount = Math.Round(unitPrice * quantity * splitPercent * commissionRate, 2);
+            IsNew = true;
         }
+
+        public long ProductId { get; set; }
 
         public decimal CommissionAmount { get; set; }
 
@@ -255,10 +261,21 @@ namespace EntityServices.ViewModels
             CopyFrom(cust);
         }
 
-        public CustomerBaseViewModel(object customer, object loadChildren)
+        /// <summary>A customer from its entity; with loadChildren its addresses too.</summary>
+        public CustomerBaseViewModel(Customer customer, bool loadChildren)
         {
             CopyFrom(customer);
-            CopyFrom(loadChildren);
+            TaxCertificateNum = customer.TaxCertificateNumber;
+            Addresses = new ObservableCollection<CustomerAddressViewModel>();
+            CustomerAddressEntities = new EntityList<CustomerAddress>();
+            if (loadChildren)
+            {
+                foreach (var address in customer.CustomerAddresses.ToList())
+                {
+                    CustomerAddressEntities.Add(address);
+                    Addresses.Add(new CustomerAddressViewModel(address, customer.FullName));
+                }
+            }
         }
 
         public long CustomerCode { get; set; }
@@ -580,18 +597,30 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public InvGroupViewModel(object invGroup, object loggingService, object loggingLevel)
+        /// <summary>A store from its row (the store itself or a lookup row of it).</summary>
+        public InvGroupViewModel(object invGroup, RT2_5.Models.Interfaces.ILoggingService loggingService, string loggingLevel)
         {
             CopyFrom(invGroup);
-            CopyFrom(loggingService);
-            CopyFrom(loggingLevel);
         }
 
         public long InvGroupId { get; set; }
 
-        public string Address { get; set; }
+        public string DisplayName { get; set; }
 
-        public string CityStateZip { get; set; }
+        public string Address1 { get; set; }
+
+        public string Address2 { get; set; }
+
+        public string City { get; set; }
+
+        public string State { get; set; }
+
+        public string Zip { get; set; }
+
+        /// <summary>The street lines of the store's address on one line.</summary>
+        public string Address => string.IsNullOrWhiteSpace(Address2) ? Address1 : $"{Address1}, {Address2}";
+
+        public string CityStateZip => $"{City}, {State} {Zip}";
     }
 
     public partial class InvStoreQtyProductViewModel : BaseViewModel
@@ -1623,17 +1652,15 @@ namespace EntityServices.ViewModels
             CopyFrom(purchaseOrder);
         }
 
-        public PurchaseOrderBaseViewModel(object item, object list, object destinationInvGroup, object billingInvGroup, object creatingInvGroup, object creatingWorkstation, object lockingEmployee, object lockingWorkstation)
+        /// <summary>A purchase order from the rows of its full-detail view (the order from the first row) and the stores and workstations it names.</summary>
+        public PurchaseOrderBaseViewModel(viewPurchaseOrdersFullDetail item, List<viewPurchaseOrdersFullDetail> list, viewInvGroupDetails destinationInvGroup,
+            viewInvGroupDetails billingInvGroup, viewInvGroupDetails creatingInvGroup, Workstation creatingWorkstation, Employee lockingEmployee, Workstation lockingWorkstation)
         {
             CopyFrom(item);
-            CopyFrom(list);
-            CopyFrom(destinationInvGroup);
-            CopyFrom(billingInvGroup);
-            CopyFrom(creatingInvGroup);
-            CopyFrom(creatingWorkstation);
-            CopyFrom(lockingEmployee);
-            CopyFrom(lockingWorkstation);
+            Id = item?.POId ?? 0;
         }
+
+        public long Id { get; set; }
     }
 
     public partial class PurchaseOrderDetailBaseViewModel : BaseViewModel
@@ -1668,14 +1695,55 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public PurchasedProductsViewModel(object group)
+        /// <summary>A product the customer bought, from the sale lines of it: the product from the first line, the quantity summed over all.</summary>
+        public PurchasedProductsViewModel(List<viewTransactionFullDetail> group)
         {
-            CopyFrom(group);
+            CopyFrom(group.FirstOrDefault());
+            Transactions = group.Select(r => new TransactionDetailViewModel(r)).ToList();
+            Quantity = Transactions.Sum(t => t.Quantity);
         }
 
         public List<TransactionDetailViewModel> Transactions { get; set; }
 
         public long ProductId { get; set; }
+
+        public decimal Quantity { get; set; }
+
+        public string ProductSku { get; set; }
+
+        public string ProductSkuExtended { get; set; }
+
+        public string ProductDescription { get; set; }
+
+        public string ProductDescription2 { get; set; }
+
+        public string ProductDescription3 { get; set; }
+
+        public string ProductDescription4 { get; set; }
+
+        public string ProductSize1 { get; set; }
+
+        public string ProductSize2 { get; set; }
+
+        public string ProductColor { get; set; }
+
+        public string Udf1 { get; set; }
+
+        public string Udf2 { get; set; }
+
+        public string Udf3 { get; set; }
+
+        public string Udf4 { get; set; }
+
+        public string Udf5 { get; set; }
+
+        public string Udf6 { get; set; }
+
+        public string Udf7 { get; set; }
+
+        public string Udf8 { get; set; }
+
+        public string Notes { get; set; }
     }
 
     public partial class QB_UnPaidInvoiceViewModel : BaseViewModel
@@ -1887,14 +1955,29 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public ReceivingViewModel(object first, object items, object canSeeCost, object costFormatString, object printerLayout)
+        /// <summary>A receiving document from the rows of its full-detail view (the document from the first row); its costs only for a user who may see cost.</summary>
+        public ReceivingViewModel(viewReceivingFullDetail first, List<viewReceivingFullDetail> items, bool canSeeCost, string costFormatString, PrinterLayout printerLayout)
         {
             CopyFrom(first);
-            CopyFrom(items);
-            CopyFrom(canSeeCost);
-            CopyFrom(costFormatString);
-            CopyFrom(printerLayout);
+            Id = first.ReceivingId;
+            if (!canSeeCost)
+            {
+                TotalCost = 0;
+                TotalFreight = 0;
+            }
         }
+
+        public string ReceivingNum { get; set; }
+
+        public string InvoiceNum { get; set; }
+
+        public string VendorName { get; set; }
+
+        public string LocationName { get; set; }
+
+        public decimal TotalFreight { get; set; }
+
+        public decimal TotalCost { get; set; }
 
         public long ReceivingId { get; set; }
 
@@ -1955,7 +2038,7 @@ namespace EntityServices.ViewModels
 
         public string FlashDepartment { get; set; }
 
-        public long? FlashDepartmentCode { get; set; }
+        public long FlashDepartmentCode { get; set; }
 
         public decimal Price { get; set; }
 
@@ -1979,7 +2062,7 @@ namespace EntityServices.ViewModels
 
         public long? CategoryCode { get; set; }
 
-        public decimal? DeptLoyaltyMultiplier { get; set; }
+        public int DeptLoyaltyMultiplier { get; set; }
 
         public long? TaxRateId { get; set; }
 
@@ -2113,20 +2196,25 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public SearchStylesViewModel(object vendor, object vendorId, object location)
+        /// <summary>The styles of the vendor (all vendors when vendorId is 0) for the store named.</summary>
+        public SearchStylesViewModel(string vendor, long vendorId, string location)
         {
-            Set(nameof(Vendor), vendor);
-            CopyFrom(vendorId);
-            Set(nameof(Location), location);
+            Vendor = vendor;
+            VendorId = vendorId;
+            Location = location;
+            Styles = new List<StyleViewModel>();
+            SelectedItems = new List<StyleQuantitySelectionViewModel>();
         }
 
         public List<StyleViewModel> Styles { get; set; }
 
         public List<StyleQuantitySelectionViewModel> SelectedItems { get; set; }
 
-        public Vendor Vendor { get; set; }
+        public string Vendor { get; set; }
 
-        public InvGroup Location { get; set; }
+        public long VendorId { get; set; }
+
+        public string Location { get; set; }
     }
 
     public partial class SelectProductCatalogViewModel : BaseViewModel
@@ -2664,6 +2752,14 @@ namespace EntityServices.ViewModels
         public string DocTrailer { get; set; }
 
         public DateTime EndDate { get; set; }
+
+        public string InvGroupName { get; set; }
+
+        public string WorkstationName { get; set; }
+
+        public string TransactionNumber { get; set; }
+
+        public string TransactionType { get; set; }
     }
 
     public partial class TransactionShippingDetailViewModel : BaseViewModel

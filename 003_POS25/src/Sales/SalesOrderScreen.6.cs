@@ -356,7 +356,7 @@ namespace POS2_5.Sales
 
                 // The lookup is rebuilt after the add so the grid's customer editor can show the
                 // new customer.
-                _vm.LineItemCustomers.Add(new POS2_5.ViewModels.CustomerViewModel(selectedCustomer));
+                _vm.LineItemCustomers.Add(new CustomerViewModel(selectedCustomer));
                 _vm.RebuildLineItemCustomerLookup();
 
                 //Update the pending transaction details

@@ -6,6 +6,7 @@ using EntityServices.Services;
 using EntityServices.ViewModels;
 using RT2_5.Models;
 using RT2_5.Models.Unmapped;
+using RT_CoreUi.ViewModels;
 
 namespace POS2_5.ViewModels
 {

@@ -29,6 +29,7 @@ using System.Drawing.Printing;
 using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Tile;
 using POS2_5.InformationForms;
+using RT_CoreUi.ViewModels;
 
 namespace POS2_5.WorkOrders
 {

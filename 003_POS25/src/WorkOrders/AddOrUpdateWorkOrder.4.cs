@@ -24,6 +24,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using RT_CoreUi.ViewModels;
 
 namespace POS2_5.WorkOrders
 {

@@ -17,6 +17,7 @@ using POS2_5.Prompts;
 using POS2_5.ViewModels;
 using RT2_5.Models;
 using RT2_5.Models.Unmapped;
+using RT_CoreUi.ViewModels;
 using WorkOrderProductViewModel = POS2_5.ViewModels.WorkOrderProductViewModel;
 using WorkOrderPropertyViewModel = EntityServices.ViewModels.WorkOrderPropertyViewModel;
 using WorkOrderTechnicianViewModel = EntityServices.ViewModels.WorkOrderTechnicianViewModel;

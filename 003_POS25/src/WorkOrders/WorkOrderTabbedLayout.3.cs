@@ -18,6 +18,7 @@ using System.ComponentModel.Design;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using RT_CoreUi.ViewModels;
 
 namespace POS2_5.WorkOrders
 {

@@ -84,6 +84,8 @@ namespace DevExpress.XtraGrid
 
         ColumnView ActiveView { get { return mainView as ColumnView; } }
 
+        public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
+
         public BaseView MainView
         {
             get { return mainView; }
@@ -286,6 +288,10 @@ namespace DevExpress.XtraGrid
         public bool ApplyToRow { get; set; }
         public bool Enabled { get; set; } = true;
         public DevExpress.XtraEditors.FormatConditionRuleBase Rule { get; set; }
+    }
+
+    public class FormatConditionRuleValue : DevExpress.XtraEditors.FormatConditionRuleValue
+    {
     }
 
     public class GridFormatRuleCollection : Collection<GridFormatRule>

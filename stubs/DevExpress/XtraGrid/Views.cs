@@ -967,7 +967,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var app = new AppearanceObject();
             Merge(app, Appearance.Row);
             Merge(app, c.AppearanceCell);
-            foreach (var rule in FormatRules)
+            foreach (var rule in GridControl == null ? FormatRules : FormatRules.Concat(GridControl.FormatRules))
             {
                 if (!rule.Enabled || rule.Rule == null || rule.Column == null)
                     continue;

@@ -220,9 +220,9 @@ namespace DevExpress.XtraPivotGrid
     public class PivotGridFieldOptions
     {
         public bool AllowEdit { get; set; } = true;
-        public bool AllowHide { get; set; } = true;
-        public bool AllowDrag { get; set; } = true;
-        public bool AllowDragInCustomizationForm { get; set; } = true;
+        public DefaultBoolean AllowHide { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean AllowDrag { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean AllowDragInCustomizationForm { get; set; } = DefaultBoolean.Default;
         public bool AllowSort { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
         public bool ShowGrandTotal { get; set; } = true;

@@ -60,7 +60,7 @@ namespace IdeaBlade.Persistence
             Define("viewInvGroupBarcodeSearch", "ProductBarcode", "b").Join("Product", "p", "b.ProductId", "p.Id").Map("ProductInactive", "p.Inactive");
             Define("viewInvGroupDetails", "InvGroup", "g");
             Define("viewInvStoreQty", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id");
-            Define("viewInvStoreQtyProductDetail", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
+            Define("viewInvStoreQtyProductDetail", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("CatalogPrice", "p.Price").Map("Id", "p.Id");
             Define("viewPOSCustomerTransactions", "Transaction", "t").Join("TransactionType", "tt", "t.TransactionTypeId", "tt.Id")
                 .Map("LineItemCustomerCode", "t.CustomerCode").Map("TransactionType", "tt.Display");
             Define("viewPOSFindTransaction", "Transaction", "t").Join("Customer", "Customer", "t.CustomerCode", "Customer.CustomerCode");
@@ -108,7 +108,7 @@ namespace IdeaBlade.Persistence
             Define("viewTransactionSummary", "Transaction", "t");
             Define("viewTransferFullDetail", "TransferDetail", "TD").Join("Transfer", "Transfer", "TD.TransferId", "Transfer.Id")
                 .Join("Product", "Product", "TD.ProductId", "Product.Id");
-            Define("viewUomQtyProductDetail", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id");
+            Define("viewUomQtyProductDetail", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("Id", "p.Id");
             Define("viewUomSubItemQty", "InvStoreQty", "q").Map("InvStoreQtyId", "q.Id").Map("EffectiveStoreQty", "q.StoreQuantity");
             Define("viewVendorLookup", "Vendor", "v");
             Define("viewWODMinimal", "WorkOrderDetail", "WOD").Join("WorkOrder", "WO", "WOD.WorkOrderId", "WO.Id")
@@ -127,7 +127,9 @@ namespace IdeaBlade.Persistence
                 .Map("Brand", "b.Description").Map("PrimaryImage", "Product.PrimaryImageUrl").Map("Technician", FullName("Tech"))
                 .Map("LineItemCustomerFullName", FullName("LineItemCustomer"));
             Define("viewWorkOrderDetailsLite", "WorkOrderDetail", "wod");
-            Define("viewWorkOrderLite", "WorkOrder", "wo").Join("Transaction", "t", "wo.TransactionId", "t.Id").Map("WOStartDate", "wo.StartDate");
+            Define("viewWorkOrderLite", "WorkOrder", "wo").Join("Transaction", "t", "wo.TransactionId", "t.Id").Map("WOStartDate", "wo.StartDate")
+                .Join("Customer", "c", "wo.CustomerCode", "c.CustomerCode").Map("CustomerName", FullName("c")).Map("CustomerEmail", "c.Email")
+                .Map("CustomerPhone", "c.Phone");
             Define("viewWorkOrderPrint", "WorkOrderDetail", "WorkOrderDetail").Join("WorkOrder", "WorkOrder", "WorkOrderDetail.WorkOrderId", "WorkOrder.Id")
                 .Join("Product", "Product", "WorkOrderDetail.ProductId", "Product.Id").Join("Customer", "Customer", "WorkOrder.CustomerCode", "Customer.CustomerCode")
                 .Join("ServicedItem", "ServicedItem", "WorkOrder.ServicedItemId", "ServicedItem.Id")

@@ -244,27 +244,23 @@ namespace IdeaBlade.Persistence
             return result;
         }
 
-        /// <summary>The store's quantity record of a product with the product's Sku, cost and default min/max (no row when there is none).</summary>
+        /// <summary>The store's quantity record of a product with the product's columns and catalog price (no row when there is none).</summary>
         private static DataTable procCheckQtyRecordExists(DataStore store, IDictionary<string, object> parameters)
         {
             decimal productId = Number(Param(parameters, "ProductId"));
-            var result = new DataTable("Result") { Locale = CultureInfo.InvariantCulture };
-            result.Columns.Add("InvStoreQtyId", typeof(long));
-            result.Columns.Add("Sku", typeof(string));
-            result.Columns.Add("SkuExtended", typeof(string));
-            result.Columns.Add("AverageCost", typeof(decimal));
-            result.Columns.Add("DefaultMin", typeof(decimal));
-            result.Columns.Add("DefaultMax", typeof(decimal));
-            result.Columns.Add("IsAgeRestricted", typeof(bool));
             DataRow quantity = StoreQuantity(store, productId, Param(parameters, "InvGroupId"));
-            DataRow product = Rows(store, "Product").FirstOrDefault(p => Number(p["Id"]) == productId);
+            DataRow product = Product(store, productId);
+            var found = new List<KeyValuePair<IDictionary<string, object>, DataRow[]>>();
             if (quantity != null && product != null)
             {
-                result.Rows.Add((long)Number(quantity["Id"]), Text(Value(product, "Sku")), Text(Value(product, "SkuExtended")),
-                    Number(Value(product, "AverageCost")), Number(Value(product, "DefaultMin")), Number(Value(product, "DefaultMax")),
-                    Flag(product, "IsAgeRestricted"));
+                // The cart copies the product's columns by name, with its price as the catalog price.
+                found.Add(Parts(new Dictionary<string, object>
+                {
+                    { "InvStoreQtyId", Value(quantity, "Id") }, { "ProductId", Value(product, "Id") }, { "CatalogPrice", Value(product, "Price") },
+                    { "IsUOM", IsUom(store, productId) }
+                }, product, quantity));
             }
-            return result;
+            return Flat(found);
         }
 
         /// <summary>The products on a transaction's lines, with the catalog price.</summary>

@@ -9,9 +9,9 @@ namespace RT_CoreUi.Controls.Ppic
         public static void FullyHideField(PivotGridField field)
         {
             field.Visible = false;
-            field.Options.AllowHide = false;
-            field.Options.AllowDrag = false;
-            field.Options.AllowDragInCustomizationForm = false;
+            field.Options.AllowHide = DevExpress.Utils.DefaultBoolean.False;
+            field.Options.AllowDrag = DevExpress.Utils.DefaultBoolean.False;
+            field.Options.AllowDragInCustomizationForm = DevExpress.Utils.DefaultBoolean.False;
         }
     }
 }

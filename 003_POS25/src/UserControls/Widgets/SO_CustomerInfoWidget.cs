@@ -9,7 +9,6 @@ using POS2_5.ViewModels;
 using RT2_5.Models;
 using RT_CoreUi.Utilities;
 using RT_CoreUi.ViewModels;
-using CustomerViewModel = POS2_5.ViewModels.CustomerViewModel;
 using System;
 using System.Collections;
 using System.Collections.Generic;
