@@ -168,6 +168,9 @@ namespace EntityServices.ViewModels
         {
             try
             {
+                Vendor = VendorId > 0 ? EntityTools.GetVendorById(pm, strategy, VendorId, logger, loggingLevel) : null;
+                Location = string.IsNullOrEmpty(LocationName) ? null
+                    : EntityTools.Query<InvGroup>(pm, strategy, "CompanyCode", companyCode).FirstOrDefault(g => g.DisplayName == LocationName);
                 var products = EntityTools.Query<Product>(pm, strategy, "CompanyCode", companyCode).Where(p => !p.Inactive);
                 if (VendorId > 0)
                     products = products.Where(p => p.PrimaryVendorId == VendorId);

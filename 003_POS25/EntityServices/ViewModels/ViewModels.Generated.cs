@@ -2196,12 +2196,12 @@ namespace EntityServices.ViewModels
         {
         }
 
-        /// <summary>The styles of the vendor (all vendors when vendorId is 0) for the store named.</summary>
+        /// <summary>The styles of the vendor (all vendors when vendorId is 0) for the store named; GetAllStyleItems reads the vendor and store rows.</summary>
         public SearchStylesViewModel(string vendor, long vendorId, string location)
         {
-            Vendor = vendor;
+            VendorName = vendor;
             VendorId = vendorId;
-            Location = location;
+            LocationName = location;
             Styles = new List<StyleViewModel>();
             SelectedItems = new List<StyleQuantitySelectionViewModel>();
         }
@@ -2210,11 +2210,15 @@ namespace EntityServices.ViewModels
 
         public List<StyleQuantitySelectionViewModel> SelectedItems { get; set; }
 
-        public string Vendor { get; set; }
+        public string VendorName { get; set; }
 
         public long VendorId { get; set; }
 
-        public string Location { get; set; }
+        public string LocationName { get; set; }
+
+        public Vendor Vendor { get; set; }
+
+        public InvGroup Location { get; set; }
     }
 
     public partial class SelectProductCatalogViewModel : BaseViewModel
