@@ -55,8 +55,14 @@ namespace EntityServices.Enums
 
     public enum TransactionAuditOptionEnum { Manual, FullAudit }
 
-    /// <summary>The transaction types by TransactionTypeId; the names are the TransactionType names.</summary>
-    public enum TransactionTypeEnum { Sale = 1, Return = 2, SalesOrder = 3, WorkOrder = 4, Invoice = 5, PointOfSale = 6, Retail = 7 }
+    /// <summary>
+    /// The transaction types by TransactionTypeId, numbered as the TransactionType rows (1 Sale, 2 Return, 3 Sales Order,
+    /// 5 Work Order); Invoice, PointOfSale and Retail name no row of the seed.
+    /// </summary>
+    public enum TransactionTypeEnum { Sale = 1, Return = 2, SalesOrder = 3, WorkOrder = 5, Invoice = 8, PointOfSale = 9, Retail = 10 }
+
+    /// <summary>The audited transaction types by TransactionTypeId: the register sale, the credit memo (return), sales and work orders.</summary>
+    public enum TransType { Pos = 1, CreditMemo = 2, SalesOrder = 3, WorkOrder = 5 }
 
     public enum TransactionTypeEnums { Sale = 1, Transaction = 1 }
 

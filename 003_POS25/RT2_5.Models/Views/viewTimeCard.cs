@@ -6,6 +6,8 @@ namespace RT2_5.Models
 {
     public abstract class viewTimeCardDataRow : Entity
     {
+        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(viewTimeCard), "Id", typeof(long));
+        public static readonly EntityColumn UserNameEntityColumn = new EntityColumn(typeof(viewTimeCard), "UserName", typeof(string));
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewTimeCard), "CompanyCode", typeof(long));
         public static readonly EntityColumn ClockInDateTimeEntityColumn = new EntityColumn(typeof(viewTimeCard), "ClockInDateTime", typeof(DateTime));
         public static readonly EntityColumn ClockOutDateTimeEntityColumn = new EntityColumn(typeof(viewTimeCard), "ClockOutDateTime", typeof(DateTime));
@@ -16,6 +18,8 @@ namespace RT2_5.Models
         {
         }
 
+        public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
+        public string UserName { get { return GetColumnValue<string>(UserNameEntityColumn); } set { SetColumnValue(UserNameEntityColumn, value); } }
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public DateTime? ClockInDateTime { get { return GetColumnValue<DateTime?>(ClockInDateTimeEntityColumn); } set { SetColumnValue(ClockInDateTimeEntityColumn, value); } }
         public DateTime ClockOutDateTime { get { return GetColumnValue<DateTime>(ClockOutDateTimeEntityColumn); } set { SetColumnValue(ClockOutDateTimeEntityColumn, value); } }

@@ -23,6 +23,14 @@ namespace POS2_5.Prompts
             listTechnicians.ValueMember = "EmployeeId";
         }
 
+        public SelectTechnician(List<GeneralLookupViewModel> technicians)
+        {
+            InitializeComponent();
+            listTechnicians.DataSource = technicians;
+            listTechnicians.DisplayMember = "Display";
+            listTechnicians.ValueMember = "Id";
+        }
+
         /// <summary>Employee id of the technician picked; 0 until one is picked.</summary>
         public long TechnicianId { get; private set; }
 

@@ -347,7 +347,7 @@ namespace POS2_5.Transfers
                     #region TIMING DEBUG
                     DateTime t4 = DateTime.Now;
                     #endregion
-                    TransferDetailViewModel newDetail = new TransferDetailViewModel(catalogProduct: product,
+                    TransferDetailViewModel newDetail = new TransferDetailViewModel(product,
                                                                                     quantity,
                                                                                     printerLayout: _pl?.PrinterLayout);
                     _vm.TransferDetails.Add(newDetail);
@@ -396,7 +396,7 @@ namespace POS2_5.Transfers
                     #region TIMING DEBUG
                     DateTime t4 = DateTime.Now;
                     #endregion
-                    TransferDetailViewModel newDetail = new TransferDetailViewModel(pfsProduct: product, quantity, printerLayout: _pl?.PrinterLayout);
+                    TransferDetailViewModel newDetail = new TransferDetailViewModel(product, quantity, printerLayout: _pl?.PrinterLayout);
                     _vm.TransferDetails.Add(newDetail);
                     #region TIMING DEBUG
                     _span005 = _span005.Add(DateTime.Now.Subtract(t4));

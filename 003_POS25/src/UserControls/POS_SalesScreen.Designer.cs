@@ -87,7 +87,7 @@ namespace POS2_5.UserControls
         private DevExpress.XtraEditors.SimpleButton btnLogout;
         private DevExpress.XtraEditors.SimpleButton btnLeaveSales;
         private DevExpress.Utils.Layout.StackPanel stackPanel3;
-        private POS2_5.UserControls.Widgets.CustomerInfoWidget customerInfoWidget1;
+        private POS2_5.UserControls.Widgets.CustomerInfo customerInfoWidget1;
         private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraEditors.LabelControl txtReceiptNum;
         private DevExpress.XtraEditors.LabelControl txtWorkstation;

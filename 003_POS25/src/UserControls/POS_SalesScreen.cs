@@ -83,7 +83,7 @@ namespace POS2_5.UserControls
             colAvailableQuantity = new DevExpress.XtraGrid.Columns.GridColumn();
             colPrice = new DevExpress.XtraGrid.Columns.GridColumn();
             stackPanel3 = new DevExpress.Utils.Layout.StackPanel();
-            customerInfoWidget1 = new POS2_5.UserControls.Widgets.CustomerInfoWidget();
+            customerInfoWidget1 = new POS2_5.UserControls.Widgets.CustomerInfo();
             panelControl1 = new DevExpress.XtraEditors.PanelControl();
             txtReceiptNum = new DevExpress.XtraEditors.LabelControl();
             txtWorkstation = new DevExpress.XtraEditors.LabelControl();
@@ -976,7 +976,7 @@ namespace POS2_5.UserControls
             customerInfoWidget1.Location = new System.Drawing.Point(325, 3);
             customerInfoWidget1.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             customerInfoWidget1.Name = "customerInfoWidget1";
-            customerInfoWidget1.SelectedCustomer = null;
+            customerInfoWidget1.Customer = null;
             customerInfoWidget1.Size = new System.Drawing.Size(325, 226);
             customerInfoWidget1.TabIndex = 3;
             // 

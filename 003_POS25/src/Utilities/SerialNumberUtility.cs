@@ -505,8 +505,8 @@ namespace POS2_5.Utilities
                                 // The result of the save is not checked here. The entered serials
                                 // are returned even if the save did not succeed.
                                 SaveResultWrapper s1 = global.SaveEntitesSafely(
-                                    saveList: saveList,
-                                    loggingService: LoggingService.Instance,
+                                    saveList,
+                                    logger: LoggingService.Instance,
                                     loggingLevel: GlobalPM.Instance.LoggingLevel);
 
                                 results.AddRange(dialog.SerialNumberEntities);

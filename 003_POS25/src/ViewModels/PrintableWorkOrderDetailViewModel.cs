@@ -21,6 +21,9 @@ namespace POS2_5.ViewModels
         private string _notes;
         private bool _preferPrintSku = false;
         private string _workOrderDetailStatus;
+        private string _itemNotes;
+        private decimal _tax;
+        private decimal _totalWithTax;
 
         public PrintableWorkOrderDetailViewModel()
         {
@@ -97,6 +100,24 @@ namespace POS2_5.ViewModels
         {
             get { return _workOrderDetailStatus; }
             set { _workOrderDetailStatus = value; NotifyPropertyChanged("WorkOrderDetailStatus"); }
+        }
+
+        public string ItemNotes
+        {
+            get { return _itemNotes; }
+            set { _itemNotes = value; NotifyPropertyChanged("ItemNotes"); }
+        }
+
+        public decimal Tax
+        {
+            get { return _tax; }
+            set { _tax = value; NotifyPropertyChanged("Tax"); }
+        }
+
+        public decimal TotalWithTax
+        {
+            get { return _totalWithTax; }
+            set { _totalWithTax = value; NotifyPropertyChanged("TotalWithTax"); }
         }
 
         /// <summary>

@@ -1131,6 +1131,27 @@ namespace POS2_5.ViewModels
 
 
         /// <summary>
+        /// Initializes a new instance of the <see cref="WorkOrderProductViewModel"/> class from a store inventory product,
+        /// its category and the location's tax rate; a reloaded line also passes its stored status, detail id, technician and notes.
+        /// </summary>
+        public WorkOrderProductViewModel(InvStoreQtyProductViewModel product, bool isMarkedForDeletion, bool isNew, TaxRate taxRate, Category category,
+                                         string status = "UNASSIGNED", long workOrderDetailId = 0, long workOrderTechnicianId = 0, string workOrderTech = null, string notes = null) : base(product)
+        {
+            ProductId = product.Id;
+            IsMarkedForDeletion = isMarkedForDeletion;
+            IsNew = isNew;
+            TaxRate = new TaxRateViewModel(taxRate);
+            Category = category?.Description;
+            Status = status;
+            WorkOrderDetailId = workOrderDetailId;
+            WorkOrderTechnicianId = workOrderTechnicianId;
+            WorkOrderTech = workOrderTech;
+            Notes = notes;
+            Quantity = 1;
+        }
+
+
+        /// <summary>
         /// Initializes a new instance of the <see cref="WorkOrderProductViewModel"/> class from a work order detail entity.
         /// </summary>
         /// <param name="wordOrderDetail">The work order detail entity.</param>

@@ -115,7 +115,7 @@ namespace POS2_5.WorkOrders
 				CustomerCode = _vm.Customer.CustomerCode,
 				CustomerPhone = _vm.Customer.Phone,
 				StoreName = GlobalPM.Instance.InvGroup.DisplayName,
-				Properties = _vm.WorkOrderProperties?.ToList(),
+				Properties = new System.Collections.ObjectModel.ObservableCollection<WorkOrderPropertyViewModel>( _vm.WorkOrderProperties ),
 				WorkOrderNum = _vm.WorkOrderNum,
 				StartDate = _vm.StartDate.ToString( "G" ),
 			};
@@ -316,7 +316,7 @@ namespace POS2_5.WorkOrders
 
 			SendToSales = false;
 			
-			SendToSO = _vm.TransactionId.HasValue;
+			SendToSO = _vm.TransactionId > 0;
 			DialogResult = DialogResult.OK;
 		}
 
@@ -374,7 +374,7 @@ namespace POS2_5.WorkOrders
 				{
 					if ( frm.ShowDialog() == DialogResult.OK )
 					{
-						_vm.WorkOrderProducts.Add( new WorkOrderProductViewModel( frm.FlashItem, GlobalPM.Instance.CurrentLocationTaxRate, new CustomerViewModel( _vm.Customer ) ) );
+						_vm.WorkOrderProducts.Add( new WorkOrderProductViewModel( frm.FlashItem, new CustomerViewModel( _vm.Customer ) ) { TaxRate = new TaxRateViewModel( GlobalPM.Instance.CurrentLocationTaxRate ) } );
 						this.gvWorkOrderProducts.RefreshData();
 					}
 				}

@@ -192,7 +192,7 @@ namespace POS2_5.WorkOrders
                     // Lines whose product is missing or is a null entity are skipped.
                     if (product != null && !product.IsNullEntity)
                     {
-                        var vm = new WorkOrderProductViewModel(product, item, new CustomerViewModel(_vm.Customer));
+                        var vm = new WorkOrderProductViewModel(product, item, !_vm.Customer.IsTaxExempt ?? true, null);
 
                         var customer = customerVMs.FirstOrDefault(i => i.CustomerCode.Equals(item.LineCustomerId));
 

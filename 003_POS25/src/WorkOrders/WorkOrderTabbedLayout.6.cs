@@ -86,7 +86,7 @@ namespace POS2_5.WorkOrders
             GlobalPM global = GlobalPM.Instance;
             List<GeneralLookupViewModel> employees = new List<GeneralLookupViewModel>();
             // A missing employee list yields an empty picker instead of a null reference.
-            foreach (EmployeeViewModel emp in _vm.Employees?.ToList() ?? new List<EmployeeViewModel>())
+            foreach (EmployeeBaseViewModel emp in _vm.Employees?.ToList() ?? new List<EmployeeBaseViewModel>())
             {
                 employees.Add(new GeneralLookupViewModel(emp.EmployeeId, emp.UserName, false));
             }

@@ -1595,7 +1595,7 @@ namespace POS2_5.WorkOrders
             // 
             // bsWorkOrderImages
             // 
-            bsWorkOrderImages.DataSource = typeof(POS2_5.ViewModels.WorkOrderImageViewModel);
+            bsWorkOrderImages.DataSource = typeof(EntityServices.ViewModels.WorkOrderImageViewModel);
             // 
             // gvImages
             // 
