@@ -946,6 +946,15 @@ Please check your network connection, or try again later. Error: " + dde.Message
             return SaveChanges();
         }
 
+        /// <summary>
+        /// The status names what the caller saves for (a hold, which the caller then carries out);
+        /// every pending change is saved through the same path as SaveChanges(int).
+        /// </summary>
+        internal SaveResult SaveChanges(TransactionRecordStatus recordStatus)
+        {
+            return SaveChanges();
+        }
+
         internal SaveResult SaveChanges(int attemptCount = 3)
         {
             SaveResult result = null;

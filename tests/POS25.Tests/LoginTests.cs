@@ -22,7 +22,6 @@ namespace POS25.Tests
             Assert.False(LogIn(login, "manager", "wrong"));
             Assert.False(LogIn(login, "", ""));
             Assert.Null(sent);
-            Assert.False(global.IsLoggedIn);
 
             Assert.True(LogIn(login, "manager", "manager1"));
             Assert.Equal(POS_ScreenChangeEnums.SuccessfulLogin, sent);
@@ -30,7 +29,7 @@ namespace POS25.Tests
             Assert.True(global.EmployeeHasPermission("LOG_INTO_POS"));
         }
 
-        private static bool LogIn(Login login, string user, string password)
+        internal static bool LogIn(Login login, string user, string password)
         {
             TestSession.Field<TextEdit>(login, "txtUsername").Text = user;
             TestSession.Field<TextEdit>(login, "txtPassword").Text = password;

@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
@@ -34,6 +37,11 @@ namespace POS25.Tests
         {
             NewStore();
             GlobalPM global = GlobalPM.Instance;
+            // Nobody is signed in yet: what the program's Logout clears.
+            global.Employee = null;
+            global.EmployeePermissions.Clear();
+            global.CurrentCashier = null;
+            global.IsLoggedIn = false;
             global.PersistenceManager = new PersistenceManager();
             global.PersistenceManager.Connect();
             RdbQuery query = new RdbQuery(typeof(InvGroup));
@@ -55,6 +63,42 @@ namespace POS25.Tests
         internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, Private).GetValue(owner);
+        }
+
+        // Answers the next modal dialog of type T from inside its own message loop.
+        internal static void Answer<T>(Action<T> answer) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null)
+                {
+                    timer.Dispose();
+                    answer(form);
+                }
+            };
+            timer.Start();
+        }
+
+        // Presses a key of the on-screen keypad (kaypad1) of a form.
+        internal static void PressKey(Control owner, string key)
+        {
+            Find(Field<Control>(owner, "kaypad1"), key).PerformClick();
+        }
+
+        private static SimpleButton Find(Control parent, string key)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                SimpleButton found = child is SimpleButton button && button.Text == key ? button : Find(child, key);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+
+            return null;
         }
 
         private static string SeedFolder()

@@ -381,10 +381,10 @@ namespace EntityServices.Utilities
             return Logged(logger, null, loggingLevel, () => Query<InvStoreQty>(pm, strategy, "ProductId", productId), new EntityList<InvStoreQty>());
         }
 
-        public static InvStoreQty GetInvStoreQtyByInvGroupIdsAndProductId(PersistenceManager pm, QueryStrategy strategy, IEnumerable<long> invGroupIds, long productId,
+        public static EntityList<InvStoreQty> GetInvStoreQtyByInvGroupIdsAndProductId(PersistenceManager pm, QueryStrategy strategy, IEnumerable<long> invGroupIds, long productId,
             ILoggingService logger, string loggingLevel)
         {
-            return Logged(logger, null, loggingLevel, () => One<InvStoreQty>(pm, strategy, "InvGroupId", invGroupIds, "ProductId", productId), pm.GetNullEntity<InvStoreQty>());
+            return Logged(logger, null, loggingLevel, () => Query<InvStoreQty>(pm, strategy, "InvGroupId", invGroupIds, "ProductId", productId), new EntityList<InvStoreQty>());
         }
 
         public static EntityList<InvStoreQty> GetInvStoreQtyByProductIds(PersistenceManager pm, QueryStrategy strategy, IEnumerable<long> productIds, long invGroupId,

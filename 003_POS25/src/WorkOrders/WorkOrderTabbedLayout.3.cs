@@ -175,7 +175,7 @@ namespace POS2_5.WorkOrders
                 var allCustomerIds = items.Select(i => i.LineCustomerId.GetValueOrDefault()).Distinct();
                 var allItemIds = items.Select(i => i.ProductId).Distinct();
 
-                var itemRows = EntityTools.GetProductsByIds(GlobalPM.Instance.PersistenceManager, allItemIds?.ToList(), GlobalPM.Instance.GetQueryStrategy(), LoggingService.Instance, DebugSettings.Default.LoggingLevel);
+                var itemRows = EntityTools.GetViewProductsByIds(GlobalPM.Instance.PersistenceManager, allItemIds?.ToList(), GlobalPM.Instance.GetQueryStrategy(), LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
 
                 var customersSet = EntityTools.GetCustomerByCustomerCodes(GlobalPM.Instance.PersistenceManager, allCustomerIds.ToList(), LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), DebugSettings.Default.LoggingLevel);
 

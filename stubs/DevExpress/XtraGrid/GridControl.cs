@@ -66,7 +66,14 @@ namespace DevExpress.XtraGrid
             Grid.SelectionChanged += (s, e) => ActiveView?.RaiseSelectionChanged();
             Grid.ColumnWidthChanged += (s, e) => ActiveView?.GridColumnWidthChanged(e);
             Grid.Click += (s, e) => { OnClick(e); ActiveView?.RaiseClick(e); };
-            Grid.DoubleClick += (s, e) => { OnDoubleClick(e); ActiveView?.RaiseDoubleClick(e); };
+            // The view's DoubleClick carries a DXMouseEventArgs at the pointer, as handlers read it.
+            Grid.DoubleClick += (s, e) =>
+            {
+                OnDoubleClick(e);
+                var m = e as MouseEventArgs;
+                var p = m?.Location ?? Grid.PointToClient(Control.MousePosition);
+                ActiveView?.RaiseDoubleClick(new DevExpress.Utils.DXMouseEventArgs(m?.Button ?? Control.MouseButtons, m?.Clicks ?? 2, p.X, p.Y, m?.Delta ?? 0));
+            };
             Grid.MouseDown += (s, e) => { OnMouseDown(e); ActiveView?.RaiseMouseDown(e); };
             Grid.MouseUp += (s, e) =>
             {

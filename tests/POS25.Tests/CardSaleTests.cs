@@ -1,0 +1,66 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using DataCapDevice;
+using POS2_5;
+using POS2_5.EpsClasses;
+using POS2_5.EpsClasses.DataCapClasses;
+using POS2_5.ZalvatiaClasses.DataCapClasses;
+using Xunit;
+
+namespace POS25.Tests
+{
+    [Collection("Program")]
+    public class CardSaleTests
+    {
+        // A credit sale goes through the amount prompt to the card device on the port the settings
+        // name: it is approved within the card's credit and declined beyond it.
+        [Fact]
+        public void ACreditSaleIsApprovedWithinTheCardsCreditAndDeclinedBeyondIt()
+        {
+            GlobalPM global = TestSession.StartBehindLicence();
+            Assert.True(LoginTests.LogIn(new Login(global.CompanyCode.ToString()), "clerk", "clerk1"));
+            int port = FreePort();
+            CardTerminal terminal = new CardTerminal { CreditLimit = 100m };
+            terminal.Start(port);
+            // The device service runs in this process, so the program finds its listener running.
+            FieldInfo listener = typeof(DataCap_64Bit).GetField("dataCapListener", BindingFlags.NonPublic | BindingFlags.Static);
+            try
+            {
+                POS2_5.Properties.Settings.Default["DataCapListenerPort"] = port;
+                listener.SetValue(null, Process.GetCurrentProcess());
+                DataCapProcessor.mProcessor = new DataCapSwitch();
+
+                EpsCardResponse approved = Sale(12.50m, 1001);
+                Assert.Equal("Approved", approved.CmdStatus);
+                Assert.Equal("12.50", approved.Amount);
+
+                EpsCardResponse declined = Sale(95m, 1002);
+                Assert.Equal("Declined", declined.CmdStatus);
+            }
+            finally
+            {
+                listener.SetValue(null, null);
+                DataCapProcessor.mProcessor = null;
+                terminal.Stop();
+            }
+        }
+
+        private static EpsCardResponse Sale(decimal amount, long receipt)
+        {
+            // The clerk swipes for the amount due (the prompt's E key).
+            TestSession.Answer<DataCapAmountPrompt>(prompt => TestSession.PressKey(prompt, "E"));
+            return DataCapProcessor.Process_CreditSale(amount, receipt);
+        }
+
+        private static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+    }
+}
