@@ -1,8 +1,11 @@
+using System;
 using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Windows.Forms;
 using DataCapDevice;
+using DevExpress.XtraEditors;
 using POS2_5;
 using POS2_5.EpsClasses;
 using POS2_5.EpsClasses.DataCapClasses;
@@ -15,7 +18,8 @@ namespace POS25.Tests
     public class CardSaleTests
     {
         // A credit sale goes through the amount prompt to the card device on the port the settings
-        // name: it is approved within the card's credit and declined beyond it.
+        // name: the prompt refuses more than is due, and the sale is approved within the card's
+        // credit and declined beyond it.
         [Fact]
         public void ACreditSaleIsApprovedWithinTheCardsCreditAndDeclinedBeyondIt()
         {
@@ -32,11 +36,24 @@ namespace POS25.Tests
                 listener.SetValue(null, Process.GetCurrentProcess());
                 DataCapProcessor.mProcessor = new DataCapSwitch();
 
-                EpsCardResponse approved = Sale(12.50m, 1001);
+                string refused = null;
+                EventHandler<XtraMessageShowingArgs> answer = (s, e) => { refused = e.Text; e.Result = DialogResult.OK; };
+                XtraMessageBox.Showing += answer;
+                EpsCardResponse approved;
+                try
+                {
+                    approved = Sale(12.50m, 1001, "9", "9", "E", "E");
+                }
+                finally
+                {
+                    XtraMessageBox.Showing -= answer;
+                }
+
+                Assert.Contains("Cannot overpay", refused);
                 Assert.Equal("Approved", approved.CmdStatus);
                 Assert.Equal("12.50", approved.Amount);
 
-                EpsCardResponse declined = Sale(95m, 1002);
+                EpsCardResponse declined = Sale(95m, 1002, "E");
                 Assert.Equal("Declined", declined.CmdStatus);
             }
             finally
@@ -47,10 +64,16 @@ namespace POS25.Tests
             }
         }
 
-        private static EpsCardResponse Sale(decimal amount, long receipt)
+        // The clerk keys the amount on the prompt's keypad; E swipes the card for it.
+        private static EpsCardResponse Sale(decimal amount, long receipt, params string[] keys)
         {
-            // The clerk swipes for the amount due (the prompt's E key).
-            TestSession.Answer<DataCapAmountPrompt>(prompt => TestSession.PressKey(prompt, "E"));
+            TestSession.Answer<DataCapAmountPrompt>(prompt =>
+            {
+                foreach (string key in keys)
+                {
+                    TestSession.PressKey(prompt, key);
+                }
+            });
             return DataCapProcessor.Process_CreditSale(amount, receipt);
         }
 

@@ -4,6 +4,7 @@ using Xunit;
 namespace POS25.Tests
 {
     // The customer search picks its search column from what the clerk typed.
+    [Collection("Program")]
     public class SearchUtilTests
     {
         [Theory]

@@ -65,7 +65,8 @@ namespace POS25.Tests
             return (T)owner.GetType().GetField(name, Private).GetValue(owner);
         }
 
-        // Answers the next modal dialog of type T from inside its own message loop.
+        // Answers the next modal dialog of type T from inside its own message loop; an answer that
+        // fails closes the dialog, so the test fails on its checks instead of waiting.
         internal static void Answer<T>(Action<T> answer) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -75,7 +76,14 @@ namespace POS25.Tests
                 if (form != null)
                 {
                     timer.Dispose();
-                    answer(form);
+                    try
+                    {
+                        answer(form);
+                    }
+                    catch (Exception)
+                    {
+                        form.Close();
+                    }
                 }
             };
             timer.Start();

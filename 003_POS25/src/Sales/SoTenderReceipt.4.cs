@@ -18,6 +18,7 @@ using Newtonsoft.Json;
 using POS2_5.Common;
 using POS2_5.EpsClasses;
 using POS2_5.UserControls;
+using POS2_5.Utilities;
 using POS2_5.ViewModels;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;

@@ -53,6 +53,34 @@ namespace POS2_5.Utilities
             return null;
         }
 
+        /// <summary>
+        /// The same record built from the values a caller gathers in ArAuditParams; returned
+        /// unsaved, or null after logging a failure.
+        /// </summary>
+        public static ArAudit CreateArAuditRecord(ArAuditParams param)
+        {
+            try
+            {
+                ArAudit arAudit = ArAudit.Create(param.PersistenceManager, GlobalPM.Instance.CompanyCode, param.Logger, GlobalPM.Instance.LoggingLevel);
+                arAudit.InitialBalance = param.ARBalance;
+                arAudit.ChargeAmount = param.ChargeAmount;
+                arAudit.PaymentAmount = param.PaymentAmount;
+                arAudit.ResultingBalance = arAudit.InitialBalance + arAudit.ChargeAmount - arAudit.PaymentAmount;
+                arAudit.InvGroupId = param.InvGroupId;
+                arAudit.WorkstationId = param.WorkstationId;
+                arAudit.EmployeeId = param.EmployeeId;
+                arAudit.CustomerCode = param.Customer.CustomerCode;
+                arAudit.TransactionId = param.TransactionId;
+                arAudit.LocalTimeStamp = DateTime.Now;
+                return arAudit;
+            }
+            catch (Exception ex)
+            {
+                LoggingService.Instance.LogException(ex, param.ExCoreInfo);
+            }
+            return null;
+        }
+
         #endregion Methods
     }
 }

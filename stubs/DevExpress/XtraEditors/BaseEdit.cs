@@ -119,19 +119,16 @@ namespace DevExpress.XtraEditors
             value = properties.DoParseEditValue(this, value);
             if (Equals(value, editValue))
                 return true;
-            if (byUser)
+            var args = new ChangingEventArgs(editValue, value);
+            properties.RaiseEditValueChanging(this, args);
+            EditValueChanging?.Invoke(this, args);
+            if (args.Cancel)
             {
-                var args = new ChangingEventArgs(editValue, value);
-                properties.RaiseEditValueChanging(this, args);
-                EditValueChanging?.Invoke(this, args);
-                if (args.Cancel)
-                {
-                    OnEditValueChanged();
-                    return false;
-                }
-                value = args.NewValue;
-                isModified = true;
+                OnEditValueChanged();
+                return false;
             }
+            value = args.NewValue;
+            isModified |= byUser;
             oldEditValue = editValue;
             editValue = value;
             OnEditValueChanged();
