@@ -33,7 +33,8 @@ namespace POS25.Tests
         {
             TestSession.Field<TextEdit>(login, "txtUsername").Text = user;
             TestSession.Field<TextEdit>(login, "txtPassword").Text = password;
-            TestSession.Field<SimpleButton>(login, "btnLogin").PerformClick();
+            // The button's handler, as a click on it runs it (PerformClick needs a shown window).
+            typeof(Login).GetMethod("btnLogin_Click", TestSession.Private).Invoke(login, new object[] { null, System.EventArgs.Empty });
             return string.IsNullOrEmpty(TestSession.Field<LabelControl>(login, "lblMessage").Text);
         }
     }
