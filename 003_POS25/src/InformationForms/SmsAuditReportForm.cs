@@ -11,12 +11,13 @@ namespace POS2_5.InformationForms
 {
     /// <summary>
     /// Lists the text messages sent, newest first: the company's, or one customer's after
-    /// SetCustomerCode.
+    /// SetCustomerCode. SmsHistoryForm narrows it to one work order or transaction.
     /// </summary>
     public class SmsAuditReportForm : XtraForm
     {
         private readonly GridControl gcSmsAudits = new GridControl { Dock = DockStyle.Fill };
-        private long _customerCode;
+        private EntityColumn _keyColumn;
+        private long _keyId;
 
         public SmsAuditReportForm()
         {
@@ -36,16 +37,35 @@ namespace POS2_5.InformationForms
 
         public void SetCustomerCode(long customerCode)
         {
-            _customerCode = customerCode;
+            if (customerCode != 0)
+            {
+                SetKey(SmsTextAuditDataRow.CustomerCodeEntityColumn, customerCode);
+            }
+        }
+
+        protected void SetKey(EntityColumn keyColumn, long keyId)
+        {
+            _keyColumn = keyColumn;
+            _keyId = keyId;
+        }
+
+        /// <summary>Whether the list may show every message of the company when no key is set.</summary>
+        protected virtual bool ListsWithoutKey
+        {
+            get { return true; }
         }
 
         private void LoadAudits()
         {
+            if (_keyColumn == null && !ListsWithoutKey)
+            {
+                return;
+            }
             RdbQuery query = new RdbQuery(typeof(SmsTextAudit));
             query.AddClause(SmsTextAuditDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, GlobalPM.Instance.CompanyCode);
-            if (_customerCode != 0)
+            if (_keyColumn != null)
             {
-                query.AddClause(SmsTextAuditDataRow.CustomerCodeEntityColumn, EntityQueryOp.EQ, _customerCode);
+                query.AddClause(_keyColumn, EntityQueryOp.EQ, _keyId);
             }
             gcSmsAudits.DataSource = GlobalPM.Instance.PersistenceManager.GetEntities<SmsTextAudit>(query, GlobalPM.Instance.GetQueryStrategy())
                 .OrderByDescending(a => a.TimeStamp).ToList();
