@@ -1,7 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using DataCapDevice;
@@ -25,7 +23,7 @@ namespace POS25.Tests
         {
             GlobalPM global = TestSession.StartBehindLicence();
             Assert.True(LoginTests.LogIn(new Login(global.CompanyCode.ToString()), "clerk", "clerk1"));
-            int port = FreePort();
+            int port = TestSession.FreePort();
             CardTerminal terminal = new CardTerminal { CreditLimit = 100m };
             terminal.Start(port);
             // The device service runs in this process, so the program finds its listener running.
@@ -75,15 +73,6 @@ namespace POS25.Tests
                 }
             });
             return DataCapProcessor.Process_CreditSale(amount, receipt);
-        }
-
-        private static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
         }
     }
 }

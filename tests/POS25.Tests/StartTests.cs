@@ -20,7 +20,7 @@ namespace POS25.Tests
         {
             TestSession.NewStore();
             POSMain main = new POSMain(IdeaBladeConfig.Instance);
-            int port = FreePort();
+            int port = TestSession.FreePort();
             POS2_5.Properties.Settings.Default["LicenseServiceUrl"] = $"http://127.0.0.1:{port}/license/validate";
 
             StartupResult unreachable = RunStartup(main);
@@ -76,15 +76,6 @@ namespace POS25.Tests
         private static StartupResult RunStartup(POSMain main)
         {
             return Task.Run(() => (Task<StartupResult>)typeof(POSMain).GetMethod("RunStartupProcess", TestSession.Private).Invoke(main, null)).Result;
-        }
-
-        private static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
     }
 }

@@ -141,6 +141,15 @@ namespace EntityServices.Models
 
         public string TransactionType { get; set; }
 
+        // The lines the EPS response forms bind their labels to.
+        public string ReasonText_label => ReasonText ?? string.Empty;
+
+        public string CardLast4_label => string.IsNullOrEmpty(CardNumLast4) ? string.Empty : "Card " + CardNumLast4;
+
+        public string TimeStamp_label => $"{Date} {Time}".Trim();
+
+        public string TransNum_label => string.IsNullOrEmpty(TransId) ? string.Empty : "Trans # " + TransId;
+
         /// <summary>Puts the sale's number and type on the slip.</summary>
         public void SetTransactionFields(Transaction transaction)
         {
