@@ -261,6 +261,10 @@ namespace EntityServices.ViewModels
             LimitReceiptProductText = limitReceiptProductText as bool? ?? false;
             Flags = flags;
             TransactionDetails = TransactionDetails ?? new List<TransactionDetailViewModel>();
+            ReceiptTenders = ReceiptTenders ?? new List<ReceiptTenderViewModel>();
+            EpsResponses = EpsResponses ?? new List<CardResponseBase>();
+            VoidedTenders = VoidedTenders ?? new List<ReceiptTenderViewModel>();
+            ShippingDetails = ShippingDetails ?? new List<TransactionShippingDetailViewModel>();
             BuildConsolidated();
         }
 
@@ -275,6 +279,8 @@ namespace EntityServices.ViewModels
             : this(transaction, printerLayout)
         {
             Flags = new List<bool> { showConsolidated, loadChildren, isReturn };
+            TransactionType = transaction?.TransactionType.Display;
+            CustomerEmail = transaction?.Customer.Email;
             if (loadChildren && transaction != null && !transaction.IsNullEntity)
             {
                 AddRows(transaction.TransactionDetails);

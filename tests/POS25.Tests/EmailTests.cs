@@ -1,0 +1,69 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Net.Configuration;
+using System.Windows.Forms;
+using EntityServices.Enums;
+using EntityServices.Services;
+using OutsideServices;
+using POS2_5;
+using POS2_5.Common.Utils;
+using POS2_5.Prompts;
+using RT2_5.Models;
+using Xunit;
+
+namespace POS25.Tests
+{
+    [Collection("Program")]
+    public class EmailTests
+    {
+        // The tender screen's "Email" choice for a saved sale: the prompt offers the customer's
+        // address, and Send mails the receipt, as a PDF, to the mail server the settings name.
+        [Fact]
+        public void ASavedSaleIsEmailedToItsCustomerWithTheReceiptAttached()
+        {
+            GlobalPM global = TestSession.StartBehindLicence();
+            Assert.True(LoginTests.LogIn(new Login(global.CompanyCode.ToString()), "clerk", "clerk1"));
+            Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Complete", (int)TransactionTypeEnums.Sale, "S1001");
+            sale.CustomerCode = 1;
+            TenderType cash = global.GetTenderType("CASH");
+            ReceiptTender.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, global.Workstation.WorkstationId,
+                global.Employee.EmployeeId, sale.Id, cash.Id, cash.TenderType, 14.99m);
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+
+            string folder = Path.Combine(Path.GetTempPath(), "pos25-mail-" + Guid.NewGuid().ToString("N"));
+            SmtpSink sink = new SmtpSink(folder);
+            int port = TestSession.FreePort();
+            sink.Start(port);
+            // The program's SmtpClient reads its server from system.net/mailSettings (App.config: 127.0.0.1:2525);
+            // the test points that section at the sink.
+            SmtpSection smtp = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+            smtp.From = "receipts@localhost";
+            smtp.Network.Host = "127.0.0.1";
+            smtp.Network.Port = port;
+            try
+            {
+                string offered = null;
+                TestSession.Answer<EmailReceiptInfoPrompt>(prompt =>
+                {
+                    offered = TestSession.Field<DevExpress.XtraEditors.TextEdit>(prompt, "txtAddress").Text;
+                    ((IButtonControl)prompt.AcceptButton).PerformClick();
+                });
+                ReceiptPrinterTools.EmailReceipt(sale.Id, EmailTypeEnum.Basic, LoggingService.Instance, global.ExCoreInfo);
+
+                Assert.Equal("jordan.avery@example.com", offered);
+                string message = File.ReadAllText(Assert.Single(Directory.GetFiles(folder, "*.eml")));
+                Assert.Contains("X-Envelope-To: <jordan.avery@example.com>", message);
+                Assert.Contains("Subject: Your Receipt. Number: S1001", message);
+                // The receipt goes as a PDF attachment ("%PDF-" in base64).
+                Assert.Contains("content-type: application/pdf; name=Receipt.pdf", message, StringComparison.OrdinalIgnoreCase);
+                Assert.Contains("JVBERi0", message);
+            }
+            finally
+            {
+                sink.Stop();
+            }
+        }
+    }
+}
