@@ -311,8 +311,6 @@ namespace POS2_5.Products
             _firstLoad = true;
             SetupControls();
 
-            // S3 settings are built only for a new product. The update constructor never assigns
-            // _awsSettings, so it stays null there.
             _awsSettings = GlobalPM.Instance.BuildS3Settings();
         }
 
@@ -347,6 +345,7 @@ namespace POS2_5.Products
             // ImageLocation loads the existing image from the stored URL, so the editor shows the
             // product's current picture before any new one is chosen.
             this.picProductImage.ImageLocation = _productToUpdate.PrimaryImageUrl;
+            _awsSettings = GlobalPM.Instance.BuildS3Settings();
 
             // This runs after SetupControls so the lookups and editors exist and are bound before
             // the product's values are written into them.

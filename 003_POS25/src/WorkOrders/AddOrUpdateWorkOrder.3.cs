@@ -382,8 +382,8 @@ namespace POS2_5.WorkOrders
                             AWSS3 awsSettings = GlobalPM.Instance.BuildS3Settings();
                             try
                             {
-                                // A new S3 client is built for each upload, always in the US East
-                                // 1 region.
+                                // A new S3 client is built for each upload, on the endpoint the
+                                // settings name.
                                 var s3Obj = await AWSImageTools.UploadImageOnly(dialog.FileName,
                                                                       key,
                                                                        new AmazonS3Client(awsSettings.AccessKey, 

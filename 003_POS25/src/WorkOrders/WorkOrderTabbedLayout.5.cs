@@ -309,8 +309,8 @@ namespace POS2_5.WorkOrders
                             AWSS3 awsSettings = BuildS3Settings();
                             try
                             {
-                                // The region is fixed to US East 1 whatever the settings say. The
-                                // client is created per upload and not disposed here.
+                                // The client is created per upload, on the endpoint the settings
+                                // name, and not disposed here.
                                 var s3Obj = await AWSImageTools.UploadImageOnly(imagePath, s3Key, new AmazonS3Client(awsSettings.AccessKey, awsSettings.SecretAccessKey, new Amazon.S3.AmazonS3Config { ServiceURL = POS2_5.Properties.Settings.Default.S3ServiceUrl, ForcePathStyle = POS2_5.Properties.Settings.Default.S3ForcePathStyle }), awsSettings.S3BucketName, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
                                 if (s3Obj != null)
                                 {

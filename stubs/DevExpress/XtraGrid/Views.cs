@@ -864,7 +864,11 @@ namespace DevExpress.XtraGrid.Views.Base
                         dc.SortMode = DataGridViewColumnSortMode.Programmatic;
                         dc.ReadOnly = !CanEdit(c);
                         if (c.Fixed == FixedStyle.Left)
+                        {
+                            // A frozen column keeps its width: the grid can't fill with it.
                             dc.Frozen = true;
+                            dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                        }
                         var align = c.AppearanceCell.Options.UseTextOptions ? c.AppearanceCell.TextOptions.HAlignment : HorzAlignment.Default;
                         if (align == HorzAlignment.Center)
                             dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
