@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Linq;
 using System.Threading;
-using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using OutsideServices;
 using POS2_5.Properties;
@@ -16,7 +15,7 @@ namespace POS25.Tests
         // A text search sends the trimmed text, its spaces replaced as the settings say, with the key
         // to the places service the settings name, and returns the places of its reply.
         [Fact]
-        public async Task ATextSearchReturnsThePlacesTheServiceFindsForTheText()
+        public void ATextSearchReturnsThePlacesTheServiceFindsForTheText()
         {
             int port = TestSession.FreePort();
             PlacesService places = new PlacesService();
@@ -27,7 +26,8 @@ namespace POS25.Tests
                 GoogleApiService service = new GoogleApiService(GoogleApi.Default.ApiKey, GoogleApi.Default.TextSearchApi,
                     GoogleApi.Default.TextSearchSpaceReplaceChar, GoogleApi.Default.BaseUrl);
 
-                ICollection results = await service.QueryAsync(" main st ", CancellationToken.None);
+                // Waited for here: the test thread stays the one the windows of the other tests belong to.
+                ICollection results = service.QueryAsync(" main st ", CancellationToken.None).GetAwaiter().GetResult();
 
                 JObject place = (JObject)results.Cast<object>().Single();
                 Assert.Equal("main st", (string)place["name"]);

@@ -102,11 +102,40 @@ namespace EntityServices.ViewModels
         public List<viewBundleFullDetail> BundleItems { get; set; }
     }
 
+    /// <summary>A drawer count as its printout shows it: where, by whom and when, the count of each denomination and its value, and the totals.</summary>
     public partial class CashDrawerCountViewModel : BaseViewModel
     {
         public CashDrawerCountViewModel()
         {
         }
+
+        public string StoreName { get; set; }
+        public string WorkstationName { get; set; }
+        public string UserName { get; set; }
+        public DateTime TimeStamp { get; set; }
+        public int OneHundredDollarCount { get; set; }
+        public int FiftyDollarCount { get; set; }
+        public int TwentyDollarCount { get; set; }
+        public int TenDollarCount { get; set; }
+        public int FiveDollarCount { get; set; }
+        public int OneDollarCount { get; set; }
+        public int TwentyFiveCentCount { get; set; }
+        public int TenCentCount { get; set; }
+        public int FiveCentCount { get; set; }
+        public int OneCentCount { get; set; }
+        public decimal OneHundredDollarValue => OneHundredDollarCount * 100m;
+        public decimal FiftyDollarValue => FiftyDollarCount * 50m;
+        public decimal TwentyDollarValue => TwentyDollarCount * 20m;
+        public decimal TenDollarValue => TenDollarCount * 10m;
+        public decimal FiveDollarValue => FiveDollarCount * 5m;
+        public decimal OneDollarValue => OneDollarCount * 1m;
+        public decimal TwentyFiveCentValue => TwentyFiveCentCount * 0.25m;
+        public decimal TenCentValue => TenCentCount * 0.10m;
+        public decimal FiveCentValue => FiveCentCount * 0.05m;
+        public decimal OneCentValue => OneCentCount * 0.01m;
+        public decimal TotalDenomAmount => OneHundredDollarValue + FiftyDollarValue + TwentyDollarValue + TenDollarValue + FiveDollarValue + OneDollarValue
+            + TwentyFiveCentValue + TenCentValue + FiveCentValue + OneCentValue;
+        public decimal DrawerOpenAmount { get; set; }
     }
 
     public partial class CategoryViewModel : BaseViewModel
@@ -471,10 +500,13 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public DepartmentSalesViewModel(object t)
+        public DepartmentSalesViewModel(IGrouping<string, viewTransactionFullDetail> t)
         {
-            CopyFrom(t);
+            Department = t.Key;
+            ExtPrice = t.Sum(s => s.TotalLineItemPrice);
         }
+
+        public string Department { get; set; }
 
         public decimal ExtPrice { get; set; }
     }
@@ -566,12 +598,15 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public HourlySalesViewModel(object hr)
+        public HourlySalesViewModel(IGrouping<int, viewTransactionFullDetail> hr)
         {
-            CopyFrom(hr);
+            Hour = hr.Key;
+            ExtPrice = hr.Sum(s => s.TotalLineItemPrice);
         }
 
-        public string Hour { get; set; }
+        public int Hour { get; set; }
+
+        public decimal ExtPrice { get; set; }
     }
 
     public partial class InvGroupCategoryTaxRuleViewModel : BaseViewModel

@@ -1,21 +1,24 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using EntityServices.Services;
+using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
+using POS2_5.Common.Utils;
 using RT2_5.Models;
 
 namespace POS2_5.Reporting
 {
     /// <summary>
     /// The opening count of the cash drawer: the cashier counts each denomination and OK records
-    /// the count, which opens the drawer for this workstation.
+    /// the count, which opens the drawer for this workstation, and prints it.
     /// </summary>
     public class CashDrawerCountForm : XtraForm
     {
-        private static readonly decimal[] Denominations = { 100m, 50m, 20m, 10m, 5m, 2m, 1m, 0.25m, 0.10m, 0.05m, 0.01m };
+        private static readonly decimal[] Denominations = { 100m, 50m, 20m, 10m, 5m, 1m, 0.25m, 0.10m, 0.05m, 0.01m };
         private readonly NumericUpDown[] _counts;
         private readonly LabelControl _lblTotal;
 
@@ -47,6 +50,8 @@ namespace POS2_5.Reporting
 
         private decimal Total => Denominations.Select((d, i) => d * _counts[i].Value).Sum();
 
+        private int Count(int denomination) => (int)_counts[denomination].Value;
+
         private void btnOk_Click(object sender, EventArgs e)
         {
             var gpm = GlobalPM.Instance;
@@ -60,6 +65,14 @@ namespace POS2_5.Reporting
             var result = gpm.SaveEntitesSafely(new EntityList<Entity> { count }, LoggingService.Instance, gpm.LoggingLevel);
             if (result.SaveResult != null && result.SaveResult.Ok)
             {
+                var printed = new CashDrawerCountViewModel
+                {
+                    StoreName = gpm.InvGroupName, WorkstationName = gpm.WorkstationName, UserName = gpm.Username, TimeStamp = count.CountDate,
+                    OneHundredDollarCount = Count(0), FiftyDollarCount = Count(1), TwentyDollarCount = Count(2), TenDollarCount = Count(3),
+                    FiveDollarCount = Count(4), OneDollarCount = Count(5), TwentyFiveCentCount = Count(6), TenCentCount = Count(7),
+                    FiveCentCount = Count(8), OneCentCount = Count(9), DrawerOpenAmount = count.CountAmount
+                };
+                ReceiptPrinterTools.PrintCashDrawerCount(new List<CashDrawerCountViewModel> { printed }, LoggingService.Instance, gpm.ExCoreInfo);
                 DialogResult = DialogResult.OK;
             }
             else

@@ -1012,7 +1012,7 @@ namespace POS2_5.Sales
                 XtraMessageBox.Show("Finish the current sales order before running a Z-Out.");
                 return;
             }
-            if (!bgwZOut.IsBusy && XtraMessageBox.Show("Run the Z-Out and close this drawer?", "Z-Out", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            if (!bgwZOut.IsBusy && XtraMessageBox.Show("Run the Z-Out?", "Z-Out", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 progressStatus.Show();
                 bgwZOut.RunWorkerAsync();

@@ -626,7 +626,7 @@ namespace POS2_5.UserControls
                 XtraMessageBox.Show("Finish the current transaction before running a Z-Out.");
                 return;
             }
-            if (XtraMessageBox.Show("Run the Z-Out and close this drawer?", "Z-Out", MessageBoxButtons.YesNo) != DialogResult.Yes)
+            if (XtraMessageBox.Show("Run the Z-Out?", "Z-Out", MessageBoxButtons.YesNo) != DialogResult.Yes)
             {
                 return;
             }

@@ -1,0 +1,246 @@
+using System;
+using System.ComponentModel;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using EntityServices.Enums;
+using EntityServices.Services;
+using EntityServices.ViewModels;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using IdeaBlade.Util;
+using POS2_5;
+using POS2_5.Enums;
+using POS2_5.Prompts;
+using POS2_5.Reporting;
+using POS2_5.TenderScreens;
+using POS2_5.UserControls;
+using RT2_5.Models;
+using Xunit;
+
+namespace POS25.Tests
+{
+    [Collection("Program")]
+    public class EndOfDayTests
+    {
+        // A workstation whose drawer must be open asks for the opening count before the sales
+        // screen: the count is saved as the drawer's opening count, printed, and sales open.
+        [Fact]
+        public void TheDrawerIsCountedAndOpenedBeforeSales()
+        {
+            string[] before = Printed();
+            Assert.NotNull(OpenSales(LogIn(out Panel dock), dock));
+
+            CashDrawerCount count = OpeningCount();
+            Assert.Equal(140m, count.CountAmount);
+            Assert.True(count.IsOpeningCount);
+            Assert.Single(Printed().Except(before));
+        }
+
+        // After a cash sale, the manager's Z-out prints the sales and the drawer: the opening
+        // count, the cash taken and the cash the drawer should hold.
+        [Fact]
+        public void AZoutAfterACashSaleReportsTheCashTheDrawerShouldHold()
+        {
+            PivotSalesScreen sales = OpenSales(LogIn(out Panel dock), dock);
+            CashSale(12.34m);
+            string[] before = Printed();
+
+            ZoutViewModel printed = Zout(sales);
+
+            Assert.Equal(1, printed.TransactionCount);
+            Assert.Equal(12.34m, printed.Total);
+            Assert.Equal(140m, printed.OpeningAmount);
+            Assert.Equal(12.34m, printed.CashTotal);
+            Assert.Equal(152.34m, printed.ExpectedCash);
+            Assert.Single(Printed().Except(before));
+        }
+
+        // Where the company asks for them, the Z-out lists the sales of each department and hour.
+        [Fact]
+        public void AZoutListsTheSalesOfEachDepartmentAndHour()
+        {
+            PivotSalesScreen sales = OpenSales(LogIn(out Panel dock), dock);
+            Transaction sale = CashSale(12.34m);
+            GlobalPM.Instance.CompanyInfo.ZoutShowDepartments = true;
+            GlobalPM.Instance.CompanyInfo.ZoutDepartmentLimit = 5;
+            GlobalPM.Instance.CompanyInfo.ZoutShowHourBreakdown = true;
+
+            ZoutViewModel printed = Zout(sales);
+
+            DepartmentSalesViewModel department = Assert.Single(printed.DepartmentSales);
+            Assert.Equal("Apparel", department.Department);
+            Assert.Equal(12.34m, department.ExtPrice);
+            HourlySalesViewModel hour = Assert.Single(printed.HourlySales);
+            Assert.Equal(sale.EndDate.Value.Hour, hour.Hour);
+            Assert.Equal(12.34m, hour.ExtPrice);
+        }
+
+        // The manager's X-out prints the drawer as it stands, asking nothing.
+        [Fact]
+        public void AnXoutPrintsTheDrawer()
+        {
+            PivotSalesScreen sales = OpenSales(LogIn(out Panel dock), dock);
+            string[] before = Printed();
+            Manager(sales, "X-Out");
+            Assert.Single(Printed().Except(before));
+        }
+
+        // A till adjust asks whether money is paid into the drawer or out of it.
+        [Fact]
+        public void ATillAdjustAsksPaidInOrOut()
+        {
+            PivotSalesScreen sales = OpenSales(LogIn(out Panel dock), dock);
+            string chosen = null;
+            TestSession.Answer<Modern_TillAdjustTypePrompt>(prompt =>
+            {
+                Click(prompt, Modern_TillAdjustTypePrompt.PaidOut);
+                chosen = prompt.TillAdjustType;
+            });
+            Manager(sales, "Till Adjust");
+            Assert.Equal(Modern_TillAdjustTypePrompt.PaidOut, chosen);
+        }
+
+        // The main menu's End Of Day opens the end-of-day screen, whose buttons lead on.
+        [Fact]
+        public void TheEndOfDayScreenLeadsToTheReports()
+        {
+            LogIn(out Panel dock);
+            Click(dock.Controls.OfType<POS2_5.MainMenu>().Single(), "END OF DAY");
+            Click(dock.Controls.OfType<EndOfDayOptions>().Single(), "REPORTS");
+            Assert.Single(dock.Controls.OfType<ReportingBaseUserControlV2>());
+        }
+
+        // Logs the manager in through the main window, and points the receipt layout at a printer
+        // this machine lacks.
+        private static POSMain LogIn(out Panel dock)
+        {
+            TestSession.StartBehindLicence();
+            POSMain main = new POSMain(IdeaBladeConfig.Instance);
+            GlobalPM global = TestSession.StartBehindLicence();
+            dock = TestSession.Field<Panel>(main, "dockPanel");
+            Send(main, POS_ScreenChangeEnums.Login);
+            Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
+
+            WorkstationPrinterLayout printer = WorkstationPrinterLayout.Create(global.PersistenceManager, global.CompanyCode,
+                global.Workstation.WorkstationId, global.Employee.EmployeeId, LoggingService.Instance, global.LoggingLevel);
+            printer.PrinterLayoutId = 1;
+            printer.PrinterName = "Receipt";
+            global.WorkstationLayouts[1] = printer;
+            global.Workstation.SalesReceiptLayoutId = 1;
+            global.Workstation.AutoPrintCashCount = true;
+            global.Workstation.AutoPrintZout = true;
+            return main;
+        }
+
+        // Opens sales with the drawer closed: it is counted at one $100 and two $20.
+        private static PivotSalesScreen OpenSales(POSMain main, Panel dock)
+        {
+            GlobalPM.Instance.Workstation.DrawerMustBeOpen = true;
+            TestSession.Answer<CashDrawerCountForm>(form =>
+            {
+                NumericUpDown[] counts = TestSession.Field<NumericUpDown[]>(form, "_counts");
+                counts[0].Value = 1;
+                counts[2].Value = 2;
+                Click(form, "Open Drawer");
+            });
+            Send(main, POS_ScreenChangeEnums.Sales);
+            return dock.Controls.OfType<PivotSalesScreen>().SingleOrDefault();
+        }
+
+        // The manager's Z-out, confirmed; returns what the sales screen printed.
+        private static ZoutViewModel Zout(PivotSalesScreen sales)
+        {
+            ZoutViewModel printed = null;
+            BackgroundWorker worker = TestSession.Field<BackgroundWorker>(sales, "bgwZoutProcessing");
+            worker.RunWorkerCompleted += (s, e) => printed = (ZoutViewModel)e.Result;
+            string asked = null;
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { asked = e.Text; e.Result = DialogResult.Yes; };
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                Manager(sales, "Z-Out");
+                DateTime until = DateTime.Now.AddSeconds(30);
+                while (printed == null && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                }
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+
+            Assert.Contains("Z-Out", asked);
+            Assert.NotNull(printed);
+            return printed;
+        }
+
+        // A sale of one tee paid with exact cash on the cash tender screen, then completed.
+        private static Transaction CashSale(decimal amount)
+        {
+            GlobalPM global = GlobalPM.Instance;
+            Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Open", (int)TransactionTypeEnums.Sale, string.Empty);
+            TransactionDetail line = TransactionDetail.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, sale.Id);
+            line.ProductId = 1;
+            line.Quantity = 1;
+            line.TotalLineItemPrice = sale.Subtotal = sale.Total = amount;
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            using (CashTenderForm form = new CashTenderForm(sale, amount))
+            {
+                form.Show();
+                TestSession.Field<SimpleButton>(form, "btnExact").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            sale.TransactionStatus = "Complete";
+            sale.EndDate = DateTime.Now;
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            return sale;
+        }
+
+        // The sales screen's Managers button, answering the manager options with one choice.
+        private static void Manager(PivotSalesScreen sales, string option)
+        {
+            TestSession.Answer<ManagerOptions>(form => Click(form, option));
+            typeof(PivotSalesScreen).GetMethod("btnManagers_Click", TestSession.Private).Invoke(sales, new object[] { null, EventArgs.Empty });
+        }
+
+        private static CashDrawerCount OpeningCount()
+        {
+            RdbQuery query = new RdbQuery(typeof(CashDrawerCount));
+            query.AddClause(CashDrawerCountDataRow.WorkstationIdEntityColumn, EntityQueryOp.EQ, GlobalPM.Instance.Workstation.WorkstationId);
+            return TestSession.Reconnect().GetEntities<CashDrawerCount>(query, QueryStrategy.DataSourceOnly).Single();
+        }
+
+        // What the printer's stand-in has written: with no printer, each print is a PDF file.
+        private static string[] Printed()
+        {
+            string folder = ConfigurationManager.AppSettings["PrinterOutputFolder"] ?? Path.Combine(Path.GetTempPath(), "POS25-printer");
+            return Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf") : new string[0];
+        }
+
+        // Clicks the button of that text, as a click on it does (PerformClick needs a shown window).
+        private static void Click(Control parent, string text)
+        {
+            SimpleButton button = Find(parent, text);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        private static SimpleButton Find(Control parent, string text)
+        {
+            return parent.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.Text == text)
+                ?? parent.Controls.Cast<Control>().Select(c => Find(c, text)).FirstOrDefault(b => b != null);
+        }
+
+        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
+        {
+            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
+            Application.DoEvents();
+        }
+    }
+}
