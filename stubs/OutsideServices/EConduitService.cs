@@ -44,7 +44,7 @@ namespace OutsideServices
             {
                 if (Cards.Charge(card, amount) == 0)
                 {
-                    code = "Decline";
+                    code = "Declined";
                     message = Cards.Luhn(card) ? "DECLINED" : "INVALID CARD";
                 }
             }
@@ -58,7 +58,7 @@ namespace OutsideServices
                 Dictionary<string, object> sale;
                 if (!byRefId.TryGetValue(refId, out sale) || (string)sale["ResultCode"] != "Approved" || (string)sale["TransType"] != "Sale")
                 {
-                    code = "Decline";
+                    code = "Declined";
                     message = "NO SALE TO VOID FOR THIS REFID";
                 }
                 else

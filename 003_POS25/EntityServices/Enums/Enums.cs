@@ -45,10 +45,15 @@ namespace EntityServices.Enums
 
     public enum SmsOrderTypeEnum { SalesOrder, WorkOrder }
 
+    /// <summary>
+    /// The choice made on the text-customer prompt; the work-order and estimate screens name the same choices in their own
+    /// words, so those names share the value of the prompt's choice.
+    /// </summary>
     public enum SmsPromptResultEnum
     {
-        SMSTOCUSTOMER, SHOWHISTORY, SMS_COMPLETED, SMS_NEEDCONTACT, SMS_READYFORPICKUP, Completed, ContactCustomer, NotifyProgress,
-        ReadyForPickup, ShowSmsHistory, SmsNeedContact, SmsReadyForPickup, SmsReadyToShip, SmsReviewHistory, SmsTransactionCreated
+        SMSTOCUSTOMER, SHOWHISTORY, SMS_COMPLETED, SMS_NEEDCONTACT, SMS_READYFORPICKUP, SmsReadyToShip,
+        NotifyProgress = SMSTOCUSTOMER, ShowSmsHistory = SHOWHISTORY, Completed = SMS_COMPLETED, ContactCustomer = SMS_NEEDCONTACT, ReadyForPickup = SMS_READYFORPICKUP,
+        SmsTransactionCreated = SMSTOCUSTOMER, SmsReviewHistory = SHOWHISTORY, SmsNeedContact = SMS_NEEDCONTACT, SmsReadyForPickup = SMS_READYFORPICKUP
     }
 
     public enum TimeoutActionEnum { DoNothing, Nothing = DoNothing, Hold, SaveCart, AbandonCart, SaveAndPrint }

@@ -2653,9 +2653,22 @@ namespace EntityServices.ViewModels
         public TimeCardBaseViewModel(object tc)
         {
             CopyFrom(tc);
+            if (tc is Timecard timecard)
+            {
+                UserName = Utilities.EntityTools.GetEmployeeById(timecard.PersistenceManager, timecard.EmployeeId, QueryStrategy.Normal).UserName;
+                InvGroupName = timecard.InvGroup.DisplayName;
+            }
         }
 
         public long Id { get; set; }
+
+        public string UserName { get; set; }
+
+        public string InvGroupName { get; set; }
+
+        public DateTime ClockInDateTime { get; set; }
+
+        public DateTime? ClockOutDateTime { get; set; }
     }
 
     public partial class TimecardLaborViewModel : BaseViewModel

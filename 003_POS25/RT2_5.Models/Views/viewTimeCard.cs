@@ -21,8 +21,8 @@ namespace RT2_5.Models
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public string UserName { get { return GetColumnValue<string>(UserNameEntityColumn); } set { SetColumnValue(UserNameEntityColumn, value); } }
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
-        public DateTime? ClockInDateTime { get { return GetColumnValue<DateTime?>(ClockInDateTimeEntityColumn); } set { SetColumnValue(ClockInDateTimeEntityColumn, value); } }
-        public DateTime ClockOutDateTime { get { return GetColumnValue<DateTime>(ClockOutDateTimeEntityColumn); } set { SetColumnValue(ClockOutDateTimeEntityColumn, value); } }
+        public DateTime ClockInDateTime { get { return GetColumnValue<DateTime>(ClockInDateTimeEntityColumn); } set { SetColumnValue(ClockInDateTimeEntityColumn, value); } }
+        public DateTime? ClockOutDateTime { get { return GetColumnValue<DateTime?>(ClockOutDateTimeEntityColumn); } set { SetColumnValue(ClockOutDateTimeEntityColumn, value); } }
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
     }
 

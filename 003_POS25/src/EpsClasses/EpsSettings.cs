@@ -22,12 +22,12 @@ namespace POS2_5.EpsClasses
                     case EpsProviderEnum.Storeanywhere:
                     case EpsProviderEnum.Grow:
                         // Offline credit overrides only these three providers. Any other provider
-                        // gives Test.
+                        // is returned as configured.
                         if (DataCapParams.Credit_IsOfflineCredit)
                             return EpsProviderEnum.Grow;
                         return DataCapParams.Credit_Provider;
                     default:
-                        return EpsProviderEnum.Test;
+                        return DataCapParams.Credit_Provider;
                 }
             }
 

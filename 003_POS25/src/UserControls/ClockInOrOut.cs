@@ -6,8 +6,9 @@ using System.Windows.Forms;
 namespace POS2_5.UserControls
 {
     /// <summary>
-    /// Hosts the clock in/out widget; once the employee clocks in or out, or closes it, the main
-    /// window goes back to the screen this was opened from.
+    /// Hosts the clock in/out widget for the signed-in employee, each time the main window shows it;
+    /// once the employee clocks in or out, or closes it, the main window goes back to the screen
+    /// this was opened from.
     /// </summary>
     public class ClockInOrOut : XtraUserControl
     {
@@ -22,6 +23,13 @@ namespace POS2_5.UserControls
             widget.ClockInComplete += ReturnToScreen;
             widget.ClockOutComplete += ReturnToScreen;
             widget.CloseWidget += ReturnToScreen;
+            ParentChanged += (s, e) =>
+            {
+                if (Parent != null)
+                {
+                    widget.SetEmployee(GlobalPM.Instance.Employee);
+                }
+            };
             TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, RowCount = 1 };
             table.Controls.Add(widget);
             Controls.Add(table);
