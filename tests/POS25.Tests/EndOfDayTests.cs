@@ -180,7 +180,7 @@ namespace POS25.Tests
         }
 
         // A sale of one tee paid with exact cash on the cash tender screen, then completed.
-        private static Transaction CashSale(decimal amount)
+        internal static Transaction CashSale(decimal amount)
         {
             GlobalPM global = GlobalPM.Instance;
             Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,

@@ -3687,6 +3687,16 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(item);
         }
+
+        public string StoreName { get; set; }
+
+        public string WorkstationName { get; set; }
+
+        public string UserName { get; set; }
+
+        public DateTime? TimeStamp { get; set; }
+
+        public decimal DrawerOpenAmount { get; set; }
     }
 
     public partial class viewCustomerSalesHistoryTotalsViewModel : BaseViewModel
@@ -3964,6 +3974,20 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(item);
         }
+
+        public string UserName { get; set; }
+
+        public string StoreName { get; set; }
+
+        public DateTime ClockInDateTime { get; set; }
+
+        public DateTime? ClockOutDateTime { get; set; }
+
+        public double TotalSeconds { get; set; }
+
+        public string TimeDisplay { get; set; }
+
+        public string Notes { get; set; }
     }
 
     public partial class viewTransactionTenderViewModel : BaseViewModel

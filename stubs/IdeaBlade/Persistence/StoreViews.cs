@@ -29,7 +29,9 @@ namespace IdeaBlade.Persistence
 
         static StoreView()
         {
-            Define("viewCashDrawerCount", "CashDrawerAudit", "a").Join("Workstation", "w", "a.WorkstationId", "w.WorkstationId");
+            Define("viewCashDrawerCount", "CashDrawerCount", "c").Join("Workstation", "w", "c.WorkstationId", "w.WorkstationId")
+                .Join("Employee", "e", "c.EmployeeId", "e.EmployeeId").Join("InvGroup", "g", "c.InvGroupId", "g.InvGroupId")
+                .Map("TimeStamp", "c.CountDate").Map("DrawerOpenAmount", "c.CountAmount").Map("StoreName", "g.RecDisplayName");
             Define("viewCompanyProductSearch", "Product", "p");
             Define("viewFillRequestSo", "FillRequestSo", "f").Join("Product", "p", "f.ProductId", "p.Id");
             Define("viewGetProductForWorkOrder", "Product", "p").Map("Category", "p.CategoryCode").Map("Department", "p.DepartmentCode");
@@ -96,7 +98,8 @@ namespace IdeaBlade.Persistence
             Define("viewStoreProductListItems", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
             Define("viewTechnicianWorkLoad", "WorkOrderTechnician", "t").Join("WorkOrder", "WorkOrder", "t.WorkOrderId", "WorkOrder.Id")
                 .Join("Employee", "Technician", "t.EmployeeId", "Technician.EmployeeId").Map("TechnicianId", "t.EmployeeId");
-            Define("viewTimeCard", "Timecard", "t").Join("Employee", "Employee", "t.EmployeeId", "Employee.EmployeeId");
+            Define("viewTimeCard", "Timecard", "t").Join("Employee", "Employee", "t.EmployeeId", "Employee.EmployeeId")
+                .Join("InvGroup", "g", "t.InvGroupId", "g.InvGroupId").Map("StoreName", "g.RecDisplayName");
             Define("viewTransQtysToDeduct", "TransactionDetail", "d").Join("Product", "p", "d.ProductId", "p.Id").Map("IsReturnItem", "d.IsReturned")
                 .Map("NonInventory", read => ValueConvert.IsNull(read("p", "Id")) ? DBNull.Value : (object)Flag(read("p", "IsNonInventory")));
             Define("viewTransactionBinInfo", "TransactionDetail", "d");

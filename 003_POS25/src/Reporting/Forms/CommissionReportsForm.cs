@@ -22,7 +22,7 @@ namespace POS2_5.Reporting.Forms
         {
             var query = new RdbQuery(typeof(TransactionCommission));
             query.AddClause(TransactionCommissionDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, GlobalPM.Instance.CompanyCode);
-            query.AddClause(TransactionCommissionDataRow.CreateDateEntityColumn, EntityQueryOp.Between, StartDate, EndDate.AddDays(1));
+            query.AddClause(TransactionCommissionDataRow.CreateDateEntityColumn, EntityQueryOp.Between, StartDate, EndDate);
             return Query<TransactionCommission>(query).OrderBy(c => c.EmployeeId).ThenBy(c => c.CreateDate).ToList();
         }
     }

@@ -30,7 +30,7 @@ namespace POS2_5.Reporting.Forms
             var query = new RdbQuery(typeof(Transaction));
             query.AddClause(TransactionDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, _invGroupId);
             query.AddClause(TransactionDataRow.TransactionStatusEntityColumn, EntityQueryOp.EQ, "Complete");
-            query.AddClause(TransactionDataRow.EndDateEntityColumn, EntityQueryOp.Between, StartDate, EndDate.AddDays(1));
+            query.AddClause(TransactionDataRow.EndDateEntityColumn, EntityQueryOp.Between, StartDate, EndDate);
             return Query<Transaction>(query).OrderBy(t => t.EndDate).ToList();
         }
     }

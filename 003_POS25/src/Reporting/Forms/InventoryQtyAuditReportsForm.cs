@@ -25,7 +25,7 @@ namespace POS2_5.Reporting.Forms
         {
             var query = new RdbQuery(typeof(InvStoreQtyAudit));
             query.AddClause(InvStoreQtyAuditDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, GlobalPM.Instance.InvGroupId);
-            query.AddClause(InvStoreQtyAuditDataRow.TimeStampEntityColumn, EntityQueryOp.Between, StartDate, EndDate.AddDays(1));
+            query.AddClause(InvStoreQtyAuditDataRow.TimeStampEntityColumn, EntityQueryOp.Between, StartDate, EndDate);
             if (_docTypes.Count > 0)
                 query.AddClause(InvStoreQtyAuditDataRow.DocTypeEntityColumn, EntityQueryOp.In, _docTypes);
             return Query<InvStoreQtyAudit>(query).OrderBy(a => a.TimeStamp).ToList();

@@ -46,7 +46,7 @@ namespace POS2_5.Reporting.Forms
             else
             {
                 query.AddClause(viewTransactionFullDetailDataRow.TransactionStatusEntityColumn, EntityQueryOp.EQ, "Complete");
-                query.AddClause(viewTransactionFullDetailDataRow.EndDateEntityColumn, EntityQueryOp.Between, StartDate, EndDate.AddDays(1));
+                query.AddClause(viewTransactionFullDetailDataRow.EndDateEntityColumn, EntityQueryOp.Between, StartDate, EndDate);
             }
             return Query<viewTransactionFullDetail>(query).ToList();
         }

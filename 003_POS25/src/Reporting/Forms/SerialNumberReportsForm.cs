@@ -32,7 +32,7 @@ namespace POS2_5.Reporting.Forms
             query.AddClause(SerialNumberAuditDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, GlobalPM.Instance.CompanyCode);
             if (_invGroupId.HasValue)
                 query.AddClause(SerialNumberAuditDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, _invGroupId.Value);
-            query.AddClause(SerialNumberAuditDataRow.ActionTimeStampEntityColumn, EntityQueryOp.Between, StartDate, EndDate.AddDays(1));
+            query.AddClause(SerialNumberAuditDataRow.ActionTimeStampEntityColumn, EntityQueryOp.Between, StartDate, EndDate);
             return Query<SerialNumberAudit>(query).OrderBy(a => a.ActionTimeStamp).ToList();
         }
     }

@@ -22,7 +22,7 @@ namespace POS2_5.Reporting.Forms
         {
             var query = new RdbQuery(typeof(CashDrawerAudit));
             query.AddClause(CashDrawerAuditDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, GlobalPM.Instance.CompanyCode);
-            query.AddClause(CashDrawerAuditDataRow.TimeStampEntityColumn, EntityQueryOp.Between, StartDate, EndDate.AddDays(1));
+            query.AddClause(CashDrawerAuditDataRow.TimeStampEntityColumn, EntityQueryOp.Between, StartDate, EndDate);
             return Query<CashDrawerAudit>(query).OrderBy(c => c.TimeStamp).ToList();
         }
     }

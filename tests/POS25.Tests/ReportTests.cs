@@ -1,0 +1,168 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using EntityServices.Services;
+using EntityServices.Utilities;
+using EntityServices.ViewModels;
+using IdeaBlade.Persistence;
+using IdeaBlade.Util;
+using POS2_5;
+using POS2_5.Enums;
+using POS2_5.Reporting;
+using POS2_5.Reporting.Forms;
+using RT2_5.Models;
+using Xunit;
+
+namespace POS25.Tests
+{
+    [Collection("Program")]
+    public class ReportTests
+    {
+        // A clerk's eight-hour time card of today is listed by the time-card report, run for today
+        // from the reports screen, with the clerk, the store and the hours.
+        [Fact]
+        public void TheTimeCardReportListsTodaysCardWithItsEmployeeAndHours()
+        {
+            ReportingBaseUserControlV2 reports = OpenReports();
+            GlobalPM global = GlobalPM.Instance;
+            Employee clerk = EntityTools.GetEmployeeById(global.PersistenceManager, 2, QueryStrategy.Normal);
+            Timecard card = Timecard.Create(global.PersistenceManager, clerk, global.InvGroupId, DateTime.Today.AddHours(1), LoggingService.Instance, global.ExCoreInfo);
+            card.ClockOutDateTime = card.ClockInDateTime.AddHours(8);
+            card.TotalSeconds = (card.ClockOutDateTime.Value - card.ClockInDateTime).TotalSeconds;
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+
+            viewTimeCardViewModel listed = Assert.Single(Run<TimeCardReportsForm>(reports, "tileTimeCard", Bound).Cast<viewTimeCardViewModel>());
+            Assert.Equal("clerk", listed.UserName);
+            Assert.Equal("Main Street Store", listed.StoreName);
+            Assert.Equal(card.ClockInDateTime, listed.ClockInDateTime);
+            Assert.Equal(8 * 3600d, listed.TotalSeconds);
+        }
+
+        // A drawer count saved on the count screen is listed by the drawer count report with its
+        // amount, workstation and employee.
+        [Fact]
+        public void TheDrawerCountReportListsASavedCount()
+        {
+            ReportingBaseUserControlV2 reports = OpenReports();
+            using (CashDrawerCountForm count = new CashDrawerCountForm())
+            {
+                NumericUpDown[] counts = TestSession.Field<NumericUpDown[]>(count, "_counts");
+                counts[0].Value = 1;
+                counts[2].Value = 2;
+                Click(count, "Open Drawer");
+                Assert.Equal(DialogResult.OK, count.DialogResult);
+            }
+
+            viewCashDrawerCountViewModel listed = Assert.Single(Run<CashDrawerCountReportsForm>(reports, "tileCashDrawerCount", Bound).Cast<viewCashDrawerCountViewModel>());
+            Assert.Equal(140m, listed.DrawerOpenAmount);
+            Assert.Equal("POS-01", listed.WorkstationName);
+            Assert.Equal("manager", listed.UserName);
+        }
+
+        // The manager's reports screen, reached from the main window, with a receipt printer that
+        // this machine lacks (what is printed goes to a PDF file).
+        private static ReportingBaseUserControlV2 OpenReports()
+        {
+            TestSession.NewStore();
+            POSMain main = new POSMain(IdeaBladeConfig.Instance);
+            GlobalPM global = TestSession.StartBehindLicence();
+            Panel dock = TestSession.Field<Panel>(main, "dockPanel");
+            Send(main, POS_ScreenChangeEnums.Login);
+            Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
+            WorkstationPrinterLayout printer = WorkstationPrinterLayout.Create(global.PersistenceManager, global.CompanyCode,
+                global.Workstation.WorkstationId, global.Employee.EmployeeId, LoggingService.Instance, global.LoggingLevel);
+            printer.PrinterLayoutId = 1;
+            printer.PrinterName = "Receipt";
+            global.WorkstationLayouts[1] = printer;
+            global.Workstation.SalesReceiptLayoutId = 1;
+            global.Workstation.AutoPrintCashCount = true;
+            Send(main, POS_ScreenChangeEnums.Reports);
+            return dock.Controls.OfType<ReportingBaseUserControlV2>().Single();
+        }
+
+        // A completed cash sale of today is listed by the daily sales report with its total; a
+        // sale dated tomorrow lies past the report's end date, today.
+        [Fact]
+        public void TheDailySalesReportListsTodaysCashSale()
+        {
+            ReportingBaseUserControlV2 reports = OpenReports();
+            Transaction sale = EndOfDayTests.CashSale(12.34m);
+            GlobalPM global = GlobalPM.Instance;
+            EndOfDayTests.CashSale(5m).EndDate = DateTime.Today.AddDays(1).AddHours(12);
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+
+            Transaction listed = Assert.Single(Run<DailySalesReportsForm>(reports, "tileDailySales",
+                form => (IList)Field<GridControl>(form, "gcReport").DataSource).Cast<Transaction>());
+            Assert.Equal(sale.TransactionNumber, listed.TransactionNumber);
+            Assert.Equal(12.34m, listed.Total);
+        }
+
+        // Clicks the report's tile and, in the report form it opens, Refresh Data with the form's
+        // own dates (the last week through today); returns the rows the form bound.
+        private static IList Run<T>(ReportingBaseUserControlV2 reports, string tile, Func<T, IList> bound) where T : Form
+        {
+            IList rows = null;
+            TestSession.Answer<T>(form =>
+            {
+                bool fetched = false;
+                Field<BackgroundWorker>(form, "bgwFetchData").RunWorkerCompleted += (s, e) => fetched = true;
+                Click(form, "Refresh Data");
+                DateTime until = DateTime.Now.AddSeconds(30);
+                while (!fetched && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                }
+
+                rows = bound(form);
+                form.Close();
+            });
+            TestSession.Field<TileItem>(reports, tile).PerformItemClick();
+            Assert.NotNull(rows);
+            return rows;
+        }
+
+        private static IList Bound(Form form)
+        {
+            return (IList)Field<BindingSource>(form, "bsDataList").DataSource;
+        }
+
+        // A field of the form or of the class it derives from.
+        private static T Field<T>(object owner, string name)
+        {
+            Type type = owner.GetType();
+            while (type.GetField(name, TestSession.Private) == null)
+            {
+                type = type.BaseType;
+            }
+
+            return (T)type.GetField(name, TestSession.Private).GetValue(owner);
+        }
+
+        private static void Click(Control parent, string text)
+        {
+            Click(Buttons(parent).First(b => b.Text == text));
+        }
+
+        private static IEnumerable<SimpleButton> Buttons(Control parent)
+        {
+            return parent.Controls.OfType<SimpleButton>().Concat(parent.Controls.Cast<Control>().SelectMany(Buttons));
+        }
+
+        // A click on the button, as a click on it runs it (PerformClick needs a shown window).
+        private static void Click(SimpleButton button)
+        {
+            typeof(Control).GetMethod("OnClick", TestSession.Private).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
+        {
+            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
+            Application.DoEvents();
+        }
+    }
+}
