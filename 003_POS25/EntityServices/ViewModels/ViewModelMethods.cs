@@ -384,6 +384,8 @@ namespace EntityServices.ViewModels
         {
             _entity = defectiveItem;
             CopyFrom(defectiveItem);
+            // A defective item is one unit, or its UOM quantity for a product sold by measure.
+            Quantity = defectiveItem.UOMQty > 0 ? defectiveItem.UOMQty : 1;
         }
 
         /// <summary>The defective-item row this line was built from.</summary>

@@ -474,7 +474,7 @@ namespace EntityServices.ViewModels
             CopyFrom(firstItem);
         }
 
-        public List<DefectiveItemViewModel> DefectiveItems { get; set; }
+        public List<DefectiveItemViewModel> DefectiveItems { get; set; } = new List<DefectiveItemViewModel>();
 
         public decimal Quantity { get; set; }
 

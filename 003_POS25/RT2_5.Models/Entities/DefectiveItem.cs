@@ -48,6 +48,7 @@ namespace RT2_5.Models
             entity.InvGroupId = invGroupId;
             entity.ProductId = productId;
             entity.ReturnReason = returnReason;
+            entity.Processed = false;
             entity.CreateDate = DateTime.Now;
             pm.AddEntity(entity);
             ModelLog.Created(logger, entity, exCoreInfo?.LoggingLevel);

@@ -56,6 +56,7 @@ namespace POS2_5.ViewModels
         public SelectCartItemViewModel(Product product, InvStoreQty invStoreQty)
         {
             this._selectSequence = -1;
+            ProductId = product.Id;
             Sku = product.Sku;
             SkuExtended = product.SkuExtended;
             Description = product.Description;

@@ -47,10 +47,12 @@ namespace DevExpress.XtraBars.Navigation
         protected override void InsertItem(int index, NavigationPageBase item) { base.InsertItem(index, item); if (!owner.Controls.Contains(item)) owner.Controls.Add(item); item.Visible = owner.SelectedPage == item; }
     }
 
-    public class NavigationFrame : Panel
+    public class NavigationFrame : Panel, ISupportInitialize
     {
         NavigationPageBase selected;
         public NavigationFrame() { Pages = new NavigationPageCollection(this); }
+        public void BeginInit() { }
+        public void EndInit() { }
         public NavigationPageCollection Pages { get; private set; }
         public DefaultBoolean AllowTransitionAnimation { get; set; }
         public event SelectedPageChangedEventHandler SelectedPageChanged;

@@ -784,8 +784,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 else if (Grid.CurrentCell != null)
                     Grid.CurrentCell = null;
             }
-            catch (InvalidOperationException)
+            catch (Exception e) when (e is InvalidOperationException || e is ArgumentOutOfRangeException)
             {
+                // Mono's grid can't scroll to a row while it shows none (a hidden window or tab).
             }
             finally
             {

@@ -71,7 +71,8 @@ namespace IdeaBlade.Persistence
             Define("viewProductCompanyQty", "Product", "p")
                 .Map("OnHandQty", Sum("InvStoreQty", "ProductId", "p.Id", "StoreQuantity"))
                 .Map("UOMOnHandQty", Sum("InvStoreQty", "ProductId", "p.Id", "UOMStoreQty"));
-            Define("viewProductListHO", "Product", "p").Map("CatalogPrice", "p.Price");
+            Define("viewProductListHO", "Product", "p").Join("Department", "d", "p.DepartmentCode", "d.DepartmentCode").Join("Category", "c", "p.CategoryCode", "c.CategoryCode")
+                .Map("ProductId", "p.Id").Map("CatalogPrice", "p.Price").Map("Department", "d.Description").Map("Category", "c.Description");
             Define("viewProductListLite", "Product", "p").Map("CatalogPrice", "p.Price");
             Define("viewProductPriceBook", "Product", "p").Map("CatalogPrice", "p.Price");
             Define("viewProductRecoverTransaction", "Product", "p").Join("Department", "Dept", "p.DepartmentId", "Dept.Id").Join("Brand", "b", "p.BrandId", "b.BrandCode")

@@ -1,0 +1,253 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using IdeaBlade.Util;
+using POS2_5;
+using POS2_5.Enums;
+using POS2_5.Products;
+using POS2_5.UserControls;
+using POS2_5.ViewModels;
+using RT2_5.Models;
+using Xunit;
+
+namespace POS25.Tests
+{
+    [Collection("Program")]
+    public class ProductTests
+    {
+        // The catalog's Add button opens the new-product form; a product saved there with its
+        // sku, description, department and price is in the store and on the catalog.
+        [Fact]
+        public void AProductAddedFromTheCatalogIsInTheStore()
+        {
+            ViewProductCatalog catalog = OpenCatalog(LogIn(out Panel dock), dock);
+            string asked = null;
+            TestSession.Answer<AddProduct>(form =>
+            {
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
+                TestSession.Field<TextEdit>(form, "txtSku").Text = "9100";
+                TestSession.Field<TextEdit>(form, "txtSkuExt").Text = "9100-OS";
+                TestSession.Field<TextEdit>(form, "txtDescription").Text = "Wool Beanie";
+                TestSession.Field<LookUpEdit>(form, "lookupDepartments").EditValue = 300L;
+                TestSession.Field<LookUpEdit>(form, "lookupVendor").EditValue = 1L;
+                TestSession.Field<SpinEdit>(form, "spinPrice").EditValue = 19.99m;
+                TestSession.Field<SpinEdit>(form, "spinStoreQty").EditValue = 5m;
+                Click(form, "btnCreate");
+            });
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { asked = e.Text; e.Result = DialogResult.OK; };
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                Click(catalog, "btnAddNewProduct");
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+
+            Assert.Equal("Product Created!", asked);
+            Product saved = Stored<Product>(ProductDataRow.SkuEntityColumn, "9100").Single();
+            Assert.Equal("Wool Beanie", saved.Description);
+            Assert.Equal(300L, saved.DepartmentCode);
+            Assert.Equal(19.99m, saved.Price);
+            Assert.Equal(5, Stored<InvStoreQty>(InvStoreQtyDataRow.ProductIdEntityColumn, saved.Id).Single().StoreQuantity);
+            ViewProductsCatalogViewModel shown = TestSession.Field<ViewProductsCatalogViewModel>(catalog, "_vm");
+            Assert.Contains(shown.ProductCatalog, p => p.ProductId == saved.Id);
+        }
+
+        // A SKU already in use is refused when the new product is created: nothing is saved.
+        [Fact]
+        public void ASkuAlreadyInUseIsRefused()
+        {
+            ViewProductCatalog catalog = OpenCatalog(LogIn(out Panel dock), dock);
+            string asked = null;
+            TestSession.Answer<AddProduct>(form =>
+            {
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
+                TextEdit sku = TestSession.Field<TextEdit>(form, "txtSku");
+                sku.Text = "1001";
+                typeof(Control).GetMethod("OnLeave", TestSession.Private).Invoke(sku, new object[] { EventArgs.Empty });
+                WaitFor(() => !TestSession.Field<Timer>(form, "skuCheckTimer").Enabled);
+                TestSession.Field<TextEdit>(form, "txtDescription").Text = "Wool Beanie";
+                TestSession.Field<LookUpEdit>(form, "lookupDepartments").EditValue = 300L;
+                TestSession.Field<LookUpEdit>(form, "lookupVendor").EditValue = 1L;
+                Click(form, "btnCreate");
+                Click(form, "btnCancel");
+            });
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { asked = e.Text; e.Result = DialogResult.OK; };
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                Click(catalog, "btnAddNewProduct");
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+
+            Assert.Contains("Sku is already in use", asked);
+            Assert.Empty(Stored<Product>(ProductDataRow.DescriptionEntityColumn, "Wool Beanie"));
+        }
+
+        // The catalog's Update button opens the product; a new price saved there is the stored
+        // product's price, and the change is audited.
+        [Fact]
+        public void APriceUpdatedFromTheCatalogIsStored()
+        {
+            ViewProductCatalog catalog = OpenCatalog(LogIn(out Panel dock), dock);
+            Focus(catalog, 4L);
+            string told = null;
+            TestSession.Answer<AddProduct>(form =>
+            {
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
+                TestSession.Field<SpinEdit>(form, "spinPrice").EditValue = 29.99m;
+                Click(form, "btnUpdate");
+            });
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { told = e.Text; e.Result = DialogResult.OK; };
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                Click(catalog, "btnUpdateProduct");
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+
+            Assert.Contains("updated successfully", told);
+            Assert.Equal(29.99m, Stored<Product>(ProductDataRow.IdEntityColumn, 4L).Single().Price);
+            PriceChangeAudit audit = Stored<PriceChangeAudit>(PriceChangeAuditDataRow.ProductIdEntityColumn, 4L).Single();
+            Assert.Equal(29.99m, audit.ResultingFieldValue);
+        }
+
+        // The hub's Adjust Quantities: a product counted at 15 where the store held 12 is stored at
+        // 15, with an audit of the 3 added.
+        [Fact]
+        public void ACountedQuantityReplacesTheStoreQuantityAndIsAudited()
+        {
+            POSMain main = LogIn(out Panel dock);
+            Send(main, POS_ScreenChangeEnums.InventoryManagement);
+            DialogResult closed = DialogResult.None;
+            TestSession.Answer<QuantityAdjustmentForm>(form =>
+            {
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
+                GridView grid = TestSession.Field<GridView>(form, "gvStoreQtys");
+                var rows = TestSession.Field<List<SelectCartItemViewModel>>(form, "_storeQtys");
+                grid.SetRowCellValue(grid.GetRowHandle(rows.FindIndex(r => r.ProductId == 1L)), TestSession.Field<GridColumn>(form, "colSelectedQuantity"), 15m);
+                Click(form, "btnNext");
+                Click(form, "btnFinish");
+                closed = form.DialogResult;
+            });
+            Click(dock.Controls.OfType<InventoryManagementOptions>().Single(), "ADJUST QUANTITIES");
+
+            Assert.Equal(DialogResult.OK, closed);
+            Assert.Equal(15, Stored<InvStoreQty>(InvStoreQtyDataRow.ProductIdEntityColumn, 1L).Single().StoreQuantity);
+            InvStoreQtyAudit audit = Stored<InvStoreQtyAudit>(InvStoreQtyAuditDataRow.ProductIdEntityColumn, 1L).Single();
+            Assert.Equal(12m, audit.InitialQty);
+            Assert.Equal(3m, audit.QtyChanged);
+            Assert.Equal(15m, audit.ResultingQty);
+            Assert.Equal("Quantity Adjustment", audit.DocType);
+        }
+
+        // The hub's Damaged / Defective screen: two damaged units of a product recorded there are
+        // listed against it.
+        [Fact]
+        public void DamagedUnitsRecordedAreListed()
+        {
+            POSMain main = LogIn(out Panel dock);
+            Send(main, POS_ScreenChangeEnums.InventoryManagement);
+            Click(dock.Controls.OfType<InventoryManagementOptions>().Single(), "DAMAGED / DEFECTIVE");
+            ManageDamagedOrDefective screen = dock.Controls.OfType<ManageDamagedOrDefective>().Single();
+            TestSession.Answer<AddDefectiveOrDamagedProducts>(form =>
+            {
+                TestSession.Field<TextEdit>(form, "txtSku").Text = "1002";
+                TestSession.Field<SpinEdit>(form, "spinQuantity").EditValue = 2m;
+                TestSession.Field<TextEdit>(form, "txtReason").Text = "Torn seam";
+                Click(form, "OK");
+            });
+            BackgroundWorker worker = TestSession.Field<BackgroundWorker>(screen, "bgwGetDefective");
+            WaitFor(() => !worker.IsBusy);
+            Click(screen, "btnAddDefective");
+            WaitFor(() => !worker.IsBusy);
+
+            Assert.Equal(2, Stored<DefectiveItem>(DefectiveItemDataRow.ProductIdEntityColumn, 4L).Length);
+            var listed = TestSession.Field<List<EntityServices.ViewModels.DamagedOrDefectiveViewModel>>(screen, "_defective");
+            Assert.Equal(2m, listed.Single(p => p.ProductId == 4L).Quantity);
+        }
+
+        private static POSMain LogIn(out Panel dock)
+        {
+            TestSession.StartBehindLicence();
+            POSMain main = new POSMain(IdeaBladeConfig.Instance);
+            TestSession.StartBehindLicence();
+            dock = TestSession.Field<Panel>(main, "dockPanel");
+            Send(main, POS_ScreenChangeEnums.Login);
+            Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
+            return main;
+        }
+
+        // The inventory hub's catalog button, then the wait for the catalog's load.
+        private static ViewProductCatalog OpenCatalog(POSMain main, Panel dock)
+        {
+            Send(main, POS_ScreenChangeEnums.InventoryManagement);
+            Click(dock.Controls.OfType<InventoryManagementOptions>().Single(), "PRODUCT CATALOG");
+            ViewProductCatalog catalog = dock.Controls.OfType<ViewProductCatalog>().Single();
+            WaitFor(() => !TestSession.Field<BackgroundWorker>(catalog, "bgwLoadProducts").IsBusy);
+            return catalog;
+        }
+
+        // Focuses the catalog row of that product, as a click on it does.
+        private static void Focus(ViewProductCatalog catalog, long productId)
+        {
+            ViewProductsCatalogViewModel shown = TestSession.Field<ViewProductsCatalogViewModel>(catalog, "_vm");
+            GridView grid = TestSession.Field<GridView>(catalog, "gvPOS_ProductCatalog");
+            grid.FocusedRowHandle = grid.GetRowHandle(shown.ProductCatalog.IndexOf(shown.ProductCatalog.Single(p => p.ProductId == productId)));
+        }
+
+        private static T[] Stored<T>(EntityColumn column, object value) where T : Entity
+        {
+            RdbQuery query = new RdbQuery(typeof(T));
+            query.AddClause(column, EntityQueryOp.EQ, value);
+            return TestSession.Reconnect().GetEntities<T>(query, QueryStrategy.DataSourceOnly).ToArray();
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+            }
+
+            Application.DoEvents();
+        }
+
+        // Clicks the button of that name or text, as a click on it does (PerformClick needs a
+        // shown window).
+        private static void Click(Control parent, string nameOrText)
+        {
+            SimpleButton button = Find(parent, nameOrText);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        private static SimpleButton Find(Control parent, string nameOrText)
+        {
+            return parent.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.Name == nameOrText || b.Text == nameOrText)
+                ?? parent.Controls.Cast<Control>().Select(c => Find(c, nameOrText)).FirstOrDefault(b => b != null);
+        }
+
+        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
+        {
+            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
+            Application.DoEvents();
+        }
+    }
+}
