@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using EntityServices.DTO;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;
@@ -67,8 +68,12 @@ namespace EntityServices.Services
 
         public T GetById(PersistenceManager pm, long id, ILoggingService logger, QueryStrategy strategy, LogLevel loggingLevel)
         {
-            return First(pm, GetBy(pm, logger, strategy, loggingLevel, "Id", id));
+            return First(pm, GetBy(pm, logger, strategy, loggingLevel, KeyColumnName, id));
         }
+
+        // The type's declared key column (Customer's is CustomerCode), else Id.
+        private static readonly string KeyColumnName = typeof(T).GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy)
+            .Select(f => f.GetValue(null)).OfType<EntityColumn>().FirstOrDefault(c => c.IsPrimaryKey)?.ColumnName ?? "Id";
 
         public EntityList<T> GetByIdList(PersistenceManager pm, IEnumerable<long> ids, ILoggingService logger, QueryStrategy strategy, LogLevel loggingLevel)
         {

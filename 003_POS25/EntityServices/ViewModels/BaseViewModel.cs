@@ -32,7 +32,9 @@ namespace EntityServices.ViewModels
         {
             if (source == null || source is string || source.GetType().IsPrimitive)
                 return;
-            var targets = PropertiesOf(GetType()).Where(p => p.CanWrite).ToDictionary(p => p.Name);
+            // A property hidden by a derived one of the same name (WorkOrderProductViewModel.WorkOrderId) is left out.
+            var targets = PropertiesOf(GetType()).Where(p => p.CanWrite).GroupBy(p => p.Name)
+                .ToDictionary(g => g.Key, g => g.First(p => !g.Any(o => o.DeclaringType.IsSubclassOf(p.DeclaringType))));
             foreach (var property in PropertiesOf(source.GetType()))
             {
                 if (!property.CanRead || !targets.TryGetValue(property.Name, out var target) || property.DeclaringType == typeof(System.Data.DataRow))

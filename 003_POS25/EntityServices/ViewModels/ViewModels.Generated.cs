@@ -899,9 +899,9 @@ namespace EntityServices.ViewModels
 
         public string WorkOrderNotes { get; set; }
 
-        public List<object> WoDetails { get; set; }
+        public List<object> WoDetails { get; set; } = new List<object>();
 
-        public List<object> Properties { get; set; }
+        public List<object> Properties { get; set; } = new List<object>();
 
         public string CustomerCompany { get; set; }
 
@@ -1144,6 +1144,9 @@ namespace EntityServices.ViewModels
         public ProductViewModel(object p)
         {
             CopyFrom(p);
+            // A view that carries only the catalog price (viewProductCatalog) sells at that price.
+            if (p != null && p.GetType().GetProperty("Price") == null)
+                Price = CatalogPrice;
         }
 
         public long ProductId { get; set; }

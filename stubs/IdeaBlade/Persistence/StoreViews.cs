@@ -59,7 +59,8 @@ namespace IdeaBlade.Persistence
             Define("viewGetDefectiveQtys", "DefectiveItem", "d").Join("Product", "p", "d.ProductId", "p.Id");
             Define("viewHeldSalesDetail", "Transaction", "t").Join("TransactionType", "tt", "t.TransactionTypeId", "tt.Id")
                 .Join("Customer", "Customer", "t.CustomerCode", "Customer.CustomerCode").Map("TransactionType", "tt.Display");
-            Define("viewInvGroupBarcodeSearch", "ProductBarcode", "b").Join("Product", "p", "b.ProductId", "p.Id").Map("ProductInactive", "p.Inactive");
+            Define("viewInvGroupBarcodeSearch", "ProductBarcode", "b").Join("Product", "p", "b.ProductId", "p.Id").JoinAll("InvStoreQty", "q", "b.ProductId", "q.ProductId")
+                .Map("ProductInactive", "p.Inactive");
             Define("viewInvGroupDetails", "InvGroup", "g");
             Define("viewInvStoreQty", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id");
             Define("viewInvStoreQtyProductDetail", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("CatalogPrice", "p.Price").Map("Id", "p.Id");
@@ -67,7 +68,7 @@ namespace IdeaBlade.Persistence
                 .Map("LineItemCustomerCode", "t.CustomerCode").Map("TransactionType", "tt.Display");
             Define("viewPOSFindTransaction", "Transaction", "t").Join("Customer", "Customer", "t.CustomerCode", "Customer.CustomerCode");
             Define("viewProductCatalog", "Product", "p").Join("Department", "Department", "p.DepartmentId", "Department.Id")
-                .Map("CatalogPrice", "p.Price").Map("DepartmentName", "Department.Description");
+                .Map("CatalogPrice", "p.Price").Map("DepartmentName", "Department.Description").Map("ProductId", "p.Id");
             Define("viewProductCompanyQty", "Product", "p")
                 .Map("OnHandQty", Sum("InvStoreQty", "ProductId", "p.Id", "StoreQuantity"))
                 .Map("UOMOnHandQty", Sum("InvStoreQty", "ProductId", "p.Id", "UOMStoreQty"));

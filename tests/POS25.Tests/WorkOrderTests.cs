@@ -1,0 +1,261 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using EntityServices.Services;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using IdeaBlade.Util;
+using POS2_5;
+using POS2_5.Enums;
+using POS2_5.Prompts;
+using POS2_5.UserControls;
+using POS2_5.Utilities;
+using POS2_5.ViewModels;
+using POS2_5.WorkOrders;
+using RT2_5.Models;
+using Xunit;
+
+namespace POS25.Tests
+{
+    [Collection("Program")]
+    public class WorkOrderTests : IDisposable
+    {
+        // Every message box is answered Yes (or OK) and its text kept.
+        private readonly List<string> _asked = new List<string>();
+        private readonly EventHandler<XtraMessageShowingArgs> _answer;
+        private POSMain _main;
+        private Panel _dock;
+
+        public WorkOrderTests()
+        {
+            _answer = (s, e) =>
+            {
+                _asked.Add(e.Text);
+                e.Result = e.Buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
+            };
+            XtraMessageBox.Showing += _answer;
+        }
+
+        public void Dispose()
+        {
+            XtraMessageBox.Showing -= _answer;
+        }
+
+        // From the main menu's work-order list, a work order is added for a seeded customer: a
+        // tee scanned as a part and a technician's labour, saved, then completed.
+        [Fact]
+        public void AWorkOrderIsCreatedForACustomerSavedAndCompleted()
+        {
+            AddWorkOrder(OpenList(), form =>
+            {
+                TestSession.Answer<SelectTechnician>(prompt => Click(prompt, "Select"));
+                Invoke(form, "hyperlinkLabelControl1_Click", EventArgs.Empty);
+                TestSession.Field<GridView>(form, "gvLaborRecords").SetRowCellValue(0, "TotalHours", 1.5m);
+                Invoke(form, "btnSave_Click", EventArgs.Empty);
+                Invoke(form, "btnComplete_Click", EventArgs.Empty);
+            });
+
+            WorkOrder stored = StoredWorkOrders(1).Single();
+            Assert.Equal("COMPLETE", stored.WorkOrderStatus);
+            WorkOrderDetail part = Assert.Single(stored.WorkOrderDetails);
+            Assert.Equal(1L, part.ProductId);
+            Assert.Equal(14.99m, part.UnitPrice);
+            Assert.Equal(1.5m, Assert.Single(stored.WorkOrderTechnicians).TotalHours);
+            Assert.Equal(14.99m + 90m, stored.SubTotal);
+            Assert.Contains(_asked, text => text.StartsWith("Confirm Completing"));
+        }
+
+        // The editor's Print saves the new work order and prints its full document: with no
+        // printer set up, a PDF.
+        [Fact]
+        public void PrintingANewWorkOrderSavesItAndPrintsTheDocument()
+        {
+            AllOpenWorkOrders list = OpenList();
+            // The work-order receipt layout points at a printer this machine lacks.
+            GlobalPM global = GlobalPM.Instance;
+            WorkstationPrinterLayout printer = WorkstationPrinterLayout.Create(global.PersistenceManager, global.CompanyCode,
+                global.Workstation.WorkstationId, global.Employee.EmployeeId, LoggingService.Instance, global.LoggingLevel);
+            printer.PrinterLayoutId = 1;
+            printer.PrinterName = "Receipt";
+            global.WorkstationLayouts[1] = printer;
+            global.Workstation.WorkOrderReceiptLayoutId = 1;
+            string[] before = Printed();
+            AddWorkOrder(list, form =>
+            {
+                TestSession.Answer<WO_PrintPrompt>(prompt => Click(prompt, "Print Full WO Doc"));
+                Invoke(form, "btnPrint_Click", EventArgs.Empty);
+            });
+
+            Assert.Equal("OPEN", StoredWorkOrders(1).Single().WorkOrderStatus);
+            // The report prints off the window's thread.
+            WaitFor(() => Printed().Except(before).Any());
+        }
+
+        // A completed work order, opened again from the list, is voided by a manager.
+        [Fact]
+        public void ACompletedWorkOrderOpenedFromTheListIsVoided()
+        {
+            AllOpenWorkOrders list = OpenList();
+            AddWorkOrder(list, form => Invoke(form, "btnComplete_Click", EventArgs.Empty));
+            ListField<ManageWorkOrdersViewModel>(list, "_vm").WorkOrderStatuses.Single(s => s.Display == "COMPLETE").Selected = true;
+            Invoke(list, "btnApplyFilters_Click", EventArgs.Empty);
+            WaitFor(() => !ListField<BackgroundWorker>(list, "bgwGetWorkOrders").IsBusy);
+            ListField<GridView>(list, "gvWOrkOrders").FocusedRowHandle = 0;
+
+            TestSession.Answer<AddOrUpdateWorkOrder>(form =>
+            {
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadWorkOrder").IsBusy);
+                Invoke(form, "btnVoid_Click", EventArgs.Empty);
+                CloseIfOpen(form);
+            });
+            Invoke(list, "btnUpdateWorkOrder_Click", EventArgs.Empty);
+
+            WorkOrder stored = StoredWorkOrders(1).Single();
+            Assert.Equal("VOIDED", stored.WorkOrderStatus);
+            Assert.True(stored.IsVoided);
+            Assert.Equal(GlobalPM.Instance.Employee.EmployeeId, stored.VoidedBy);
+        }
+
+        // The main menu's work-order dashboard lists the open work order under the technician
+        // whose labour is on it.
+        [Fact]
+        public void TheDashboardShowsATechniciansOpenWorkOrder()
+        {
+            AllOpenWorkOrders list = OpenList();
+            AddWorkOrder(list, form =>
+            {
+                TestSession.Answer<SelectTechnician>(prompt => Click(prompt, "Select"));
+                Invoke(form, "hyperlinkLabelControl1_Click", EventArgs.Empty);
+            });
+
+            Send(_main, POS_ScreenChangeEnums.MainMenu);
+            Click(_dock.Controls.OfType<POS2_5.MainMenu>().Single(), "WORK ORDER DASHBOARD");
+            WorkOrderDashboard dashboard = _dock.Controls.OfType<WorkOrderDashboard>().Single();
+            GridView workLoad = TestSession.Field<GridView>(dashboard, "gvWorkLoad");
+            Assert.Equal(1, workLoad.RowCount);
+            Assert.Equal(StoredWorkOrders(1).Single().Id, (long?)workLoad.GetRowCellValue(0, "WorkOrderId"));
+        }
+
+        // The list's Add Work Order for customer 1: the tee is scanned onto the new order, then
+        // the rest is done, and Save and Close.
+        private static void AddWorkOrder(AllOpenWorkOrders list, Action<AddOrUpdateWorkOrder> rest)
+        {
+            PickCustomer(1);
+            TestSession.Answer<AddOrUpdateWorkOrder>(form =>
+            {
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadCustAndTechs").IsBusy);
+                TestSession.Field<TextEdit>(form, "txtBarcode").Text = "010000000001";
+                Invoke(form, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Return));
+                rest(form);
+                Invoke(form, "btnSaveAndClose_Click", EventArgs.Empty);
+                CloseIfOpen(form);
+            });
+            Invoke(list, "btnAddWorkOrder_Click", EventArgs.Empty);
+            WaitFor(() => !ListField<BackgroundWorker>(list, "bgwGetWorkOrders").IsBusy);
+        }
+
+        // A dialog the program failed to close is closed, so the test fails on its checks instead of waiting.
+        private static void CloseIfOpen(Form form)
+        {
+            if (form.DialogResult == DialogResult.None)
+            {
+                form.Close();
+            }
+        }
+
+        // What the printer's stand-in has written: with no printer, each print is a PDF file.
+        private static string[] Printed()
+        {
+            string folder = ConfigurationManager.AppSettings["PrinterOutputFolder"] ?? Path.Combine(Path.GetTempPath(), "POS25-printer");
+            return Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf") : new string[0];
+        }
+
+        private AllOpenWorkOrders OpenList()
+        {
+            TestSession.StartBehindLicence();
+            POSMain main = _main = new POSMain(IdeaBladeConfig.Instance);
+            TestSession.StartBehindLicence();
+            Panel dock = _dock = TestSession.Field<Panel>(main, "dockPanel");
+            Send(main, POS_ScreenChangeEnums.Login);
+            Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
+            // What startup loads for the store: its tax rate.
+            POSQuickRefreshCacheDataUtil.LoadInvGroup(GlobalPM.Instance);
+            Click(dock.Controls.OfType<POS2_5.MainMenu>().Single(), "WORK ORDERS");
+            AllOpenWorkOrders list = dock.Controls.OfType<AllOpenWorkOrders>().Single();
+            WaitFor(() => !ListField<BackgroundWorker>(list, "bgwGetWorkOrders").IsBusy);
+            return list;
+        }
+
+        // Answers the customer prompt with the seeded customer of that code, once its list loaded.
+        private static void PickCustomer(long customerCode)
+        {
+            TestSession.Answer<SelectCustomerPrompt>(prompt =>
+            {
+                WaitFor(() => TestSession.Field<SimpleButton>(prompt, "btnAccept").Enabled);
+                TestSession.Field<SearchLookUpEdit>(prompt, "searchLookupCustomer").EditValue = customerCode;
+                Click(prompt, "Accept");
+            });
+        }
+
+        private static EntityList<WorkOrder> StoredWorkOrders(long customerCode)
+        {
+            RdbQuery query = new RdbQuery(typeof(WorkOrder));
+            query.AddClause(WorkOrderDataRow.CustomerCodeEntityColumn, EntityQueryOp.EQ, customerCode);
+            return TestSession.Reconnect().GetEntities<WorkOrder>(query, QueryStrategy.DataSourceOnly);
+        }
+
+        // The list's controls live in AllOpenWorkOrders, which the main window's ManageWorkOrders extends.
+        private static T ListField<T>(AllOpenWorkOrders list, string name)
+        {
+            return (T)typeof(AllOpenWorkOrders).GetField(name, TestSession.Private).GetValue(list);
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+            }
+
+            Assert.True(done());
+        }
+
+        private static void Invoke(object owner, string handler, EventArgs args)
+        {
+            Type type = owner.GetType();
+            while (type.GetMethod(handler, TestSession.Private) == null)
+            {
+                type = type.BaseType;
+            }
+
+            type.GetMethod(handler, TestSession.Private).Invoke(owner, new object[] { null, args });
+        }
+
+        // Clicks the button of that text, as a click on it does (PerformClick needs a shown window).
+        private static void Click(Control parent, string text)
+        {
+            SimpleButton button = Find(parent, text);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        private static SimpleButton Find(Control parent, string text)
+        {
+            return parent.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.Text == text)
+                ?? parent.Controls.Cast<Control>().Select(c => Find(c, text)).FirstOrDefault(b => b != null);
+        }
+
+        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
+        {
+            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
+            Application.DoEvents();
+        }
+    }
+}
