@@ -801,14 +801,14 @@ namespace POS2_5.Kiosk
         }
 
         /// <summary>
-        /// The kiosk hides itself first and closes the customer search. An empty cart logs out
-        /// straight away. With items in the cart, the shopper is asked to confirm, and dismissing
-        /// that prompt returns to the kiosk without logging out.
+        /// The kiosk hides itself first, and closes the customer search just before it logs out (a
+        /// voided sale's reset shows the search again). An empty cart logs out straight away. With
+        /// items in the cart, the shopper is asked to confirm, and dismissing that prompt returns
+        /// to the kiosk without logging out.
         /// </summary>
         private void Exit()
         {
             Hide();
-            _kioskCustomerSearch.Close();
             if (_kiosk.CartItems.Count() > 0)
             {
                 using (var kp = new KioskPrompt())
@@ -859,6 +859,7 @@ namespace POS2_5.Kiosk
                 }
 
             }
+            _kioskCustomerSearch.Close();
             SendMessage.Invoke(POS_ScreenChangeEnums.Logout);
         }
 

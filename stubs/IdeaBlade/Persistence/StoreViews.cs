@@ -32,7 +32,7 @@ namespace IdeaBlade.Persistence
             Define("viewCashDrawerCount", "CashDrawerCount", "c").Join("Workstation", "w", "c.WorkstationId", "w.WorkstationId")
                 .Join("Employee", "e", "c.EmployeeId", "e.EmployeeId").Join("InvGroup", "g", "c.InvGroupId", "g.InvGroupId")
                 .Map("TimeStamp", "c.CountDate").Map("DrawerOpenAmount", "c.CountAmount").Map("StoreName", "g.RecDisplayName");
-            Define("viewCompanyProductSearch", "Product", "p");
+            Define("viewCompanyProductSearch", "Product", "p").Map("CatalogPrice", "p.Price");
             Define("viewFillRequestSo", "FillRequestSo", "f").Join("Product", "p", "f.ProductId", "p.Id");
             Define("viewGetProductForWorkOrder", "Product", "p").Map("Category", "p.CategoryCode").Map("Department", "p.DepartmentCode");
             Define("viewInvStoreQtyAudit", "InvStoreQtyAudit", "a").Join("Product", "p", "a.ProductId", "p.Id");
