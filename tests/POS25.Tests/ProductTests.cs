@@ -149,7 +149,7 @@ namespace POS25.Tests
             Click(dock.Controls.OfType<InventoryManagementOptions>().Single(), "ADJUST QUANTITIES");
 
             Assert.Equal(DialogResult.OK, closed);
-            Assert.Equal(15, Stored<InvStoreQty>(InvStoreQtyDataRow.ProductIdEntityColumn, 1L).Single().StoreQuantity);
+            Assert.Equal(15, Stored<InvStoreQty>(InvStoreQtyDataRow.ProductIdEntityColumn, 1L).Single(q => q.InvGroupId == 1).StoreQuantity);
             InvStoreQtyAudit audit = Stored<InvStoreQtyAudit>(InvStoreQtyAuditDataRow.ProductIdEntityColumn, 1L).Single();
             Assert.Equal(12m, audit.InitialQty);
             Assert.Equal(3m, audit.QtyChanged);

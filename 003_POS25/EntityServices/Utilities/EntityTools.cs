@@ -406,7 +406,7 @@ namespace EntityServices.Utilities
 
         public static viewInvStoreQtyProductDetail GetInvStoreQtyFullDetail(PersistenceManager pm, QueryStrategy strategy, long invGroupId, long productId)
         {
-            return One<viewInvStoreQtyProductDetail>(pm, strategy, "InvGroupId", invGroupId, "ProductId", productId);
+            return One<viewInvStoreQtyProductDetail>(pm, strategy, "InvGroupId", invGroupId, "Id", productId);
         }
 
         /// <summary>All pages of a store-quantity query.</summary>

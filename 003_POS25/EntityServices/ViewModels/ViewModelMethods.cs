@@ -255,6 +255,9 @@ namespace EntityServices.ViewModels
                     default:
                         CopyFrom(arg);
                         Header = arg;
+                        // A transaction view row carries the transaction's key as TransactionId.
+                        if (Id == 0 && arg is viewTransactionFullDetail row)
+                            Id = row.TransactionId;
                         break;
                 }
             }

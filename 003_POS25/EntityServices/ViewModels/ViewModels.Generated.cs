@@ -1870,12 +1870,27 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public ReceivingDetailViewModel(object pod, object userCanSeeCost, object costFormatString, object printerLayout)
+        /// <summary>A line to receive from a purchase-order line of the full-detail view: what was ordered, what came before and its cost.</summary>
+        public ReceivingDetailViewModel(viewPurchaseOrdersFullDetail pod, bool userCanSeeCost, string costFormatString, PrinterLayout printerLayout)
         {
-            CopyFrom(pod);
-            CopyFrom(userCanSeeCost);
-            CopyFrom(costFormatString);
-            CopyFrom(printerLayout);
+            Id = pod.PODId;
+            PurchaseOrderDetailId = pod.PODId;
+            ProductVendorId = pod.PODProductVendorId;
+            ProductId = pod.ProductId;
+            VendorItemNum = pod.PODVendorItemNum;
+            Sku = pod.ProductSku;
+            SkuExtended = pod.ProductSkuExtended;
+            Description = pod.PODDescription;
+            Size1 = pod.ProductSize1;
+            Size2 = pod.ProductSize2;
+            Color = pod.ProductColor;
+            OrderQuantity = pod.PODOrderQuantity;
+            PreviousReceived = pod.PODQuantityReceived;
+            Cost = pod.PODUnitCost;
+            CatalogPrice = pod.ProductPrice;
+            IsUOM = pod.ProductIsUOM;
+            UomBaseProductId = pod.ProductUomBaseProductId;
+            EnforceSN = pod.ProductEnforceSN;
         }
 
         public decimal Cost { get; set; }
@@ -1950,7 +1965,9 @@ namespace EntityServices.ViewModels
 
         public long TransactionId { get; set; }
 
-        public decimal Remaining { get; set; }
+        public decimal Remaining { get { return OrderQuantity - PreviousReceived - QuantityReceived; } }
+
+        public string VendorItemNum { get; set; }
 
         public long? UomBaseProductId { get; set; }
 
@@ -1974,15 +1991,15 @@ namespace EntityServices.ViewModels
 
         public decimal CatalogPrice { get; set; }
 
-        public int QuantityReceived_Int { get; set; }
+        public int QuantityReceived_Int { get { return (int)QuantityReceived; } }
 
         public decimal PreviousReceived { get; set; }
 
-        public int OrderQuantity_Int { get; set; }
+        public int OrderQuantity_Int { get { return (int)OrderQuantity; } }
 
         public bool PrintLabels { get; set; }
 
-        public int PreviousReceived_Int { get; set; }
+        public int PreviousReceived_Int { get { return (int)PreviousReceived; } }
 
         public List<viewSerialNumberAuditViewModel> SerialNumbers { get; set; }
     }
@@ -3028,6 +3045,14 @@ namespace EntityServices.ViewModels
 
         public string DestinationInvGroupName { get; set; }
 
+        public string CurrentStatus { get; set; }
+
+        public DateTime? StartDate { get; set; }
+
+        public DateTime? ShipDate { get; set; }
+
+        public DateTime? ReceiveDate { get; set; }
+
         public bool IsShipped { get; set; }
 
         public bool IsCanceled { get; set; }
@@ -3109,6 +3134,10 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(transferDetail.Product);
             CopyFrom(transferDetail);
+            TransferDetailId = transferDetail.Id;
+            Quantity = transferDetail.TransferQuantity + transferDetail.UOMTransferQty;
+            QuantityRequested = (int)transferDetail.QtyRequested;
+            UOMQuantityRequested = transferDetail.UOMQtyRequested;
             Status = status;
         }
 
@@ -3200,9 +3229,9 @@ namespace EntityServices.ViewModels
 
         public decimal CatalogPrice { get; set; }
 
-        public int Quantity_Int { get; set; }
+        public int Quantity_Int { get { return IsUOM ? 0 : (int)Quantity; } }
 
-        public decimal UOMQty { get; set; }
+        public decimal UOMQty { get { return IsUOM ? Quantity : 0; } }
 
         public decimal UOMQuantityReceived { get; set; }
 
@@ -3248,12 +3277,13 @@ namespace EntityServices.ViewModels
             CopyFrom(p);
         }
 
-        public VendorProductOrderViewModel(object prodVendor, object invGroupId, object displayName, object canSeeCost)
+        /// <summary>A line for the vendor's product at the store: the product's details with the vendor's cost.</summary>
+        public VendorProductOrderViewModel(ProductVendor prodVendor, long invGroupId, string displayName, bool canSeeCost)
         {
+            CopyFrom(prodVendor.Product);
             CopyFrom(prodVendor);
-            CopyFrom(invGroupId);
-            CopyFrom(displayName);
-            CopyFrom(canSeeCost);
+            ProductVendorId = prodVendor.Id;
+            LocationName = displayName;
         }
 
         public VendorProductOrderViewModel(object item, object arg1, object arg2, object arg3, object arg4)
@@ -3297,9 +3327,9 @@ namespace EntityServices.ViewModels
 
         public string Description { get; set; }
 
-        public int Quantity_Int { get; set; }
+        public int Quantity_Int { get { return (int)Quantity; } }
 
-        public decimal UOMQuantity { get; set; }
+        public decimal UOMQuantity { get { return Quantity; } }
 
         public long ProductVendorId { get; set; }
 
@@ -3381,6 +3411,12 @@ namespace EntityServices.ViewModels
         public VendorViewModel(object vendor)
         {
             CopyFrom(vendor);
+        }
+
+        public VendorViewModel(Vendor vendor)
+        {
+            CopyFrom(vendor);
+            Id = vendor.VendorId;
         }
 
         public long Id { get; set; }

@@ -11,6 +11,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(FillRequestSo), "InvGroupId", typeof(long));
         public static readonly EntityColumn IsProcessedEntityColumn = new EntityColumn(typeof(FillRequestSo), "IsProcessed", typeof(bool));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(FillRequestSo), "ProductId", typeof(long));
+        public static readonly EntityColumn PurchaseOrderDetailIdEntityColumn = new EntityColumn(typeof(FillRequestSo), "PurchaseOrderDetailId", typeof(long));
         public static readonly EntityColumn QtyRequestedEntityColumn = new EntityColumn(typeof(FillRequestSo), "QtyRequested", typeof(decimal));
         public static readonly EntityColumn TimeStampEntityColumn = new EntityColumn(typeof(FillRequestSo), "TimeStamp", typeof(DateTime));
         public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(FillRequestSo), "TransactionId", typeof(long));

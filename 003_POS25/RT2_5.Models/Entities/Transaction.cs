@@ -115,6 +115,7 @@ namespace RT2_5.Models
             entity.TransactionNumber = transactionNumber;
             entity.StartDate = DateTime.Now;
             entity.ModifyDate = DateTime.Now;
+            entity.IsVoided = false;
             pm.AddEntity(entity);
             return entity;
         }

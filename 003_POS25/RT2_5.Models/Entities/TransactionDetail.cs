@@ -65,6 +65,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn PrimaryVendorEntityColumn = new EntityColumn(typeof(TransactionDetail), "PrimaryVendor", typeof(string));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(TransactionDetail), "ProductId", typeof(long));
         public static readonly EntityColumn PromotionIdEntityColumn = new EntityColumn(typeof(TransactionDetail), "PromotionId", typeof(long));
+        public static readonly EntityColumn PurchaseOrderDetailIdEntityColumn = new EntityColumn(typeof(TransactionDetail), "PurchaseOrderDetailId", typeof(long));
         public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(TransactionDetail), "Quantity", typeof(int));
         public static readonly EntityColumn ReceivedEntityColumn = new EntityColumn(typeof(TransactionDetail), "Received", typeof(bool));
         public static readonly EntityColumn ReceivedOnEntityColumn = new EntityColumn(typeof(TransactionDetail), "ReceivedOn", typeof(DateTime));

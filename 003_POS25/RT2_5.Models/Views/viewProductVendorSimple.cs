@@ -13,6 +13,13 @@ namespace RT2_5.Models
         public static readonly EntityColumn ProductSkuExtendedEntityColumn = new EntityColumn(typeof(viewProductVendorSimple), "ProductSkuExtended", typeof(string));
         public static readonly EntityColumn ProductVendorInactiveEntityColumn = new EntityColumn(typeof(viewProductVendorSimple), "ProductVendorInactive", typeof(bool));
         public static readonly EntityColumn VendorIdEntityColumn = new EntityColumn(typeof(viewProductVendorSimple), "VendorId", typeof(long));
+        public static readonly EntityColumn CostEntityColumn = new EntityColumn(typeof(viewProductVendorSimple), "Cost", typeof(decimal));
+        public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(viewProductVendorSimple), "Description", typeof(string));
+        public static readonly EntityColumn EnforceSNEntityColumn = new EntityColumn(typeof(viewProductVendorSimple), "EnforceSN", typeof(bool));
+        public static readonly EntityColumn IsUOMEntityColumn = new EntityColumn(typeof(viewProductVendorSimple), "IsUOM", typeof(bool));
+        public static readonly EntityColumn ProductVendorIdEntityColumn = new EntityColumn(typeof(viewProductVendorSimple), "ProductVendorId", typeof(long));
+        public static readonly EntityColumn SkuExtendedEntityColumn = new EntityColumn(typeof(viewProductVendorSimple), "SkuExtended", typeof(string));
+        public static readonly EntityColumn UomBaseProductIdEntityColumn = new EntityColumn(typeof(viewProductVendorSimple), "UomBaseProductId", typeof(long));
 
         protected viewProductVendorSimpleDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
@@ -26,6 +33,13 @@ namespace RT2_5.Models
         public string ProductSkuExtended { get { return GetColumnValue<string>(ProductSkuExtendedEntityColumn); } set { SetColumnValue(ProductSkuExtendedEntityColumn, value); } }
         public bool ProductVendorInactive { get { return GetColumnValue<bool>(ProductVendorInactiveEntityColumn); } set { SetColumnValue(ProductVendorInactiveEntityColumn, value); } }
         public long VendorId { get { return GetColumnValue<long>(VendorIdEntityColumn); } set { SetColumnValue(VendorIdEntityColumn, value); } }
+        public decimal Cost { get { return GetColumnValue<decimal>(CostEntityColumn); } set { SetColumnValue(CostEntityColumn, value); } }
+        public string Description { get { return GetColumnValue<string>(DescriptionEntityColumn); } set { SetColumnValue(DescriptionEntityColumn, value); } }
+        public bool EnforceSN { get { return GetColumnValue<bool>(EnforceSNEntityColumn); } set { SetColumnValue(EnforceSNEntityColumn, value); } }
+        public bool IsUOM { get { return GetColumnValue<bool>(IsUOMEntityColumn); } set { SetColumnValue(IsUOMEntityColumn, value); } }
+        public long ProductVendorId { get { return GetColumnValue<long>(ProductVendorIdEntityColumn); } set { SetColumnValue(ProductVendorIdEntityColumn, value); } }
+        public string SkuExtended { get { return GetColumnValue<string>(SkuExtendedEntityColumn); } set { SetColumnValue(SkuExtendedEntityColumn, value); } }
+        public long? UomBaseProductId { get { return GetColumnValue<long?>(UomBaseProductIdEntityColumn); } set { SetColumnValue(UomBaseProductIdEntityColumn, value); } }
     }
 
     public class viewProductVendorSimple : viewProductVendorSimpleDataRow

@@ -183,7 +183,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public int GetVisibleRowHandle(int visibleIndex) { return IsValidRowHandle(visibleIndex) ? visibleIndex : GridControl.InvalidRowHandle; }
         public int GetVisibleIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rowHandle : -1; }
         // A list that shrank since the rows were built (cleared while the grid refreshes) has no row there.
-        public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) && rows[rowHandle] < list.Count ? list[rows[rowHandle]] : null; }
+        public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) && list != null && rows[rowHandle] < list.Count ? list[rows[rowHandle]] : null; }
         public object GetFocusedRow() { return GetRow(focusedRowHandle); }
         public System.Data.DataRow GetDataRow(int rowHandle) { var r = GetRow(rowHandle); return r as System.Data.DataRow ?? (r as System.Data.DataRowView)?.Row; }
         public System.Data.DataRow GetFocusedDataRow() { return GetDataRow(focusedRowHandle); }

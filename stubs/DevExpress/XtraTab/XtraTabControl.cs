@@ -224,7 +224,7 @@ namespace DevExpress.XtraTab
         internal void OnPageAdded(XtraTabPage page)
         {
             page.Dock = DockStyle.Fill;
-            page.Visible = false;
+            page.Visible = page == selected;
             Controls.Add(page);
             if (selected == null && page.PageVisible)
                 Select(page);

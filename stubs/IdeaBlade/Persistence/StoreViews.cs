@@ -33,7 +33,8 @@ namespace IdeaBlade.Persistence
                 .Join("Employee", "e", "c.EmployeeId", "e.EmployeeId").Join("InvGroup", "g", "c.InvGroupId", "g.InvGroupId")
                 .Map("TimeStamp", "c.CountDate").Map("DrawerOpenAmount", "c.CountAmount").Map("StoreName", "g.RecDisplayName");
             Define("viewCompanyProductSearch", "Product", "p").Map("CatalogPrice", "p.Price");
-            Define("viewFillRequestSo", "FillRequestSo", "f").Join("Product", "p", "f.ProductId", "p.Id");
+            Define("viewFillRequestSo", "FillRequestSo", "f").Join("Product", "p", "f.ProductId", "p.Id")
+                .Join("PurchaseOrderDetail", "POD", "f.PurchaseOrderDetailId", "POD.Id").Join("Transaction", "t", "f.TransactionId", "t.Id");
             Define("viewGetProductForWorkOrder", "Product", "p").Map("Category", "p.CategoryCode").Map("Department", "p.DepartmentCode");
             Define("viewInvStoreQtyAudit", "InvStoreQtyAudit", "a").Join("Product", "p", "a.ProductId", "p.Id");
             Define("viewLineItemCustomer", "TransactionDetail", "d").Join("Customer", "c", "d.LineItemCustomerCode", "c.CustomerCode")
@@ -58,7 +59,8 @@ namespace IdeaBlade.Persistence
             Define("viewEmployeeUsername", "Employee", "e");
             Define("viewGetDefectiveQtys", "DefectiveItem", "d").Join("Product", "p", "d.ProductId", "p.Id");
             Define("viewHeldSalesDetail", "Transaction", "t").Join("TransactionType", "tt", "t.TransactionTypeId", "tt.Id")
-                .Join("Customer", "Customer", "t.CustomerCode", "Customer.CustomerCode").Map("TransactionType", "tt.Display");
+                .Join("Customer", "Customer", "t.CustomerCode", "Customer.CustomerCode").Map("TransactionType", "t.TransactionTypeId")
+                .Where(read => Text(read("t", "TransactionStatus")) == "Held" || Text(read("t", "TransactionStatus")) == "Recalled");
             Define("viewInvGroupBarcodeSearch", "ProductBarcode", "b").Join("Product", "p", "b.ProductId", "p.Id").JoinAll("InvStoreQty", "q", "b.ProductId", "q.ProductId")
                 .Map("ProductInactive", "p.Inactive");
             Define("viewInvGroupDetails", "InvGroup", "g");
@@ -88,14 +90,16 @@ namespace IdeaBlade.Persistence
                 .Map("PODestInvGroupId", "PO.DestinationInvGroupId");
             Define("viewPurchaseOrdersFullDetail", "PurchaseOrderDetail", "POD").Join("PurchaseOrder", "PO", "POD.PurchaseOrderId", "PO.Id")
                 .Join("ProductVendor", "PV", "POD.ProductVendorId", "PV.Id").Join("Product", "Product", "PV.ProductId", "Product.Id")
-                .Join("Vendor", "Vendor", "PO.VendorId", "Vendor.VendorId").Map("PODestInvGroupId", "PO.DestinationInvGroupId");
+                .Join("Vendor", "Vendor", "PO.VendorId", "Vendor.VendorId").Map("PODestInvGroupId", "PO.DestinationInvGroupId")
+                .Map("DropShipped", read => Flag(read("PO", "DropShipped")));
             Define("viewQtyAdjust", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Join("InvGroup", "g", "q.InvGroupId", "g.InvGroupId")
                 .Map("CatalogPrice", "p.Price").Map("StoreName", "g.RecDisplayName").Map("Category", "p.CategoryCode").Map("Department", "p.DepartmentCode");
             Define("viewQtyOtherStores", "InvStoreQty", "q").Join("InvGroup", "g", "q.InvGroupId", "g.InvGroupId").Join("Product", "p", "q.ProductId", "p.Id")
                 .Map("StoreName", "g.RecDisplayName");
             Define("viewReceivingFullDetail", "ReceivingDetail", "RD").Join("Receiving", "Receiving", "RD.ReceivingId", "Receiving.Id")
                 .Join("ProductVendor", "PV", "RD.ProductVendorId", "PV.Id").Join("Product", "Product", "PV.ProductId", "Product.Id")
-                .Join("Vendor", "Vendor", "PV.VendorId", "Vendor.VendorId").Map("CompanyName", "Vendor.Name");
+                .Join("Vendor", "Vendor", "PV.VendorId", "Vendor.VendorId").Join("CompanyInfo", "Company", "Receiving.CompanyCode", "Company.CompanyCode")
+                .Join("InvGroup", "Location", "Receiving.InvGroupId", "Location.InvGroupId").Map("LocationName", "Location.DisplayName");
             Define("viewSimpleInvGroupQtyList", "InvStoreQty", "q");
             Define("viewStoreProductListItems", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
             Define("viewTechnicianWorkLoad", "WorkOrderTechnician", "t").Join("WorkOrder", "WorkOrder", "t.WorkOrderId", "WorkOrder.Id")
@@ -112,7 +116,14 @@ namespace IdeaBlade.Persistence
                 .Map("LineCustPhone", "LineItemCustomer.Phone").Map("Department", "Department.Description");
             Define("viewTransactionSummary", "Transaction", "t");
             Define("viewTransferFullDetail", "TransferDetail", "TD").Join("Transfer", "Transfer", "TD.TransferId", "Transfer.Id")
-                .Join("Product", "Product", "TD.ProductId", "Product.Id");
+                .Join("Product", "Product", "TD.ProductId", "Product.Id").Join("InvGroup", "Source", "Transfer.SourceInvGroupId", "Source.InvGroupId")
+                .Join("InvGroup", "Destination", "Transfer.DestinationInvGroupId", "Destination.InvGroupId").Map("SourceInvGroupName", "Source.DisplayName")
+                .Map("DestinationInvGroupName", "Destination.DisplayName").Map("TransferDetailId", "TD.Id").Map("QuantityRequested", "TD.QtyRequested")
+                .Map("QuantityShipped", "TD.QtyShipped").Map("UOMQuantityRequested", "TD.UOMQtyRequested").Map("CatalogPrice", "Product.Price")
+                .Map("Quantity", read => Number(read("TD", "TransferQuantity")) + Number(read("TD", "UOMTransferQty")))
+                .Map("StartDate", "Transfer.TransferDateTime").Map("ShipDate", "Transfer.ShipTimeStamp").Map("ReceiveDate", "Transfer.ReceiveTimeStamp")
+                .Map("CurrentStatus", read => Flag(read("Transfer", "IsCanceled")) ? "Cancelled" : Flag(read("Transfer", "IsReceived")) ? "Received"
+                    : Flag(read("Transfer", "IsShipped")) ? "Shipped" : Flag(read("Transfer", "IsRequested")) ? "Requested" : "Building");
             Define("viewUomQtyProductDetail", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("Id", "p.Id");
             Define("viewUomSubItemQty", "InvStoreQty", "q").Map("InvStoreQtyId", "q.Id").Map("EffectiveStoreQty", "q.StoreQuantity");
             Define("viewVendorLookup", "Vendor", "v");

@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using EntityServices.ViewModels;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using IdeaBlade.Util;
+using POS2_5;
+using POS2_5.Enums;
+using POS2_5.Receiving;
+using POS2_5.UserControls;
+using RT2_5.Models;
+using Xunit;
+
+namespace POS25.Tests
+{
+    [Collection("Program")]
+    public class ReceivingTests
+    {
+        private Panel _dock;
+
+        // The hub's Receive Purchase Order lists the store's open order; four of the six small tees
+        // on it are received: the store holds four more and the line has two left to receive.
+        [Fact]
+        public void APurchaseOrderIsReceived()
+        {
+            List<string> said = ReceiveOrder(form => Enter(form, 4m));
+
+            Assert.Contains(said, s => s.StartsWith("Receiving Document MAIN-REC-"));
+            PersistenceManager pm = TestSession.Reconnect();
+            Assert.Equal(16, Row<InvStoreQty>(pm, InvStoreQtyDataRow.IdEntityColumn, 1L).StoreQuantity);
+            PurchaseOrderDetail line = Row<PurchaseOrderDetail>(pm, PurchaseOrderDetailDataRow.IdEntityColumn, 1L);
+            Assert.Equal(2, line.OrderQuantity - line.QuantityReceived);
+        }
+
+        // Keying more than is left on a line is refused and cut to what is left.
+        [Fact]
+        public void MoreThanOrderedIsCutToWhatIsLeft()
+        {
+            List<string> said = ReceiveOrder(form => Enter(form, 9m));
+
+            Assert.Contains("Cannot receive more than ordered!", said);
+            Assert.Equal(6m, Row<PurchaseOrderDetail>(TestSession.Reconnect(), PurchaseOrderDetailDataRow.IdEntityColumn, 1L).QuantityReceived);
+        }
+
+        // Receive Remaining takes in all that is left; the order, fully received, is closed on the
+        // clerk's word, and Review Receiving lists the document with its vendor and cost.
+        [Fact]
+        public void PastReceivingsAreReviewed()
+        {
+            List<string> said = ReceiveOrder(form => Click(form, "Receive Remaining"));
+            Assert.Contains("All Products have been received! Mark Purchase Order as CLOSED?", said);
+            Assert.Equal((long)PurchaseOrder.PurchaseOrderStatus.Closed,
+                Row<PurchaseOrder>(TestSession.Reconnect(), PurchaseOrderDataRow.IdEntityColumn, 1L).OrderStatusId);
+
+            Click(_dock.Controls.OfType<ReviewPurchaseOrders>().Single(), "Back");
+            Click(_dock.Controls.OfType<ReceivingOptions>().Single(), "REVIEW RECEIVING");
+            ReceivingViewModel receiving = Assert.Single(TestSession.Field<List<ReceivingViewModel>>(Loaded<ReviewReceiving>(), "_receivings"));
+            Assert.Equal("Prairie Apparel Co", receiving.VendorName);
+            Assert.Equal(60m, receiving.TotalCost);
+        }
+
+        // Opens the store's purchase order from the hub, lets the clerk enter what came and saves
+        // the document; returns what the program said on the way.
+        private List<string> ReceiveOrder(Action<POSReceiving> enter)
+        {
+            List<string> said = new List<string>();
+            ReviewPurchaseOrders list = Open<ReviewPurchaseOrders>("RECEIVE PURCHASE ORDER");
+            TestSession.Answer<POSReceiving>(form =>
+            {
+                WaitFor(() => TestSession.Field<SimpleButton>(form, "btnSave").Enabled);
+                enter(form);
+                Click(form, "Save Receiving Document");
+            });
+            Answering(said, () => Click(list, "Receive Selected"));
+            return said;
+        }
+
+        // Keys the quantity received on the first line of the grid.
+        private static void Enter(POSReceiving form, decimal quantity)
+        {
+            GridView grid = TestSession.Field<GridView>(form, "gvItemsToReceive");
+            grid.FocusedRowHandle = 0;
+            grid.SetRowCellValue(0, "QuantityReceived", quantity);
+        }
+
+        // Logs the manager in through the main window and opens the receiving hub's screen behind
+        // the button of that text.
+        private T Open<T>(string button) where T : Control
+        {
+            TestSession.StartBehindLicence();
+            POSMain main = new POSMain(IdeaBladeConfig.Instance);
+            TestSession.StartBehindLicence();
+            _dock = TestSession.Field<Panel>(main, "dockPanel");
+            Send(main, POS_ScreenChangeEnums.Login);
+            Assert.True(LoginTests.LogIn(_dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
+            Send(main, POS_ScreenChangeEnums.ReceivingOptions);
+            Click(_dock.Controls.OfType<ReceivingOptions>().Single(), button);
+            return Loaded<T>();
+        }
+
+        // The screen in the main window, loaded as showing it would (the window stays hidden
+        // behind the licence).
+        private T Loaded<T>() where T : Control
+        {
+            T screen = _dock.Controls.OfType<T>().Single();
+            typeof(UserControl).GetMethod("OnLoad", TestSession.Private).Invoke(screen, new object[] { EventArgs.Empty });
+            return screen;
+        }
+
+        // Runs the action answering every message box with Yes (or OK), noting what each said.
+        private static void Answering(List<string> said, Action action)
+        {
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) =>
+            {
+                said.Add(e.Text);
+                e.Result = e.Buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+            };
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+        }
+
+        private static T Row<T>(PersistenceManager pm, EntityColumn column, object value) where T : Entity
+        {
+            RdbQuery query = new RdbQuery(typeof(T));
+            query.AddClause(column, EntityQueryOp.EQ, value);
+            return pm.GetEntities<T>(query, QueryStrategy.DataSourceOnly).Single();
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+            }
+
+            Assert.True(done());
+        }
+
+        // Clicks the button of that text, as a click on it does (PerformClick needs a shown window).
+        private static void Click(Control parent, string text)
+        {
+            SimpleButton button = Find(parent, text);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        private static SimpleButton Find(Control parent, string text)
+        {
+            return parent.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.Text == text)
+                ?? parent.Controls.Cast<Control>().Select(c => Find(c, text)).FirstOrDefault(b => b != null);
+        }
+
+        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
+        {
+            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
+            Application.DoEvents();
+        }
+    }
+}

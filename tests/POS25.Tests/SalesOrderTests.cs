@@ -1,0 +1,249 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using EntityServices.Enums;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using IdeaBlade.Util;
+using POS2_5;
+using POS2_5.Enums;
+using POS2_5.Sales;
+using POS2_5.TenderScreens;
+using POS2_5.UserControls;
+using POS2_5.ViewModels;
+using RT2_5.Models;
+using RT_CoreUi.Controls;
+using RT_CoreUi.Modals;
+using Xunit;
+
+namespace POS25.Tests
+{
+    [Collection("Program")]
+    public class SalesOrderTests
+    {
+        // From the sales-order hub, a new order for a seeded customer with one tee is saved by PAY:
+        // the store holds it as an open sales order with its line, and the tender screen is left.
+        [Fact]
+        public void ASalesOrderForACustomerIsSavedOpen()
+        {
+            POSMain main = LogIn(out Panel dock);
+            SalesOrderScreen screen = NewSalesOrder(main, dock);
+
+            TestSession.Answer<SoTenderReceipt>(tender => Click(tender, "btnReturn"));
+            Pay(screen);
+
+            Transaction order = StoredOrder();
+            Assert.Equal((long)POS_TransactionTypeEnums.SalesOrder, order.TransactionTypeId);
+            Assert.Equal("Open", order.TransactionStatus);
+            Assert.Equal(1L, order.CustomerCode);
+            Assert.Equal(2L, order.TransactionDetails.Single().ProductId);
+            Assert.Equal(14.99m, order.Subtotal);
+        }
+
+        // RECALL SALES ORDER on the hub lists the open order; recalled, it opens in the sales
+        // screen in sales-order mode with its line.
+        [Fact]
+        public void AnOpenSalesOrderIsRecalledFromTheHub()
+        {
+            POSMain main = LogIn(out Panel dock);
+            TestSession.Answer<SoTenderReceipt>(tender => Click(tender, "btnReturn"));
+            Pay(NewSalesOrder(main, dock));
+
+            Send(main, POS_ScreenChangeEnums.SalesOrderOptions);
+            TestSession.Answer<SalesOrderRecallForm>(form => ClickText(form, "Recall Selected"));
+            ClickText(dock.Controls.OfType<SalesOrderOptions>().Single(), "RECALL SALES ORDER");
+
+            PivotSalesScreen sales = dock.Controls.OfType<PivotSalesScreen>().Single();
+            POS_SalesScreenViewModel vm = TestSession.Field<POS_SalesScreenViewModel>(sales, "_vm");
+            WaitFor(() => vm.CartItems.Count == 1);
+            Assert.Equal(StoredOrder().Id, vm.Transaction.Id);
+        }
+
+        // An open order opened from the customer's record takes a $5 cash deposit on its tender
+        // screen; placed on hold, the order keeps the deposit and is held.
+        [Fact]
+        public void ASalesOrderTakesACashDeposit()
+        {
+            POSMain main = LogIn(out Panel dock);
+            Send(main, POS_ScreenChangeEnums.LoadTransactionFromCustomerRecord, OpenOrder().Id);
+            SalesOrderScreen screen = dock.Controls.OfType<SalesOrderScreen>().Single();
+            WaitFor(() => TestSession.Field<SalesOrderScreenViewModel>(screen, "_vm").CartItems.Count == 1);
+
+            TestSession.Answer<SoTenderReceipt>(tender =>
+            {
+                TestSession.Answer<CashTenderForm>(cash =>
+                {
+                    TestSession.PressKey(cash, "C");
+                    TestSession.PressKey(cash, "5");
+                    TestSession.PressKey(cash, "E");
+                });
+                Click(tender, "btnCash");
+                Click(tender, "btnPlaceOnHold");
+            });
+            Pay(screen);
+            WaitFor(() => StoredOrder().TransactionStatus == "Held");
+
+            Transaction order = StoredOrder();
+            Assert.Equal(5m, order.ReceiptTenders.Single().Amount);
+            Assert.Equal("CASH", order.ReceiptTenders.Single().TenderType);
+        }
+
+        // An estimate of one tee is saved on the estimate screen, then found under the hub's
+        // ESTIMATES and converted to a sales order: the store holds it as a sales order, and it
+        // opens on the sales order screen with its line.
+        [Fact]
+        public void AnEstimateIsSavedAndConvertedToASalesOrder()
+        {
+            POSMain main = LogIn(out Panel dock);
+            Send(main, POS_ScreenChangeEnums.EstimateCreate);
+            EstimateScreen estimate = dock.Controls.OfType<EstimateScreen>().Single();
+            TestSession.Field<TextEdit>(estimate, "txtBarcode").Text = "010000000002";
+            Handler(estimate, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Return));
+            string told = null;
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { told = e.Text; e.Result = DialogResult.OK; };
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                Handler(estimate, "btnTender_Click", EventArgs.Empty);
+                WaitFor(() => told != null);
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+
+            Transaction saved = Stored(POS_TransactionTypeEnums.Estimate);
+            Assert.Equal("Held", saved.TransactionStatus);
+            Assert.Contains(saved.TransactionNumber, told);
+
+            Send(main, POS_ScreenChangeEnums.SalesOrderOptions);
+            TestSession.Answer<EstimateRecallForm>(form =>
+            {
+                WaitFor(() => TestSession.Field<SimpleButton>(form, "btnApplyFilters").Enabled);
+                Click(form, "btnConvertToSalesOrder");
+            });
+            ClickText(dock.Controls.OfType<SalesOrderOptions>().Single(), "ESTIMATES");
+
+            Assert.Equal(saved.Id, Stored(POS_TransactionTypeEnums.SalesOrder).Id);
+            SalesOrderScreen screen = dock.Controls.OfType<SalesOrderScreen>().Single();
+            WaitFor(() => TestSession.Field<SalesOrderScreenViewModel>(screen, "_vm").CartItems.Count == 1);
+        }
+
+        private static POSMain LogIn(out Panel dock)
+        {
+            TestSession.StartBehindLicence();
+            POSMain main = new POSMain(IdeaBladeConfig.Instance);
+            GlobalPM global = TestSession.StartBehindLicence();
+            dock = TestSession.Field<Panel>(main, "dockPanel");
+            // Shown as the program shows it, its startup already passed: the screens load as they
+            // are docked and their buttons click.
+            main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "POSMain_Load");
+            main.Show();
+            Send(main, POS_ScreenChangeEnums.Login);
+            Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
+            global.Workstation.ActiveSalesOrderScreen = (long)POS_SaleScreenTypeEnums.ModernRT4;
+
+            // A receipt printer this machine lacks: receipts print to files.
+            global.Workstation.PrinterName = "Receipt";
+            return main;
+        }
+
+        // CREATE SALES ORDER on the hub; the customer found by name in the lookup and a tee scanned.
+        private static SalesOrderScreen NewSalesOrder(POSMain main, Panel dock)
+        {
+            Send(main, POS_ScreenChangeEnums.SalesOrderOptions);
+            Click(dock.Controls.OfType<SalesOrderOptions>().Single(), "CREATE SALES ORDER");
+            SalesOrderScreen screen = dock.Controls.OfType<SalesOrderScreen>().Single();
+
+            TestSession.Answer<CustomerSearchLookupForm>(form =>
+            {
+                form.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<TextEdit>()).First().Text = "Avery";
+                ClickText(form, "Find");
+                ClickText(form, "Select");
+            });
+            ClickText(TestSession.Field<CustomerSearchLookup>(screen, "customerSearchLookup1"), "...");
+
+            TestSession.Field<TextEdit>(screen, "txtBarcode").Text = "010000000002";
+            Handler(screen, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Return));
+            return screen;
+        }
+
+        // PAY, waited for until the screen is enabled again.
+        private static void Pay(SalesOrderScreen screen)
+        {
+            Handler(screen, "btnTender_Click", EventArgs.Empty);
+            WaitFor(() => TestSession.Field<SimpleButton>(screen, "btnHold").Enabled && !Application.OpenForms.OfType<SoTenderReceipt>().Any());
+        }
+
+        // An open sales order of one tee for the first customer, as the screen saves it.
+        private static Transaction OpenOrder()
+        {
+            GlobalPM global = GlobalPM.Instance;
+            Transaction order = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Open", (long)POS_TransactionTypeEnums.SalesOrder, string.Empty);
+            TransactionDetail line = TransactionDetail.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, order.Id);
+            line.ProductId = 2;
+            line.Quantity = 1;
+            line.UnitPrice = line.TotalLineItemPrice = order.Subtotal = order.Total = 14.99m;
+            order.CustomerCode = 1;
+            order.TransactionNumber = "SO-1";
+            Assert.True(global.SaveEntities_NoRejectChanges(EntityServices.Services.LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            return order;
+        }
+
+        private static Transaction StoredOrder()
+        {
+            return Stored(POS_TransactionTypeEnums.SalesOrder);
+        }
+
+        private static Transaction Stored(POS_TransactionTypeEnums type)
+        {
+            RdbQuery query = new RdbQuery(typeof(Transaction));
+            query.AddClause(TransactionDataRow.TransactionTypeIdEntityColumn, EntityQueryOp.EQ, (long)type);
+            return TestSession.Reconnect().GetEntities<Transaction>(query, QueryStrategy.DataSourceOnly).Single();
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            DateTime until = DateTime.Now.AddSeconds(20);
+            while (!condition() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+            }
+
+            Assert.True(condition());
+        }
+
+        private static void Handler(object owner, string name, EventArgs args)
+        {
+            owner.GetType().GetMethod(name, TestSession.Private).Invoke(owner, new object[] { null, args });
+        }
+
+        // Clicks the named button field of a form.
+        private static void Click(Control owner, string field)
+        {
+            Control button = owner.GetType().GetField(field, TestSession.Private) != null ? TestSession.Field<Control>(owner, field) : Find(owner, field);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        private static void ClickText(Control owner, string text)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find(owner, text), new object[] { EventArgs.Empty });
+        }
+
+        private static SimpleButton Find(Control parent, string text)
+        {
+            return parent.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.Text == text)
+                ?? parent.Controls.Cast<Control>().Select(c => Find(c, text)).FirstOrDefault(b => b != null);
+        }
+
+        private static void Send(POSMain main, POS_ScreenChangeEnums screen, object payload = null)
+        {
+            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, payload });
+            Application.DoEvents();
+        }
+    }
+}

@@ -1,0 +1,254 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid;
+using IdeaBlade.Persistence;
+using IdeaBlade.Util;
+using POS2_5;
+using POS2_5.Enums;
+using POS2_5.Transfers;
+using RT2_5.Models;
+using Xunit;
+
+namespace POS25.Tests
+{
+    [Collection("Program")]
+    public class TransferTests
+    {
+        private const long Main = 1;
+        private const long River = 2;
+
+        // From the main window's transfer list, Ship Transfer opens a transfer from this store: the
+        // River Road store is chosen, two tees are picked and saved as a transfer to it.
+        [Fact]
+        public void ATransferToAnotherStoreIsSavedWithItsLine()
+        {
+            TransfersListWrapperUC list = OpenList();
+            string said = Create(list, "Save");
+
+            Transfer transfer = Assert.Single(Store().GetEntities<Transfer>(QueryStrategy.DataSourceOnly));
+            Assert.Equal("Transfer order " + transfer.TransferNum, said);
+            Assert.Equal("Transfer-1000", transfer.TransferNum);
+            Assert.Equal(Main, transfer.SourceInvGroupId);
+            Assert.Equal(River, transfer.DestinationInvGroupId);
+            Assert.False(transfer.IsShipped);
+            TransferDetail line = Assert.Single(Store().GetEntities<TransferDetail>(QueryStrategy.DataSourceOnly));
+            Assert.Equal(1L, line.ProductId);
+            Assert.Equal(2, line.TransferQuantity);
+            Assert.Equal(12, Quantity(Main, 1).StoreQuantity);
+        }
+
+        // Save And Ship ships it at once: the two tees leave this store's stock and are in transit.
+        [Fact]
+        public void SaveAndShipTakesTheLineFromThisStoreIntoTransit()
+        {
+            TransfersListWrapperUC list = OpenList();
+            Create(list, "Save And Ship");
+
+            Transfer transfer = Assert.Single(Store().GetEntities<Transfer>(QueryStrategy.DataSourceOnly));
+            Assert.True(transfer.IsShipped);
+            InvStoreQty stock = Quantity(Main, 1);
+            Assert.Equal(10, stock.StoreQuantity);
+            Assert.Equal(2, stock.OutboundTransitQty);
+        }
+
+        // A saved transfer marked requested on its screen is then shipped from it: the requested
+        // tees leave this store's stock and are on their way to River Road.
+        [Fact]
+        public void ARequestedTransferIsShippedFromItsScreen()
+        {
+            TransfersListWrapperUC list = OpenList();
+            Create(list, "Save");
+            Assert.True(Edit(list, "Mark Requested"));
+
+            Assert.True(Edit(list, "Ship Transfer"));
+
+            Assert.True(Assert.Single(Store().GetEntities<Transfer>(QueryStrategy.DataSourceOnly)).IsShipped);
+            Assert.Equal(10, Quantity(Main, 1).StoreQuantity);
+            Assert.Equal(2, Quantity(River, 1).InboundTransitQty);
+        }
+
+        // At River Road, the shipped transfer opened from the list is received: the tees join that
+        // store's stock and leave Main Street's transit.
+        [Fact]
+        public void TheReceivingStoreReceivesTheShippedLineIntoItsStock()
+        {
+            TransfersListWrapperUC list = OpenList();
+            Create(list, "Save And Ship");
+            AtStore(River);
+
+            Assert.True(Edit(list, "Receive Transfer"));
+
+            Assert.True(Assert.Single(Store().GetEntities<Transfer>(QueryStrategy.DataSourceOnly)).IsReceived);
+            Assert.Equal(2, Quantity(River, 1).StoreQuantity);
+            Assert.Equal(0, Quantity(Main, 1).OutboundTransitQty);
+        }
+
+        // A transfer not yet shipped is cancelled by its screen's Cancel Transfer (the screen keeps
+        // that button hidden; its click runs as wired).
+        [Fact]
+        public void ATransferNotYetShippedIsCancelled()
+        {
+            TransfersListWrapperUC list = OpenList();
+            Create(list, "Save");
+
+            Edit(list, "Cancel Transfer");
+
+            Assert.True(Assert.Single(Store().GetEntities<Transfer>(QueryStrategy.DataSourceOnly)).IsCanceled);
+        }
+
+        // A shipped transfer is not cancelled: its screen knows it as shipped.
+        [Fact]
+        public void AShippedTransferIsNotCancelled()
+        {
+            TransfersListWrapperUC list = OpenList();
+            Create(list, "Save And Ship");
+
+            Edit(list, "Cancel Transfer", false);
+
+            Assert.False(Assert.Single(Store().GetEntities<Transfer>(QueryStrategy.DataSourceOnly)).IsCanceled);
+        }
+
+        // Logs the manager in at the Main Street store and opens the transfer list from the pump.
+        private static TransfersListWrapperUC OpenList()
+        {
+            TestSession.StartBehindLicence();
+            POSMain main = new POSMain(IdeaBladeConfig.Instance);
+            TestSession.StartBehindLicence();
+            Panel dock = TestSession.Field<Panel>(main, "dockPanel");
+            Send(main, POS_ScreenChangeEnums.Login);
+            Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
+            Send(main, POS_ScreenChangeEnums.TransferList);
+            return dock.Controls.OfType<TransfersListWrapperUC>().Single();
+        }
+
+        // Ship Transfer on the list: River Road as the destination, two of product 1, then the
+        // button named; returns what the form said.
+        private static string Create(TransfersListWrapperUC list, string button)
+        {
+            string said = null;
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { said = e.Text; e.Result = DialogResult.OK; };
+            Exception failed = null;
+            TestSession.Answer<CreateTransfer>(form => Record(ref failed, () =>
+            {
+                Wait(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadInvGroups").IsBusy);
+                LookUpEdit destination = TestSession.Field<LookUpEdit>(form, "lookupDestination");
+                ((Delegate)typeof(PopupBaseEdit).GetField("CloseUp", TestSession.Private).GetValue(destination)).DynamicInvoke(destination, new CloseUpEventArgs(River));
+                TestSession.Answer<SelectProductsToTransfer>(pick =>
+                {
+                    IList rows = (IList)TestSession.Field<GridControl>(pick, "gcProducts").DataSource;
+                    object tee = rows.Cast<object>().Single(r => (long)r.GetType().GetProperty("ProductId").GetValue(r) == 1L);
+                    tee.GetType().GetProperty("Quantity").SetValue(tee, 2m);
+                    Click(pick, "Add Selected");
+                });
+                Click(form, "Select Products");
+                Click(form, button);
+                Wait(() => form.DialogResult != DialogResult.None);
+            }));
+            Open(list, "Ship Transfer", answer);
+            Assert.Null(failed);
+            return said;
+        }
+
+        // The session of a workstation at that store, as its startup would have set it.
+        private static void AtStore(long store)
+        {
+            GlobalPM global = GlobalPM.Instance;
+            global.InvGroup = global.PersistenceManager.GetEntities<InvGroup>(QueryStrategy.Normal).Single(g => g.InvGroupId == store);
+        }
+
+        // Opens the list's only transfer on its screen and presses the button named, answering
+        // yes to its question and no to a shipping label; the printout's preview is closed. Tells
+        // whether the screen offered the button; a screen that stays open is closed.
+        private static bool Edit(TransfersListWrapperUC list, string button, bool closes = true)
+        {
+            bool offered = false;
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => e.Result = e.Text.Contains("label") ? DialogResult.No : DialogResult.Yes;
+            Exception failed = null;
+            TestSession.Answer<TransferEdit>(form => Record(ref failed, () =>
+            {
+                Wait(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
+                TestSession.Answer<PrintPreviewDialog>(preview => preview.Close());
+                offered = Find(form, button).Enabled && Find(form, button).Visible;
+                Click(form, button);
+                Wait(() => !closes || form.DialogResult != DialogResult.None);
+                form.Close();
+            }));
+            Click(list, "Apply Filters");
+            Open(list, "Open Selected", answer);
+            Assert.Null(failed);
+            return offered;
+        }
+
+        // Presses a button of the list that opens a screen, answering its messages.
+        private static void Open(TransfersListWrapperUC list, string button, EventHandler<XtraMessageShowingArgs> answer)
+        {
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                Click(list, button);
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+        }
+
+        // Keeps what failed inside a dialog's answer, which closes the dialog.
+        private static void Record(ref Exception failed, Action answer)
+        {
+            try
+            {
+                answer();
+            }
+            catch (Exception ex)
+            {
+                failed = ex;
+                throw;
+            }
+        }
+
+        private static PersistenceManager Store()
+        {
+            return TestSession.Reconnect();
+        }
+
+        private static InvStoreQty Quantity(long store, long product)
+        {
+            return Store().GetEntities<InvStoreQty>(QueryStrategy.DataSourceOnly).Single(q => q.InvGroupId == store && q.ProductId == product);
+        }
+
+        private static void Wait(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+            }
+        }
+
+        // Clicks the button of that text, as a click on it does (PerformClick needs a shown window).
+        private static void Click(Control parent, string text)
+        {
+            SimpleButton button = Find(parent, text);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        private static SimpleButton Find(Control parent, string text)
+        {
+            return parent.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.Text == text)
+                ?? parent.Controls.Cast<Control>().Select(c => Find(c, text)).FirstOrDefault(b => b != null);
+        }
+
+        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
+        {
+            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
+            Application.DoEvents();
+        }
+    }
+}
