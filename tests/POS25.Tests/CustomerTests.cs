@@ -141,7 +141,7 @@ namespace POS25.Tests
             POSMain main = new POSMain(IdeaBladeConfig.Instance);
             TestSession.StartBehindLicence();
             dock = TestSession.Field<Panel>(main, "dockPanel");
-            Send(main, POS_ScreenChangeEnums.Login);
+            TestSession.Send(main, POS_ScreenChangeEnums.Login);
             Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
             return main;
         }
@@ -149,7 +149,7 @@ namespace POS25.Tests
         // The customer options hub, then its CUSTOMERS button.
         private static CustomerListWrapper OpenList(POSMain main, Panel dock)
         {
-            Send(main, POS_ScreenChangeEnums.CustomerOptions);
+            TestSession.Send(main, POS_ScreenChangeEnums.CustomerOptions);
             Control hub = dock.Controls.OfType<POS2_5.UserControls.CustomerOptions>().Single();
             OnClick(Descendants(hub).OfType<SimpleButton>().Single(b => b.Text == "CUSTOMERS"));
             return dock.Controls.OfType<CustomerListWrapper>().Single();
@@ -192,12 +192,6 @@ namespace POS25.Tests
         private static void Click(Type type, Control owner, string handler)
         {
             type.GetMethod(handler, TestSession.Private).Invoke(owner, new object[] { null, EventArgs.Empty });
-        }
-
-        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
-        {
-            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
-            Application.DoEvents();
         }
     }
 }

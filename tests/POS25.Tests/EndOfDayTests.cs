@@ -97,7 +97,7 @@ namespace POS25.Tests
             string chosen = null;
             TestSession.Answer<Modern_TillAdjustTypePrompt>(prompt =>
             {
-                Click(prompt, Modern_TillAdjustTypePrompt.PaidOut);
+                TestSession.Click(prompt, Modern_TillAdjustTypePrompt.PaidOut);
                 chosen = prompt.TillAdjustType;
             });
             Manager(sales, "Till Adjust");
@@ -109,8 +109,8 @@ namespace POS25.Tests
         public void TheEndOfDayScreenLeadsToTheReports()
         {
             LogIn(out Panel dock);
-            Click(dock.Controls.OfType<POS2_5.MainMenu>().Single(), "END OF DAY");
-            Click(dock.Controls.OfType<EndOfDayOptions>().Single(), "REPORTS");
+            TestSession.Click(dock.Controls.OfType<POS2_5.MainMenu>().Single(), "END OF DAY");
+            TestSession.Click(dock.Controls.OfType<EndOfDayOptions>().Single(), "REPORTS");
             Assert.Single(dock.Controls.OfType<ReportingBaseUserControlV2>());
         }
 
@@ -122,7 +122,7 @@ namespace POS25.Tests
             POSMain main = new POSMain(IdeaBladeConfig.Instance);
             GlobalPM global = TestSession.StartBehindLicence();
             dock = TestSession.Field<Panel>(main, "dockPanel");
-            Send(main, POS_ScreenChangeEnums.Login);
+            TestSession.Send(main, POS_ScreenChangeEnums.Login);
             Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
 
             WorkstationPrinterLayout printer = WorkstationPrinterLayout.Create(global.PersistenceManager, global.CompanyCode,
@@ -145,9 +145,9 @@ namespace POS25.Tests
                 NumericUpDown[] counts = TestSession.Field<NumericUpDown[]>(form, "_counts");
                 counts[0].Value = 1;
                 counts[2].Value = 2;
-                Click(form, "Open Drawer");
+                TestSession.Click(form, "Open Drawer");
             });
-            Send(main, POS_ScreenChangeEnums.Sales);
+            TestSession.Send(main, POS_ScreenChangeEnums.Sales);
             return dock.Controls.OfType<PivotSalesScreen>().SingleOrDefault();
         }
 
@@ -206,7 +206,7 @@ namespace POS25.Tests
         // The sales screen's Managers button, answering the manager options with one choice.
         private static void Manager(PivotSalesScreen sales, string option)
         {
-            TestSession.Answer<ManagerOptions>(form => Click(form, option));
+            TestSession.Answer<ManagerOptions>(form => TestSession.Click(form, option));
             typeof(PivotSalesScreen).GetMethod("btnManagers_Click", TestSession.Private).Invoke(sales, new object[] { null, EventArgs.Empty });
         }
 
@@ -222,25 +222,6 @@ namespace POS25.Tests
         {
             string folder = ConfigurationManager.AppSettings["PrinterOutputFolder"] ?? Path.Combine(Path.GetTempPath(), "POS25-printer");
             return Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf") : new string[0];
-        }
-
-        // Clicks the button of that text, as a click on it does (PerformClick needs a shown window).
-        private static void Click(Control parent, string text)
-        {
-            SimpleButton button = Find(parent, text);
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
-        }
-
-        private static SimpleButton Find(Control parent, string text)
-        {
-            return parent.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.Text == text)
-                ?? parent.Controls.Cast<Control>().Select(c => Find(c, text)).FirstOrDefault(b => b != null);
-        }
-
-        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
-        {
-            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
-            Application.DoEvents();
         }
     }
 }

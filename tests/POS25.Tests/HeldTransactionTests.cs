@@ -108,12 +108,12 @@ namespace POS25.Tests
             POSMain main = new POSMain(IdeaBladeConfig.Instance);
             TestSession.StartBehindLicence();
             dock = TestSession.Field<Panel>(main, "dockPanel");
-            Send(main, POS_ScreenChangeEnums.Login);
+            TestSession.Send(main, POS_ScreenChangeEnums.Login);
             Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
             GlobalPM.Instance.Workstation.DrawerMustBeOpen = false;
             // What the loading screen loads at startup.
             GlobalPM.Instance.TransactionTypes.ReplaceRange(GlobalPM.Instance.PersistenceManager.GetEntities<RT2_5.Models.TransactionType>(new RdbQuery(typeof(RT2_5.Models.TransactionType))));
-            Send(main, POS_ScreenChangeEnums.Sales);
+            TestSession.Send(main, POS_ScreenChangeEnums.Sales);
             PivotSalesScreen sales = dock.Controls.OfType<PivotSalesScreen>().Single();
             WaitFor(() => !TestSession.Field<BackgroundWorker>(sales, "bgwInitialize").IsBusy && TestSession.Field<Control>(sales, "btnTender").Enabled);
             return sales;
@@ -190,12 +190,6 @@ namespace POS25.Tests
             }
 
             Assert.True(done(), string.Join(" | ", Shown));
-        }
-
-        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
-        {
-            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
-            Application.DoEvents();
         }
     }
 }

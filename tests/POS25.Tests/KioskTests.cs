@@ -209,7 +209,7 @@ namespace POS25.Tests
             global.Workstation.ActiveSalesScreen = SalesScreenEnum.KioskSales;
             global.Workstation.SpeedMenuId = 1;
             dock = TestSession.Field<Panel>(main, "dockPanel");
-            Send(main, POS_ScreenChangeEnums.Login);
+            TestSession.Send(main, POS_ScreenChangeEnums.Login);
             Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "clerk", "clerk1"));
             KioskUI kiosk = dock.Controls.OfType<KioskUI>().Single();
 
@@ -220,7 +220,7 @@ namespace POS25.Tests
                 Application.DoEvents();
             }
 
-            TestSession.Answer<KioskCustomerSearch>(search => Find(search, "Continue as Guest").PerformClick());
+            TestSession.Answer<KioskCustomerSearch>(search => TestSession.Find(search, "Continue as Guest").PerformClick());
             Invoke(kiosk, "KioskUI_Load");
             return kiosk;
         }
@@ -241,18 +241,6 @@ namespace POS25.Tests
         private static void Invoke(Control owner, string handler)
         {
             owner.GetType().GetMethod(handler, TestSession.Private).Invoke(owner, new object[] { null, EventArgs.Empty });
-        }
-
-        private static SimpleButton Find(Control parent, string text)
-        {
-            return parent.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.Text == text)
-                ?? parent.Controls.Cast<Control>().Select(c => Find(c, text)).FirstOrDefault(b => b != null);
-        }
-
-        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
-        {
-            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
-            Application.DoEvents();
         }
     }
 }

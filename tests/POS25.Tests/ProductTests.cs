@@ -134,7 +134,7 @@ namespace POS25.Tests
         public void ACountedQuantityReplacesTheStoreQuantityAndIsAudited()
         {
             POSMain main = LogIn(out Panel dock);
-            Send(main, POS_ScreenChangeEnums.InventoryManagement);
+            TestSession.Send(main, POS_ScreenChangeEnums.InventoryManagement);
             DialogResult closed = DialogResult.None;
             TestSession.Answer<QuantityAdjustmentForm>(form =>
             {
@@ -163,7 +163,7 @@ namespace POS25.Tests
         public void DamagedUnitsRecordedAreListed()
         {
             POSMain main = LogIn(out Panel dock);
-            Send(main, POS_ScreenChangeEnums.InventoryManagement);
+            TestSession.Send(main, POS_ScreenChangeEnums.InventoryManagement);
             Click(dock.Controls.OfType<InventoryManagementOptions>().Single(), "DAMAGED / DEFECTIVE");
             ManageDamagedOrDefective screen = dock.Controls.OfType<ManageDamagedOrDefective>().Single();
             TestSession.Answer<AddDefectiveOrDamagedProducts>(form =>
@@ -189,7 +189,7 @@ namespace POS25.Tests
             POSMain main = new POSMain(IdeaBladeConfig.Instance);
             TestSession.StartBehindLicence();
             dock = TestSession.Field<Panel>(main, "dockPanel");
-            Send(main, POS_ScreenChangeEnums.Login);
+            TestSession.Send(main, POS_ScreenChangeEnums.Login);
             Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
             return main;
         }
@@ -197,7 +197,7 @@ namespace POS25.Tests
         // The inventory hub's catalog button, then the wait for the catalog's load.
         private static ViewProductCatalog OpenCatalog(POSMain main, Panel dock)
         {
-            Send(main, POS_ScreenChangeEnums.InventoryManagement);
+            TestSession.Send(main, POS_ScreenChangeEnums.InventoryManagement);
             Click(dock.Controls.OfType<InventoryManagementOptions>().Single(), "PRODUCT CATALOG");
             ViewProductCatalog catalog = dock.Controls.OfType<ViewProductCatalog>().Single();
             WaitFor(() => !TestSession.Field<BackgroundWorker>(catalog, "bgwLoadProducts").IsBusy);
@@ -242,12 +242,6 @@ namespace POS25.Tests
         {
             return parent.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.Name == nameOrText || b.Text == nameOrText)
                 ?? parent.Controls.Cast<Control>().Select(c => Find(c, nameOrText)).FirstOrDefault(b => b != null);
-        }
-
-        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
-        {
-            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
-            Application.DoEvents();
         }
     }
 }

@@ -52,13 +52,13 @@ namespace POS25.Tests
         [Fact]
         public void PastReceivingsAreReviewed()
         {
-            List<string> said = ReceiveOrder(form => Click(form, "Receive Remaining"));
+            List<string> said = ReceiveOrder(form => TestSession.Click(form, "Receive Remaining"));
             Assert.Contains("All Products have been received! Mark Purchase Order as CLOSED?", said);
             Assert.Equal((long)PurchaseOrder.PurchaseOrderStatus.Closed,
                 Row<PurchaseOrder>(TestSession.Reconnect(), PurchaseOrderDataRow.IdEntityColumn, 1L).OrderStatusId);
 
-            Click(_dock.Controls.OfType<ReviewPurchaseOrders>().Single(), "Back");
-            Click(_dock.Controls.OfType<ReceivingOptions>().Single(), "REVIEW RECEIVING");
+            TestSession.Click(_dock.Controls.OfType<ReviewPurchaseOrders>().Single(), "Back");
+            TestSession.Click(_dock.Controls.OfType<ReceivingOptions>().Single(), "REVIEW RECEIVING");
             ReceivingViewModel receiving = Assert.Single(TestSession.Field<List<ReceivingViewModel>>(Loaded<ReviewReceiving>(), "_receivings"));
             Assert.Equal("Prairie Apparel Co", receiving.VendorName);
             Assert.Equal(60m, receiving.TotalCost);
@@ -74,9 +74,9 @@ namespace POS25.Tests
             {
                 WaitFor(() => TestSession.Field<SimpleButton>(form, "btnSave").Enabled);
                 enter(form);
-                Click(form, "Save Receiving Document");
+                TestSession.Click(form, "Save Receiving Document");
             });
-            Answering(said, () => Click(list, "Receive Selected"));
+            Answering(said, () => TestSession.Click(list, "Receive Selected"));
             return said;
         }
 
@@ -96,10 +96,10 @@ namespace POS25.Tests
             POSMain main = new POSMain(IdeaBladeConfig.Instance);
             TestSession.StartBehindLicence();
             _dock = TestSession.Field<Panel>(main, "dockPanel");
-            Send(main, POS_ScreenChangeEnums.Login);
+            TestSession.Send(main, POS_ScreenChangeEnums.Login);
             Assert.True(LoginTests.LogIn(_dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
-            Send(main, POS_ScreenChangeEnums.ReceivingOptions);
-            Click(_dock.Controls.OfType<ReceivingOptions>().Single(), button);
+            TestSession.Send(main, POS_ScreenChangeEnums.ReceivingOptions);
+            TestSession.Click(_dock.Controls.OfType<ReceivingOptions>().Single(), button);
             return Loaded<T>();
         }
 
@@ -147,25 +147,6 @@ namespace POS25.Tests
             }
 
             Assert.True(done());
-        }
-
-        // Clicks the button of that text, as a click on it does (PerformClick needs a shown window).
-        private static void Click(Control parent, string text)
-        {
-            SimpleButton button = Find(parent, text);
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
-        }
-
-        private static SimpleButton Find(Control parent, string text)
-        {
-            return parent.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.Text == text)
-                ?? parent.Controls.Cast<Control>().Select(c => Find(c, text)).FirstOrDefault(b => b != null);
-        }
-
-        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
-        {
-            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
-            Application.DoEvents();
         }
     }
 }

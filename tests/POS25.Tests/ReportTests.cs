@@ -72,7 +72,7 @@ namespace POS25.Tests
             POSMain main = new POSMain(IdeaBladeConfig.Instance);
             GlobalPM global = TestSession.StartBehindLicence();
             Panel dock = TestSession.Field<Panel>(main, "dockPanel");
-            Send(main, POS_ScreenChangeEnums.Login);
+            TestSession.Send(main, POS_ScreenChangeEnums.Login);
             Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
             WorkstationPrinterLayout printer = WorkstationPrinterLayout.Create(global.PersistenceManager, global.CompanyCode,
                 global.Workstation.WorkstationId, global.Employee.EmployeeId, LoggingService.Instance, global.LoggingLevel);
@@ -81,7 +81,7 @@ namespace POS25.Tests
             global.WorkstationLayouts[1] = printer;
             global.Workstation.SalesReceiptLayoutId = 1;
             global.Workstation.AutoPrintCashCount = true;
-            Send(main, POS_ScreenChangeEnums.Reports);
+            TestSession.Send(main, POS_ScreenChangeEnums.Reports);
             return dock.Controls.OfType<ReportingBaseUserControlV2>().Single();
         }
 
@@ -157,12 +157,6 @@ namespace POS25.Tests
         private static void Click(SimpleButton button)
         {
             typeof(Control).GetMethod("OnClick", TestSession.Private).Invoke(button, new object[] { EventArgs.Empty });
-        }
-
-        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
-        {
-            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
-            Application.DoEvents();
         }
     }
 }

@@ -225,19 +225,13 @@ namespace POS25.Tests
         // Clicks the named button field of a form.
         private static void Click(Control owner, string field)
         {
-            Control button = owner.GetType().GetField(field, TestSession.Private) != null ? TestSession.Field<Control>(owner, field) : Find(owner, field);
+            Control button = owner.GetType().GetField(field, TestSession.Private) != null ? TestSession.Field<Control>(owner, field) : TestSession.Find(owner, field);
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
         }
 
         private static void ClickText(Control owner, string text)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find(owner, text), new object[] { EventArgs.Empty });
-        }
-
-        private static SimpleButton Find(Control parent, string text)
-        {
-            return parent.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.Text == text)
-                ?? parent.Controls.Cast<Control>().Select(c => Find(c, text)).FirstOrDefault(b => b != null);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(TestSession.Find(owner, text), new object[] { EventArgs.Empty });
         }
 
         private static void Send(POSMain main, POS_ScreenChangeEnums screen, object payload = null)

@@ -53,7 +53,7 @@ namespace POS25.Tests
             TestSession.StartBehindLicence();
             Panel dock = TestSession.Field<Panel>(main, "dockPanel");
 
-            Send(main, POS_ScreenChangeEnums.Login);
+            TestSession.Send(main, POS_ScreenChangeEnums.Login);
             Login login = dock.Controls.OfType<Login>().Single();
 
             Assert.False(LoginTests.LogIn(login, "manager", "wrong"));
@@ -61,16 +61,11 @@ namespace POS25.Tests
             Assert.DoesNotContain(login, dock.Controls.Cast<Control>());
             Assert.NotEmpty(dock.Controls);
 
-            Send(main, POS_ScreenChangeEnums.Logout);
+            TestSession.Send(main, POS_ScreenChangeEnums.Logout);
             Assert.False(GlobalPM.Instance.IsLoggedIn);
             Assert.Single(dock.Controls.OfType<Login>());
         }
 
-        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
-        {
-            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
-            Application.DoEvents();
-        }
 
         // Run off the window's thread, as the program awaits it from the message loop.
         private static StartupResult RunStartup(POSMain main)

@@ -10,6 +10,7 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
 using POS2_5;
+using POS2_5.Enums;
 using POS2_5.Utilities;
 using RT2_5.Models;
 using Xunit;
@@ -97,18 +98,24 @@ namespace POS25.Tests
             Find(Field<Control>(owner, "kaypad1"), key).PerformClick();
         }
 
-        private static SimpleButton Find(Control parent, string key)
+        // Clicks the button of that text, as a click on it does (PerformClick needs a shown window).
+        internal static void Click(Control parent, string text)
         {
-            foreach (Control child in parent.Controls)
-            {
-                SimpleButton found = child is SimpleButton button && button.Text == key ? button : Find(child, key);
-                if (found != null)
-                {
-                    return found;
-                }
-            }
+            SimpleButton button = Find(parent, text);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        }
 
-            return null;
+        internal static SimpleButton Find(Control parent, string text)
+        {
+            return parent.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.Text == text)
+                ?? parent.Controls.Cast<Control>().Select(c => Find(c, text)).FirstOrDefault(b => b != null);
+        }
+
+        // Sends the main window the message a screen or button sends.
+        internal static void Send(POSMain main, POS_ScreenChangeEnums screen)
+        {
+            typeof(POSMain).GetMethod("MainMessagePump", Private).Invoke(main, new object[] { screen, null });
+            Application.DoEvents();
         }
 
         internal static int FreePort()

@@ -46,7 +46,7 @@ namespace POS25.Tests
         public void AnEmployeeClocksInAndThenOutThroughTheClockScreen()
         {
             POSMain main = LogIn("clerk", "clerk1", out Panel dock);
-            Send(main, POS_ScreenChangeEnums.TimecardOptions);
+            TestSession.Send(main, POS_ScreenChangeEnums.TimecardOptions);
 
             Click(dock.Controls.OfType<TimecardOptions>().Single(), "CLOCK IN / OUT");
             Click(Widget(dock), "btnClockIn");
@@ -67,13 +67,13 @@ namespace POS25.Tests
         public void TheClockScreenOffersClockOutOnlyToTheEmployeeWithAnOpenCard()
         {
             POSMain main = LogIn("clerk", "clerk1", out Panel dock);
-            Send(main, POS_ScreenChangeEnums.ClockInOrOut_ReturnToTimecardOptions);
+            TestSession.Send(main, POS_ScreenChangeEnums.ClockInOrOut_ReturnToTimecardOptions);
             Assert.False(Field<SimpleButton>(Widget(dock), "btnClockOut").Enabled);
             Click(Widget(dock), "btnClockIn");
 
-            Send(main, POS_ScreenChangeEnums.Logout);
+            TestSession.Send(main, POS_ScreenChangeEnums.Logout);
             Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
-            Send(main, POS_ScreenChangeEnums.ClockInOrOut_ReturnToTimecardOptions);
+            TestSession.Send(main, POS_ScreenChangeEnums.ClockInOrOut_ReturnToTimecardOptions);
             Assert.False(Field<SimpleButton>(Widget(dock), "btnClockOut").Enabled);
             Click(Widget(dock), "btnClockIn");
 
@@ -87,7 +87,7 @@ namespace POS25.Tests
         public void AManagerPicksTheClerkOnTheClockScreenAndClocksTheClerkIn()
         {
             POSMain main = LogIn("manager", "manager1", out Panel dock);
-            Send(main, POS_ScreenChangeEnums.ClockInOrOut_ReturnToTimecardOptions);
+            TestSession.Send(main, POS_ScreenChangeEnums.ClockInOrOut_ReturnToTimecardOptions);
             ClockInOrOutWidget widget = Widget(dock);
             // What showing the screen runs: with the right to clock others, the store's staff load.
             typeof(ClockInOrOutWidget).GetMethod("ClockInOrOutWidget_Load", TestSession.Private).Invoke(widget, new object[] { null, EventArgs.Empty });
@@ -115,7 +115,7 @@ namespace POS25.Tests
             Timecard.Create(global.PersistenceManager, global.Employee, 2, DateTime.Now, LoggingService.Instance, global.ExCoreInfo);
             Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
 
-            Send(main, POS_ScreenChangeEnums.ClockInOrOut_ReturnToTimecardOptions);
+            TestSession.Send(main, POS_ScreenChangeEnums.ClockInOrOut_ReturnToTimecardOptions);
             Assert.Contains("Cannot be clocked in at 2 locations", Assert.Single(_said));
             Assert.False(Field<SimpleButton>(Widget(dock), "btnClockIn").Enabled);
             Assert.True(Field<SimpleButton>(Widget(dock), "btnClockOut").Enabled);
@@ -128,7 +128,7 @@ namespace POS25.Tests
         public void AManagerAddsUpdatesAndRemovesATimecardInStoreTimecards()
         {
             POSMain main = LogIn("manager", "manager1", out Panel dock);
-            Send(main, POS_ScreenChangeEnums.TimecardOptions);
+            TestSession.Send(main, POS_ScreenChangeEnums.TimecardOptions);
             Click(dock.Controls.OfType<TimecardOptions>().Single(), "MANAGE TIME CARDS");
             StoreTimecards screen = Load(dock.Controls.OfType<StoreTimecards>().Single());
             DateTime clockIn = DateTime.Today.AddHours(8);
@@ -179,7 +179,7 @@ namespace POS25.Tests
             global.WorkstationLayouts[1] = printer;
             global.Workstation.SalesReceiptLayoutId = 1;
 
-            Send(main, POS_ScreenChangeEnums.ManageTimecards);
+            TestSession.Send(main, POS_ScreenChangeEnums.ManageTimecards);
             StoreTimecards screen = Load(dock.Controls.OfType<StoreTimecards>().Single());
             Field<GridView>(screen, "gvTimecards").FocusedRowHandle = 0;
             string[] before = Printed();
@@ -194,7 +194,7 @@ namespace POS25.Tests
             POSMain main = new POSMain(IdeaBladeConfig.Instance);
             TestSession.StartBehindLicence();
             dock = TestSession.Field<Panel>(main, "dockPanel");
-            Send(main, POS_ScreenChangeEnums.Login);
+            TestSession.Send(main, POS_ScreenChangeEnums.Login);
             Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), user, password));
             return main;
         }
@@ -239,12 +239,6 @@ namespace POS25.Tests
         {
             string folder = ConfigurationManager.AppSettings["PrinterOutputFolder"] ?? Path.Combine(Path.GetTempPath(), "POS25-printer");
             return Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf") : new string[0];
-        }
-
-        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
-        {
-            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
-            Application.DoEvents();
         }
     }
 }

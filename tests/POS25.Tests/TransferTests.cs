@@ -121,9 +121,9 @@ namespace POS25.Tests
             POSMain main = new POSMain(IdeaBladeConfig.Instance);
             TestSession.StartBehindLicence();
             Panel dock = TestSession.Field<Panel>(main, "dockPanel");
-            Send(main, POS_ScreenChangeEnums.Login);
+            TestSession.Send(main, POS_ScreenChangeEnums.Login);
             Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
-            Send(main, POS_ScreenChangeEnums.TransferList);
+            TestSession.Send(main, POS_ScreenChangeEnums.TransferList);
             return dock.Controls.OfType<TransfersListWrapperUC>().Single();
         }
 
@@ -144,10 +144,10 @@ namespace POS25.Tests
                     IList rows = (IList)TestSession.Field<GridControl>(pick, "gcProducts").DataSource;
                     object tee = rows.Cast<object>().Single(r => (long)r.GetType().GetProperty("ProductId").GetValue(r) == 1L);
                     tee.GetType().GetProperty("Quantity").SetValue(tee, 2m);
-                    Click(pick, "Add Selected");
+                    TestSession.Click(pick, "Add Selected");
                 });
-                Click(form, "Select Products");
-                Click(form, button);
+                TestSession.Click(form, "Select Products");
+                TestSession.Click(form, button);
                 Wait(() => form.DialogResult != DialogResult.None);
             }));
             Open(list, "Ship Transfer", answer);
@@ -174,12 +174,12 @@ namespace POS25.Tests
             {
                 Wait(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
                 TestSession.Answer<PrintPreviewDialog>(preview => preview.Close());
-                offered = Find(form, button).Enabled && Find(form, button).Visible;
-                Click(form, button);
+                offered = TestSession.Find(form, button).Enabled && TestSession.Find(form, button).Visible;
+                TestSession.Click(form, button);
                 Wait(() => !closes || form.DialogResult != DialogResult.None);
                 form.Close();
             }));
-            Click(list, "Apply Filters");
+            TestSession.Click(list, "Apply Filters");
             Open(list, "Open Selected", answer);
             Assert.Null(failed);
             return offered;
@@ -191,7 +191,7 @@ namespace POS25.Tests
             XtraMessageBox.Showing += answer;
             try
             {
-                Click(list, button);
+                TestSession.Click(list, button);
             }
             finally
             {
@@ -230,25 +230,6 @@ namespace POS25.Tests
             {
                 Application.DoEvents();
             }
-        }
-
-        // Clicks the button of that text, as a click on it does (PerformClick needs a shown window).
-        private static void Click(Control parent, string text)
-        {
-            SimpleButton button = Find(parent, text);
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
-        }
-
-        private static SimpleButton Find(Control parent, string text)
-        {
-            return parent.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.Text == text)
-                ?? parent.Controls.Cast<Control>().Select(c => Find(c, text)).FirstOrDefault(b => b != null);
-        }
-
-        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
-        {
-            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
-            Application.DoEvents();
         }
     }
 }

@@ -55,7 +55,7 @@ namespace POS25.Tests
         {
             AddWorkOrder(OpenList(), form =>
             {
-                TestSession.Answer<SelectTechnician>(prompt => Click(prompt, "Select"));
+                TestSession.Answer<SelectTechnician>(prompt => TestSession.Click(prompt, "Select"));
                 Invoke(form, "hyperlinkLabelControl1_Click", EventArgs.Empty);
                 TestSession.Field<GridView>(form, "gvLaborRecords").SetRowCellValue(0, "TotalHours", 1.5m);
                 Invoke(form, "btnSave_Click", EventArgs.Empty);
@@ -89,7 +89,7 @@ namespace POS25.Tests
             string[] before = Printed();
             AddWorkOrder(list, form =>
             {
-                TestSession.Answer<WO_PrintPrompt>(prompt => Click(prompt, "Print Full WO Doc"));
+                TestSession.Answer<WO_PrintPrompt>(prompt => TestSession.Click(prompt, "Print Full WO Doc"));
                 Invoke(form, "btnPrint_Click", EventArgs.Empty);
             });
 
@@ -131,12 +131,12 @@ namespace POS25.Tests
             AllOpenWorkOrders list = OpenList();
             AddWorkOrder(list, form =>
             {
-                TestSession.Answer<SelectTechnician>(prompt => Click(prompt, "Select"));
+                TestSession.Answer<SelectTechnician>(prompt => TestSession.Click(prompt, "Select"));
                 Invoke(form, "hyperlinkLabelControl1_Click", EventArgs.Empty);
             });
 
-            Send(_main, POS_ScreenChangeEnums.MainMenu);
-            Click(_dock.Controls.OfType<POS2_5.MainMenu>().Single(), "WORK ORDER DASHBOARD");
+            TestSession.Send(_main, POS_ScreenChangeEnums.MainMenu);
+            TestSession.Click(_dock.Controls.OfType<POS2_5.MainMenu>().Single(), "WORK ORDER DASHBOARD");
             WorkOrderDashboard dashboard = _dock.Controls.OfType<WorkOrderDashboard>().Single();
             GridView workLoad = TestSession.Field<GridView>(dashboard, "gvWorkLoad");
             Assert.Equal(1, workLoad.RowCount);
@@ -183,11 +183,11 @@ namespace POS25.Tests
             POSMain main = _main = new POSMain(IdeaBladeConfig.Instance);
             TestSession.StartBehindLicence();
             Panel dock = _dock = TestSession.Field<Panel>(main, "dockPanel");
-            Send(main, POS_ScreenChangeEnums.Login);
+            TestSession.Send(main, POS_ScreenChangeEnums.Login);
             Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
             // What startup loads for the store: its tax rate.
             POSQuickRefreshCacheDataUtil.LoadInvGroup(GlobalPM.Instance);
-            Click(dock.Controls.OfType<POS2_5.MainMenu>().Single(), "WORK ORDERS");
+            TestSession.Click(dock.Controls.OfType<POS2_5.MainMenu>().Single(), "WORK ORDERS");
             AllOpenWorkOrders list = dock.Controls.OfType<AllOpenWorkOrders>().Single();
             WaitFor(() => !ListField<BackgroundWorker>(list, "bgwGetWorkOrders").IsBusy);
             return list;
@@ -200,7 +200,7 @@ namespace POS25.Tests
             {
                 WaitFor(() => TestSession.Field<SimpleButton>(prompt, "btnAccept").Enabled);
                 TestSession.Field<SearchLookUpEdit>(prompt, "searchLookupCustomer").EditValue = customerCode;
-                Click(prompt, "Accept");
+                TestSession.Click(prompt, "Accept");
             });
         }
 
@@ -237,25 +237,6 @@ namespace POS25.Tests
             }
 
             type.GetMethod(handler, TestSession.Private).Invoke(owner, new object[] { null, args });
-        }
-
-        // Clicks the button of that text, as a click on it does (PerformClick needs a shown window).
-        private static void Click(Control parent, string text)
-        {
-            SimpleButton button = Find(parent, text);
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
-        }
-
-        private static SimpleButton Find(Control parent, string text)
-        {
-            return parent.Controls.OfType<SimpleButton>().FirstOrDefault(b => b.Text == text)
-                ?? parent.Controls.Cast<Control>().Select(c => Find(c, text)).FirstOrDefault(b => b != null);
-        }
-
-        private static void Send(POSMain main, POS_ScreenChangeEnums screen)
-        {
-            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, null });
-            Application.DoEvents();
         }
     }
 }
