@@ -137,13 +137,7 @@ namespace POS25.Tests
 
         private static POSMain LogIn(out Panel dock)
         {
-            TestSession.StartBehindLicence();
-            POSMain main = new POSMain(IdeaBladeConfig.Instance);
-            TestSession.StartBehindLicence();
-            dock = TestSession.Field<Panel>(main, "dockPanel");
-            TestSession.Send(main, POS_ScreenChangeEnums.Login);
-            Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
-            return main;
+            return TestSession.OpenMain(out dock);
         }
 
         // The customer options hub, then its CUSTOMERS button.

@@ -116,14 +116,10 @@ namespace POS25.Tests
 
         // Logs the manager in through the main window, and points the receipt layout at a printer
         // this machine lacks.
-        private static POSMain LogIn(out Panel dock)
+        internal static POSMain LogIn(out Panel dock)
         {
-            TestSession.StartBehindLicence();
-            POSMain main = new POSMain(IdeaBladeConfig.Instance);
-            GlobalPM global = TestSession.StartBehindLicence();
-            dock = TestSession.Field<Panel>(main, "dockPanel");
-            TestSession.Send(main, POS_ScreenChangeEnums.Login);
-            Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
+            POSMain main = TestSession.OpenMain(out dock);
+            GlobalPM global = GlobalPM.Instance;
 
             WorkstationPrinterLayout printer = WorkstationPrinterLayout.Create(global.PersistenceManager, global.CompanyCode,
                 global.Workstation.WorkstationId, global.Employee.EmployeeId, LoggingService.Instance, global.LoggingLevel);

@@ -104,12 +104,7 @@ namespace POS25.Tests
 
         private static PivotSalesScreen OpenSales(out Panel dock)
         {
-            TestSession.StartBehindLicence();
-            POSMain main = new POSMain(IdeaBladeConfig.Instance);
-            TestSession.StartBehindLicence();
-            dock = TestSession.Field<Panel>(main, "dockPanel");
-            TestSession.Send(main, POS_ScreenChangeEnums.Login);
-            Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
+            POSMain main = TestSession.OpenMain(out dock);
             GlobalPM.Instance.Workstation.DrawerMustBeOpen = false;
             // What the loading screen loads at startup.
             GlobalPM.Instance.TransactionTypes.ReplaceRange(GlobalPM.Instance.PersistenceManager.GetEntities<RT2_5.Models.TransactionType>(new RdbQuery(typeof(RT2_5.Models.TransactionType))));

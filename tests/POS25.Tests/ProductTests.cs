@@ -185,13 +185,7 @@ namespace POS25.Tests
 
         private static POSMain LogIn(out Panel dock)
         {
-            TestSession.StartBehindLicence();
-            POSMain main = new POSMain(IdeaBladeConfig.Instance);
-            TestSession.StartBehindLicence();
-            dock = TestSession.Field<Panel>(main, "dockPanel");
-            TestSession.Send(main, POS_ScreenChangeEnums.Login);
-            Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
-            return main;
+            return TestSession.OpenMain(out dock);
         }
 
         // The inventory hub's catalog button, then the wait for the catalog's load.

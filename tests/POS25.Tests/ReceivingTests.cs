@@ -92,12 +92,7 @@ namespace POS25.Tests
         // the button of that text.
         private T Open<T>(string button) where T : Control
         {
-            TestSession.StartBehindLicence();
-            POSMain main = new POSMain(IdeaBladeConfig.Instance);
-            TestSession.StartBehindLicence();
-            _dock = TestSession.Field<Panel>(main, "dockPanel");
-            TestSession.Send(main, POS_ScreenChangeEnums.Login);
-            Assert.True(LoginTests.LogIn(_dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
+            POSMain main = TestSession.OpenMain(out _dock);
             TestSession.Send(main, POS_ScreenChangeEnums.ReceivingOptions);
             TestSession.Click(_dock.Controls.OfType<ReceivingOptions>().Single(), button);
             return Loaded<T>();

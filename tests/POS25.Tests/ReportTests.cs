@@ -68,19 +68,7 @@ namespace POS25.Tests
         // this machine lacks (what is printed goes to a PDF file).
         private static ReportingBaseUserControlV2 OpenReports()
         {
-            TestSession.NewStore();
-            POSMain main = new POSMain(IdeaBladeConfig.Instance);
-            GlobalPM global = TestSession.StartBehindLicence();
-            Panel dock = TestSession.Field<Panel>(main, "dockPanel");
-            TestSession.Send(main, POS_ScreenChangeEnums.Login);
-            Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
-            WorkstationPrinterLayout printer = WorkstationPrinterLayout.Create(global.PersistenceManager, global.CompanyCode,
-                global.Workstation.WorkstationId, global.Employee.EmployeeId, LoggingService.Instance, global.LoggingLevel);
-            printer.PrinterLayoutId = 1;
-            printer.PrinterName = "Receipt";
-            global.WorkstationLayouts[1] = printer;
-            global.Workstation.SalesReceiptLayoutId = 1;
-            global.Workstation.AutoPrintCashCount = true;
+            POSMain main = EndOfDayTests.LogIn(out Panel dock);
             TestSession.Send(main, POS_ScreenChangeEnums.Reports);
             return dock.Controls.OfType<ReportingBaseUserControlV2>().Single();
         }

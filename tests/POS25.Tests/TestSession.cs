@@ -111,6 +111,18 @@ namespace POS25.Tests
                 ?? parent.Controls.Cast<Control>().Select(c => Find(c, text)).FirstOrDefault(b => b != null);
         }
 
+        // The main window over a store of its own, with the manager logged in on its login screen.
+        internal static POSMain OpenMain(out Panel dock)
+        {
+            StartBehindLicence();
+            POSMain main = new POSMain(IdeaBladeConfig.Instance);
+            StartBehindLicence();
+            dock = Field<Panel>(main, "dockPanel");
+            Send(main, POS_ScreenChangeEnums.Login);
+            Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
+            return main;
+        }
+
         // Sends the main window the message a screen or button sends.
         internal static void Send(POSMain main, POS_ScreenChangeEnums screen)
         {

@@ -117,12 +117,7 @@ namespace POS25.Tests
         // Logs the manager in at the Main Street store and opens the transfer list from the pump.
         private static TransfersListWrapperUC OpenList()
         {
-            TestSession.StartBehindLicence();
-            POSMain main = new POSMain(IdeaBladeConfig.Instance);
-            TestSession.StartBehindLicence();
-            Panel dock = TestSession.Field<Panel>(main, "dockPanel");
-            TestSession.Send(main, POS_ScreenChangeEnums.Login);
-            Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
+            POSMain main = TestSession.OpenMain(out Panel dock);
             TestSession.Send(main, POS_ScreenChangeEnums.TransferList);
             return dock.Controls.OfType<TransfersListWrapperUC>().Single();
         }
