@@ -15,7 +15,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(Transaction), "CreatedBy", typeof(long));
         public static readonly EntityColumn CustomerCodeEntityColumn = new EntityColumn(typeof(Transaction), "CustomerCode", typeof(long));
         public static readonly EntityColumn CustomerTINEntityColumn = new EntityColumn(typeof(Transaction), "CustomerTIN", typeof(string));
-        public static readonly EntityColumn EffectiveTotalEntityColumn = new EntityColumn(typeof(Transaction), "EffectiveTotal", typeof(decimal));
         public static readonly EntityColumn EmployeeIdEntityColumn = new EntityColumn(typeof(Transaction), "EmployeeId", typeof(long));
         public static readonly EntityColumn EndDateEntityColumn = new EntityColumn(typeof(Transaction), "EndDate", typeof(DateTime));
         public static readonly EntityColumn HeaderUdf1EntityColumn = new EntityColumn(typeof(Transaction), "HeaderUdf1", typeof(string));
@@ -60,7 +59,6 @@ namespace RT2_5.Models
         public long? CreatedBy { get { return GetColumnValue<long?>(CreatedByEntityColumn); } set { SetColumnValue(CreatedByEntityColumn, value); } }
         public long? CustomerCode { get { return GetColumnValue<long?>(CustomerCodeEntityColumn); } set { SetColumnValue(CustomerCodeEntityColumn, value); } }
         public string CustomerTIN { get { return GetColumnValue<string>(CustomerTINEntityColumn); } set { SetColumnValue(CustomerTINEntityColumn, value); } }
-        public decimal EffectiveTotal { get { return GetColumnValue<decimal>(EffectiveTotalEntityColumn); } set { SetColumnValue(EffectiveTotalEntityColumn, value); } }
         public long EmployeeId { get { return GetColumnValue<long>(EmployeeIdEntityColumn); } set { SetColumnValue(EmployeeIdEntityColumn, value); } }
         public DateTime? EndDate { get { return GetColumnValue<DateTime?>(EndDateEntityColumn); } set { SetColumnValue(EndDateEntityColumn, value); } }
         public string HeaderUdf1 { get { return GetColumnValue<string>(HeaderUdf1EntityColumn); } set { SetColumnValue(HeaderUdf1EntityColumn, value); } }
@@ -131,6 +129,8 @@ namespace RT2_5.Models
             return entity;
         }
 
+        /// <summary>What the sale asks to be paid: its total and the non-cash surcharge on it.</summary>
+        public decimal EffectiveTotal { get { return Total + CashAdvantageAmt; } }
         public Customer Customer { get { return GetParent<Customer>(CustomerCodeEntityColumn); } }
         public TransactionType TransactionType { get { return GetParent<TransactionType>(TransactionTypeIdEntityColumn); } }
         public Employee CashierEmployee { get { return GetParent<Employee>(CashierEntityColumn); } set { Cashier = value?.EmployeeId; } }

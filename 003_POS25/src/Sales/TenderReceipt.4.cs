@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using EntityServices.DTO;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;
@@ -280,6 +281,35 @@ namespace POS2_5.Sales
         private void repositoryItemButtonEdit1_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             gcTenders_DoubleClick(sender, e);
+        }
+
+        /// <summary>
+        /// Loads what the screen reads once it opens, as the sales-order tender screen does: the
+        /// company's accepted custom tender types and the workstation's card processor.
+        /// </summary>
+        private void TenderReceipt_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                using (var svc = new TenderTypeService())
+                {
+                    var dto = new TenderTypeSearchDTO(GlobalPM.Instance.CompanyCode) { IsCustomTender = true, Accepted = true };
+                    foreach (var tenderType in svc.SearchBy(GlobalPM.Instance.PersistenceManager, dto, LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel).ToList())
+                    {
+                        _customTenders.Add(new TenderTypeViewModel(tenderType));
+                    }
+                }
+                _epsSettings = EpsSettings.GetProcessor_Credit();
+            }
+            catch (Exception ex)
+            {
+                LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo, false);
+            }
+            finally
+            {
+                SetPaidAmount();
+                SetUIState(_transaction.Customer);
+            }
         }
 
         private void lblAmountDue_Click(object sender, EventArgs e)

@@ -585,6 +585,7 @@ namespace POS2_5.Sales
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "TENDER";
+            this.Load += new System.EventHandler(this.TenderReceipt_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gcTenders)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsTenders)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvTenders)).EndInit();

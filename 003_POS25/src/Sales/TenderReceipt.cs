@@ -198,9 +198,8 @@ namespace POS2_5.Sales
             {
                 using (var voidForm = new TenderOptionSelection(selected.TenderType))
                 {
-                    // Removal proceeds only when the options dialog has already returned OK; the
-                    // dialog is not shown from here.
-                    if (voidForm.DialogResult == DialogResult.OK)
+                    // Removal proceeds only when the options dialog returns OK.
+                    if (voidForm.ShowDialog() == DialogResult.OK)
                     {
                         bool result = false;
                         // The match is on exact upper-case type names; any other type gets a
@@ -230,9 +229,12 @@ namespace POS2_5.Sales
                                 break;
                         }
 
-                        // An audit entry is written only when the remove call reports success.
+                        // The tender leaves the grid and the paid amount, and an audit entry is
+                        // written, only when the remove call reports success.
                         if (result)
                         {
+                            _tenders.Remove(selected);
+                            gvTenders.RefreshData();
                             var auditNotes = new procCreateTransactionAuditSearchDTO
                             {
                                 AuditLog = selected.TenderType + " Tender Removed",
