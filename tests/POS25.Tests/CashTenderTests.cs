@@ -1,10 +1,13 @@
+using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using EntityServices.Enums;
 using EntityServices.Services;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using POS2_5;
+using POS2_5.Sales;
 using POS2_5.TenderScreens;
 using RT2_5.Models;
 using Xunit;
@@ -55,6 +58,46 @@ namespace POS25.Tests
             }
 
             Assert.Equal(25.5m, SavedTender(sale).Amount);
+        }
+
+        // The Modern sale's tender screen (PAY) offers cash for what the sale asks and Exact saves
+        // it; the tender line's options remove it again, from the store and from what is paid.
+        // The screen offers the store's custom tender type once it has loaded.
+        [Fact]
+        public void TheModernTenderScreenTakesCashForTheAmountDueAndRemovesIt()
+        {
+            Transaction sale = NewSale();
+            sale.Total = 54.35m;
+            GlobalPM global = GlobalPM.Instance;
+            TenderType voucher = global.PersistenceManager.CreateEntity<TenderType>();
+            voucher.CompanyCode = global.CompanyCode;
+            voucher.TenderType = "HOUSE VOUCHER";
+            voucher.Accepted = true;
+            voucher.IsCustomTender = true;
+            global.PersistenceManager.AddEntity(voucher);
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+
+            using (TenderReceipt tender = new TenderReceipt(sale))
+            {
+                tender.Show();
+                Assert.True(TestSession.Field<SimpleButton>(tender, "btnCustomTender").Enabled);
+
+                decimal offered = 0m;
+                TestSession.Answer<CashTenderForm>(cash =>
+                {
+                    offered = TestSession.Field<decimal>(cash, "_remaining");
+                    TestSession.Field<SimpleButton>(cash, "btnExact").PerformClick();
+                });
+                TestSession.Click(tender, "CASH");
+                Assert.Equal(54.35m, offered);
+                Assert.Equal(54.35m, SavedTender(sale).Amount);
+
+                TestSession.Answer<TenderOptionSelection>(options => TestSession.Field<TileItem>(options, "tileItemCancelCashEntry").PerformItemClick());
+                TestSession.Field<GridView>(tender, "gvTenders").FocusedRowHandle = 0;
+                tender.GetType().GetMethod("gcTenders_DoubleClick", TestSession.Private).Invoke(tender, new object[] { null, EventArgs.Empty });
+                Assert.True(SavedTender(sale).IsNullEntity);
+                Assert.Equal(0m.ToString("C"), TestSession.Field<LabelControl>(tender, "lblPaid").Text);
+            }
         }
 
         private static Transaction NewSale()
