@@ -267,10 +267,11 @@ namespace POS2_5.Sales
                 {
                     TransactionAuditUtil.AppendLog(ref log, $"Amount to process: {amt:C}");
                     Stopwatch EstopwatchP = new Stopwatch(); EstopwatchP.Start();
-                    // Only the Shift4 variants and AdvancedMD are handled. For any other provider
+                    // DataCap, the Shift4 variants and AdvancedMD are handled. For any other provider
                     // result stays null, no tender is found, and the no-response branch is taken.
                     switch (_epsSettings)
                     {
+                        case EpsProviderEnum.DataCap:
                         case EpsProviderEnum.Shift4:
                         case EpsProviderEnum.Shift4InLane:
                             result = EpsTransaction.Instance.HandleEpsTransaction(new EpsRequestParams()

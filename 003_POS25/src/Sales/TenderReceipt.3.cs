@@ -398,6 +398,7 @@ namespace POS2_5.Sales
                     tsw.Start();
                     switch (_epsSettings)
                     {
+                        case EpsProviderEnum.DataCap:
                         case EpsProviderEnum.Shift4:
                         case EpsProviderEnum.MockProvider:
                             {

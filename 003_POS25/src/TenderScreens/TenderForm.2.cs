@@ -223,6 +223,7 @@ namespace POS2_5.TenderScreens
                     // "No Response From Processor" path.
                     switch (_epsSettings)
                     {
+                        case EpsProviderEnum.DataCap:
                         case EpsProviderEnum.Manual:
                         case EpsProviderEnum.Shift4:
                             result = EpsTransaction.Instance.HandleEpsTransaction(eps);
