@@ -1,13 +1,19 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DataCapDevice;
 using DevExpress.XtraEditors;
+using EntityServices.Enums;
+using EntityServices.Services;
+using IdeaBlade.Persistence;
 using POS2_5;
 using POS2_5.EpsClasses;
 using POS2_5.EpsClasses.DataCapClasses;
+using POS2_5.Sales;
 using POS2_5.ZalvatiaClasses.DataCapClasses;
+using RT2_5.Models;
 using Xunit;
 
 namespace POS25.Tests
@@ -58,6 +64,66 @@ namespace POS25.Tests
             {
                 listener.SetValue(null, null);
                 DataCapProcessor.mProcessor = null;
+                terminal.Stop();
+            }
+        }
+
+        // With DataCap as the workstation's credit processor, the Modern sale's tender screen (PAY,
+        // Credit Card) takes the amount due on the card device; the approved card is saved as the
+        // sale's credit card tender with its charge.
+        [Fact]
+        public void ADataCapCardOnTheTenderScreenIsSavedAsTheSalesTender()
+        {
+            GlobalPM global = TestSession.StartBehindLicence();
+            Assert.True(LoginTests.LogIn(new Login(global.CompanyCode.ToString()), "clerk", "clerk1"));
+            global.Workstation.PrinterName = "Receipt";
+            Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Tendering", (int)TransactionTypeEnums.Sale, "S2001");
+            sale.Total = 54.35m;
+            DataCapSettings credit = global.PersistenceManager.CreateEntity<DataCapSettings>();
+            credit.CompanyCode = global.CompanyCode;
+            credit.WorkstationId = global.Workstation.WorkstationId;
+            credit.EnableCredit = true;
+            credit.ProviderEnum = (int)EpsProviderEnum.DATACAP;
+            credit.MerchantId = "POS";
+            credit.SuppressMerchantCopy = true;
+            global.PersistenceManager.AddEntity(credit);
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            int port = TestSession.FreePort();
+            CardTerminal terminal = new CardTerminal();
+            terminal.Start(port);
+            FieldInfo listener = typeof(DataCap_64Bit).GetField("dataCapListener", BindingFlags.NonPublic | BindingFlags.Static);
+            FieldInfo loaded = typeof(DataCapParams).GetField("_creditSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static);
+            string shown = null;
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { shown = e.Text; e.Result = DialogResult.OK; };
+            try
+            {
+                POS2_5.Properties.Settings.Default["DataCapListenerPort"] = port;
+                listener.SetValue(null, Process.GetCurrentProcess());
+                DataCapProcessor.mProcessor = new DataCapSwitch();
+                loaded.SetValue(null, false);
+                XtraMessageBox.Showing += answer;
+                using (TenderReceipt tender = new TenderReceipt(sale))
+                {
+                    tender.Show();
+                    TestSession.Answer<DataCapAmountPrompt>(prompt => TestSession.PressKey(prompt, "E"));
+                    TestSession.Click(tender, "Credit Card");
+                }
+
+                Assert.Null(shown);
+
+                PersistenceManager store = TestSession.Reconnect();
+                ReceiptTender saved = store.GetEntities<ReceiptTender>(QueryStrategy.DataSourceOnly).Single(t => t.TransactionId == sale.Id);
+                Assert.Equal("CREDIT CARD", saved.TenderType);
+                Assert.Equal(54.35m, saved.Amount);
+                Assert.Equal("1111", store.GetEntities<ReceiptCharge>(QueryStrategy.DataSourceOnly).Single(c => c.ReceiptTenderId == saved.Id).MaskedCardNumber);
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+                listener.SetValue(null, null);
+                DataCapProcessor.mProcessor = null;
+                loaded.SetValue(null, false);
                 terminal.Stop();
             }
         }
