@@ -112,8 +112,9 @@ namespace IdeaBlade.Persistence
             Define("viewTransactionFullDetail", "Transaction", "t").JoinAll("TransactionDetail", "d", "t.Id", "d.TransactionId")
                 .Join("Customer", "Customer", "t.CustomerCode", "Customer.CustomerCode").Join("Customer", "LineItemCustomer", "d.LineItemCustomerCode", "LineItemCustomer.CustomerCode")
                 .Join("Employee", "Cashier", "t.Cashier", "Cashier.EmployeeId").Join("Product", "Product", "d.ProductId", "Product.Id")
-                .Join("Department", "Department", "Product.DepartmentId", "Department.Id").Map("TransactionId", "t.Id").Map("TransactionDetailId", "d.Id")
-                .Map("LineCustPhone", "LineItemCustomer.Phone").Map("Department", "Department.Description");
+                .Join("Department", "Department", "Product.DepartmentId", "Department.Id").Join("TransactionType", "tt", "t.TransactionTypeId", "tt.Id")
+                .Map("TransactionId", "t.Id").Map("TransactionDetailId", "d.Id").Map("LineCustPhone", "LineItemCustomer.Phone")
+                .Map("Department", "Department.Description").Map("TransactionType", "tt.Display");
             Define("viewTransactionSummary", "Transaction", "t");
             Define("viewTransferFullDetail", "TransferDetail", "TD").Join("Transfer", "Transfer", "TD.TransferId", "Transfer.Id")
                 .Join("Product", "Product", "TD.ProductId", "Product.Id").Join("InvGroup", "Source", "Transfer.SourceInvGroupId", "Source.InvGroupId")
