@@ -9,6 +9,8 @@ using OutsideServices;
 using POS2_5;
 using POS2_5.Common.Utils;
 using POS2_5.Prompts;
+using POS2_5.Sales;
+using RT_CoreUi.Forms;
 using RT2_5.Models;
 using Xunit;
 
@@ -32,16 +34,7 @@ namespace POS25.Tests
                 global.Employee.EmployeeId, sale.Id, cash.Id, cash.TenderType, 14.99m);
             Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
 
-            string folder = Path.Combine(Path.GetTempPath(), "pos25-mail-" + Guid.NewGuid().ToString("N"));
-            SmtpSink sink = new SmtpSink(folder);
-            int port = TestSession.FreePort();
-            sink.Start(port);
-            // The program's SmtpClient reads its server from system.net/mailSettings (App.config: 127.0.0.1:2525);
-            // the test points that section at the sink.
-            SmtpSection smtp = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
-            smtp.From = "receipts@localhost";
-            smtp.Network.Host = "127.0.0.1";
-            smtp.Network.Port = port;
+            SmtpSink sink = StartSink(out string folder);
             try
             {
                 string offered = null;
@@ -64,6 +57,65 @@ namespace POS25.Tests
             {
                 sink.Stop();
             }
+        }
+
+        // Completing a Modern sale for a customer with an e-mail address, on a workstation that asks
+        // how to give the receipt: Email sends the receipt, as a PDF, to the customer.
+        [Fact]
+        public void ACompletedModernSaleIsEmailedToItsCustomer()
+        {
+            GlobalPM global = TestSession.StartBehindLicence();
+            Assert.True(LoginTests.LogIn(new Login(global.CompanyCode.ToString()), "clerk", "clerk1"));
+            global.Workstation.DefaultReceiptPrintAction = 1;
+            global.Workstation.PrinterName = "Receipt";
+            Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Tendering", (int)TransactionTypeEnums.Sale, "S1002");
+            sale.CustomerCode = 1;
+            TransactionDetail line = TransactionDetail.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, sale.Id);
+            line.ProductId = 1;
+            line.Quantity = 1;
+            line.TotalLineItemPrice = sale.Subtotal = sale.Total = 14.99m;
+            TenderType cash = global.GetTenderType("CASH");
+            ReceiptTender.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, global.Workstation.WorkstationId,
+                global.Employee.EmployeeId, sale.Id, cash.Id, cash.TenderType, 14.99m);
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            SmtpSink sink = StartSink(out string folder);
+            try
+            {
+                TestSession.Answer<PrintEmailPrompt>(prompt =>
+                {
+                    TestSession.Answer<EmailReceiptInfoPrompt>(mail => ((IButtonControl)mail.AcceptButton).PerformClick());
+                    TestSession.Click(prompt, "Email");
+                });
+                using (TenderReceipt tender = new TenderReceipt(sale))
+                {
+                    tender.Show();
+                    TestSession.Click(tender, "Complete");
+                }
+
+                string message = File.ReadAllText(Assert.Single(Directory.GetFiles(folder, "*.eml")));
+                Assert.Contains("X-Envelope-To: <jordan.avery@example.com>", message);
+                Assert.Contains("content-type: application/pdf; name=Receipt.pdf", message, StringComparison.OrdinalIgnoreCase);
+            }
+            finally
+            {
+                sink.Stop();
+            }
+        }
+
+        // The program's SmtpClient reads its server from system.net/mailSettings (App.config:
+        // 127.0.0.1:2525); the test points that section at a sink of its own.
+        private static SmtpSink StartSink(out string folder)
+        {
+            folder = Path.Combine(Path.GetTempPath(), "pos25-mail-" + Guid.NewGuid().ToString("N"));
+            SmtpSink sink = new SmtpSink(folder);
+            int port = TestSession.FreePort();
+            sink.Start(port);
+            SmtpSection smtp = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+            smtp.From = "receipts@localhost";
+            smtp.Network.Host = "127.0.0.1";
+            smtp.Network.Port = port;
+            return sink;
         }
     }
 }
