@@ -11,7 +11,7 @@ namespace POS2_5.Reporting
         {
             AddColumn("Date", "Date", 80f);
             AddColumn("Account", "CardNumLast4", 60f);
-            AddColumn("Balance", "Amount", 70f, "{0:C}");
+            AddColumn("Balance", "Balance", 70f, "{0:C}");
             AddColumn("Status", "CmdStatus", 60f);
         }
     }

@@ -587,13 +587,39 @@ namespace POS2_5.UserControls
             CreatePurchaseOrdersForSpecialOrders(_vm.Transaction.TransactionNumber, _vm.Transaction.Id, specialOrders);
         }
 
+        /// <summary>
+        /// Gift card options on the prepaid processor: issue a new card or reload one for the amount
+        /// the clerk enters, or check a card's balance.
+        /// </summary>
         private void ProcessPrePaidOptions()
         {
             using (var prompt = new PrePaidSalesPrompt())
             {
-                prompt.ShowDialog();
+                switch (prompt.ShowDialog() == DialogResult.OK ? prompt.SelectedOption : PrePaidOptionsEnum.Close)
+                {
+                    case PrePaidOptionsEnum.Issue:
+                        EpsTransaction.Instance.PrepaidIssue(AskGiftCardAmount(), _vm.TransactionNumber, null);
+                        break;
+                    case PrePaidOptionsEnum.Reload:
+                        EpsTransaction.Instance.PrepaidReload(AskGiftCardAmount(), _vm.TransactionNumber, null);
+                        break;
+                    case PrePaidOptionsEnum.Balance:
+                        EpsTransaction.Instance.PrePaidBalance(null);
+                        break;
+                }
             }
             FocusBarcode();
+        }
+
+        /// <summary>
+        /// The amount keyed for a gift card; 0 when cancelled, which the processor does not send.
+        /// </summary>
+        private static decimal AskGiftCardAmount()
+        {
+            using (var form = new CheckTenderForm(new TenderScreens.Models.OpenAmountParams { TenderName = "Gift Card", ShowCheckNumber = false }))
+            {
+                return form.ShowDialog() == DialogResult.OK ? form.rAmount.Amount : 0m;
+            }
         }
 
         private void ProcessTillAdjustment()
