@@ -1,17 +1,23 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using DataCapDevice;
 using DevExpress.XtraEditors;
 using EntityServices.Enums;
 using EntityServices.Services;
 using IdeaBlade.Persistence;
 using POS2_5;
+using POS2_5.Enums;
 using POS2_5.EpsClasses;
 using POS2_5.EpsClasses.DataCapClasses;
 using POS2_5.Sales;
+using POS2_5.TenderScreens;
+using POS2_5.UserControls;
 using POS2_5.ZalvatiaClasses.DataCapClasses;
 using RT2_5.Models;
 using Xunit;
@@ -126,6 +132,93 @@ namespace POS25.Tests
                 loaded.SetValue(null, false);
                 terminal.Stop();
             }
+        }
+
+        // The Classic sales screen's gift card options, with DataCap taking prepaid cards on the
+        // card device: a card issued for 25.00 and reloaded with 10.00 holds 35.00, and Check
+        // Balance asks the device for it; each approval prints its slip.
+        [Fact]
+        public void AGiftCardIsIssuedReloadedAndItsBalanceAsked()
+        {
+            POSMain main = EndOfDayTests.LogIn(out Panel dock);
+            GlobalPM global = GlobalPM.Instance;
+            global.Workstation.DrawerMustBeOpen = false;
+            DataCapSettings prepaid = global.PersistenceManager.CreateEntity<DataCapSettings>();
+            prepaid.CompanyCode = global.CompanyCode;
+            prepaid.WorkstationId = global.Workstation.WorkstationId;
+            prepaid.EnablePrePaid = true;
+            prepaid.ProviderEnum = (int)EpsProviderEnum.DATACAP;
+            prepaid.MerchantId = "POS";
+            global.PersistenceManager.AddEntity(prepaid);
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            int port = TestSession.FreePort();
+            CardTerminal terminal = new CardTerminal();
+            terminal.Start(port);
+            FieldInfo listener = typeof(DataCap_64Bit).GetField("dataCapListener", BindingFlags.NonPublic | BindingFlags.Static);
+            FieldInfo loaded = typeof(DataCapParams).GetField("_prepaidSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static);
+            try
+            {
+                POS2_5.Properties.Settings.Default["DataCapListenerPort"] = port;
+                listener.SetValue(null, Process.GetCurrentProcess());
+                DataCapProcessor.mProcessor = new DataCapSwitch();
+                loaded.SetValue(null, false);
+                TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+                PivotSalesScreen sales = dock.Controls.OfType<PivotSalesScreen>().Single();
+
+                Assert.Equal("Approved", GiftCard(sales, "tileIssue", "25"));
+                Assert.Equal("Approved", GiftCard(sales, "tileReload", "10"));
+                Assert.Equal("Approved", GiftCard(sales, "tileBalance", null));
+                string balance = XElement.Parse(terminal.Process("<TStream><Transaction><TranType>PrePaid</TranType><TranCode>Balance</TranCode></Transaction></TStream>"))
+                    .Descendants("Balance").Single().Value;
+                Assert.Equal("35.00", balance);
+            }
+            finally
+            {
+                listener.SetValue(null, null);
+                DataCapProcessor.mProcessor = null;
+                loaded.SetValue(null, false);
+                terminal.Stop();
+            }
+        }
+
+        // Gift Card on the sales screen, one option, the amount keyed, the card swiped; returns the
+        // status the response shows once its slip is printed.
+        private static string GiftCard(PivotSalesScreen sales, string option, string amount)
+        {
+            string status = null;
+            int printed = Printed();
+            TestSession.Answer<PrePaidSalesPrompt>(prompt =>
+            {
+                TestSession.Answer<CheckTenderForm>(form =>
+                {
+                    foreach (char key in "C" + amount + "E")
+                    {
+                        TestSession.PressKey(form, key.ToString());
+                    }
+                });
+                TestSession.Answer<DataCapPrompt>(card => TestSession.Click(card, "Swipe"));
+                TestSession.Answer<EpsResponseForm>(response =>
+                {
+                    status = TestSession.Field<LabelControl>(response, "lblCmdStatus").Text;
+                    response.Close();
+                });
+                TestSession.Field<TileItem>(prompt, option).PerformItemClick();
+            });
+            sales.GetType().GetMethod("btnGiftCard_Click", TestSession.Private).Invoke(sales, new object[] { null, EventArgs.Empty });
+            // Slips print on tasks of their own; the next option waits for this one's.
+            DateTime until = DateTime.Now.AddSeconds(20);
+            while (Printed() == printed && DateTime.Now < until)
+            {
+                Application.DoEvents();
+            }
+
+            return status;
+        }
+
+        private static int Printed()
+        {
+            string folder = ConfigurationManager.AppSettings["PrinterOutputFolder"] ?? Path.Combine(Path.GetTempPath(), "POS25-printer");
+            return Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").Length : 0;
         }
 
         // The clerk keys the amount on the prompt's keypad; E swipes the card for it.
