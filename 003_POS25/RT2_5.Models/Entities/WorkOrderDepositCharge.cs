@@ -93,6 +93,7 @@ namespace RT2_5.Models
             entity.WorkOrderDepositId = workOrderDepositId;
             entity.WorkstationId = workstationId;
             entity.TimeStamp = DateTime.Now;
+            entity.CreateDate = DateTime.Now;
             pm.AddEntity(entity);
             ModelLog.Created(logger, entity, exCoreInfo?.LoggingLevel);
             return entity;

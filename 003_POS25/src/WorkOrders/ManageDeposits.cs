@@ -117,8 +117,8 @@ namespace POS2_5.WorkOrders
 				if (selected != null && !selected.Voided)
 				{
 					bool success = false;
-					// Any tender type other than these three leaves success false, and nothing is
-					// changed.
+					// A card deposit is saved as "CREDIT/DEBIT", or as "CREDIT CARD" when eConduit
+					// took it. Any other tender type leaves success false, and nothing is changed.
 					switch (selected.TenderType)
 					{
 						case "CASH":
@@ -132,6 +132,7 @@ namespace POS2_5.WorkOrders
 							XtraMessageBox.Show(string.Format("Change Due:{0:C}", selected.TenderAmount));
 							break;
 						case "CREDIT/DEBIT":
+						case "CREDIT CARD":
 							success = ProcessCreditCard(selected);
 							// Card refunds open the drawer only when the inventory group asks for
 							// it.
