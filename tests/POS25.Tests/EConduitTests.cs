@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using EntityServices.Enums;
 using IdeaBlade.Persistence;
 using OutsideServices;
@@ -10,6 +11,7 @@ using POS2_5;
 using POS2_5.EpsClasses;
 using POS2_5.EpsClasses.DataCapClasses;
 using POS2_5.Prompts;
+using POS2_5.WorkOrders;
 using RT2_5.Models;
 using Xunit;
 
@@ -34,18 +36,7 @@ namespace POS25.Tests
             FieldInfo loaded = typeof(DataCapParams).GetField("_creditSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static);
             try
             {
-                global.CompanyInfo.PayrocApiBaseUrl = "http://127.0.0.1:" + port + "/";
-                PersistenceManager pm = global.PersistenceManager;
-                DataCapSettings credit = pm.CreateEntity<DataCapSettings>();
-                credit.CompanyCode = global.CompanyCode;
-                credit.WorkstationId = global.Workstation.WorkstationId;
-                credit.EnableCredit = true;
-                credit.ProviderEnum = (int)EpsProviderEnum.EConduit;
-                pm.AddEntity(credit);
-                WorkOrder workOrder = WorkOrder.Create(pm, global.CompanyCode, global.InvGroupId, null, global.ExCoreInfo);
-                workOrder.CustomerCode = 1;
-                global.SaveEntitesSafely(new EntityList<Entity> { credit, workOrder }, null, global.ExCoreInfo.LoggingLevel);
-                loaded.SetValue(null, false);
+                WorkOrder workOrder = UseEConduit(global, port);
                 Assert.Equal(EpsProviderEnum.EConduit, EpsSettings.GetProcessor_Credit());
 
                 Assert.Equal(DialogResult.OK, TakeCardDeposit(workOrder, 40m, null));
@@ -69,6 +60,73 @@ namespace POS25.Tests
                 loaded.SetValue(null, false);
                 service.Stop();
             }
+        }
+
+        // A card deposit taken on the work order's deposits through eConduit is refunded there the
+        // same day: the sale is voided on the terminal and the deposit is stored as voided.
+        [Fact]
+        public void ACardDepositIsRefundedFromTheDeposits()
+        {
+            GlobalPM global = TestSession.StartBehindLicence();
+            Assert.True(LoginTests.LogIn(new Login(global.CompanyCode.ToString()), "clerk", "clerk1"));
+            int port = TestSession.FreePort();
+            EConduitService service = new EConduitService();
+            service.Start(port);
+            FieldInfo loaded = typeof(DataCapParams).GetField("_creditSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static);
+            try
+            {
+                WorkOrder workOrder = UseEConduit(global, port);
+                TestSession.Answer<ManageDeposits>(deposits =>
+                {
+                    DateTime until = DateTime.Now.AddSeconds(20);
+                    while (!TestSession.Field<SimpleButton>(deposits, "btnAddDeposit").Enabled && DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                    }
+
+                    TestSession.Answer<TakeWorkOrderDeposit>(form =>
+                    {
+                        TestSession.Field<SpinEdit>(form, "spnAmount").EditValue = 40m;
+                        TestSession.Click(form, "CREDIT/DEBIT");
+                    });
+                    TestSession.Field<SimpleButton>(deposits, "btnAddDeposit").PerformClick();
+                    Assert.Equal(40m, service.Cards.Used[service.Cards.ReaderCard]);
+                    TestSession.Field<GridView>(deposits, "gvDeposits").FocusedRowHandle = 0;
+                    TestSession.Field<SimpleButton>(deposits, "btnRefundDeposit").PerformClick();
+                    deposits.Close();
+                });
+                using (ManageDeposits form = new ManageDeposits(workOrder))
+                {
+                    form.ShowDialog();
+                }
+
+                Assert.Equal(0m, service.Cards.Used[service.Cards.ReaderCard]);
+                Assert.True(TestSession.Reconnect().GetEntities<WorkOrderDeposit>(QueryStrategy.Normal).Single(d => d.WorkOrderId == workOrder.Id).Voided);
+            }
+            finally
+            {
+                loaded.SetValue(null, false);
+                service.Stop();
+            }
+        }
+
+        // The workstation takes credit through eConduit at the company's base URL, on this port; a
+        // seeded customer's work order takes the deposits.
+        private static WorkOrder UseEConduit(GlobalPM global, int port)
+        {
+            global.CompanyInfo.PayrocApiBaseUrl = "http://127.0.0.1:" + port + "/";
+            PersistenceManager pm = global.PersistenceManager;
+            DataCapSettings credit = pm.CreateEntity<DataCapSettings>();
+            credit.CompanyCode = global.CompanyCode;
+            credit.WorkstationId = global.Workstation.WorkstationId;
+            credit.EnableCredit = true;
+            credit.ProviderEnum = (int)EpsProviderEnum.EConduit;
+            pm.AddEntity(credit);
+            WorkOrder workOrder = WorkOrder.Create(pm, global.CompanyCode, global.InvGroupId, null, global.ExCoreInfo);
+            workOrder.CustomerCode = 1;
+            global.SaveEntitesSafely(new EntityList<Entity> { credit, workOrder }, null, global.ExCoreInfo.LoggingLevel);
+            typeof(DataCapParams).GetField("_creditSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            return workOrder;
         }
 
         // The clerk keys the amount and presses CREDIT/DEBIT; a declined prompt is read, then left
