@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using EntityServices.Services;
 using POS2_5.EpsClasses;
+using POS2_5.Utilities;
 using RT2_5.Models;
 using EntityServices.Utilities;
 
@@ -59,11 +60,16 @@ namespace POS2_5.Kiosk
                     lblMessage.Text = string.Format("Amount Due: {0:C}", AmountDue);
                     return;
                 }
+                // The completion steps of the tender screens: the lines' commissions and spiffs are
+                // saved with the completed sale, then the sold quantities come off the store's stock.
+                Transaction transaction = _transaction;
+                CommissionSpiffUtility.ProcessComplete(ref transaction);
                 _transaction.EndDate = DateTime.Now;
                 _transaction.EmployeeId = GlobalPM.Instance.Employee.EmployeeId;
                 _transaction.ModifiedBy = GlobalPM.Instance.Employee.EmployeeId;
                 _transaction.TransactionStatus = "Complete";
                 GlobalPM.Instance.SaveChanges(3);
+                InvStoreQtyUtil.DeductQuantitiesFromStore_RPC(GlobalPM.Instance.PersistenceManager, _transaction.Id, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
                 ReceiptPrintUtil.Instance.PrintReceipt(GlobalPM.Instance.PersistenceManager, _transaction.Id, GlobalPM.Instance.CompanyLabel);
                 DialogResult = DialogResult.OK;
             }

@@ -1285,7 +1285,7 @@ namespace POS2_5.Kiosk
                             GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.GetQueryStrategy(),
                             GlobalPM.Instance.CompanyCode);
 
-                        var list = _cartItems?.ToList();
+                        var list = _kiosk.CartItems?.ToList();
                         foreach (var item in list)
                         {
                             item.SetCompanySettings(GlobalPM.Instance.CompanySettings);
