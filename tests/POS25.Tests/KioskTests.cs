@@ -48,8 +48,8 @@ namespace POS25.Tests
         }
 
         // Pay takes the amount due on the card device: the approved sale is saved complete with
-        // its card tender, the thank-you screen shows, and the kiosk starts again at the customer
-        // search.
+        // its card tender and the shirt comes off the store's stock, the thank-you screen shows,
+        // and the kiosk starts again at the customer search.
         [Fact]
         public void APaidSaleIsSavedCompleteWithItsCardTenderAndTheShopperIsThanked()
         {
@@ -77,6 +77,7 @@ namespace POS25.Tests
                 ReceiptTender tender = store.GetEntities<ReceiptTender>(QueryStrategy.Normal).Single(t => t.TransactionId == sale.Id);
                 Assert.Equal("CREDIT CARD", tender.TenderType);
                 Assert.Equal(38.05m, tender.Amount);
+                Assert.Equal(7m, store.GetEntities<InvStoreQty>(QueryStrategy.Normal).Single(q => q.InvGroupId == 1 && q.ProductId == 4).StoreQuantity);
 
                 Assert.True(WaitFor(() => !Application.OpenForms.OfType<KioskThankYou>().Any(f => f.Visible)));
                 Assert.Empty(Cart(kiosk));
