@@ -12,6 +12,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewHeldSalesDetail), "InvGroupId", typeof(long));
         public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(viewHeldSalesDetail), "TransactionId", typeof(long));
         public static readonly EntityColumn TransactionTypeEntityColumn = new EntityColumn(typeof(viewHeldSalesDetail), "TransactionType", typeof(string));
+        public static readonly EntityColumn TotalEntityColumn = new EntityColumn(typeof(viewHeldSalesDetail), "Total", typeof(decimal));
 
         protected viewHeldSalesDetailDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
@@ -24,6 +25,7 @@ namespace RT2_5.Models
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public long TransactionId { get { return GetColumnValue<long>(TransactionIdEntityColumn); } set { SetColumnValue(TransactionIdEntityColumn, value); } }
         public string TransactionType { get { return GetColumnValue<string>(TransactionTypeEntityColumn); } set { SetColumnValue(TransactionTypeEntityColumn, value); } }
+        public decimal Total { get { return GetColumnValue<decimal>(TotalEntityColumn); } set { SetColumnValue(TotalEntityColumn, value); } }
     }
 
     public class viewHeldSalesDetail : viewHeldSalesDetailDataRow
