@@ -55,21 +55,26 @@ namespace POS25.Tests
             Assert.Equal(2L, held.TransactionDetails.Single().ProductId);
         }
 
-        // The held list's Recover brings the held sale back into the sales screen with its line.
+        // The held list shows the held sale with its total; its Recover brings the held sale back
+        // into the sales screen with its line.
         [Fact]
         public void AHeldSaleIsRecalledIntoTheSalesScreen()
         {
             PivotSalesScreen sales = OpenSales(out Panel dock);
             long id = HoldOne(sales);
+            decimal listed = 0m;
 
             TestSession.Answer<HeldTransactions>(form =>
             {
                 Focus(form, id);
+                listed = Rows(form).Single(r => r.Id == id).Total;
                 Click(TestSession.Field<SimpleButton>(form, "btnRecover"));
                 form.Close();
             });
             Handler(sales, "btnHeldReceipts_Click");
 
+            Assert.True(listed > 0m);
+            Assert.Equal(Stored(id).Total, listed);
             PivotSalesScreenViewModel vm = TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm");
             Assert.Equal(id, vm.Transaction.Id);
             Assert.Equal(2L, vm.CartItems.Single().ProductId);
