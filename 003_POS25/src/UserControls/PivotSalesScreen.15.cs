@@ -233,7 +233,7 @@ namespace POS2_5.UserControls
                 {
                     foreach (var item in form.ResultingItems ?? new List<SelectCartItemViewModel>())
                     {
-                        AddProductToCart(item.ProductId, item.Quantity);
+                        AddProductToCart(item.ProductId, item.SelectedQuantity);
                     }
                 }
             }

@@ -101,7 +101,8 @@ namespace IdeaBlade.Persistence
                 .Join("Vendor", "Vendor", "PV.VendorId", "Vendor.VendorId").Join("CompanyInfo", "Company", "Receiving.CompanyCode", "Company.CompanyCode")
                 .Join("InvGroup", "Location", "Receiving.InvGroupId", "Location.InvGroupId").Map("LocationName", "Location.DisplayName");
             Define("viewSimpleInvGroupQtyList", "InvStoreQty", "q");
-            Define("viewStoreProductListItems", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
+            Define("viewStoreProductListItems", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Join("ProductStatus", "s", "p.ProductStatusId", "s.Id")
+                .Map("CatalogPrice", "p.Price").Map("AvailableQuantity", read => Flag(read("p", "IsUOM")) ? read("q", "UOMStoreQty") : read("q", "StoreQuantity"));
             Define("viewTechnicianWorkLoad", "WorkOrderTechnician", "t").Join("WorkOrder", "WorkOrder", "t.WorkOrderId", "WorkOrder.Id")
                 .Join("Employee", "Technician", "t.EmployeeId", "Technician.EmployeeId").Map("TechnicianId", "t.EmployeeId");
             Define("viewTimeCard", "Timecard", "t").Join("Employee", "Employee", "t.EmployeeId", "Employee.EmployeeId")
