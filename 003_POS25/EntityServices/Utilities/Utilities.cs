@@ -458,6 +458,7 @@ namespace EntityServices.Utilities
                 return product;
             product = Product.Create(pm, description, sku, sku, companyCode, employeeId, false, 0);
             product.Assign(flagColumn, true);
+            product.IsNonInventory = true;
             pm.SaveChanges(new Entity[] { product });
             logger?.LogInfo($"Created default product {sku}", exCoreInfo?.LoggingLevel);
             return product;

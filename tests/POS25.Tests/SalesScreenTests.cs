@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Grid;
+using EntityServices.Services;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using POS2_5;
+using POS2_5.Enums;
+using POS2_5.Products;
+using POS2_5.Prompts;
+using POS2_5.TenderScreens;
+using POS2_5.UserControls;
+using POS2_5.ViewModels;
+using RT2_5.Models;
+using Xunit;
+
+namespace POS25.Tests
+{
+    // The sales screen's jobs on the Classic screen (Workstation.ActiveSalesScreen 0), opened from
+    // the main window as the SALES tile opens it.
+    [Collection("Program")]
+    public class SalesScreenTests : IDisposable
+    {
+        private readonly List<string> _shown = new List<string>();
+        private readonly EventHandler<XtraMessageShowingArgs> _answer;
+
+        public SalesScreenTests()
+        {
+            _answer = (s, e) => { _shown.Add(e.Text); e.Result = DialogResult.OK; };
+            XtraMessageBox.Showing += _answer;
+        }
+
+        public void Dispose()
+        {
+            XtraMessageBox.Showing -= _answer;
+        }
+
+        // The product list offers the store's products with what is on hand; two flannel shirts
+        // picked there go into the cart.
+        [Fact]
+        public void ProductsPickedFromTheProductListGoIntoTheCart()
+        {
+            PivotSalesScreen sales = OpenSales();
+            TestSession.Answer<SelectProducts>(form =>
+            {
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
+                GridView grid = TestSession.Field<GridView>(form, "gvProductSelectionList");
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(i => (string)grid.GetRowCellValue(i, "Description") == "Flannel Shirt");
+                Assert.Equal(8m, grid.GetRowCellValue(grid.FocusedRowHandle, "AvailableQuantity"));
+                TestSession.Click(form, "Increment Quantity");
+                TestSession.Click(form, "Increment Quantity");
+                Click(TestSession.Field<SimpleButton>(form, "btnAddQuantites"));
+            });
+            Handler(sales, "btnOpenProductList_Click");
+
+            Assert.Empty(_shown);
+            Assert.Equal(new[] { 4L, 4L }, Cart(sales).Select(i => i.ProductId));
+            Assert.All(Cart(sales), i => Assert.Equal(34.99m, i.Price));
+        }
+
+        // STORE INVENTORY lists each product of the store with its SKU, description and quantity.
+        [Fact]
+        public void StoreInventoryListsTheStoresProductsWithTheirQuantities()
+        {
+            TestSession.StartBehindLicence();
+            AllProductsInStoreViewModel inventory = new AllProductsInStoreViewModel(LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
+            inventory.GetProductInfo();
+
+            EntityServices.ViewModels.InvStoreQtyProductViewModel shirt = inventory.InvStoreQtyProducts.Single(p => p.ProductId == 4);
+            Assert.Equal("1002", shirt.Sku);
+            Assert.Equal("Flannel Shirt", shirt.Description);
+            Assert.Equal(8, shirt.StoreQuantity);
+        }
+
+        // An AR payment taken for an AR-enabled customer is a line of the amount entered, not a
+        // stocked item; paid in cash, the sale is stored complete with the line and the tender.
+        [Fact]
+        public void AnArPaymentIsTakenForAnArCustomerAndStored()
+        {
+            PivotSalesScreen sales = OpenSales();
+            SelectCustomer(sales, 1, true);
+            AnswerInput("AR Payment", "50");
+            TestSession.Answer<ClerkOptions>(options => Click(TestSession.Find(options, "Add AR Payment")));
+            Handler(sales, "btnOptions_Click");
+
+            CartItemViewModel line = Assert.Single(Cart(sales));
+            Assert.Equal(50m, line.Price);
+            Assert.Empty(_shown);
+
+            Transaction stored = TenderInCash(sales);
+            Assert.True(stored != null, string.Join("|", _shown));
+            Assert.Equal("Complete", stored.TransactionStatus);
+            Assert.Equal(50m, Assert.Single(stored.TransactionDetails).UnitPrice);
+            Assert.Equal(50m, Assert.Single(stored.ReceiptTenders).Amount);
+            Assert.True(TestSession.Reconnect().GetEntities<Product>(QueryStrategy.DataSourceOnly).Single(p => p.Sku == "ARPAYMENT").IsNonInventory);
+        }
+
+        private static PivotSalesScreen OpenSales()
+        {
+            POSMain main = TestSession.OpenMain(out Panel dock);
+            GlobalPM.Instance.Workstation.DrawerMustBeOpen = false;
+            // What the loading screen loads at startup.
+            GlobalPM.Instance.TransactionTypes.ReplaceRange(GlobalPM.Instance.PersistenceManager.GetEntities<RT2_5.Models.TransactionType>(new RdbQuery(typeof(RT2_5.Models.TransactionType))));
+            TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+            PivotSalesScreen sales = dock.Controls.OfType<PivotSalesScreen>().Single();
+            WaitFor(() => !TestSession.Field<BackgroundWorker>(sales, "bgwInitialize").IsBusy && TestSession.Field<Control>(sales, "btnTender").Enabled);
+            return sales;
+        }
+
+        // The customer chosen in the screen's customer search; arEnabled is set on the record first.
+        private static void SelectCustomer(PivotSalesScreen sales, long customerCode, bool arEnabled = false)
+        {
+            GlobalPM global = GlobalPM.Instance;
+            Customer customer = global.PersistenceManager.GetEntities<Customer>(QueryStrategy.Normal).Single(c => c.CustomerCode == customerCode);
+            customer.AREnabled = arEnabled;
+            global.PersistenceManager.SaveChanges();
+            Control widget = TestSession.Field<Control>(sales, "variableCustomerInfo1");
+            widget.GetType().GetMethod("LookUpCustomer_CloseUp", TestSession.Private).Invoke(widget, new object[] { null, new CloseUpEventArgs(customerCode) });
+        }
+
+        // Tender: CASH, Exact, ACCEPT; returns the sale as stored.
+        private static Transaction TenderInCash(PivotSalesScreen sales)
+        {
+            long id = TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").Transaction?.Id ?? 0;
+            TestSession.Answer<TenderForm>(tender =>
+            {
+                TestSession.Answer<CashTenderForm>(cash => Click(TestSession.Field<SimpleButton>(cash, "btnExact")));
+                Handler(tender, "btnCash_Click");
+                Handler(tender, "btnAccept_Click");
+            });
+            Handler(sales, "btnTender_Click");
+            RdbQuery query = new RdbQuery(typeof(Transaction));
+            query.AddClause(TransactionDataRow.TransactionStatusEntityColumn, EntityQueryOp.EQ, "Complete");
+            return TestSession.Reconnect().GetEntities<Transaction>(query, QueryStrategy.DataSourceOnly).SingleOrDefault();
+        }
+
+        private static List<CartItemViewModel> Cart(PivotSalesScreen sales)
+        {
+            return TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").CartItems.ToList();
+        }
+
+        // Types the text into the program's input box of that caption and presses OK.
+        private static void AnswerInput(string caption, string text)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == caption);
+                if (box != null)
+                {
+                    timer.Dispose();
+                    box.Controls.OfType<TextBox>().Single().Text = text;
+                    box.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                }
+            };
+            timer.Start();
+        }
+
+        private static void Handler(object owner, string name, EventArgs args = null)
+        {
+            owner.GetType().GetMethod(name, TestSession.Private).Invoke(owner, new object[] { null, args ?? EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        // Clicks a button as a click on it does (PerformClick needs a shown, selectable window).
+        private static void Click(SimpleButton button)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+            }
+
+            Assert.True(done());
+        }
+    }
+}
