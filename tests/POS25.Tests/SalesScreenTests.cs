@@ -13,6 +13,8 @@ using IdeaBlade.Persistence.Rdb;
 using POS2_5;
 using POS2_5.Enums;
 using POS2_5.Products;
+using POS2_5.Sales;
+using POS2_5.SpeedMenu;
 using POS2_5.Prompts;
 using POS2_5.TenderScreens;
 using POS2_5.UserControls;
@@ -78,6 +80,32 @@ namespace POS25.Tests
             Assert.Equal(8, shirt.StoreQuantity);
         }
 
+        // The workstation's speed menu: a tile tapped on the Classic screen's menu is added as a
+        // priced line; on the Modern screen the speed-menu tab carries the same tile.
+        [Fact]
+        public void ASpeedMenuTileAddsItsProductOnBothScreens()
+        {
+            PivotSalesScreen sales = OpenSales();
+            TestSession.Answer<SpeedMenuForm>(menu =>
+            {
+                Tile(menu, "Flannel Shirt").PerformItemClick();
+                Click(TestSession.Field<SimpleButton>(menu, "btnAddItems"));
+            });
+            Handler(sales, "btnSpeedMenu_Click");
+
+            CartItemViewModel line = Assert.Single(Cart(sales));
+            Assert.Equal("Flannel Shirt", line.Description);
+            Assert.Equal(34.99m, line.Price);
+
+            POSMain main = TestSession.OpenMain(out Panel dock);
+            GlobalPM.Instance.Workstation.ActiveSalesScreen = 1;
+            TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+            SalesScreen modern = dock.Controls.OfType<SalesScreen>().Single();
+            Handler(modern, "SalesScreen_Load");
+            Tile(TestSession.Field<Control>(modern, "tabPageSpeedMenu"), "Flannel Shirt").PerformItemClick();
+            Assert.Equal(34.99m, Assert.Single(TestSession.Field<SimpleSalesScreenViewModel>(modern, "_vm").CartItems).Price);
+        }
+
         // An AR payment taken for an AR-enabled customer is a line of the amount entered, not a
         // stocked item; paid in cash, the sale is stored complete with the line and the tender.
         [Fact]
@@ -138,6 +166,16 @@ namespace POS25.Tests
             RdbQuery query = new RdbQuery(typeof(Transaction));
             query.AddClause(TransactionDataRow.TransactionStatusEntityColumn, EntityQueryOp.EQ, "Complete");
             return TestSession.Reconnect().GetEntities<Transaction>(query, QueryStrategy.DataSourceOnly).SingleOrDefault();
+        }
+
+        private static TileItem Tile(Control parent, string text)
+        {
+            return Descendants(parent).OfType<TileControl>().SelectMany(c => c.Groups).SelectMany(g => g.Items).Single(i => i.Elements[0].Text == text);
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
 
         private static List<CartItemViewModel> Cart(PivotSalesScreen sales)

@@ -2288,6 +2288,56 @@ namespace EntityServices.ViewModels
         }
 
         public decimal AverageCost { get; set; }
+
+        public long Id { get; set; }
+
+        public long ProductId { get; set; }
+
+        public string Sku { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public string Description { get; set; }
+
+        public decimal CatalogPrice { get; set; }
+
+        public string Color { get; set; }
+
+        public string Size1 { get; set; }
+
+        public string Size2 { get; set; }
+
+        public long? CategoryCode { get; set; }
+
+        public long? DepartmentCode { get; set; }
+
+        public string DepartmentName { get; set; }
+
+        public bool IsTaxable { get; set; }
+
+        public bool IsNonInventory { get; set; }
+
+        public bool IsUOM { get; set; }
+
+        public bool IsVariablePrice { get; set; }
+
+        public decimal? VariableMinPrice { get; set; }
+
+        public decimal? VariableMaxPrice { get; set; }
+
+        public bool IsAgeRestricted { get; set; }
+
+        public int MinAgeRestriction { get; set; }
+
+        public bool NonCommission { get; set; }
+
+        public bool NonReturnable { get; set; }
+
+        public string Notes { get; set; }
+
+        public long? PrimaryVendorId { get; set; }
+
+        public string WeightUnit { get; set; }
     }
 
     public partial class ServicedItemAuditViewModel : BaseViewModel

@@ -47,6 +47,10 @@ namespace POS2_5.Sales
             SetCashierInUI();
             refreshCountsTimer.Start();
             bgwLoadEmployees.RunWorkerAsync();
+            if (tabPageSpeedMenu.PageVisible)
+            {
+                BuildSpeedMenu();
+            }
             if (_initialLoadTransactionId > 0)
             {
                 progressStatus.Show();
@@ -62,6 +66,35 @@ namespace POS2_5.Sales
         internal void ResizeSplitters()
         {
             splitContainerControl1.SplitterPosition = splitContainerControl1.Width * 2 / 3;
+        }
+
+        /// <summary>
+        /// The workstation's speed menu (else the company's) on the speed-menu tab: a page of tiles
+        /// for each menu page; a tile adds one of its product.
+        /// </summary>
+        private void BuildSpeedMenu()
+        {
+            var query = new RdbQuery(typeof(viewSpeedMenuPageItemsFullDetail));
+            query.AddClause(viewSpeedMenuPageItemsFullDetailDataRow.SpeedMenuIdEntityColumn, EntityQueryOp.EQ,
+                GlobalPM.Instance.Workstation.SpeedMenuId ?? GlobalPM.Instance.CompanyInfo.DefaultSpeedMenuId);
+            var menu = new SpeedMenuViewModel(GlobalPM.Instance.GetEntities<viewSpeedMenuPageItemsFullDetail>(query).ToList());
+            tabControl.TabPages.Clear();
+            foreach (var page in menu.Pages)
+            {
+                var group = new TileGroup();
+                foreach (var pageItem in page.PageItems.Where(i => i.VisibleOnMenu))
+                {
+                    var tile = new TileItem { Tag = pageItem.ProductId, ItemSize = TileItemSize.Wide };
+                    tile.Elements.Add(new TileItemElement { Text = pageItem.Description });
+                    tile.ItemClick += (sender, e) => AddItemToCart((long)e.Item.Tag, 1M);
+                    group.Items.Add(tile);
+                }
+                var tiles = new TileControl { Dock = DockStyle.Fill, AllowDrag = false, Orientation = _orientation };
+                tiles.Groups.Add(group);
+                var tabPage = new DevExpress.XtraTab.XtraTabPage { Text = page.PageName };
+                tabPage.Controls.Add(tiles);
+                tabControl.TabPages.Add(tabPage);
+            }
         }
 
         private void SetupPriceLevels()
