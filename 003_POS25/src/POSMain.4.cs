@@ -756,6 +756,12 @@ namespace POS2_5
                         }
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.ReorderReceipt:
+                        // The customer record's Re-Order: a new sale with the receipt's lines.
+                        if (payload is EntityServices.ViewModels.TransactionViewModel)
+                        {
+                            ClearControls();
+                            this.SetSalesScreen(new POS2_5.Common.SalesScreenStartWrapper() { ReorderDetails = (payload as EntityServices.ViewModels.TransactionViewModel).TransactionDetails });
+                        }
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.LoadTransactionFromCustomerRecord:
                         long transactionId;
@@ -771,6 +777,13 @@ namespace POS2_5
                         }
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.ReorderItem:
+                        // The customer record's Re-Order Item: a new sale with one of the item.
+                        if (payload is POS2_5.ViewModels.FlatTransactionHistoryViewModel)
+                        {
+                            ClearControls();
+                            this.SetSalesScreen(new POS2_5.Common.SalesScreenStartWrapper() { ReorderDetails = new List<EntityServices.ViewModels.TransactionDetailViewModel>
+                                { new EntityServices.ViewModels.TransactionDetailViewModel() { ProductId = (payload as POS2_5.ViewModels.FlatTransactionHistoryViewModel).ProductId, Quantity = 1 } } });
+                        }
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.SelectCustomerOnReceipt:
                         break;

@@ -10,7 +10,10 @@ using DevExpress.XtraGrid.Views.Grid;
 using EntityServices.Services;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
+using DevExpress.XtraTab;
+using EntityServices.Enums;
 using POS2_5;
+using POS2_5.Customers;
 using POS2_5.Enums;
 using POS2_5.Products;
 using POS2_5.Sales;
@@ -129,6 +132,39 @@ namespace POS25.Tests
             Assert.True(TestSession.Reconnect().GetEntities<Product>(QueryStrategy.DataSourceOnly).Single(p => p.Sku == "ARPAYMENT").IsNonInventory);
         }
 
+        // Re-Order in the customer's history (Details) puts the past receipt's lines into the sale;
+        // from the customer record the main window opens a sale with them.
+        [Fact]
+        public void APastReceiptIsReorderedFromTheCustomersHistory()
+        {
+            PivotSalesScreen sales = OpenSales();
+            Transaction past = PastSale(1, 2L, 2L, 4L);
+            SelectCustomer(sales, 1);
+            TestSession.Answer<AddOrUpdateCustomer>(record =>
+            {
+                TestSession.Field<XtraTabControl>(record, "tabControl").SelectedTabPage = TestSession.Field<XtraTabPage>(record, "tabPageCustomerTransactions");
+                GridView receipts = TestSession.Field<GridView>(record, "gvProductSales");
+                WaitFor(() => receipts.RowCount > 0);
+                receipts.FocusedRowHandle = 0;
+                Click(TestSession.Field<SimpleButton>(record, "btnReorderReceipt"));
+            });
+            Click(TestSession.Find(TestSession.Field<Control>(sales, "variableCustomerInfo1"), "Details"));
+
+            Assert.Empty(_shown);
+            Assert.Equal(new[] { 2L, 2L, 4L }, Cart(sales).Select(i => i.ProductId).OrderBy(i => i));
+
+            // The sales screen left (as Exit leaves it), the customer record's Re-Order goes to the main window.
+            Control dock = sales.Parent;
+            sales.Dispose();
+            MainMessagePump(dock, POS_ScreenChangeEnums.ReorderReceipt, POS2_5.Common.Utils.ReceiptPrinterTools.BuildReceiptPrintViewModel(past.Id));
+            PivotSalesScreen reordered = dock.Controls.OfType<PivotSalesScreen>().Single();
+            Assert.NotSame(sales, reordered);
+            // Shown, the new screen loads and puts the lines in once its lookups are in.
+            Handler(reordered, "PivotSalesScreen_Load");
+            WaitFor(() => !TestSession.Field<BackgroundWorker>(reordered, "bgwInitialize").IsBusy && TestSession.Field<Control>(reordered, "btnTender").Enabled);
+            Assert.Equal(new[] { 2L, 2L, 4L }, Cart(reordered).Select(i => i.ProductId).OrderBy(i => i));
+        }
+
         private static PivotSalesScreen OpenSales()
         {
             POSMain main = TestSession.OpenMain(out Panel dock);
@@ -139,6 +175,31 @@ namespace POS25.Tests
             PivotSalesScreen sales = dock.Controls.OfType<PivotSalesScreen>().Single();
             WaitFor(() => !TestSession.Field<BackgroundWorker>(sales, "bgwInitialize").IsBusy && TestSession.Field<Control>(sales, "btnTender").Enabled);
             return sales;
+        }
+
+        // A completed sale to the customer of one unit of each product given.
+        private static Transaction PastSale(long customerCode, params long[] productIds)
+        {
+            GlobalPM global = GlobalPM.Instance;
+            Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Complete", (int)TransactionTypeEnums.Sale, string.Empty);
+            foreach (long productId in productIds)
+            {
+                TransactionDetail line = TransactionDetail.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, sale.Id);
+                line.ProductId = productId;
+                line.Quantity = 1;
+            }
+            sale.CustomerCode = customerCode;
+            sale.EndDate = DateTime.Now;
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            return sale;
+        }
+
+        private static void MainMessagePump(Control dock, POS_ScreenChangeEnums screen, object payload)
+        {
+            POSMain main = (POSMain)dock.FindForm();
+            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, payload });
+            Application.DoEvents();
         }
 
         // The customer chosen in the screen's customer search; arEnabled is set on the record first.

@@ -11,5 +11,8 @@ namespace POS2_5.Common
     {
         public SalesScreenStartEnum StartType { get; set; } = SalesScreenStartEnum.Standard;
         public Transaction Transaction { get; set; }
+
+        /// <summary>Lines of a past receipt (or one item) that a reorder puts into the new sale.</summary>
+        public System.Collections.Generic.List<EntityServices.ViewModels.TransactionDetailViewModel> ReorderDetails { get; set; }
     }
 }

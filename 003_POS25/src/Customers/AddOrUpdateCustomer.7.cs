@@ -32,7 +32,7 @@ namespace POS2_5.Customers
         /// </summary>
         public AddOrUpdateCustomer(Customer customer, bool readOnly, bool allowWoRecall) : this()
         {
-            _customer = customer;
+            _customer = ResultingCustomer = customer;
             _isNewCustomer = false;
             _allowWoRecall = allowWoRecall;
             btnSave.Enabled = !readOnly;

@@ -38,6 +38,8 @@ namespace POS2_5.Sales
         /// <summary>
         /// Stock is checked against the store quantity unless the company lets it go negative.
         /// </summary>
+        private List<TransactionDetailViewModel> _reorderDetails;
+
         private bool EnforceOnHand => GlobalPM.Instance.CompanyInfo.InvManagementOption != (int)EnumManager.InventoryManagementOption.None;
 
         #region Load and layout
@@ -50,6 +52,10 @@ namespace POS2_5.Sales
             if (tabPageSpeedMenu.PageVisible)
             {
                 BuildSpeedMenu();
+            }
+            if (_reorderDetails != null)
+            {
+                ReorderTransaction(_reorderDetails);
             }
             if (_initialLoadTransactionId > 0)
             {

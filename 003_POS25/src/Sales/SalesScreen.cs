@@ -106,6 +106,7 @@ namespace POS2_5.Sales
       // transaction id falls back to 0, which means nothing to load.
       _startType = createParams != null ? createParams.StartType : SalesScreenStartEnum.Standard;
       _initialLoadTransactionId = createParams?.Transaction?.Id ?? 0L;
+      _reorderDetails = createParams?.ReorderDetails;
 
       // The grid and the customer lookup bind to the view model's collections, so they must be
       // assigned after _vm is created above.

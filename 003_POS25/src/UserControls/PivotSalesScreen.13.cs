@@ -236,6 +236,7 @@ namespace POS2_5.UserControls
             variableCustomerInfo1.CustomerCleared += CustomerInfo_CustomerCleared;
             variableCustomerInfo1.CustomerSelected += CustomerInfoWidget_CustomerSelected;
             variableCustomerInfo1.RecallCustomerTransaction += CustomerInfo1_RecallCustomerTransaction;
+            variableCustomerInfo1.SendMessage += CustomerInfo_SendMessage;
             so_CustomerInfoWidget.SendMessage += So_CustomerInfoWidget_SendMessage;
             so_CustomerInfoWidget.CustomerCleared += CustomerInfo_CustomerCleared;
             so_CustomerInfoWidget.CustomerSelected += So_CustomerInfoWidget_CustomerSelected;

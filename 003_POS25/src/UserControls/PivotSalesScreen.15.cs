@@ -98,6 +98,7 @@ namespace POS2_5.UserControls
             {
                 so_CustomerInfoWidget.SetCustomerInfo_bgw(_vm.Transaction);
             }
+            Reorder(_startWrapper.ReorderDetails);
             progressInitialize.Hide();
             EnableButtons(true);
             UpdatePoleDisplayNow();
@@ -148,6 +149,37 @@ namespace POS2_5.UserControls
         {
             _vm.SelectedBillToAddress = so_CustomerInfoWidget.SelectedBillToAddress;
             _vm.SelectedShipToAddress = so_CustomerInfoWidget.SelectedShipToAddress;
+        }
+
+        /// <summary>
+        /// Re-Order and Re-Order Item in the customer's history put the receipt's lines, or the
+        /// item, into this sale; other messages go on to the main window.
+        /// </summary>
+        private void CustomerInfo_SendMessage(POS_ScreenChangeEnums screen, object payload = null)
+        {
+            if (screen == POS_ScreenChangeEnums.ReorderReceipt)
+            {
+                Reorder(variableCustomerInfo1.ReorderTransaction?.TransactionDetails);
+            }
+            else if (screen == POS_ScreenChangeEnums.ReorderItem)
+            {
+                AddProductToCart(variableCustomerInfo1.ReorderItem?.ProductId ?? 0, 1);
+            }
+            else
+            {
+                SendMessage?.Invoke(screen, payload);
+            }
+        }
+
+        /// <summary>
+        /// The sold products of a past receipt go into the cart again, a unit a line sold.
+        /// </summary>
+        private void Reorder(List<TransactionDetailViewModel> details)
+        {
+            foreach (var group in (details ?? new List<TransactionDetailViewModel>()).Where(d => d.ProductId > 0 && !d.IsReturned).GroupBy(d => d.ProductId))
+            {
+                AddProductToCart(group.Key, group.Sum(d => Math.Max(1, Math.Abs(d.Quantity))));
+            }
         }
 
         private void So_CustomerInfoWidget_SendMessage(POS_ScreenChangeEnums screen, object payload = null)

@@ -359,6 +359,7 @@ namespace POS2_5.UserControls
             variableCustomerInfo1.CustomerCleared -= CustomerInfo_CustomerCleared;
             variableCustomerInfo1.CustomerSelected -= CustomerInfoWidget_CustomerSelected;
             variableCustomerInfo1.RecallCustomerTransaction -= CustomerInfo1_RecallCustomerTransaction;
+            variableCustomerInfo1.SendMessage -= CustomerInfo_SendMessage;
 
             //detach so CustomerInfoWidget Events
             
