@@ -109,6 +109,35 @@ namespace POS25.Tests
             Assert.Equal(34.99m, Assert.Single(TestSession.Field<SimpleSalesScreenViewModel>(modern, "_vm").CartItems).Price);
         }
 
+        // The Modern screen's Coupon Code link takes the store's coupon of the code typed off the
+        // focused line, once a transaction as the coupon allows; held, the line keeps it.
+        [Fact]
+        public void ACouponCodeTakesTheCouponOffTheLine()
+        {
+            POSMain main = TestSession.OpenMain(out Panel dock);
+            GlobalPM.Instance.Workstation.ActiveSalesScreen = 1;
+            TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+            SalesScreen modern = dock.Controls.OfType<SalesScreen>().Single();
+            Handler(modern, "SalesScreen_Load");
+            modern.GetType().GetMethod("AddItemToCart", TestSession.Private).Invoke(modern, new object[] { 4L, 1m });
+
+            AnswerInput("Coupon", "SAVE10");
+            Handler(modern, "hyperlinkLabelControl1_Click");
+            SimpleCartItemViewModel line = Assert.Single(TestSession.Field<SimpleSalesScreenViewModel>(modern, "_vm").CartItems);
+            Assert.Equal(3.49m, line.DiscountAmount);
+            Assert.Equal(31.50m, line.PriceAfterDiscount);
+            AnswerInput("Coupon", "SAVE10");
+            Handler(modern, "hyperlinkLabelControl1_Click");
+            Assert.Equal(3.49m, line.DiscountAmount);
+            Assert.Contains("already applied", Assert.Single(_shown));
+
+            Handler(modern, "btnHold_Click");
+            WaitFor(() => !TestSession.Field<BackgroundWorker>(modern, "bgwHoldTransaction").IsBusy && !TestSession.Field<SimpleSalesScreenViewModel>(modern, "_vm").CartItems.Any());
+            TransactionDetail held = TestSession.Reconnect().GetEntities<TransactionDetail>(QueryStrategy.DataSourceOnly).Single();
+            Assert.Equal(1L, held.CouponId);
+            Assert.Equal(31.50m, held.UnitPrice);
+        }
+
         // An AR payment taken for an AR-enabled customer is a line of the amount entered, not a
         // stocked item; paid in cash, the sale is stored complete with the line and the tender.
         [Fact]

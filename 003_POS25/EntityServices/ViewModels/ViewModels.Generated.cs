@@ -252,6 +252,11 @@ namespace EntityServices.ViewModels
         {
         }
 
+        public CouponViewModel(object coupon)
+        {
+            CopyFrom(coupon);
+        }
+
         public long Id { get; set; }
 
         public int MaxApplyOnTransaction { get; set; }

@@ -333,11 +333,19 @@ namespace POS2_5.Sales
         }
 
         /// <summary>
-        /// Coupon codes are looked up by an outside service this program does not have.
+        /// A coupon code typed in takes the store's coupon of that code off the focused line.
         /// </summary>
         private void hyperlinkLabelControl1_Click(object sender, EventArgs e)
         {
-            XtraMessageBox.Show("Coupon codes are not available.");
+            var item = FocusedCartItem();
+            if (SalesOrderScreen.ApplyCoupon(item, _vm.CouponsAppliedList))
+            {
+                item.SetTaxRates(_vm.SelectedCustomer, GlobalPM.Instance.CurrentLocationTaxRate, _vm.GetInvGroupTaxCategory(item.CategoryCode));
+                item.SetOrUpdateEntityFields();
+                RecalculateTotals();
+                gvItems.RefreshData();
+            }
+            FocusBarcode();
         }
 
         private void hyperlinkNote_Click(object sender, EventArgs e)

@@ -329,11 +329,50 @@ namespace POS2_5.Sales
         }
 
         /// <summary>
-        /// Coupon codes are looked up by an outside service this program does not have.
+        /// A coupon code typed in takes the store's coupon of that code off the focused line.
         /// </summary>
         private void Coupons()
         {
-            XtraMessageBox.Show("Coupon codes are not available.");
+            var index = gvItems_SO.GetFocusedDataSourceRowIndex();
+            var item = index >= 0 && index < _vm.CartItems.Count ? _vm.CartItems[index] : null;
+            if (ApplyCoupon(item, _vm.CouponsAppliedList))
+            {
+                RecalculateItemTaxes(item);
+                item.SetOrUpdateEntityFields();
+                RecalculateTotals();
+                gvItems_SO.RefreshData();
+            }
+        }
+
+        /// <summary>
+        /// Asks for a coupon code and applies the company's coupon of that code to the line, as
+        /// often on one transaction as the coupon allows; true when it was applied.
+        /// </summary>
+        internal static bool ApplyCoupon(SimpleCartItemViewModel cvm, Dictionary<long, CouponCountDetail> couponsAppliedList)
+        {
+            var code = cvm == null ? null : XtraInputBox.Show("Coupon Code:", "Coupon", string.Empty)?.Trim();
+            if (string.IsNullOrEmpty(code))
+            {
+                return false;
+            }
+            var coupon = EntityTools.One<Coupon>(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.GetQueryStrategy(), "CompanyCode", GlobalPM.Instance.CompanyCode, "CouponCode", code);
+            if (coupon.IsNullEntity)
+            {
+                XtraMessageBox.Show("Coupon code not found.");
+                return false;
+            }
+            couponsAppliedList.TryGetValue(coupon.Id, out var appliedDetail);
+            if (appliedDetail != null && appliedDetail.AppliedCount >= appliedDetail.MaxApplyOnTransaction)
+            {
+                XtraMessageBox.Show("This coupon is already applied as often as it may be on one transaction.");
+                return false;
+            }
+            SetCouponData(new CouponViewModel(coupon), appliedDetail, cvm, couponsAppliedList);
+            if (appliedDetail != null)
+            {
+                appliedDetail.AppliedCount++;
+            }
+            return true;
         }
 
         private async Task<int> GetTotalLoyaltyPoints()

@@ -354,13 +354,13 @@ namespace POS2_5.Sales
             }
         }
 
-        private void SetCouponData(CouponViewModel c, CouponCountDetail appliedDetail, SoCartItemViewModel cvm)
+        internal static void SetCouponData(CouponViewModel c, CouponCountDetail appliedDetail, SimpleCartItemViewModel cvm, Dictionary<long, CouponCountDetail> couponsAppliedList)
         {
             if (appliedDetail == null)
             {
                 // A first application records the coupon with a count of 1. An existing detail is
                 // not changed in this method.
-                _vm.CouponsAppliedList.Add(c.Id, new CouponCountDetail(c.MaxApplyOnTransaction, 1));
+                couponsAppliedList.Add(c.Id, new CouponCountDetail(c.MaxApplyOnTransaction, 1));
             }
 
             if (c.IsDollar)

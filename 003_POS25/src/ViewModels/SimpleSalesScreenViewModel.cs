@@ -385,6 +385,7 @@ namespace POS2_5.ViewModels
 		internal void Reset()
 		{
 			this.CartItems.Clear();
+			this.CouponsAppliedList.Clear();
 			this.LineItemCustomers.Clear();
 			// Must run after LineItemCustomers is cleared so that only the two fixed entries
 			// remain.
