@@ -16,6 +16,8 @@ using POS2_5;
 using POS2_5.Customers;
 using POS2_5.Enums;
 using POS2_5.Products;
+using POS2_5.Reporting.Forms;
+using POS2_5.Returns;
 using POS2_5.Sales;
 using POS2_5.SpeedMenu;
 using POS2_5.Prompts;
@@ -192,6 +194,58 @@ namespace POS25.Tests
             Handler(reordered, "PivotSalesScreen_Load");
             WaitFor(() => !TestSession.Field<BackgroundWorker>(reordered, "bgwInitialize").IsBusy && TestSession.Field<Control>(reordered, "btnTender").Enabled);
             Assert.Equal(new[] { 2L, 2L, 4L }, Cart(reordered).Select(i => i.ProductId).OrderBy(i => i));
+        }
+
+        // Returns, with a receipt: the sale picked in the sales history and its shirt returned go
+        // into the cart as a return line at the price and tax charged; the tender screen refunds
+        // it in cash, and the store holds the return, the shirt back on hand and the sold line
+        // marked returned.
+        [Fact]
+        public void AnItemReturnedWithItsReceiptIsRefundedAndBackInStock()
+        {
+            PivotSalesScreen sales = OpenSales();
+            Transaction past = PastSale(1, 4L);
+            TransactionDetail sold = past.TransactionDetails.Single();
+            sold.UnitPrice = 34.99m;
+            sold.Tax = 3.06m;
+            Assert.True(GlobalPM.Instance.SaveEntities_NoRejectChanges(LoggingService.Instance, GlobalPM.Instance.LoggingLevel).SaveResult.Ok);
+            SelectCustomer(sales, 1);
+
+            TestSession.Answer<ReturnsAndExchangeOptions>(options => TestSession.Field<TileItem>(options, "tileReturnWithReceipt").PerformItemClick());
+            TestSession.Answer<TransactionListForm>(history =>
+            {
+                GridView rows = Descendants(history).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView as GridView;
+                WaitFor(() => rows.RowCount > 0);
+                rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).Single(i => (long)rows.GetRowCellValue(i, "Id") == past.Id);
+                Click(TestSession.Find(history, "Return Selected"));
+            });
+            TestSession.Answer<VariablePriceAndUnitPrompt>(quantity => Click(TestSession.Find(quantity, "OK")));
+            Handler(sales, "btnReturns_Click");
+
+            CartItemViewModel line = Assert.Single(Cart(sales));
+            Assert.True(line.IsReturnItem);
+            Assert.Equal(-1m, line.Quantity);
+            Assert.Equal(sold.Id, line.OrigTransactionDetailId);
+            Assert.Equal(-38.05m, TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").Total);
+
+            TestSession.Answer<TenderForm>(tender =>
+            {
+                TestSession.Answer<RefundDepositForm>(refund =>
+                {
+                    TestSession.Answer<CheckTenderForm>(amount => amount.GetType().GetMethod("AcceptAmount", TestSession.Private).Invoke(amount, null));
+                    Click(TestSession.Find(refund, "CASH"));
+                });
+                Handler(tender, "btnAccept_Click");
+            });
+            Handler(sales, "btnTender_Click");
+
+            Assert.Empty(_shown);
+            PersistenceManager store = TestSession.Reconnect();
+            Transaction refunded = store.GetEntities<Transaction>(QueryStrategy.DataSourceOnly).Single(t => t.Id != past.Id);
+            Assert.Equal("Complete", refunded.TransactionStatus);
+            Assert.Equal(-38.05m, Assert.Single(refunded.ReceiptTenders).Amount);
+            Assert.True(store.GetEntities<TransactionDetail>(QueryStrategy.DataSourceOnly).Single(d => d.Id == sold.Id).IsReturned);
+            Assert.Equal(9m, store.GetEntities<InvStoreQty>(QueryStrategy.DataSourceOnly).Single(q => q.InvGroupId == 1 && q.ProductId == 4).StoreQuantity);
         }
 
         private static PivotSalesScreen OpenSales()

@@ -2090,6 +2090,11 @@ namespace EntityServices.ViewModels
         {
         }
 
+        public ReturnItemViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+
         public long ProductId { get; set; }
 
         public string FlashBarcode { get; set; }

@@ -330,6 +330,41 @@ namespace POS2_5.Sales
         }
 
         /// <summary>
+        /// A returned item as a return line, one negative detail a unit: at the price it was sold
+        /// for and the tax then charged when it comes from a receipt, else at today's.
+        /// </summary>
+        private void AddReturnItem(ReturnItemViewModel returnItem)
+        {
+            var gpm = GlobalPM.Instance;
+            var product = EntityTools.GetViewCompanyProductSearch(gpm.PersistenceManager, gpm.GetQueryStrategy(), new List<long> { returnItem.ProductId })?.FirstOrDefault();
+            if (product == null || product.IsNullEntity)
+            {
+                return;
+            }
+            var item = new SimpleCartItemViewModel(gpm.CompanySettings, product, EntityTools.GetViewInvStoreQty(gpm.PersistenceManager, gpm.GetQueryStrategy(), product.Id, gpm.InvGroupId))
+            {
+                IsReturnItem = true,
+                Price = returnItem.Price,
+                DiscountAmount = returnItem.DiscountAmount,
+                Quantity = returnItem.Quantity,
+                OrigTransactionDetailId = returnItem.OrigTransactionDetailId,
+                ReturnTypeId = returnItem.ReturnTypeId
+            };
+            item.SetTaxRates(_vm.SelectedCustomer, gpm.CurrentLocationTaxRate, _vm.GetInvGroupTaxCategory(item.CategoryCode));
+            if (returnItem.OrigTransactionDetailId > 0)
+            {
+                item.Tax = -Math.Abs(returnItem.Tax) * returnItem.Quantity;
+            }
+            var details = new EntityList<Entity>();
+            for (int i = 0; i < returnItem.Quantity; i++)
+            {
+                CreateTransactionDetail(details, gpm, item);
+            }
+            item.LastQuantity = item.Quantity;
+            _vm.CartItems.Add(item);
+        }
+
+        /// <summary>
         /// One transaction detail for one unit of the line (the whole quantity for a unit-of-measure
         /// line), taxed at the line's rates; it is saved with the transaction.
         /// </summary>
@@ -344,6 +379,10 @@ namespace POS2_5.Sales
             td.IsArPayment = item.IsARPayment;
             td.IsReturned = item.IsReturnItem;
             td.OrigTransactionDetailId = item.OrigTransactionDetailId;
+            if (item.IsReturnItem)
+            {
+                td.ReturnTypeId = item.ReturnTypeId;
+            }
             td.CatalogPrice = item.CatalogPrice;
             td.OrigPrice = item.CatalogPrice;
             if (item.IsUOM)
@@ -1250,9 +1289,14 @@ namespace POS2_5.Sales
         {
             using (var prompt = new ReturnsAndExchangeOptions())
             {
-                if (prompt.ShowDialog() == DialogResult.OK && prompt.Result != ReturnAndExchangeOptionEnums.None)
+                if (prompt.ShowDialog() == DialogResult.OK)
                 {
-                    XtraMessageBox.Show("The return screen is not available.");
+                    foreach (var returnItem in PivotSalesScreen.PickReturnItems(prompt.Result, _vm.SelectedCustomer, new List<Transaction>()))
+                    {
+                        AddReturnItem(returnItem);
+                    }
+                    RecalculateTotals();
+                    gvItems.RefreshData();
                 }
             }
         }

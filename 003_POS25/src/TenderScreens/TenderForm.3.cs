@@ -342,6 +342,12 @@ namespace POS2_5.TenderScreens
                 // sale is being checked and saved.
                 DisableUI();
                 log += Environment.NewLine + LogLineUtil.Timing("DisableUI", ref stopwatch);
+                // A return leaves a refund due: it is paid back through the tender the clerk picks
+                // before the transaction closes.
+                if (_vm.AmountRemaining < 0 && !RefundRemaining())
+                {
+                    return;
+                }
                 // A null Payments list counts as zero of each tender type.
                 int numOfCashTenders = _vm.Payments?.Count(i => i.TenderType == "CASH") ?? default(int);
                 int numOfCreditCards = _vm.Payments?.Count(i => i.TenderType == "CREDIT CARD" || i.TenderType == "CREDIT/DEBIT") ?? default(int);

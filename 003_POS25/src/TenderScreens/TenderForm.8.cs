@@ -298,6 +298,39 @@ namespace POS2_5.TenderScreens
             return retVal;
         }
 
+        /// <summary>
+        /// Refunds what a return leaves due through the tender the clerk picks (a card refund goes
+        /// back to the card the returned sale was paid with); true once nothing is left due.
+        /// </summary>
+        private bool RefundRemaining()
+        {
+            var gpm = GlobalPM.Instance;
+            var card = _returnTransactions?.SelectMany(t => t.ReceiptTenders).SelectMany(t => t.ReceiptCharges).FirstOrDefault(c => !string.IsNullOrWhiteSpace(c.Token));
+            using (var rf = new POS2_5.Returns.RefundDepositForm())
+            {
+                rf.SetShowARCharge(_transaction.Customer?.AREnabled ?? false);
+                rf.SetShowCreditCard(card != null);
+                if (rf.ShowDialog() == DialogResult.OK)
+                {
+                    var result = POS2_5.Utilities.RefundTenderUtil.ProcessRefund_Split(gpm.PersistenceManager, gpm.GetQueryStrategy(), rf.SelectedTender == "CREDIT/DEBIT" ? "CREDIT CARD" : rf.SelectedTender,
+                        _vm.AmountRemaining, gpm.CompanyInfo, gpm.InvGroupId, gpm.Workstation.WorkstationId, gpm.Employee.EmployeeId, _transaction.Id, _transaction.TransactionNumber,
+                        _transaction.CustomerCode ?? 0L, card?.Token, card?.ExpDate, LoggingService.Instance, gpm.ExCoreInfo);
+                    var tenders = result.ResultList?.OfType<ReceiptTender>().ToList() ?? new List<ReceiptTender>();
+                    if (tenders.Count > 0 && (gpm.SaveEntitesSafely(new EntityList<Entity>(result.ResultList), LoggingService.Instance, gpm.LoggingLevel)?.SaveResult?.Ok ?? false))
+                    {
+                        foreach (var tender in tenders)
+                        {
+                            _vm.ReceiptTenderEntities.Add(tender);
+                            _vm.Payments.Add(new PaymentViewModel(_vm.ReceiptTenderEntities.Count() + 1, tender));
+                        }
+                        gvPayments.RefreshData();
+                        Recalculate();
+                    }
+                }
+            }
+            return _vm.AmountRemaining == 0;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

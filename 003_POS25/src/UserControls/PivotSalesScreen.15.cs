@@ -481,12 +481,65 @@ namespace POS2_5.UserControls
         {
             using (var prompt = new ReturnsAndExchangeOptions())
             {
-                if (prompt.ShowDialog() == DialogResult.OK && prompt.Result != ReturnAndExchangeOptionEnums.None)
+                if (prompt.ShowDialog() == DialogResult.OK)
                 {
-                    XtraMessageBox.Show("The return screen is not available.");
+                    foreach (var returnItem in PickReturnItems(prompt.Result, _vm.SelectedCustomer, _vm.ReturnTransactions))
+                    {
+                        AddReturnItemToCart(returnItem);
+                    }
                 }
             }
             FocusBarcode();
+        }
+
+        /// <summary>
+        /// The items a return takes back, picked with the program's own pickers: with a receipt,
+        /// the sale chosen from the sales history and how many of each of its lines come back;
+        /// without one, the products picked from the store's product list. They go back to stock
+        /// (Resellable); a receipt's sale joins returnTransactions.
+        /// </summary>
+        internal static List<ReturnItemViewModel> PickReturnItems(ReturnAndExchangeOptionEnums option, Customer customer, ICollection<Transaction> returnTransactions)
+        {
+            var gpm = GlobalPM.Instance;
+            var resellable = EntityTools.One<ReturnType>(gpm.PersistenceManager, gpm.GetQueryStrategy(), "Name", RT2_5.Models.Utilities.RecordIdentifier.ReturnTypeRI.Resellable).Id;
+            var items = new List<ReturnItemViewModel>();
+            if (option == ReturnAndExchangeOptionEnums.Return_w_Reciept)
+            {
+                using (var history = new Reporting.Forms.TransactionListForm(true, "Return Selected"))
+                {
+                    var sale = history.ShowDialog() == DialogResult.OK ? history.ReorderTransaction : null;
+                    foreach (var group in sale?.TransactionDetails.Where(d => !d.IsVoided && !d.IsReturned && d.Quantity > 0).GroupBy(d => d.ProductId) ?? Enumerable.Empty<IGrouping<long, TransactionDetail>>())
+                    {
+                        var product = group.First().Product;
+                        using (var quantity = new VariablePriceAndUnitPrompt(false, true, "Quantity To Return", null, null, product.SkuExtended, product.Description, "Return"))
+                        {
+                            quantity.SetUOMQty(group.Count());
+                            if (quantity.ShowDialog() == DialogResult.OK)
+                            {
+                                items.AddRange(group.Take((int)quantity.UnitCount).Select(d => new ReturnItemViewModel(d)
+                                {
+                                    Quantity = 1, Price = d.UnitPrice + d.DiscountAmount, OrigTransactionDetailId = d.Id, OrigTransactionId = d.TransactionId, ReturnTypeId = resellable
+                                }));
+                            }
+                        }
+                    }
+                    if (items.Count > 0 && !returnTransactions.Contains(sale))
+                    {
+                        returnTransactions.Add(sale);
+                    }
+                }
+            }
+            else if (option == ReturnAndExchangeOptionEnums.Return_n_Exchange_no_reciept)
+            {
+                using (var list = new SelectProducts("Return", customer))
+                {
+                    if (list.ShowDialog() == DialogResult.OK)
+                    {
+                        items.AddRange((list.ResultingItems ?? new List<SelectCartItemViewModel>()).Select(p => new ReturnItemViewModel(p) { Quantity = p.SelectedQuantity, ReturnTypeId = resellable }));
+                    }
+                }
+            }
+            return items;
         }
 
         private void btnGiftCard_Click(object sender, EventArgs e)

@@ -40,9 +40,10 @@ namespace POS2_5.ViewModels
                 decimal totalDiscount = 0m;
                 decimal extTax = 0m;
 				// PriceExt is summed as is, while tax and discount are per-unit values multiplied
-				// by quantity here; an item with Tax 0.25 and Quantity 4 adds 1.00 of tax.
+				// by quantity here; an item with Tax 0.25 and Quantity 4 adds 1.00 of tax. A
+				// return row carries its tax negative already, so its units count as they are.
 				var subt = CartItems.Sum(i => i.PriceExt);
-                extTax = CartItems.Sum(i => i.Tax * i.Quantity);
+                extTax = CartItems.Sum(i => i.Tax * Math.Abs(i.Quantity));
                 totalDiscount = CartItems.Sum(i => i.DiscountAmount * i.Quantity);
                 
                 SubTotal = Math.Round(subt, 2);
