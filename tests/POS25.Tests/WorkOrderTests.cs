@@ -49,12 +49,15 @@ namespace POS25.Tests
         }
 
         // From the main menu's work-order list, a work order is added for a seeded customer: a
-        // tee scanned as a part and a technician's labour, saved, then completed.
+        // tee scanned as a part, its quantity made 2, and a technician's labour, saved, then
+        // completed; the list shows its totals.
         [Fact]
         public void AWorkOrderIsCreatedForACustomerSavedAndCompleted()
         {
-            AddWorkOrder(OpenList(), form =>
+            AllOpenWorkOrders list = OpenList();
+            AddWorkOrder(list, form =>
             {
+                TestSession.Field<GridView>(form, "gvWorkOrderProducts").SetRowCellValue(0, "Quantity", 2m);
                 TestSession.Answer<SelectTechnician>(prompt => TestSession.Click(prompt, "Select"));
                 Invoke(form, "hyperlinkLabelControl1_Click", EventArgs.Empty);
                 TestSession.Field<GridView>(form, "gvLaborRecords").SetRowCellValue(0, "TotalHours", 1.5m);

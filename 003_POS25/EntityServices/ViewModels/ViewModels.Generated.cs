@@ -1499,7 +1499,8 @@ namespace EntityServices.ViewModels
 
         public string ItemNotes { get; set; }
 
-        public int Quantity_Int { get; set; }
+        /// <summary>The whole units of Quantity; a unit-of-measure line keeps its amount in UOMQty and has none.</summary>
+        public int Quantity_Int { get { return IsUOM ? 0 : (int)Quantity; } set { if (!IsUOM) Quantity = value; } }
 
         public decimal TotalHours { get; set; }
 

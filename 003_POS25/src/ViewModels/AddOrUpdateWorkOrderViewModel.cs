@@ -247,14 +247,14 @@ namespace POS2_5.ViewModels
             var gpm = GlobalPM.Instance;
             var items = WorkOrderProducts.Where(i => !i.IsMarkedForDeletion).ToList();
             var techs = WorkOrderTechnicians.Where(i => !i.IsMarkedForDeletion).ToList();
-            decimal total = items.Sum(i => i.Price - i.DiscountAmount);
+            decimal total = items.Sum(i => i.UEPExt);
             decimal productTax = items.Sum(i => i.Tax);
             TotalLabor = Math.Round(techs.Sum(i => i.TotalHours * gpm.CompanyInfo.DefaultHourlyLaborRate), 2);
             SubTotal = total + TotalLabor;
             decimal laborTax = gpm.InvGroup.IsLaborTaxable ? TotalLabor * (gpm.CurrentLocationTaxRate?.EstimatedCombinedRate ?? 0) : 0;
             Taxes = Customer?.IsTaxExempt == true ? 0 : Math.Round(laborTax + productTax, 2);
             TotalProducts = items.Count;
-            TotalDiscounts = items.Sum(i => i.DiscountAmount);
+            TotalDiscounts = items.Sum(i => i.DiscountAmount * i.Quantity);
             TotalProductPrice = Math.Truncate(total * 100) / 100;
             Total = Taxes + TotalProductPrice + TotalLabor;
             TotalDeposits = WorkOrderDeposits.Sum(i => i.TenderAmount);
