@@ -70,9 +70,14 @@ namespace POS25.Tests
             WorkOrderDetail part = Assert.Single(stored.WorkOrderDetails);
             Assert.Equal(1L, part.ProductId);
             Assert.Equal(14.99m, part.UnitPrice);
+            Assert.Equal(2, part.Quantity);
             Assert.Equal(1.5m, Assert.Single(stored.WorkOrderTechnicians).TotalHours);
-            Assert.Equal(14.99m + 90m, stored.SubTotal);
+            Assert.Equal(2 * 14.99m + 90m, stored.SubTotal);
             Assert.Contains(_asked, text => text.StartsWith("Confirm Completing"));
+            ListField<ManageWorkOrdersViewModel>(list, "_vm").WorkOrderStatuses.Single(s => s.Display == "COMPLETE").Selected = true;
+            Invoke(list, "btnApplyFilters_Click", EventArgs.Empty);
+            WaitFor(() => !ListField<BackgroundWorker>(list, "bgwGetWorkOrders").IsBusy);
+            Assert.Equal(stored.Total, ListField<GridView>(list, "gvWOrkOrders").GetRowCellValue(0, "Total"));
         }
 
         // The editor's Print saves the new work order and prints its full document: with no

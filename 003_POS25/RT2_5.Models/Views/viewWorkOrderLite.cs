@@ -14,6 +14,9 @@ namespace RT2_5.Models
         public static readonly EntityColumn EndDateEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "EndDate", typeof(DateTime));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "InvGroupId", typeof(long));
         public static readonly EntityColumn NotesEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "Notes", typeof(string));
+        public static readonly EntityColumn SubTotalEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "SubTotal", typeof(decimal));
+        public static readonly EntityColumn TaxesEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "Taxes", typeof(decimal));
+        public static readonly EntityColumn TotalEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "Total", typeof(decimal));
         public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "TransactionId", typeof(long));
         public static readonly EntityColumn WorkOrderIdEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "WorkOrderId", typeof(long));
         public static readonly EntityColumn WorkOrderNumEntityColumn = new EntityColumn(typeof(viewWorkOrderLite), "WorkOrderNum", typeof(string));
@@ -33,6 +36,9 @@ namespace RT2_5.Models
         public DateTime EndDate { get { return GetColumnValue<DateTime>(EndDateEntityColumn); } set { SetColumnValue(EndDateEntityColumn, value); } }
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public string Notes { get { return GetColumnValue<string>(NotesEntityColumn); } set { SetColumnValue(NotesEntityColumn, value); } }
+        public decimal SubTotal { get { return GetColumnValue<decimal>(SubTotalEntityColumn); } set { SetColumnValue(SubTotalEntityColumn, value); } }
+        public decimal Taxes { get { return GetColumnValue<decimal>(TaxesEntityColumn); } set { SetColumnValue(TaxesEntityColumn, value); } }
+        public decimal Total { get { return GetColumnValue<decimal>(TotalEntityColumn); } set { SetColumnValue(TotalEntityColumn, value); } }
         public long TransactionId { get { return GetColumnValue<long>(TransactionIdEntityColumn); } set { SetColumnValue(TransactionIdEntityColumn, value); } }
         public long WorkOrderId { get { return GetColumnValue<long>(WorkOrderIdEntityColumn); } set { SetColumnValue(WorkOrderIdEntityColumn, value); } }
         public string WorkOrderNum { get { return GetColumnValue<string>(WorkOrderNumEntityColumn); } set { SetColumnValue(WorkOrderNumEntityColumn, value); } }
