@@ -86,14 +86,17 @@ namespace POS25.Tests
         public void PrintingANewWorkOrderSavesItAndPrintsTheDocument()
         {
             AllOpenWorkOrders list = OpenList();
-            // The work-order receipt layout points at a printer this machine lacks.
+            // The work-order receipt layout is the letter one, on a printer this machine lacks.
             GlobalPM global = GlobalPM.Instance;
+            PrinterLayout letter = global.PersistenceManager.CreateEntity<PrinterLayout>();
+            letter.Name = "Letter Receipt";
+            global.PersistenceManager.AddEntity(letter);
             WorkstationPrinterLayout printer = WorkstationPrinterLayout.Create(global.PersistenceManager, global.CompanyCode,
                 global.Workstation.WorkstationId, global.Employee.EmployeeId, LoggingService.Instance, global.LoggingLevel);
-            printer.PrinterLayoutId = 1;
-            printer.PrinterName = "Receipt";
-            global.WorkstationLayouts[1] = printer;
-            global.Workstation.WorkOrderReceiptLayoutId = 1;
+            printer.PrinterLayoutId = letter.Id;
+            printer.PrinterName = "Letter";
+            global.WorkstationLayouts[letter.Id] = printer;
+            global.Workstation.WorkOrderReceiptLayoutId = letter.Id;
             string[] before = Printed();
             AddWorkOrder(list, form =>
             {

@@ -929,7 +929,7 @@ namespace EntityServices.ViewModels
 
         public string ServicedItemDesc4LabelValue { get; set; }
 
-        public string Images { get; set; }
+        public List<WorkOrderImageViewModel> Images { get; set; } = new List<WorkOrderImageViewModel>();
 
         public long InvGroupId { get; set; }
 

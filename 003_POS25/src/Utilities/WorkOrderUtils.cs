@@ -98,6 +98,11 @@ namespace POS2_5.Utilities
                 viewModel.ServicedItemDesc3LabelValue = GlobalPM.Instance.CompanyLabel?.ServicedItemDesc3Label ?? string.Empty;
                 viewModel.ServicedItemDesc4LabelValue = GlobalPM.Instance.CompanyLabel?.ServicedItemDesc4Label ?? string.Empty;
 
+                // Images
+                var imageQuery = new RdbQuery(typeof(WorkOrderImage));
+                imageQuery.AddClause(WorkOrderImageDataRow.WorkOrderIdEntityColumn, EntityQueryOp.EQ, details_row.WorkOrderId);
+                viewModel.Images = GlobalPM.Instance.PersistenceManager.GetEntities<WorkOrderImage>(imageQuery, GlobalPM.Instance.GetQueryStrategy()).Select(i => new WorkOrderImageViewModel(i)).ToList();
+
                 List<PrintableWorkOrderViewModel> detailViewModels;
                 if (GlobalPM.Instance.CompanySettings.ConsolidateWOPrintout)
                 {

@@ -478,6 +478,15 @@ namespace DevExpress.XtraReports.UI
     public class PageHeaderBand : Band { public override BandKind BandKind { get { return BandKind.PageHeader; } } }
     public class DetailBand : Band { public override BandKind BandKind { get { return BandKind.Detail; } } }
     public class ReportFooterBand : Band { public override BandKind BandKind { get { return BandKind.ReportFooter; } } }
+
+    /// <summary>Bands of their own (header, detail, footer) printed after each row of the report for the rows of the list DataMember names on it.</summary>
+    public class DetailReportBand : Band
+    {
+        public DetailReportBand() { Bands = new BandCollection(this); }
+        public override BandKind BandKind { get { return BandKind.DetailReport; } }
+        public BandCollection Bands { get; private set; }
+        public string DataMember { get; set; }
+    }
     public class PageFooterBand : Band { public override BandKind BandKind { get { return BandKind.PageFooter; } } }
     public class GroupHeaderBand : Band { public override BandKind BandKind { get { return BandKind.GroupHeader; } } }
     public class GroupFooterBand : Band { public override BandKind BandKind { get { return BandKind.GroupFooter; } } }
@@ -601,9 +610,9 @@ namespace DevExpress.XtraReports.UI
             {
                 measure.PageUnit = GraphicsUnit.Display;
                 var flow = new List<Tuple<Band, object, float>>();
-                Action<BandKind, object> add = (kind, row) =>
+                Action<BandCollection, BandKind, object> add = (bands, kind, row) =>
                 {
-                    var b = Bands[kind];
+                    var b = bands[kind];
                     if (b == null || !b.Visible)
                         return;
                     b.Bind(row, this);
@@ -612,10 +621,22 @@ namespace DevExpress.XtraReports.UI
                     flow.Add(Tuple.Create(b, row, b.MeasureHeight(measure)));
                 };
                 object first = rows.Count > 0 ? rows[0] : null;
-                add(BandKind.ReportHeader, first);
+                add(Bands, BandKind.ReportHeader, first);
                 foreach (var row in rows)
-                    add(BandKind.Detail, row);
-                add(BandKind.ReportFooter, rows.Count > 0 ? rows[rows.Count - 1] : null);
+                {
+                    add(Bands, BandKind.Detail, row);
+                    foreach (var detailReport in Bands.OfType<DetailReportBand>().Where(b => b.Visible))
+                    {
+                        var items = (GetField(row, detailReport.DataMember) as IEnumerable)?.Cast<object>().ToList();
+                        if (items == null || items.Count == 0)
+                            continue;
+                        add(detailReport.Bands, BandKind.ReportHeader, row);
+                        foreach (var item in items)
+                            add(detailReport.Bands, BandKind.Detail, item);
+                        add(detailReport.Bands, BandKind.ReportFooter, row);
+                    }
+                }
+                add(Bands, BandKind.ReportFooter, rows.Count > 0 ? rows[rows.Count - 1] : null);
                 float top = Bands[BandKind.TopMargin]?.HeightF ?? Margins.Top, bottom = Bands[BandKind.BottomMargin]?.HeightF ?? Margins.Bottom;
                 var pageHeader = Bands[BandKind.PageHeader];
                 var pageFooter = Bands[BandKind.PageFooter];
