@@ -222,6 +222,10 @@ namespace POS2_5
                                 globalPM.CompanyCode, globalPM.Employee.EmployeeId,
                                 globalPM.GetQueryStrategy(), loggingService, exCoreInfo);
 
+                            globalPM.DefaultFlashItem = EntityServices.Utilities.TechnicianFunctions.ConfirmDefaultFlashItem(globalPM.PersistenceManager,
+                                globalPM.CompanyCode, globalPM.Employee.EmployeeId,
+                                globalPM.GetQueryStrategy(), loggingService, exCoreInfo);
+
                             POS2_5.EpsClasses.DataCapClasses.DataCapParams.LoadCreditSettings();
                             POS2_5.EpsClasses.DataCapClasses.DataCapParams.LoadPrepaidSettings();
 

@@ -428,7 +428,7 @@ namespace EntityServices.Utilities
         }
     }
 
-    /// <summary>Makes sure the defaults that the screens rely on exist: departments and products for labor, gift cards and AR payments.</summary>
+    /// <summary>Makes sure the defaults that the screens rely on exist: departments and products for labor, gift cards, flash items and AR payments.</summary>
     public static class TechnicianFunctions
     {
         public static Department ConfirmDefaultDepartment(PersistenceManager pm, long companyCode, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo)
@@ -471,6 +471,11 @@ namespace EntityServices.Utilities
         public static Product ConfirmDefaultGiftCardProduct(PersistenceManager pm, long companyCode, long employeeId, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo)
         {
             return ConfirmProduct(pm, companyCode, employeeId, "GIFTCARD", "Gift Card", "IsGiftCard", strategy, logger, exCoreInfo);
+        }
+
+        public static Product ConfirmDefaultFlashItem(PersistenceManager pm, long companyCode, long employeeId, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo)
+        {
+            return ConfirmProduct(pm, companyCode, employeeId, "FLASH", "Flash Item", "IsFlashItem", strategy, logger, exCoreInfo);
         }
 
         public static Product ConfirmDefaultArPaymentProduct(PersistenceManager pm, long companyCode, long employeeId, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo)

@@ -321,6 +321,22 @@ namespace POS2_5.ViewModels
                         {
                             return result;
                         }
+                        // A flash line keeps what was entered for it on the detail.
+                        if (product.IsFlashItem)
+                        {
+                            detail.FlashDescription = product.Description;
+                            detail.FlashDepartment = product.Department;
+                            detail.FlashCost = product.AverageCost;
+                            detail.FlashPrice = product.Price;
+                            detail.FlashCommissionable = !product.NonCommission;
+                            detail.FlashReturnable = !product.IsNonReturnable;
+                            detail.FlashTaxable = product.IsTaxable;
+                            detail.FlashBarcode = product.SkuExtended;
+                            detail.FlashSize1 = product.Size1;
+                            detail.FlashSize2 = product.Size2;
+                            detail.FlashColor = product.Color;
+                            detail.FlashVendorId = product.PrimaryVendorId;
+                        }
                     }
                     detail.Status = product.Status;
                     detail.WorkOrderTechId = product.WorkOrderTechnicianId.GetValueOrDefault();
