@@ -140,8 +140,42 @@ namespace POS2_5.Sales
                     SetCustomer(service.GetById(GlobalPM.Instance.PersistenceManager, _createParams.CustomerCode, LoggingService.Instance,
                         GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel));
                 }
+                if (_createParams.CreateNewWorkOrder)
+                {
+                    AddNewWorkOrder();
+                }
             }
             FocusBarcode();
+        }
+
+        /// <summary>
+        /// A new open work order for the customer on this order, which is saved as held first (a
+        /// work order needs its id), as a line's "New Work Order" makes one.
+        /// </summary>
+        private async void AddNewWorkOrder()
+        {
+            if (!_vm.TransactionCreated && !(await SaveTransactionAsync(_transaction.TransactionStatus ?? "Held")).ContinueOn)
+            {
+                return;
+            }
+            _vm.TransactionCreated = true;
+            var gpm = GlobalPM.Instance;
+            var wo = WorkOrder.Create(gpm.PersistenceManager, gpm.CompanyCode, gpm.InvGroupId, LoggingService.Instance, gpm.ExCoreInfo);
+            wo.WorkOrderStatus = "OPEN";
+            wo.CreatedBy = gpm.Employee.EmployeeId;
+            wo.CustomerCode = _vm.SelectedCustomer.CustomerCode;
+            wo.WorkOrderNum = WorkOrderUtils.GetWorkOrderNum(gpm.PersistenceManager, gpm.InvGroupId, LoggingService.Instance, gpm.GetQueryStrategy(), gpm.ExCoreInfo);
+            wo.TransactionId = _transaction.Id;
+            wo.IsTaxExempt = _vm.SelectedCustomer.IsTaxExempt ?? false;
+            wo.Notes = string.Empty;
+            wo.Origin = (byte)WorkOrderOriginEnum.SalesOrderScreen;
+            _vm.WorkOrderEntities.Add(wo);
+            gpm.SaveChanges(SaveOptions.UseMethodPredicates);
+            _vm.RebuildWorkOrderLists();
+            bsWorkOrders.DataSource = _vm.WorkOrders;
+            bsWoLookup.DataSource = _vm.WorkOrderLookup;
+            gvWorkOrders.RefreshData();
+            SetWoDetails();
         }
 
         /// <summary>
