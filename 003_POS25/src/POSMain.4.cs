@@ -671,8 +671,11 @@ namespace POS2_5
                         {
                             var wo = payload as RT2_5.Models.WorkOrder;
 
-                            // A work order with no TransactionId still clears controls but opens
-                            // no screen, leaving an empty area.
+                            // A work order with no TransactionId is put on a new sales order first.
+                            if (wo.TransactionId == null)
+                            {
+                                POS2_5.Utilities.WorkOrderUtils.CreateSalesOrderForWorkOrder(wo);
+                            }
                             if (wo.TransactionId != null)
                             {
                                 RT2_5.Models.Transaction transaction = EntityServices.Utilities.EntityTools.GetTransactionById(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.GetQueryStrategy()

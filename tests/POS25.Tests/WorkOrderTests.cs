@@ -14,7 +14,9 @@ using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
 using POS2_5;
 using POS2_5.Enums;
+using POS2_5.FlashItem;
 using POS2_5.Prompts;
+using POS2_5.Sales;
 using POS2_5.UserControls;
 using POS2_5.Utilities;
 using POS2_5.ViewModels;
@@ -134,6 +136,68 @@ namespace POS25.Tests
             Assert.Equal(GlobalPM.Instance.Employee.EmployeeId, stored.VoidedBy);
         }
 
+        // The login sets up the company's flash product; a flash item added to a work order is
+        // stored under it with the description and price entered.
+        [Fact]
+        public void AFlashItemIsAddedToAWorkOrder()
+        {
+            AddWorkOrder(OpenList(), form =>
+            {
+                TestSession.Answer<CreateFlashItem>(flash =>
+                {
+                    TestSession.Field<TextEdit>(flash, "txtDescription").Text = "Own strap";
+                    TestSession.Field<SpinEdit>(flash, "spnPrice").Value = 5m;
+                    TestSession.Click(flash, "OK");
+                    CloseIfOpen(flash);
+                });
+                Invoke(form, "btnAddFlashItem_Click", EventArgs.Empty);
+            });
+
+            WorkOrderDetail flash = StoredWorkOrders(1).Single().WorkOrderDetails.Single(d => d.IsFlashItem);
+            Assert.Equal(GlobalPM.Instance.DefaultFlashItem.Id, flash.ProductId);
+            Assert.Equal("Own strap", flash.FlashDescription);
+            Assert.Equal(5m, flash.UnitPrice);
+        }
+
+        // On a sales-order workstation, the list's Add Work Order opens the sales-order screen for
+        // the customer with a new open work order on the order.
+        [Fact]
+        public void AddWorkOrderOnASalesOrderWorkstationPutsANewWorkOrderOnTheOrder()
+        {
+            AllOpenWorkOrders list = OpenList();
+            GlobalPM.Instance.Workstation.ActiveSalesOrderScreen = (long)POS_SaleScreenTypeEnums.ModernRT4;
+            // Shown, its startup already passed, so the sales-order screen loads as it is docked.
+            _main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), _main, "POSMain_Load");
+            _main.Show();
+            PickCustomer(1);
+            Invoke(list, "btnAddWorkOrder_Click", EventArgs.Empty);
+
+            Assert.Single(_dock.Controls.OfType<SalesOrderScreen>());
+            WaitFor(() => StoredWorkOrders(1).Any(w => w.TransactionId > 0));
+            WorkOrder stored = StoredWorkOrders(1).Single();
+            Assert.Equal("OPEN", stored.WorkOrderStatus);
+            Assert.Equal((long)POS_TransactionTypeEnums.SalesOrder, TestSession.Reconnect().GetEntities<Transaction>(new RdbQuery(typeof(Transaction)), QueryStrategy.DataSourceOnly)
+                .Single(t => t.Id == stored.TransactionId).TransactionTypeId);
+        }
+
+        // Tender on a work order made from the list puts it on a new sales order for its
+        // customer, with its line, and opens that order.
+        [Fact]
+        public void TenderOnAWorkOrderWithNoSalesOrderOpensANewOne()
+        {
+            AddWorkOrder(OpenList(), form => Invoke(form, "btnTender_Click", EventArgs.Empty));
+
+            Assert.Single(_dock.Controls.OfType<PivotSalesScreen>());
+            WorkOrder stored = StoredWorkOrders(1).Single();
+            Transaction order = TestSession.Reconnect().GetEntities<Transaction>(new RdbQuery(typeof(Transaction)), QueryStrategy.DataSourceOnly)
+                .Single(t => t.Id == stored.TransactionId);
+            Assert.Equal(1L, order.CustomerCode);
+            TransactionDetail line = order.TransactionDetails.Single();
+            Assert.Equal(1L, line.ProductId);
+            Assert.Equal(stored.Id, line.WorkOrderId);
+            Assert.Equal(line.Id, stored.WorkOrderDetails.Single().TransactionDetailId);
+        }
+
         // The main menu's work-order dashboard lists the open work order under the technician
         // whose labour is on it.
         [Fact]
@@ -155,7 +219,7 @@ namespace POS25.Tests
         }
 
         // The list's Add Work Order for customer 1: the tee is scanned onto the new order, then
-        // the rest is done, and Save and Close.
+        // the rest is done, and Save and Close unless the rest closed the editor.
         private static void AddWorkOrder(AllOpenWorkOrders list, Action<AddOrUpdateWorkOrder> rest)
         {
             PickCustomer(1);
@@ -165,7 +229,10 @@ namespace POS25.Tests
                 TestSession.Field<TextEdit>(form, "txtBarcode").Text = "010000000001";
                 Invoke(form, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Return));
                 rest(form);
-                Invoke(form, "btnSaveAndClose_Click", EventArgs.Empty);
+                if (form.DialogResult == DialogResult.None)
+                {
+                    Invoke(form, "btnSaveAndClose_Click", EventArgs.Empty);
+                }
                 CloseIfOpen(form);
             });
             Invoke(list, "btnAddWorkOrder_Click", EventArgs.Empty);

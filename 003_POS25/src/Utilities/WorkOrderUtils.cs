@@ -203,6 +203,23 @@ namespace POS2_5.Utilities
         }
 
         /// <summary>
+        /// Puts a work order that has no sales order on a new one, held for its customer: saved
+        /// through the work order's own model, as for a work order of a sales order, each line
+        /// gets its sale line.
+        /// </summary>
+        internal static void CreateSalesOrderForWorkOrder(RT2_5.Models.WorkOrder wo)
+        {
+            var gpm = GlobalPM.Instance;
+            var transaction = RT2_5.Models.Transaction.Create(gpm.PersistenceManager, gpm.CompanyCode, gpm.InvGroup, gpm.Workstation, gpm.Employee, gpm.CurrentCashier,
+                "Held", (long)POS2_5.Enums.POS_TransactionTypeEnums.SalesOrder, TransactionUtils.GetNextTransactionNumber(gpm));
+            transaction.CustomerCode = wo.CustomerCode;
+            gpm.SaveEntitesSafely(new EntityList<Entity> { transaction }, LoggingService.Instance, gpm.LoggingLevel);
+            var vm = new AddOrUpdateWorkOrderViewModel(wo) { TransactionId = transaction.Id };
+            vm.LoadWorkOrder();
+            vm.SaveWorkOrder(wo.WorkOrderStatus, vm.WorkOrderProducts.ToList());
+        }
+
+        /// <summary>
         /// Builds a new sale line for a work order product. It returns null if anything throws,
         /// after logging the exception.
         /// </summary>

@@ -304,7 +304,7 @@ namespace POS2_5.ViewModels
 
                 foreach (var product in products)
                 {
-                    var detail = product.WorkOrderDetail;
+                    var detail = product.WorkOrderDetail ?? wo.WorkOrderDetails.FirstOrDefault(d => d.Id == product.WorkOrderDetailId);
                     if (product.IsMarkedForDeletion)
                     {
                         if (detail != null && !detail.IsNullEntity)

@@ -861,6 +861,12 @@ namespace POS2_5.ViewModels
                 SkuExtended = workOrderDetail.FlashBarcode;
                 Price = workOrderDetail.FlashPrice;
                 CatalogPrice = workOrderDetail.FlashPrice;
+                // What a sale line made from this one copies.
+                FlashDescription = workOrderDetail.FlashDescription;
+                FlashBarcode = workOrderDetail.FlashBarcode;
+                FlashPrice = workOrderDetail.FlashPrice;
+                FlashDepartment = workOrderDetail.FlashDepartment;
+                FlashTaxable = workOrderDetail.FlashIsTaxable;
                 IsNonReturnable = workOrderDetail.FlashIsNonReturnable;
                 NonCommission = workOrderDetail.FlashIsNonCommission;
                 IsTaxable = workOrderDetail.FlashIsTaxable;
