@@ -255,8 +255,8 @@ namespace POS2_5 {
 
         private void SetDashboardHome()
         {
-            // This guard prevents re-entry, but nothing in this method sets it back to false, so
-            // it stays set after the first run.
+            // This guard prevents re-entry while the dashboard is being docked; it is cleared once
+            // it is docked.
             if (_dashboardLoading) return;
             _dashboardLoading = true;
 
@@ -274,6 +274,7 @@ namespace POS2_5 {
             dockPanel.Controls.Add(_ucDashboardHome);
             bar2.Visible = true;
             barButtonDashboard.Checked = true;
+            _dashboardLoading = false;
         }
 
         private void AdjustQuantities()

@@ -3832,17 +3832,14 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public viewProductSalesByDateViewModel(object companyCode, object invGroupId, object sDateString, object workstationName)
+        public viewProductSalesByDateViewModel(long companyCode, long invGroupId, string endDate, string workstationName)
         {
-            CopyFrom(companyCode);
-            CopyFrom(invGroupId);
-            CopyFrom(sDateString);
-            CopyFrom(workstationName);
+            EndDate = endDate;
         }
 
         public string SaleDateHour { get; set; }
 
-        public DateTime EndDate { get; set; }
+        public string EndDate { get; set; }
 
         public decimal? SumTotalLineItemPrice { get; set; }
 

@@ -57,6 +57,8 @@ namespace POS2_5.DashboardClasses
                 gcByDept.DataSource = DashboardDataByDeptHandler.DataList.ToList();
             };
             VisibleChanged += (s, e) => { if (Visible) RefreshData(); };
+            // Docking it into the main window changes its parent, not its visibility.
+            ParentChanged += (s, e) => { if (Parent != null) RefreshData(); };
         }
 
         private static GridControl NewGrid(params string[] columns)

@@ -188,7 +188,7 @@ namespace IdeaBlade.Persistence
                     .Map("Notes", "d.Notes").Map("SoldQty", "d.Quantity").Map("Description", "Product.Description");
             }
             Define("viewDashboardDailyStats", "Transaction", "t").Where(read => IsSale(read("t", "TransactionStatus"), read("t", "IsVoided")))
-                .Map("EndDate", read => Date(read("t", "EndDate")).Date).Map("TransactionCount", read => 1)
+                .Map("EndDate", read => Date(read("t", "EndDate")).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)).Map("TransactionCount", read => 1)
                 .Map("QuantitySold", Over("TransactionDetail", rows => rows.Sum(r => Number(Value(r, "Quantity"))), "TransactionId=t.Id"))
                 .Map("UOMQty", Over("TransactionDetail", rows => rows.Sum(r => Number(Value(r, "UOMQty"))), "TransactionId=t.Id"))
                 .Map("SumTotalLineItemPrice", Over("TransactionDetail", rows => rows.Sum(r => Number(Value(r, "TotalLineItemPrice"))), "TransactionId=t.Id"));

@@ -71,12 +71,16 @@ namespace IdeaBlade.Persistence
             return value == null || value is DBNull;
         }
 
-        /// <summary>SQL-like comparison: strings without case, numbers by value. Null when either side is null.</summary>
+        /// <summary>SQL-like comparison: strings without case, numbers by value, a string with a date as a date. Null when either side is null.</summary>
         public static int? Compare(object left, object right)
         {
             if (IsNull(left) || IsNull(right))
             {
                 return null;
+            }
+            if (left is string && right is DateTime)
+            {
+                return Compare(right, left) * -1;
             }
             if (left is string ls)
             {
