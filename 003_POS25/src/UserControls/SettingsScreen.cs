@@ -22,6 +22,7 @@ namespace POS2_5.UserControls
         private DevExpress.XtraEditors.TileItem tileDataCapSettings;
         private DevExpress.XtraEditors.TileItem tileDebugLogViewer;
         private DevExpress.XtraEditors.TileItem tileWorkstationSettings;
+        private DevExpress.XtraEditors.TileItem tileWorkstationPrinterLayouts;
         private DevExpress.XtraEditors.TileItem tileDebugSettings;
         private DevExpress.XtraEditors.TileItem tileDevelopersOnly;
         private TileItem tileWorkOrderStatuses;
@@ -173,10 +174,6 @@ namespace POS2_5.UserControls
         }
 
 
-        /// <summary>
-        /// This handler is not attached to any tile in InitializeComponent, so it runs only if
-        /// something else subscribes it.
-        /// </summary>
         private void tileWorkstationPrinterLayouts_ItemClick(object sender, TileItemEventArgs e)
         {
             try
@@ -270,12 +267,14 @@ namespace POS2_5.UserControls
 			DevExpress.XtraEditors.TileItemElement tileItemElement5 = new DevExpress.XtraEditors.TileItemElement();
 			DevExpress.XtraEditors.TileItemElement tileItemElement6 = new DevExpress.XtraEditors.TileItemElement();
 			DevExpress.XtraEditors.TileItemElement tileItemElement7 = new DevExpress.XtraEditors.TileItemElement();
+			DevExpress.XtraEditors.TileItemElement tileItemElement8 = new DevExpress.XtraEditors.TileItemElement();
 			this.tileControl1 = new DevExpress.XtraEditors.TileControl();
 			this.tileControl = new DevExpress.XtraEditors.TileGroup();
 			this.tileItemLookAndFeel = new DevExpress.XtraEditors.TileItem();
 			this.tileDataCapSettings = new DevExpress.XtraEditors.TileItem();
 			this.tileDebugLogViewer = new DevExpress.XtraEditors.TileItem();
 			this.tileWorkstationSettings = new DevExpress.XtraEditors.TileItem();
+			this.tileWorkstationPrinterLayouts = new DevExpress.XtraEditors.TileItem();
 			this.tileDebugSettings = new DevExpress.XtraEditors.TileItem();
 			this.tileDevelopersOnly = new DevExpress.XtraEditors.TileItem();
 			this.tileWorkOrderStatuses = new DevExpress.XtraEditors.TileItem();
@@ -300,6 +299,7 @@ namespace POS2_5.UserControls
 			this.tileControl.Items.Add(this.tileDataCapSettings);
 			this.tileControl.Items.Add(this.tileDebugLogViewer);
 			this.tileControl.Items.Add(this.tileWorkstationSettings);
+			this.tileControl.Items.Add(this.tileWorkstationPrinterLayouts);
 			this.tileControl.Items.Add(this.tileDebugSettings);
 			this.tileControl.Items.Add(this.tileDevelopersOnly);
 			this.tileControl.Items.Add(this.tileWorkOrderStatuses);
@@ -380,6 +380,25 @@ namespace POS2_5.UserControls
 			this.tileWorkstationSettings.ItemSize = DevExpress.XtraEditors.TileItemSize.Wide;
 			this.tileWorkstationSettings.Name = "tileWorkstationSettings";
 			this.tileWorkstationSettings.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(this.tileWorkstationSettings_ItemClick);
+			// 
+			// tileWorkstationPrinterLayouts
+			// 
+			tileItemElement8.Appearance.Disabled.Font = new System.Drawing.Font("Segoe UI", 14F);
+			tileItemElement8.Appearance.Disabled.Options.UseFont = true;
+			tileItemElement8.Appearance.Hovered.Font = new System.Drawing.Font("Segoe UI", 14F);
+			tileItemElement8.Appearance.Hovered.Options.UseFont = true;
+			tileItemElement8.Appearance.Normal.Font = new System.Drawing.Font("Segoe UI", 14F);
+			tileItemElement8.Appearance.Normal.Options.UseFont = true;
+			tileItemElement8.Appearance.Pressed.Font = new System.Drawing.Font("Segoe UI", 14F);
+			tileItemElement8.Appearance.Pressed.Options.UseFont = true;
+			tileItemElement8.Appearance.Selected.Font = new System.Drawing.Font("Segoe UI", 14F);
+			tileItemElement8.Appearance.Selected.Options.UseFont = true;
+			tileItemElement8.Text = "Workstation Printer Layouts";
+			this.tileWorkstationPrinterLayouts.Elements.Add(tileItemElement8);
+			this.tileWorkstationPrinterLayouts.Id = 11;
+			this.tileWorkstationPrinterLayouts.ItemSize = DevExpress.XtraEditors.TileItemSize.Wide;
+			this.tileWorkstationPrinterLayouts.Name = "tileWorkstationPrinterLayouts";
+			this.tileWorkstationPrinterLayouts.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(this.tileWorkstationPrinterLayouts_ItemClick);
 			// 
 			// tileDebugSettings
 			// 
