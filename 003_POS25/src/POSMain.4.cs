@@ -518,6 +518,17 @@ namespace POS2_5
                     case POS2_5.Enums.POS_ScreenChangeEnums.SendWorkOrderToSales:
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.RebuildPoleDisplay:
+                        // Both displays are closed, and the workstation's one is built again.
+                        this.CustomerFacingDisplay_Close();
+                        this.ClearModernPoleDisplay();
+                        if (GlobalPM.Instance.Workstation.ActiveSalesScreen == (long)POS2_5.Enums.POS_SaleScreenTypeEnums.ModernPoleDisplay)
+                        {
+                            this.ModernPoleDisplay_Show();
+                        }
+                        else
+                        {
+                            this.CustomerFacingDisplay_Show();
+                        }
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.CustomerFacingDisplay_SetCustomer:
                         break;

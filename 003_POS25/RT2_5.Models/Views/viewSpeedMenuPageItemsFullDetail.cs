@@ -14,6 +14,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn IndexEntityColumn = new EntityColumn(typeof(viewSpeedMenuPageItemsFullDetail), "Index", typeof(int));
         public static readonly EntityColumn VisibleOnMenuEntityColumn = new EntityColumn(typeof(viewSpeedMenuPageItemsFullDetail), "VisibleOnMenu", typeof(bool));
         public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(viewSpeedMenuPageItemsFullDetail), "Description", typeof(string));
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewSpeedMenuPageItemsFullDetail), "CompanyCode", typeof(long));
 
         protected viewSpeedMenuPageItemsFullDetailDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
