@@ -480,6 +480,9 @@ namespace POS2_5
                         // The polling timer is stopped while the notifications screen is built,
                         // then restarted, so a query tick cannot fire halfway through the build.
                         this.timerNotificationQueryInterval.Stop();
+                        // The flag is cleared before the dialog opens, so the count updates that
+                        // it sends through MainMessagePump are not dropped as a screen switch.
+                        this._screenSwitchInProgress = false;
                         this.SetNotifications();
                         this.timerNotificationQueryInterval.Start();
                         break;

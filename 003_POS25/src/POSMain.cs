@@ -327,6 +327,7 @@ namespace POS2_5 {
         {
             using (var form = new UserControls.Notifications(this.IconOptions.Icon))
             {
+                form.SendMessage += this.MainMessagePump;
                 if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 { }
             }

@@ -67,6 +67,8 @@ namespace RT2_5.Models
             entity.CreatingWorkstationId = workstationId;
             entity.CreatingInvGroupId = invGroupId;
             entity.CreateDate = DateTime.Now;
+            entity.HasBeenRead = false;
+            entity.MarkedForDeletion = false;
             pm.AddEntity(entity);
             ModelLog.Created(logger, entity, loggingLevel);
             return entity;

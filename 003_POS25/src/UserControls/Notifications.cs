@@ -8,16 +8,19 @@ using DevExpress.XtraGrid.Views.Grid;
 using EntityServices.Services;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
+using POS2_5.Enums;
 using RT2_5.Models;
 
 namespace POS2_5.UserControls
 {
     /// <summary>
     /// The notifications meant for this user, store and workstation, newest first; Mark Read
-    /// marks the selected one as read.
+    /// marks the selected one as read and takes it off the main window's unread count.
     /// </summary>
     public class Notifications : XtraForm
     {
+        public event MainMessagePumpEvent SendMessage = (a, b) => { };
+
         private readonly GridControl gcNotifications;
         private readonly GridView gvNotifications;
         private readonly MemoEdit memoBody;
@@ -74,6 +77,7 @@ namespace POS2_5.UserControls
                 notification.HasBeenRead = true;
                 GlobalPM.Instance.SaveChanges();
                 gvNotifications.RefreshData();
+                SendMessage(POS_ScreenChangeEnums.DecrementNotificationCountByOne, null);
             }
         }
     }
