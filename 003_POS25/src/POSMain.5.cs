@@ -76,6 +76,7 @@ namespace POS2_5
         private System.Windows.Forms.Timer timerNotificationQueryInterval;
         private System.Windows.Forms.Timer timerUpdateCheck;
         private System.Windows.Forms.Timer timerPosTimeout;
+        private System.Windows.Forms.Timer timerPosCountdown;
         private BackgroundWorker bgwSpeedMenuImages;
         private BackgroundWorker bgwNotifications;
         private BackgroundWorker bgwRunStartupProcess;
@@ -405,7 +406,8 @@ namespace POS2_5
         #region POS Timeout
 
         /// <summary>
-        /// (Re)starts the idle timeout; one interval of timerPosTimeout is the allowed idle time.
+        /// (Re)starts the idle timeout; one interval of timerPosTimeout is the allowed idle time,
+        /// counted down on the status bar when the company uses POS timeouts.
         /// </summary>
         private void PosTimeoutStart()
         {
@@ -413,11 +415,15 @@ namespace POS2_5
             _timeoutStart = DateTime.Now;
             _timeoutDuration = TimeSpan.FromMilliseconds(timerPosTimeout.Interval);
             timerPosTimeout.Start();
+            barTimeoutCountdown.Visibility = (GlobalPM.Instance.CompanyInfo?.UsePosTimeout ?? false) ? BarItemVisibility.Always : BarItemVisibility.Never;
+            timerPosCountdown.Start();
         }
 
         private void PosTimeoutStop()
         {
             timerPosTimeout.Stop();
+            timerPosCountdown.Stop();
+            barTimeoutCountdown.Visibility = BarItemVisibility.Never;
         }
 
         /// <summary>

@@ -60,6 +60,7 @@ namespace POS2_5
             timerUpdateCheck = new System.Windows.Forms.Timer(components);
             barStaticItem1 = new DevExpress.XtraBars.BarStaticItem();
             timerPosTimeout = new System.Windows.Forms.Timer(components);
+            timerPosCountdown = new System.Windows.Forms.Timer(components);
             alertControl1 = new DevExpress.XtraBars.Alerter.AlertControl(components);
             imageCollection1 = new DevExpress.Utils.ImageCollection(components);
             htmlNormal = new DevExpress.Utils.Html.HtmlTemplate();
@@ -343,7 +344,7 @@ namespace POS2_5
             bar3.DockCol = 0;
             bar3.DockRow = 0;
             bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
-            bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(barWorkstation), new DevExpress.XtraBars.LinkPersistInfo(barUsername), new DevExpress.XtraBars.LinkPersistInfo(barButtonNotifications), new DevExpress.XtraBars.LinkPersistInfo(barRequiredUpdate) });
+            bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(barWorkstation), new DevExpress.XtraBars.LinkPersistInfo(barUsername), new DevExpress.XtraBars.LinkPersistInfo(barButtonNotifications), new DevExpress.XtraBars.LinkPersistInfo(barRequiredUpdate), new DevExpress.XtraBars.LinkPersistInfo(barTimeoutCountdown) });
             bar3.OptionsBar.AllowQuickCustomization = false;
             bar3.OptionsBar.DrawDragBorder = false;
             bar3.OptionsBar.UseWholeRow = true;
@@ -579,6 +580,11 @@ namespace POS2_5
             // 
             timerPosTimeout.Interval = 300000;
             timerPosTimeout.Tick += timerPosTimeout_Tick;
+            // 
+            // timerPosCountdown
+            // 
+            timerPosCountdown.Interval = 1000;
+            timerPosCountdown.Tick += timerPosCountdown_Tick;
             // 
             // alertControl1
             // 
