@@ -521,9 +521,10 @@ namespace POS2_5
                     case POS2_5.Enums.POS_ScreenChangeEnums.SendWorkOrderToSales:
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.RebuildPoleDisplay:
-                        // Both displays are closed, and the workstation's one is built again.
-                        this.CustomerFacingDisplay_Close();
-                        this.ClearModernPoleDisplay();
+                        // Both displays are disposed, not closed (the toolkit's dialog that asks
+                        // for this holds them disabled), and the workstation's one is built again.
+                        _customerFacingDisplay?.Dispose();
+                        _modern_PoleDisplay?.Dispose();
                         if (GlobalPM.Instance.Workstation.ActiveSalesScreen == (long)POS2_5.Enums.POS_SaleScreenTypeEnums.ModernPoleDisplay)
                         {
                             this.ModernPoleDisplay_Show();
