@@ -77,6 +77,7 @@ namespace POS25.Tests
             {
                 TestSession.Field<GridView>(form, "gvPrinterLayouts").SetRowCellValue(0, "PrinterName", "Back Office Laser");
                 TestSession.Click(form, "Save");
+                form.Close();
             });
             TestSession.Field<TileItem>(settings, "tileWorkstationPrinterLayouts").PerformItemClick();
 
