@@ -484,6 +484,9 @@ namespace POS2_5
                         // The polling timer is stopped while the notifications screen is built,
                         // then restarted, so a query tick cannot fire halfway through the build.
                         this.timerNotificationQueryInterval.Stop();
+                        // The flag is cleared before the dialog opens, so the count updates that
+                        // it sends through MainMessagePump are not dropped as a screen switch.
+                        this._screenSwitchInProgress = false;
                         this.SetNotifications();
                         this.timerNotificationQueryInterval.Start();
                         break;
@@ -522,6 +525,18 @@ namespace POS2_5
                     case POS2_5.Enums.POS_ScreenChangeEnums.SendWorkOrderToSales:
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.RebuildPoleDisplay:
+                        // Both displays are disposed, not closed (the toolkit's dialog that asks
+                        // for this holds them disabled), and the workstation's one is built again.
+                        _customerFacingDisplay?.Dispose();
+                        _modern_PoleDisplay?.Dispose();
+                        if (GlobalPM.Instance.Workstation.ActiveSalesScreen == (long)POS2_5.Enums.POS_SaleScreenTypeEnums.ModernPoleDisplay)
+                        {
+                            this.ModernPoleDisplay_Show();
+                        }
+                        else
+                        {
+                            this.CustomerFacingDisplay_Show();
+                        }
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.CustomerFacingDisplay_SetCustomer:
                         break;
