@@ -934,7 +934,7 @@ namespace EntityServices.ViewModels
 
         public string ServicedItemDesc4LabelValue { get; set; }
 
-        public string Images { get; set; }
+        public List<WorkOrderImageViewModel> Images { get; set; } = new List<WorkOrderImageViewModel>();
 
         public long InvGroupId { get; set; }
 
@@ -1504,7 +1504,8 @@ namespace EntityServices.ViewModels
 
         public string ItemNotes { get; set; }
 
-        public int Quantity_Int { get; set; }
+        /// <summary>The whole units of Quantity; a unit-of-measure line keeps its amount in UOMQty and has none.</summary>
+        public int Quantity_Int { get { return IsUOM ? 0 : (int)Quantity; } set { if (!IsUOM) Quantity = value; } }
 
         public decimal TotalHours { get; set; }
 
@@ -3892,17 +3893,14 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public viewProductSalesByDateViewModel(object companyCode, object invGroupId, object sDateString, object workstationName)
+        public viewProductSalesByDateViewModel(long companyCode, long invGroupId, string endDate, string workstationName)
         {
-            CopyFrom(companyCode);
-            CopyFrom(invGroupId);
-            CopyFrom(sDateString);
-            CopyFrom(workstationName);
+            EndDate = endDate;
         }
 
         public string SaleDateHour { get; set; }
 
-        public DateTime EndDate { get; set; }
+        public string EndDate { get; set; }
 
         public decimal? SumTotalLineItemPrice { get; set; }
 

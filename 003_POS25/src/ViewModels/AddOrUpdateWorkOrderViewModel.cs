@@ -247,14 +247,14 @@ namespace POS2_5.ViewModels
             var gpm = GlobalPM.Instance;
             var items = WorkOrderProducts.Where(i => !i.IsMarkedForDeletion).ToList();
             var techs = WorkOrderTechnicians.Where(i => !i.IsMarkedForDeletion).ToList();
-            decimal total = items.Sum(i => i.Price - i.DiscountAmount);
+            decimal total = items.Sum(i => i.UEPExt);
             decimal productTax = items.Sum(i => i.Tax);
             TotalLabor = Math.Round(techs.Sum(i => i.TotalHours * gpm.CompanyInfo.DefaultHourlyLaborRate), 2);
             SubTotal = total + TotalLabor;
             decimal laborTax = gpm.InvGroup.IsLaborTaxable ? TotalLabor * (gpm.CurrentLocationTaxRate?.EstimatedCombinedRate ?? 0) : 0;
             Taxes = Customer?.IsTaxExempt == true ? 0 : Math.Round(laborTax + productTax, 2);
             TotalProducts = items.Count;
-            TotalDiscounts = items.Sum(i => i.DiscountAmount);
+            TotalDiscounts = items.Sum(i => i.DiscountAmount * i.Quantity);
             TotalProductPrice = Math.Truncate(total * 100) / 100;
             Total = Taxes + TotalProductPrice + TotalLabor;
             TotalDeposits = WorkOrderDeposits.Sum(i => i.TenderAmount);
@@ -304,7 +304,7 @@ namespace POS2_5.ViewModels
 
                 foreach (var product in products)
                 {
-                    var detail = product.WorkOrderDetail;
+                    var detail = product.WorkOrderDetail ?? wo.WorkOrderDetails.FirstOrDefault(d => d.Id == product.WorkOrderDetailId);
                     if (product.IsMarkedForDeletion)
                     {
                         if (detail != null && !detail.IsNullEntity)
@@ -320,6 +320,22 @@ namespace POS2_5.ViewModels
                         if (!result.ContinueOn)
                         {
                             return result;
+                        }
+                        // A flash line keeps what was entered for it on the detail.
+                        if (product.IsFlashItem)
+                        {
+                            detail.FlashDescription = product.Description;
+                            detail.FlashDepartment = product.Department;
+                            detail.FlashCost = product.AverageCost;
+                            detail.FlashPrice = product.Price;
+                            detail.FlashCommissionable = !product.NonCommission;
+                            detail.FlashReturnable = !product.IsNonReturnable;
+                            detail.FlashTaxable = product.IsTaxable;
+                            detail.FlashBarcode = product.SkuExtended;
+                            detail.FlashSize1 = product.Size1;
+                            detail.FlashSize2 = product.Size2;
+                            detail.FlashColor = product.Color;
+                            detail.FlashVendorId = product.PrimaryVendorId;
                         }
                     }
                     detail.Status = product.Status;
