@@ -8,7 +8,6 @@ namespace RT2_5.Models
     {
         public static readonly EntityColumn ImageUrlEntityColumn = new EntityColumn(typeof(viewSpeedMenuPageItemsFullDetail), "ImageUrl", typeof(string));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewSpeedMenuPageItemsFullDetail), "ProductId", typeof(long));
-        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewSpeedMenuPageItemsFullDetail), "CompanyCode", typeof(long));
         public static readonly EntityColumn SpeedMenuIdEntityColumn = new EntityColumn(typeof(viewSpeedMenuPageItemsFullDetail), "SpeedMenuId", typeof(long));
         public static readonly EntityColumn SpeedMenuPageIdEntityColumn = new EntityColumn(typeof(viewSpeedMenuPageItemsFullDetail), "SpeedMenuPageId", typeof(long));
         public static readonly EntityColumn PageNameEntityColumn = new EntityColumn(typeof(viewSpeedMenuPageItemsFullDetail), "PageName", typeof(string));
@@ -24,7 +23,6 @@ namespace RT2_5.Models
 
         public string ImageUrl { get { return GetColumnValue<string>(ImageUrlEntityColumn); } set { SetColumnValue(ImageUrlEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
-        public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public long SpeedMenuId { get { return GetColumnValue<long>(SpeedMenuIdEntityColumn); } set { SetColumnValue(SpeedMenuIdEntityColumn, value); } }
         public long SpeedMenuPageId { get { return GetColumnValue<long>(SpeedMenuPageIdEntityColumn); } set { SetColumnValue(SpeedMenuPageIdEntityColumn, value); } }
         public string PageName { get { return GetColumnValue<string>(PageNameEntityColumn); } set { SetColumnValue(PageNameEntityColumn, value); } }
