@@ -162,6 +162,7 @@ namespace EntityServices.Utilities
             {
                 RollPaper = true;
                 PageWidth = 330;
+                Margins = new DevExpress.Drawing.DXMargins(20, 20, 20, 20);
                 var detail = new DetailBand { HeightF = 18 };
                 var text = new XRLabel { BoundsF = new RectangleF(0, 0, 200, 18), CanGrow = true, Multiline = true };
                 text.ExpressionBindings.Add(new ExpressionBinding("Text", "[Text]"));

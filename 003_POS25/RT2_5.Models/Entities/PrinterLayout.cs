@@ -12,6 +12,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(PrinterLayout), "InvGroupId", typeof(long));
         public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(PrinterLayout), "Name", typeof(string));
         public static readonly EntityColumn PrinterTypeIdEntityColumn = new EntityColumn(typeof(PrinterLayout), "PrinterTypeId", typeof(long));
+        public static readonly EntityColumn PrinterTypeNameEntityColumn = new EntityColumn(typeof(PrinterLayout), "PrinterTypeName", typeof(string));
         public static readonly EntityColumn ShowSkuExtEntityColumn = new EntityColumn(typeof(PrinterLayout), "ShowSkuExt", typeof(bool));
 
         protected PrinterLayoutDataRow(DataRowBuilder rowBuilder)
@@ -25,6 +26,7 @@ namespace RT2_5.Models
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public string Name { get { return GetColumnValue<string>(NameEntityColumn); } set { SetColumnValue(NameEntityColumn, value); } }
         public long PrinterTypeId { get { return GetColumnValue<long>(PrinterTypeIdEntityColumn); } set { SetColumnValue(PrinterTypeIdEntityColumn, value); } }
+        public string PrinterTypeName { get { return GetColumnValue<string>(PrinterTypeNameEntityColumn); } set { SetColumnValue(PrinterTypeNameEntityColumn, value); } }
         public bool ShowSkuExt { get { return GetColumnValue<bool>(ShowSkuExtEntityColumn); } set { SetColumnValue(ShowSkuExtEntityColumn, value); } }
     }
 

@@ -91,7 +91,7 @@ namespace RT_CoreUi.Forms
             {
                 var toPrint = labels.Select(l => new LabelPrinter.Label(l.StoreName, Text(l, "Description"), Text(l, "Sku"),
                     Convert.ToDecimal(Value(l, "Price") ?? 0m), Convert.ToInt32(l.LabelCount)));
-                if (LabelPrinter.Print(this, toPrint))
+                if (LabelPrinter.Print(toPrint, logger, null))
                 {
                     logger?.LogTrace("LabelPrintDialog", $"Printed labels for {labels.Count} products", loggingLevel);
                     DialogResult = DialogResult.OK;

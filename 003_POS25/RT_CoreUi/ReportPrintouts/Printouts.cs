@@ -61,4 +61,32 @@ namespace RT_CoreUi.ReportPrintouts
             AddColumn("Employee", "UserName", 150f);
         }
     }
+
+    /// <summary>Shelf labels, one a row of its data source: the store, the description, the SKU and the price.</summary>
+    public class ProductLabelPrintout : XtraReport
+    {
+        private readonly DetailBand _detail = new DetailBand { HeightF = 100f };
+
+        public ProductLabelPrintout()
+        {
+            DisplayName = "Product Labels";
+            Bands.Add(new TopMarginBand { HeightF = 50f });
+            Bands.Add(_detail);
+            Bands.Add(new BottomMarginBand { HeightF = 50f });
+            Margins = new DXMargins(50, 50, 50, 50);
+            _detail.Controls.Add(new XRPanel { SizeF = new System.Drawing.SizeF(260f, 96f), Borders = DevExpress.XtraPrinting.BorderSide.All });
+            AddField("Store", 4f, 4f, 250f, 7f);
+            AddField("Description", 4f, 18f, 250f, 7f);
+            AddField("Sku", 4f, 70f, 150f, 7f);
+            AddField("Price", 160f, 66f, 96f, 12f, "{0:C}");
+        }
+
+        private void AddField(string property, float x, float y, float width, float size, string format = null)
+        {
+            var label = new XRLabel { LocationFloat = new DevExpress.Utils.PointFloat(x, y), SizeF = new System.Drawing.SizeF(width, size * 2.5f), TextFormatString = format,
+                Font = new DXFont("Arial", size, size > 10f ? DXFontStyle.Bold : DXFontStyle.Regular) };
+            label.ExpressionBindings.Add(new ExpressionBinding("Text", "[" + property + "]"));
+            _detail.Controls.Add(label);
+        }
+    }
 }

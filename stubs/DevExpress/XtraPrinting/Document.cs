@@ -8,6 +8,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraPrinting.Native
@@ -85,12 +86,15 @@ namespace DevExpress.XtraPrinting.Native
             }
         }
 
+        static int printed;
+
         public string Print(string printerName)
         {
             if (!PrinterAvailable(printerName))
             {
                 string safe = new string((Name + "-" + (string.IsNullOrEmpty(printerName) ? "default" : printerName)).Select(c => Path.GetInvalidFileNameChars().Contains(c) ? '_' : c).ToArray());
-                string path = Path.Combine(OutputFolder, safe + "-" + DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + ".pdf");
+                // The number keeps prints made at the same moment (two copies on two threads) in files of their own.
+                string path = Path.Combine(OutputFolder, safe + "-" + DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + "-" + Interlocked.Increment(ref printed) + ".pdf");
                 ExportToPdf(path);
                 return path;
             }
@@ -109,20 +113,23 @@ namespace DevExpress.XtraPrinting.Native
             }
         }
 
-        public void ShowPreview(IWin32Window owner, bool modal)
+        // The document's own pages in a plain window, needing no printer; its Print button prints as Print does.
+        public void ShowPreview(IWin32Window owner, bool modal, string printerName)
         {
-            var dlg = new PrintPreviewDialog { Document = CreatePrintDocument(null), Width = 900, Height = 700, Text = Name };
-            dlg.PrintPreviewControl.StartPage = 0;
+            var form = new Form { Text = Name, Width = 900, Height = 700, StartPosition = FormStartPosition.CenterScreen };
+            var pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.DimGray };
+            for (int i = 0; i < Pages.Count; i++)
+                pages.Controls.Add(new PictureBox { Image = RenderPage(i, 96), SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(12) });
+            var bar = new ToolStrip();
+            bar.Items.Add("Print", null, (s, e) => Print(printerName));
+            bar.Items.Add("Close", null, (s, e) => form.Close());
+            form.Controls.Add(pages);
+            form.Controls.Add(bar);
+            form.FormClosed += (s, e) => { foreach (var p in pages.Controls.OfType<PictureBox>()) p.Image.Dispose(); form.Dispose(); };
             if (modal)
-            {
-                dlg.ShowDialog(owner);
-                dlg.Dispose();
-            }
+                form.ShowDialog(owner);
             else
-            {
-                dlg.FormClosed += (s, e) => dlg.Dispose();
-                dlg.Show(owner);
-            }
+                form.Show(owner);
         }
 
         public Bitmap RenderPage(int index, float dpi)

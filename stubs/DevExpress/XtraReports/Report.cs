@@ -669,8 +669,8 @@ namespace DevExpress.XtraReports.UI
         }
 
         PageDocument Document { get { if (PrintingSystem.Document == null) CreateDocument(); return PrintingSystem.Document; } }
-        public void ShowPreview() { Document.ShowPreview(null, false); }
-        public void ShowPreviewDialog() { Document.ShowPreview(null, true); }
+        public void ShowPreview() { Document.ShowPreview(null, false, PrinterName); }
+        public void ShowPreviewDialog() { Document.ShowPreview(null, true, PrinterName); }
         public void ShowRibbonPreview() { ShowPreview(); }
         public void ShowRibbonPreviewDialog() { ShowPreviewDialog(); }
         public void Print() { Print(PrinterName); }

@@ -1,13 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using EntityServices.Utilities;
 using IdeaBlade.Persistence;
 using RT2_5.Models;
+using RT2_5.Models.Interfaces;
+using RT2_5.Models.Unmapped;
 using RT_CoreUi.Models;
+using RT_CoreUi.ReportPrintouts;
 using RT_CoreUi.ViewModels;
 
 namespace RT_CoreUi.Forms.ProductForms
@@ -115,6 +118,7 @@ namespace RT_CoreUi.Forms.ProductForms
         private readonly List<LabelRow> _rows;
         private readonly string _storeName;
         private readonly DataGridView _grid;
+        private readonly RtCoreFormParams _formParams;
 
         public PrintProductLabelsForm(PersistenceManager pm, RtCoreFormParams formParams, InvGroup invGroup, List<long> productIds, Icon icon)
         {
@@ -129,6 +133,7 @@ namespace RT_CoreUi.Forms.ProductForms
             {
                 column.ReadOnly = column.Name != nameof(LabelRow.LabelCount);
             }
+            _formParams = formParams;
             _rows = ProductLookup.ByIds(pm, formParams, productIds).Select(p => new LabelRow(p)).ToList();
             _grid.DataSource = _rows;
             AcceptButton = Ui.Button(bar, "Print", 400, 8, 100, (s, e) => Print());
@@ -138,7 +143,7 @@ namespace RT_CoreUi.Forms.ProductForms
         private void Print()
         {
             _grid.EndEdit();
-            if (LabelPrinter.Print(this, _rows.Select(r => new LabelPrinter.Label(_storeName, r.Description, r.Sku, r.Price, r.LabelCount))))
+            if (LabelPrinter.Print(_rows.Select(r => new LabelPrinter.Label(_storeName, r.Description, r.Sku, r.Price, r.LabelCount)), _formParams.LoggingService, _formParams.ExCoreInfo))
             {
                 DialogResult = DialogResult.OK;
             }
@@ -274,59 +279,26 @@ namespace RT_CoreUi.Forms.ProductForms
     }
 
     /// <summary>
-    /// Prints shelf labels through the printer the user picks, in rows of three 2.6 by 1 inch
-    /// labels, each carrying the store, the description, the SKU and the price.
+    /// Prints shelf labels through the report printing of the other printouts (a PDF where no
+    /// printer is set up), 2.6 by 1 inch labels, each carrying the store, the description, the SKU
+    /// and the price.
     /// </summary>
     internal static class LabelPrinter
     {
-        internal static bool Print(IWin32Window owner, IEnumerable<Label> labels)
+        internal static bool Print(IEnumerable<Label> labels, ILoggingService logger, ExCoreInfo exCoreInfo)
         {
-            var queue = new Queue<Label>(labels.SelectMany(l => Enumerable.Repeat(l, Math.Max(0, l.Count))));
-            if (queue.Count == 0)
+            var sheet = labels.SelectMany(l => Enumerable.Repeat(l, Math.Max(0, l.Count))).ToList();
+            if (sheet.Count == 0)
             {
                 Ui.Warn("No labels to print.");
                 return false;
             }
 
-            using (var document = new PrintDocument { DocumentName = "Product Labels" })
-            using (var dialog = new PrintDialog { Document = document, UseEXDialog = true })
+            using (var report = new ProductLabelPrintout { DataSource = sheet })
             {
-                if (dialog.ShowDialog(owner) != DialogResult.OK)
-                {
-                    return false;
-                }
-
-                document.PrintPage += (s, e) => PrintPage(queue, e);
-                document.Print();
+                PrinterTools.PrintReport(report, null, logger, exCoreInfo);
             }
             return true;
-        }
-
-        private static void PrintPage(Queue<Label> queue, PrintPageEventArgs e)
-        {
-            const int width = 260;
-            const int height = 100;
-            using (var small = new Font("Arial", 7F))
-            using (var large = new Font("Arial", 12F, FontStyle.Bold))
-            {
-                var x = e.MarginBounds.Left;
-                var y = e.MarginBounds.Top;
-                while (queue.Count > 0 && y + height <= e.MarginBounds.Bottom)
-                {
-                    var label = queue.Dequeue();
-                    e.Graphics.DrawString(label.Store, small, Brushes.Black, x + 4, y + 4);
-                    e.Graphics.DrawString(label.Description, small, Brushes.Black, new RectangleF(x + 4, y + 18, width - 8, 28));
-                    e.Graphics.DrawString(label.Sku, small, Brushes.Black, x + 4, y + 76);
-                    e.Graphics.DrawString(label.Price.ToString("C"), large, Brushes.Black, x + width - 100, y + 70);
-                    x += width;
-                    if (x + width > e.MarginBounds.Right)
-                    {
-                        x = e.MarginBounds.Left;
-                        y += height;
-                    }
-                }
-            }
-            e.HasMorePages = queue.Count > 0;
         }
 
         internal class Label
@@ -340,15 +312,15 @@ namespace RT_CoreUi.Forms.ProductForms
                 Count = count;
             }
 
-            internal string Store { get; }
+            public string Store { get; }
 
-            internal string Description { get; }
+            public string Description { get; }
 
-            internal string Sku { get; }
+            public string Sku { get; }
 
-            internal decimal Price { get; }
+            public decimal Price { get; }
 
-            internal int Count { get; }
+            public int Count { get; }
         }
     }
 
