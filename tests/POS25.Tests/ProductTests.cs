@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -16,6 +18,7 @@ using POS2_5.Products;
 using POS2_5.UserControls;
 using POS2_5.ViewModels;
 using RT2_5.Models;
+using RT_CoreUi.Forms.ProductForms;
 using Xunit;
 
 namespace POS25.Tests
@@ -181,6 +184,27 @@ namespace POS25.Tests
             Assert.Equal(2, Stored<DefectiveItem>(DefectiveItemDataRow.ProductIdEntityColumn, 4L).Length);
             var listed = TestSession.Field<List<EntityServices.ViewModels.DamagedOrDefectiveViewModel>>(screen, "_defective");
             Assert.Equal(2m, listed.Single(p => p.ProductId == 4L).Quantity);
+        }
+
+        // The catalog's Print Labels opens the labels of the focused product; its Print prints them
+        // through the report printing, so with no printer set up they land as a PDF.
+        [Fact]
+        public void LabelsPrintedFromTheCatalogLandAsAPdf()
+        {
+            ViewProductCatalog catalog = OpenCatalog(LogIn(out Panel dock), dock);
+            Focus(catalog, 1L);
+            string folder = ConfigurationManager.AppSettings["PrinterOutputFolder"] ?? Path.Combine(Path.GetTempPath(), "POS25-printer");
+            string[] before = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf") : new string[0];
+            DialogResult printed = DialogResult.None;
+            TestSession.Answer<PrintProductLabelsForm>(form =>
+            {
+                Click(form, "Print");
+                printed = form.DialogResult;
+            });
+            Click(catalog, "btnPrintLabels");
+
+            Assert.Equal(DialogResult.OK, printed);
+            Assert.Single(Directory.GetFiles(folder, "*.pdf").Except(before), f => Path.GetFileName(f).StartsWith("Product Labels"));
         }
 
         private static POSMain LogIn(out Panel dock)

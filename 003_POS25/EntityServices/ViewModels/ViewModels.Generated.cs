@@ -3804,6 +3804,30 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(item);
         }
+
+        public decimal Amount { get; set; }
+
+        public string ApprovalCode { get; set; }
+
+        public string CardHolderName { get; set; }
+
+        public string CardType { get; set; }
+
+        public string Date { get; set; }
+
+        public string MaskedCardNumber { get; set; }
+
+        public string StoreName { get; set; }
+
+        public DateTime? TimeStamp { get; set; }
+
+        public string TransactionNumber { get; set; }
+
+        public string TransNum { get; set; }
+
+        public string UserName { get; set; }
+
+        public bool Voided { get; set; }
     }
 
     public partial class viewInvStoreQtyAuditViewModel : BaseViewModel
@@ -4039,5 +4063,33 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(s);
         }
+
+        public decimal Amount { get; set; }
+
+        public string CardType { get; set; }
+
+        public decimal CashAdvantageAmt { get; set; }
+
+        public string CheckNumber { get; set; }
+
+        public string Reason { get; set; }
+
+        public string StoreName { get; set; }
+
+        public DateTime? TenderTimeStamp { get; set; }
+
+        public string TenderType { get; set; }
+
+        public string TransactionNumber { get; set; }
+
+        public string TransactionStatus { get; set; }
+
+        public decimal TransactionTotal { get; set; }
+
+        public string TransactionType { get; set; }
+
+        public string UserName { get; set; }
+
+        public string WorkstationName { get; set; }
     }
 }

@@ -7,6 +7,7 @@ namespace RT2_5.Models
     public abstract class PoleDisplaySettingsDataRow : Entity
     {
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(PoleDisplaySettings), "Id", typeof(long), true);
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(PoleDisplaySettings), "CompanyCode", typeof(long));
         public static readonly EntityColumn ShowActivityEntityColumn = new EntityColumn(typeof(PoleDisplaySettings), "ShowActivity", typeof(bool));
         public static readonly EntityColumn ShowCustomerNameEntityColumn = new EntityColumn(typeof(PoleDisplaySettings), "ShowCustomerName", typeof(bool));
         public static readonly EntityColumn ShowCustomerSavingsEntityColumn = new EntityColumn(typeof(PoleDisplaySettings), "ShowCustomerSavings", typeof(bool));
@@ -24,6 +25,7 @@ namespace RT2_5.Models
         }
 
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
+        public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public bool ShowActivity { get { return GetColumnValue<bool>(ShowActivityEntityColumn); } set { SetColumnValue(ShowActivityEntityColumn, value); } }
         public bool ShowCustomerName { get { return GetColumnValue<bool>(ShowCustomerNameEntityColumn); } set { SetColumnValue(ShowCustomerNameEntityColumn, value); } }
         public bool ShowCustomerSavings { get { return GetColumnValue<bool>(ShowCustomerSavingsEntityColumn); } set { SetColumnValue(ShowCustomerSavingsEntityColumn, value); } }

@@ -45,7 +45,10 @@ namespace IdeaBlade.Persistence
             Define("viewServicedItemAudit", "ServicedItemAudit", "a").Join("ServicedItem", "s", "a.ServicedItemId", "s.Id");
             Define("viewStoreProductSearch", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
             Define("viewTransactionTender", "ReceiptTender", "rt").Join("Transaction", "t", "rt.TransactionId", "t.Id")
-                .Map("TransactionDate", "t.StartDate");
+                .Join("TransactionType", "tt", "t.TransactionTypeId", "tt.Id").Join("ReceiptCharge", "rc", "rt.Id", "rc.ReceiptTenderId")
+                .Join("Employee", "e", "rt.EmployeeId", "e.EmployeeId").Join("Workstation", "w", "rt.WorkstationId", "w.WorkstationId")
+                .Join("InvGroup", "g", "rt.InvGroupId", "g.InvGroupId").Map("TransactionDate", "t.StartDate").Map("TransactionTotal", "t.Total")
+                .Map("TransactionType", "tt.Display").Map("StoreName", "g.RecDisplayName");
             Define("viewCustomerAddress", "CustomerAddress", "a").Join("Customer", "c", "a.CustomerCode", "c.CustomerCode");
             Define("viewCustomerByStore", "Customer", "c").Join("CustomerAddress", "a", "c.CustomerCode", "a.CustomerCode", "IsPrimary")
                 .Map("InvGroupId", "c.InvGroupIdCreate");
@@ -193,8 +196,9 @@ namespace IdeaBlade.Persistence
                 .Map("UOMQty", Over("TransactionDetail", rows => rows.Sum(r => Number(Value(r, "UOMQty"))), "TransactionId=t.Id"))
                 .Map("SumTotalLineItemPrice", Over("TransactionDetail", rows => rows.Sum(r => Number(Value(r, "TotalLineItemPrice"))), "TransactionId=t.Id"));
             Define("procAudit", "TransactionAudit", "a");
-            Define("viewEpsHistory", "ReceiptTender", "rt").Join("Transaction", "t", "rt.TransactionId", "t.Id")
-                .Where(read => Text(read("rt", "Token")).Length > 0).Map("TransactionDate", "rt.TenderTimeStamp");
+            Define("viewEpsHistory", "ReceiptCharge", "rc").Join("ReceiptTender", "rt", "rc.ReceiptTenderId", "rt.Id").Join("Transaction", "t", "rt.TransactionId", "t.Id")
+                .Join("Employee", "e", "rt.EmployeeId", "e.EmployeeId").Join("InvGroup", "g", "rt.InvGroupId", "g.InvGroupId")
+                .Where(read => Text(read("rc", "Token")).Length > 0).Map("TransactionDate", "rt.TenderTimeStamp").Map("StoreName", "g.RecDisplayName");
         }
 
         private static StoreView Define(string name, string table, string alias)

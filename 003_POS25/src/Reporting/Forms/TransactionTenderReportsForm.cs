@@ -302,6 +302,11 @@ namespace POS2_5.Reporting.Forms
 
                     foreach (viewTransactionTender s in entityList)
                     {
+                        // Deposits History lists the tenders taken on sales orders, their deposits.
+                        if (_reportName == "rpt_DepositsHistoryPOS" && s.TransactionTypeId != (long)TransactionTypeEnum.SalesOrder)
+                        {
+                            continue;
+                        }
                         items.Add(new viewTransactionTenderViewModel(s));
                     }
                 }
