@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using EntityServices.Enums;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using EntityServices.ViewModels;
@@ -88,6 +89,104 @@ namespace POS25.Tests
                 form => (IList)Field<GridControl>(form, "gcReport").DataSource).Cast<Transaction>());
             Assert.Equal(sale.TransactionNumber, listed.TransactionNumber);
             Assert.Equal(12.34m, listed.Total);
+        }
+
+        // A card charged through a processor (its token kept on the charge) is listed by the EPS
+        // history report with the fields its pivot reads; Reprint Selected previews its slip.
+        [Fact]
+        public void TheEpsHistoryListsAChargedCardAndReprintsItsSlip()
+        {
+            ReportingBaseUserControlV2 reports = OpenReports();
+            Transaction sale = EndOfDayTests.CashSale(10m);
+            Card(sale, 16.30m);
+            string reprinted = null;
+
+            viewEpsHistoryViewModel listed = Assert.Single(Run<EpsReportsForm>(reports, "tileEpsHistory", form =>
+            {
+                Timer closer = new Timer { Interval = 50 };
+                closer.Tick += (s, e) =>
+                {
+                    Form slip = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "EpsReceipt40Col");
+                    if (slip != null)
+                    {
+                        closer.Dispose();
+                        reprinted = slip.Text;
+                        slip.Close();
+                    }
+                };
+                closer.Start();
+                Click(form, "Reprint Selected");
+                return Bound(form);
+            }).Cast<viewEpsHistoryViewModel>());
+            Assert.Equal(16.30m, listed.Amount);
+            Assert.Equal("Visa", listed.CardType);
+            Assert.Equal("1111", listed.MaskedCardNumber);
+            Assert.Equal(sale.TransactionNumber, listed.TransactionNumber);
+            Assert.Equal("manager", listed.UserName);
+            Assert.Equal("Main Street Store", listed.StoreName);
+            Assert.Equal("EpsReceipt40Col", reprinted);
+        }
+
+        // The transaction tender report lists every tender taken in the range with the fields its
+        // pivot reads; Deposits History lists only the tenders taken on sales orders.
+        [Fact]
+        public void TheTenderReportListsEachTenderAndDepositsHistoryTheSalesOrders()
+        {
+            ReportingBaseUserControlV2 reports = OpenReports();
+            GlobalPM global = GlobalPM.Instance;
+            Transaction sale = EndOfDayTests.CashSale(12.34m);
+            Card(sale, 5m);
+            Transaction order = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Open", (int)TransactionTypeEnum.SalesOrder, string.Empty);
+            ReceiptTender.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, global.Workstation.WorkstationId, global.Employee.EmployeeId,
+                order.Id, 1, "CASH", 20m).TenderTimeStamp = DateTime.Now;
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+
+            List<viewTransactionTenderViewModel> tenders = Run<TransactionTenderReportsForm>(reports, "tileTransactionTenderReport", Bound)
+                .Cast<viewTransactionTenderViewModel>().OrderBy(t => t.Amount).ToList();
+            Assert.Equal(new[] { 5m, 12.34m, 20m }, tenders.Select(t => t.Amount));
+            Assert.Equal(new[] { "CREDIT CARD", "CASH", "CASH" }, tenders.Select(t => t.TenderType));
+            Assert.Equal("Visa", tenders[0].CardType);
+            Assert.Equal(sale.TransactionNumber, tenders[1].TransactionNumber);
+            Assert.All(tenders, t => Assert.Equal("manager", t.UserName));
+            Assert.All(tenders, t => Assert.Equal("POS-01", t.WorkstationName));
+            viewTransactionTenderViewModel deposit = Assert.Single(Run<TransactionTenderReportsForm>(reports, "tileDepositsHistory", Bound).Cast<viewTransactionTenderViewModel>());
+            Assert.Equal(20m, deposit.Amount);
+            Assert.Equal("Sales Order", deposit.TransactionType);
+        }
+
+        // The commission summary totals each employee's commissions of the range, one row each.
+        [Fact]
+        public void TheCommissionSummaryTotalsEachEmployee()
+        {
+            ReportingBaseUserControlV2 reports = OpenReports();
+            GlobalPM global = GlobalPM.Instance;
+            foreach (var commission in new[] { new { Employee = 1L, Amount = 1.5m }, new { Employee = 2L, Amount = 2m }, new { Employee = 1L, Amount = 3.5m } })
+            {
+                TransactionCommission.Create(global.PersistenceManager, global.CompanyCode, global.Employee.EmployeeId, 1, commission.Amount, 0.1m,
+                    commission.Employee, 1m, commission.Amount * 10, LoggingService.Instance, global.LoggingLevel);
+            }
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+
+            IList rows = Run<CommissionReportsForm>(reports, "tileCommissionSummary", form => (IList)Field<GridControl>(form, "gcReport").DataSource);
+            Assert.Equal(new[] { Tuple.Create(1L, 5m), Tuple.Create(2L, 2m) }, rows.Cast<object>().Select(r =>
+                Tuple.Create((long)TypeDescriptor.GetProperties(r)["EmployeeId"].GetValue(r), (decimal)TypeDescriptor.GetProperties(r)["CommissionAmount"].GetValue(r))));
+        }
+
+        // A card tender on the sale with its charge, as the processor's approval leaves them.
+        private static void Card(Transaction sale, decimal amount)
+        {
+            GlobalPM global = GlobalPM.Instance;
+            ReceiptTender tender = ReceiptTender.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, global.Workstation.WorkstationId,
+                global.Employee.EmployeeId, sale.Id, 3, "CREDIT CARD", amount);
+            tender.TenderTimeStamp = DateTime.Now;
+            ReceiptCharge charge = ReceiptCharge.Create(global.PersistenceManager, global.CompanyCode, global.Workstation.WorkstationId, tender.Id, "Shift4",
+                LoggingService.Instance, global.LoggingLevel);
+            charge.CardType = "Visa";
+            charge.MaskedCardNumber = "1111";
+            charge.Token = "8481910451111";
+            charge.TimeStamp = DateTime.Now;
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
         }
 
         // Clicks the report's tile and, in the report form it opens, Refresh Data with the form's

@@ -1,5 +1,9 @@
+using System;
+using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using EntityServices.Enums;
 using EntityServices.Services;
@@ -61,6 +65,66 @@ namespace POS25.Tests
                 service.Stop();
                 ReloadCreditSettings();
             }
+        }
+
+        // A Shift4 card sale taken on the tender screen prints the customer and the merchant copy of
+        // its slip at once, each on a task of its own, on the workstation's receipt printer (a
+        // printer layout set in the store); with no such printer here, each copy lands in a PDF of
+        // its own.
+        [Fact]
+        public void BothCopiesOfACardSlipLandInPdfsOfTheirOwn()
+        {
+            Transaction sale = NewSale();
+            GlobalPM global = GlobalPM.Instance;
+            sale.Subtotal = sale.Total = 12.34m;
+            PrinterLayout layout = global.PersistenceManager.CreateEntity<PrinterLayout>();
+            layout.CompanyCode = global.CompanyCode;
+            layout.Name = "40 Column Receipt";
+            layout.PrinterTypeName = "Receipt Printer";
+            global.PersistenceManager.AddEntity(layout);
+            WorkstationPrinterLayout printer = WorkstationPrinterLayout.Create(global.PersistenceManager, global.CompanyCode, global.Workstation.WorkstationId,
+                global.Employee.EmployeeId, LoggingService.Instance, global.LoggingLevel);
+            printer.PrinterLayoutId = layout.Id;
+            printer.PrinterName = "FrontCounter";
+            printer.IsEnabled = true;
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            global.Workstation.SalesReceiptLayoutId = layout.Id;
+            global.LoadWorkstationPrinterLayouts();
+            int port = TestSession.FreePort();
+            Shift4Service service = new Shift4Service();
+            service.Start(port);
+            string folder = ConfigurationManager.AppSettings["PrinterOutputFolder"] ?? Path.Combine(Path.GetTempPath(), "POS25-printer");
+            string[] before = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf") : new string[0];
+            string[] printed = new string[0];
+            try
+            {
+                Configure(port);
+                TestSession.Answer<TenderForm>(form =>
+                {
+                    TestSession.Answer<EpsTenderForm>(prompt => TestSession.PressKey(prompt, "E"));
+                    TestSession.Field<SimpleButton>(form, "btnCreditDebt").PerformClick();
+                    DateTime until = DateTime.Now.AddSeconds(30);
+                    while ((printed = Directory.GetFiles(folder, "*.pdf").Except(before).ToArray()).Length < 2 && DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                    }
+
+                    form.Close();
+                });
+                using (TenderForm tender = new TenderForm(sale))
+                {
+                    tender.ShowDialog();
+                }
+            }
+            finally
+            {
+                service.Stop();
+                ReloadCreditSettings();
+                global.WorkstationLayouts.Clear();
+            }
+
+            Assert.Equal(2, printed.Length);
+            Assert.All(printed, f => Assert.StartsWith("EpsReceipt40Col-FrontCounter", Path.GetFileName(f)));
         }
 
         private static Transaction NewSale()
