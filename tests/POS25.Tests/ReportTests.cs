@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraPrinting.Preview;
 using EntityServices.Enums;
 using EntityServices.Services;
 using EntityServices.Utilities;
@@ -103,18 +104,11 @@ namespace POS25.Tests
 
             viewEpsHistoryViewModel listed = Assert.Single(Run<EpsReportsForm>(reports, "tileEpsHistory", form =>
             {
-                Timer closer = new Timer { Interval = 50 };
-                closer.Tick += (s, e) =>
+                TestSession.Answer<PrintPreviewFormEx>(slip =>
                 {
-                    Form slip = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "EpsReceipt40Col");
-                    if (slip != null)
-                    {
-                        closer.Dispose();
-                        reprinted = slip.Text;
-                        slip.Close();
-                    }
-                };
-                closer.Start();
+                    reprinted = slip.Text;
+                    slip.Close();
+                });
                 Click(form, "Reprint Selected");
                 return Bound(form);
             }).Cast<viewEpsHistoryViewModel>());

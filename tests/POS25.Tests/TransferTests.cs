@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
+using DevExpress.XtraPrinting.Preview;
 using IdeaBlade.Persistence;
 using IdeaBlade.Util;
 using POS2_5;
@@ -168,10 +169,14 @@ namespace POS25.Tests
             TestSession.Answer<TransferEdit>(form => Record(ref failed, () =>
             {
                 Wait(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
-                TestSession.Answer<PrintPreviewDialog>(preview => preview.Close());
+                // Not every button prints: the preview is closed while this screen is open, no later.
+                Timer preview = new Timer { Interval = 50 };
+                preview.Tick += (s, e) => Application.OpenForms.OfType<PrintPreviewFormEx>().FirstOrDefault(f => f.Visible)?.Close();
+                preview.Start();
                 offered = TestSession.Find(form, button).Enabled && TestSession.Find(form, button).Visible;
                 TestSession.Click(form, button);
                 Wait(() => !closes || form.DialogResult != DialogResult.None);
+                preview.Dispose();
                 form.Close();
             }));
             TestSession.Click(list, "Apply Filters");

@@ -88,6 +88,10 @@ namespace DevExpress.XtraPrinting.Native
 
         static int printed;
 
+        // Text is measured and drawn by one thread at a time: Mono's GDI+ fails in native code when two prints
+        // (the two copies of a card slip on two tasks) lay out or draw their pages at once.
+        internal static readonly object Drawing = new object();
+
         public string Print(string printerName)
         {
             if (!PrinterAvailable(printerName))
@@ -98,8 +102,9 @@ namespace DevExpress.XtraPrinting.Native
                 ExportToPdf(path);
                 return path;
             }
-            using (var pd = CreatePrintDocument(printerName))
-                pd.Print();
+            lock (Drawing)
+                using (var pd = CreatePrintDocument(printerName))
+                    pd.Print();
             return null;
         }
 
@@ -113,19 +118,9 @@ namespace DevExpress.XtraPrinting.Native
             }
         }
 
-        // The document's own pages in a plain window, needing no printer; its Print button prints as Print does.
         public void ShowPreview(IWin32Window owner, bool modal, string printerName)
         {
-            var form = new Form { Text = Name, Width = 900, Height = 700, StartPosition = FormStartPosition.CenterScreen };
-            var pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.DimGray };
-            for (int i = 0; i < Pages.Count; i++)
-                pages.Controls.Add(new PictureBox { Image = RenderPage(i, 96), SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(12) });
-            var bar = new ToolStrip();
-            bar.Items.Add("Print", null, (s, e) => Print(printerName));
-            bar.Items.Add("Close", null, (s, e) => form.Close());
-            form.Controls.Add(pages);
-            form.Controls.Add(bar);
-            form.FormClosed += (s, e) => { foreach (var p in pages.Controls.OfType<PictureBox>()) p.Image.Dispose(); form.Dispose(); };
+            var form = new DevExpress.XtraPrinting.Preview.PrintPreviewFormEx(this, printerName);
             if (modal)
                 form.ShowDialog(owner);
             else
@@ -137,6 +132,7 @@ namespace DevExpress.XtraPrinting.Native
             var size = OrientedSize;
             var bmp = new Bitmap(Math.Max(1, (int)(size.Width * dpi / 100f)), Math.Max(1, (int)(size.Height * dpi / 100f)));
             bmp.SetResolution(dpi, dpi);
+            lock (Drawing)
             using (var g = Graphics.FromImage(bmp))
             {
                 g.Clear(Color.White);
@@ -280,6 +276,31 @@ namespace DevExpress.XtraPrinting.Native
             }
             doc.Pages.AddRange(pages);
             return doc;
+        }
+    }
+}
+
+namespace DevExpress.XtraPrinting.Preview
+{
+    // The print preview: the document's own rendered pages in a plain window, needing no printer; its Print button
+    // prints as Print does.
+    public class PrintPreviewFormEx : Form
+    {
+        internal PrintPreviewFormEx(Native.PageDocument document, string printerName)
+        {
+            Text = document.Name;
+            Width = 900;
+            Height = 700;
+            StartPosition = FormStartPosition.CenterScreen;
+            var pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.DimGray };
+            for (int i = 0; i < document.Pages.Count; i++)
+                pages.Controls.Add(new PictureBox { Image = document.RenderPage(i, 96), SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(12) });
+            var bar = new ToolStrip();
+            bar.Items.Add("Print", null, (s, e) => document.Print(printerName));
+            bar.Items.Add("Close", null, (s, e) => Close());
+            Controls.Add(pages);
+            Controls.Add(bar);
+            FormClosed += (s, e) => { foreach (var p in pages.Controls.OfType<PictureBox>()) p.Image.Dispose(); Dispose(); };
         }
     }
 }

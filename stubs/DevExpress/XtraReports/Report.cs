@@ -596,6 +596,7 @@ namespace DevExpress.XtraReports.UI
             float pageW = Landscape ? PageHeight : PageWidth, pageH = Landscape ? PageWidth : PageHeight;
             float left = Margins.Left;
             var rows = DataRows();
+            lock (PageDocument.Drawing)
             using (var bmp = new Bitmap(1, 1))
             using (var measure = Graphics.FromImage(bmp))
             {
