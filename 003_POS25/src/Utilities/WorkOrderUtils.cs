@@ -98,6 +98,11 @@ namespace POS2_5.Utilities
                 viewModel.ServicedItemDesc3LabelValue = GlobalPM.Instance.CompanyLabel?.ServicedItemDesc3Label ?? string.Empty;
                 viewModel.ServicedItemDesc4LabelValue = GlobalPM.Instance.CompanyLabel?.ServicedItemDesc4Label ?? string.Empty;
 
+                // Images
+                var imageQuery = new RdbQuery(typeof(WorkOrderImage));
+                imageQuery.AddClause(WorkOrderImageDataRow.WorkOrderIdEntityColumn, EntityQueryOp.EQ, details_row.WorkOrderId);
+                viewModel.Images = GlobalPM.Instance.PersistenceManager.GetEntities<WorkOrderImage>(imageQuery, GlobalPM.Instance.GetQueryStrategy()).Select(i => new WorkOrderImageViewModel(i)).ToList();
+
                 List<PrintableWorkOrderViewModel> detailViewModels;
                 if (GlobalPM.Instance.CompanySettings.ConsolidateWOPrintout)
                 {
@@ -195,6 +200,23 @@ namespace POS2_5.Utilities
             // sequence value. For example, a store abbreviation "DT" and a sequence value of 1042
             // give "DT-WO-1042".
             return $"{GlobalPM.Instance.InvGroup.StoreAbvName}-WO-{nextWorkOrderNum}";
+        }
+
+        /// <summary>
+        /// Puts a work order that has no sales order on a new one, held for its customer: saved
+        /// through the work order's own model, as for a work order of a sales order, each line
+        /// gets its sale line.
+        /// </summary>
+        internal static void CreateSalesOrderForWorkOrder(RT2_5.Models.WorkOrder wo)
+        {
+            var gpm = GlobalPM.Instance;
+            var transaction = RT2_5.Models.Transaction.Create(gpm.PersistenceManager, gpm.CompanyCode, gpm.InvGroup, gpm.Workstation, gpm.Employee, gpm.CurrentCashier,
+                "Held", (long)POS2_5.Enums.POS_TransactionTypeEnums.SalesOrder, TransactionUtils.GetNextTransactionNumber(gpm));
+            transaction.CustomerCode = wo.CustomerCode;
+            gpm.SaveEntitesSafely(new EntityList<Entity> { transaction }, LoggingService.Instance, gpm.LoggingLevel);
+            var vm = new AddOrUpdateWorkOrderViewModel(wo) { TransactionId = transaction.Id };
+            vm.LoadWorkOrder();
+            vm.SaveWorkOrder(wo.WorkOrderStatus, vm.WorkOrderProducts.ToList());
         }
 
         /// <summary>
