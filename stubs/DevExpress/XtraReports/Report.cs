@@ -605,6 +605,7 @@ namespace DevExpress.XtraReports.UI
             float pageW = Landscape ? PageHeight : PageWidth, pageH = Landscape ? PageWidth : PageHeight;
             float left = Margins.Left;
             var rows = DataRows();
+            lock (PageDocument.Drawing)
             using (var bmp = new Bitmap(1, 1))
             using (var measure = Graphics.FromImage(bmp))
             {
@@ -690,8 +691,8 @@ namespace DevExpress.XtraReports.UI
         }
 
         PageDocument Document { get { if (PrintingSystem.Document == null) CreateDocument(); return PrintingSystem.Document; } }
-        public void ShowPreview() { Document.ShowPreview(null, false); }
-        public void ShowPreviewDialog() { Document.ShowPreview(null, true); }
+        public void ShowPreview() { Document.ShowPreview(null, false, PrinterName); }
+        public void ShowPreviewDialog() { Document.ShowPreview(null, true, PrinterName); }
         public void ShowRibbonPreview() { ShowPreview(); }
         public void ShowRibbonPreviewDialog() { ShowPreviewDialog(); }
         public void Print() { Print(PrinterName); }
