@@ -10,7 +10,6 @@ namespace RT2_5.Models
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(Customer), "CompanyCode", typeof(long));
         public static readonly EntityColumn AccountNumberEntityColumn = new EntityColumn(typeof(Customer), "AccountNumber", typeof(string));
         public static readonly EntityColumn ARBalanceEntityColumn = new EntityColumn(typeof(Customer), "ARBalance", typeof(decimal));
-        public static readonly EntityColumn ArBalanceEntityColumn = new EntityColumn(typeof(Customer), "ArBalance", typeof(decimal));
         public static readonly EntityColumn AREnabledEntityColumn = new EntityColumn(typeof(Customer), "AREnabled", typeof(bool));
         public static readonly EntityColumn ARFinanceAllowedEntityColumn = new EntityColumn(typeof(Customer), "ARFinanceAllowed", typeof(bool));
         public static readonly EntityColumn ARLimitEntityColumn = new EntityColumn(typeof(Customer), "ARLimit", typeof(decimal));
@@ -81,7 +80,6 @@ namespace RT2_5.Models
         public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public string AccountNumber { get { return GetColumnValue<string>(AccountNumberEntityColumn); } set { SetColumnValue(AccountNumberEntityColumn, value); } }
         public decimal ARBalance { get { return GetColumnValue<decimal>(ARBalanceEntityColumn); } set { SetColumnValue(ARBalanceEntityColumn, value); } }
-        public decimal ArBalance { get { return GetColumnValue<decimal>(ArBalanceEntityColumn); } set { SetColumnValue(ArBalanceEntityColumn, value); } }
         public bool AREnabled { get { return GetColumnValue<bool>(AREnabledEntityColumn); } set { SetColumnValue(AREnabledEntityColumn, value); } }
         public bool ARFinanceAllowed { get { return GetColumnValue<bool>(ARFinanceAllowedEntityColumn); } set { SetColumnValue(ARFinanceAllowedEntityColumn, value); } }
         public decimal ARLimit { get { return GetColumnValue<decimal>(ARLimitEntityColumn); } set { SetColumnValue(ARLimitEntityColumn, value); } }

@@ -210,6 +210,20 @@ namespace POS2_5.Customers
                 _vm.AddAuditToSave(audit);
             }
 
+            // A modified AR balance is audited as a charge of the difference.
+            if (!_isNewCustomer && _vm.ARBalance != _customer.ARBalance)
+            {
+                ArAudit arAudit = ArAuditUtility.CreateArAuditRecord(new ArAuditParams(GlobalPM.Instance.PersistenceManager, _customer, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo)
+                {
+                    ARBalance = _customer.ARBalance,
+                    ChargeAmount = _vm.ARBalance - _customer.ARBalance,
+                    InvGroupId = GlobalPM.Instance.InvGroupId,
+                    WorkstationId = GlobalPM.Instance.Workstation.WorkstationId,
+                    EmployeeId = GlobalPM.Instance.Employee.EmployeeId
+                });
+                _ = GlobalPM.Instance.SaveEntities_NoRejectChanges(new EntityList<Entity> { arAudit }, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
+            }
+
             return _vm.UpdateCustomerAndSave(GlobalPM.Instance.Employee.EmployeeId);
         }
 
