@@ -224,7 +224,10 @@ namespace POS2_5.Customers
                 _ = GlobalPM.Instance.SaveEntities_NoRejectChanges(new EntityList<Entity> { arAudit }, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
             }
 
-            return _vm.UpdateCustomerAndSave(GlobalPM.Instance.Employee.EmployeeId);
+            Customer saved = _vm.UpdateCustomerAndSave(GlobalPM.Instance.Employee.EmployeeId);
+            // The box shows the id the save generated, so a later save keeps it.
+            txtCustomerId.EditValue = saved?.CustomerId;
+            return saved;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
