@@ -44,7 +44,10 @@ namespace RT_CoreUi.Controls
             {
                 PageSize = _filters.PageSize;
             }
+            SearchText = string.Empty;
             ApplyFilters();
+            // The name, phone and e-mail pick the rows of this load only; later searches go by the search box.
+            _filters = new CustomerFilterProperties { PageSize = _filters.PageSize, Inactive = _filters.Inactive };
         }
 
         public void ShowARBalance(bool show)
