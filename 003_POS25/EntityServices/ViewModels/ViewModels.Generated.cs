@@ -3452,18 +3452,42 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public WorkOrderHistoryViewModel(object woHeaderRow)
+        public WorkOrderHistoryViewModel(viewWODMinimal woHeaderRow)
         {
             CopyFrom(woHeaderRow);
+            WorkOrderNumber = woHeaderRow.WorkOrderNum;
+            WO_Notes = woHeaderRow.WONotes;
+            WO_CustomerName = woHeaderRow.WOCustomerName;
+            WO_CustomerPhone = woHeaderRow.WOCustomerPhone;
+            WO_CustomerEmail = woHeaderRow.WOCustomerEmail;
+            WO_CustomerCompany = woHeaderRow.WOCustomerCompany;
+            WO_StartDate = woHeaderRow.WOStartDate;
+            WO_DueDate = woHeaderRow.WODueDate;
         }
 
         public long WorkOrderId { get; set; }
 
+        public string WorkOrderNumber { get; set; }
+
         public string WorkOrderStatus { get; set; }
+
+        public string WO_Notes { get; set; }
+
+        public string WO_CustomerName { get; set; }
+
+        public string WO_CustomerPhone { get; set; }
+
+        public string WO_CustomerEmail { get; set; }
+
+        public string WO_CustomerCompany { get; set; }
+
+        public DateTime WO_StartDate { get; set; }
+
+        public DateTime WO_DueDate { get; set; }
 
         public long TransactionId { get; set; }
 
-        public List<WorkOrderMinimalViewModel> WorkOrderDetails { get; set; }
+        public List<WorkOrderMinimalViewModel> WorkOrderDetails { get; set; } = new List<WorkOrderMinimalViewModel>();
 
         public decimal SubTotal { get; set; }
     }
