@@ -13,6 +13,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn CustomerCodeEntityColumn = new EntityColumn(typeof(viewCustomerPrimaryDetail), "CustomerCode", typeof(long));
         public static readonly EntityColumn EmailEntityColumn = new EntityColumn(typeof(viewCustomerPrimaryDetail), "Email", typeof(string));
         public static readonly EntityColumn FirstNameEntityColumn = new EntityColumn(typeof(viewCustomerPrimaryDetail), "FirstName", typeof(string));
+        public static readonly EntityColumn FullNameEntityColumn = new EntityColumn(typeof(viewCustomerPrimaryDetail), "FullName", typeof(string));
         public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(viewCustomerPrimaryDetail), "Inactive", typeof(bool));
         public static readonly EntityColumn IsBillAddressEntityColumn = new EntityColumn(typeof(viewCustomerPrimaryDetail), "IsBillAddress", typeof(bool));
         public static readonly EntityColumn IsShipAddressEntityColumn = new EntityColumn(typeof(viewCustomerPrimaryDetail), "IsShipAddress", typeof(bool));
@@ -35,6 +36,7 @@ namespace RT2_5.Models
         public long CustomerCode { get { return GetColumnValue<long>(CustomerCodeEntityColumn); } set { SetColumnValue(CustomerCodeEntityColumn, value); } }
         public string Email { get { return GetColumnValue<string>(EmailEntityColumn); } set { SetColumnValue(EmailEntityColumn, value); } }
         public string FirstName { get { return GetColumnValue<string>(FirstNameEntityColumn); } set { SetColumnValue(FirstNameEntityColumn, value); } }
+        public string FullName { get { return GetColumnValue<string>(FullNameEntityColumn); } set { SetColumnValue(FullNameEntityColumn, value); } }
         public bool Inactive { get { return GetColumnValue<bool>(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
         public bool IsBillAddress { get { return GetColumnValue<bool>(IsBillAddressEntityColumn); } set { SetColumnValue(IsBillAddressEntityColumn, value); } }
         public bool IsShipAddress { get { return GetColumnValue<bool>(IsShipAddressEntityColumn); } set { SetColumnValue(IsShipAddressEntityColumn, value); } }

@@ -53,7 +53,7 @@ namespace IdeaBlade.Persistence
             Define("viewCustomerLite", "Customer", "c").Map("FullName", FullName("c"));
             Define("viewCustomerPriceBook", "CustomerPriceBook", "b").Join("Product", "p", "b.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
             Define("viewCustomerPrimaryDetail", "Customer", "c").Join("CustomerAddress", "a", "c.CustomerCode", "a.CustomerCode", "IsPrimary")
-                .Map("CompanyName", "c.CustomerCompany").Map("IsBillAddress", "a.IsBilling").Map("IsShipAddress", "a.IsShipping");
+                .Map("CompanyName", "c.CustomerCompany").Map("IsBillAddress", "a.IsBilling").Map("IsShipAddress", "a.IsShipping").Map("FullName", FullName("c"));
             Define("viewEmployeeAssignedStore", "EmployeeAssignStore", "EAS").Join("Employee", "Employee", "EAS.EmployeeId", "Employee.EmployeeId")
                 .Join("InvGroup", "InvGroup", "EAS.InvGroupId", "InvGroup.InvGroupId");
             Define("viewEmployeeUsername", "Employee", "e");
