@@ -10,6 +10,9 @@ namespace RT2_5.Models
         public static readonly EntityColumn CashierEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "Cashier", typeof(long));
         public static readonly EntityColumn CashierUserNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CashierUserName", typeof(string));
         public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CreatedBy", typeof(long));
+        public static readonly EntityColumn CustomerCodeEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerCode", typeof(long));
+        public static readonly EntityColumn CustomerNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerName", typeof(string));
+        public static readonly EntityColumn CustomerEmailEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerEmail", typeof(string));
         public static readonly EntityColumn CustomerFirstNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerFirstName", typeof(string));
         public static readonly EntityColumn CustomerPhoneEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerPhone", typeof(string));
         public static readonly EntityColumn DepartmentEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "Department", typeof(string));
@@ -25,6 +28,9 @@ namespace RT2_5.Models
         public static readonly EntityColumn ProductInactiveEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "ProductInactive", typeof(bool));
         public static readonly EntityColumn StartDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "StartDate", typeof(DateTime));
         public static readonly EntityColumn TotalLineItemPriceEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TotalLineItemPrice", typeof(decimal));
+        public static readonly EntityColumn TotalEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "Total", typeof(decimal));
+        public static readonly EntityColumn TotalPaymentsEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TotalPayments", typeof(decimal));
+        public static readonly EntityColumn AmountDueEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "AmountDue", typeof(decimal));
         public static readonly EntityColumn TransactionDetailIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionDetailId", typeof(long));
         public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionId", typeof(long));
         public static readonly EntityColumn TransactionNumberEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionNumber", typeof(string));
@@ -42,6 +48,9 @@ namespace RT2_5.Models
         public long? Cashier { get { return GetColumnValue<long?>(CashierEntityColumn); } set { SetColumnValue(CashierEntityColumn, value); } }
         public string CashierUserName { get { return GetColumnValue<string>(CashierUserNameEntityColumn); } set { SetColumnValue(CashierUserNameEntityColumn, value); } }
         public long CreatedBy { get { return GetColumnValue<long>(CreatedByEntityColumn); } set { SetColumnValue(CreatedByEntityColumn, value); } }
+        public long? CustomerCode { get { return GetColumnValue<long?>(CustomerCodeEntityColumn); } set { SetColumnValue(CustomerCodeEntityColumn, value); } }
+        public string CustomerName { get { return GetColumnValue<string>(CustomerNameEntityColumn); } set { SetColumnValue(CustomerNameEntityColumn, value); } }
+        public string CustomerEmail { get { return GetColumnValue<string>(CustomerEmailEntityColumn); } set { SetColumnValue(CustomerEmailEntityColumn, value); } }
         public string CustomerFirstName { get { return GetColumnValue<string>(CustomerFirstNameEntityColumn); } set { SetColumnValue(CustomerFirstNameEntityColumn, value); } }
         public string CustomerPhone { get { return GetColumnValue<string>(CustomerPhoneEntityColumn); } set { SetColumnValue(CustomerPhoneEntityColumn, value); } }
         public string Department { get { return GetColumnValue<string>(DepartmentEntityColumn); } set { SetColumnValue(DepartmentEntityColumn, value); } }
@@ -57,6 +66,9 @@ namespace RT2_5.Models
         public bool ProductInactive { get { return GetColumnValue<bool>(ProductInactiveEntityColumn); } set { SetColumnValue(ProductInactiveEntityColumn, value); } }
         public DateTime StartDate { get { return GetColumnValue<DateTime>(StartDateEntityColumn); } set { SetColumnValue(StartDateEntityColumn, value); } }
         public decimal TotalLineItemPrice { get { return GetColumnValue<decimal>(TotalLineItemPriceEntityColumn); } set { SetColumnValue(TotalLineItemPriceEntityColumn, value); } }
+        public decimal Total { get { return GetColumnValue<decimal>(TotalEntityColumn); } set { SetColumnValue(TotalEntityColumn, value); } }
+        public decimal TotalPayments { get { return GetColumnValue<decimal>(TotalPaymentsEntityColumn); } set { SetColumnValue(TotalPaymentsEntityColumn, value); } }
+        public decimal AmountDue { get { return GetColumnValue<decimal>(AmountDueEntityColumn); } set { SetColumnValue(AmountDueEntityColumn, value); } }
         public long TransactionDetailId { get { return GetColumnValue<long>(TransactionDetailIdEntityColumn); } set { SetColumnValue(TransactionDetailIdEntityColumn, value); } }
         public long TransactionId { get { return GetColumnValue<long>(TransactionIdEntityColumn); } set { SetColumnValue(TransactionIdEntityColumn, value); } }
         public string TransactionNumber { get { return GetColumnValue<string>(TransactionNumberEntityColumn); } set { SetColumnValue(TransactionNumberEntityColumn, value); } }

@@ -113,7 +113,8 @@ namespace IdeaBlade.Persistence
                 .Join("Customer", "Customer", "t.CustomerCode", "Customer.CustomerCode").Join("Customer", "LineItemCustomer", "d.LineItemCustomerCode", "LineItemCustomer.CustomerCode")
                 .Join("Employee", "Cashier", "t.Cashier", "Cashier.EmployeeId").Join("Product", "Product", "d.ProductId", "Product.Id")
                 .Join("Department", "Department", "Product.DepartmentId", "Department.Id").Map("TransactionId", "t.Id").Map("TransactionDetailId", "d.Id")
-                .Map("LineCustPhone", "LineItemCustomer.Phone").Map("Department", "Department.Description");
+                .Map("LineCustPhone", "LineItemCustomer.Phone").Map("Department", "Department.Description").Map("CustomerName", FullName("Customer"))
+                .Map("AmountDue", read => Number(read("t", "Total")) - Number(read("t", "TotalPayments")));
             Define("viewTransactionSummary", "Transaction", "t");
             Define("viewTransferFullDetail", "TransferDetail", "TD").Join("Transfer", "Transfer", "TD.TransferId", "Transfer.Id")
                 .Join("Product", "Product", "TD.ProductId", "Product.Id").Join("InvGroup", "Source", "Transfer.SourceInvGroupId", "Source.InvGroupId")
