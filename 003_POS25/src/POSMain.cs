@@ -425,13 +425,11 @@ namespace POS2_5 {
         {
             try
             {
-                if (_ucClockInOrOut == null || _ucClockInOrOut.IsDisposed)
-                {
-                    // screenToReturnTo is passed only when the control is created; a reused
-                    // ClockInOrOut keeps the screen it was first given.
-                    _ucClockInOrOut = new UserControls.ClockInOrOut(screenToReturnTo);
-                    _ucClockInOrOut.SendMessage += this.MainMessagePump;
-                }
+                // A new ClockInOrOut each time: it loads the staff for the employee logged in now
+                // and returns to the screen it is opened from.
+                _ucClockInOrOut?.Dispose();
+                _ucClockInOrOut = new UserControls.ClockInOrOut(screenToReturnTo);
+                _ucClockInOrOut.SendMessage += this.MainMessagePump;
 
                 _ucClockInOrOut.Dock = System.Windows.Forms.DockStyle.Fill;
 
