@@ -146,15 +146,18 @@ namespace EntityServices.ViewModels
             Timecards = TimecardEntities.Select(t => new TimeCardBaseViewModel(t)).ToList();
         }
 
-        /// <summary>Deletes the selected timecard and saves the deletion.</summary>
+        /// <summary>Deletes the selected timecard and saves the deletion; an open card's employee is then clocked out.</summary>
         public void RemoveSelectedTimecard()
         {
             var entity = TimecardEntities?.FirstOrDefault(t => t.Id == SelectedTimecard?.Id);
             if (entity == null)
                 return;
             var pm = entity.PersistenceManager;
+            var employee = Utilities.EntityTools.GetEmployeeById(pm, entity.EmployeeId, QueryStrategy.Normal);
+            if (entity.ClockOutDateTime == null)
+                employee.IsClockedIn = false;
             entity.Delete();
-            pm?.SaveChanges(new Entity[] { entity });
+            pm?.SaveChanges(new Entity[] { entity, employee });
             TimecardEntities.Remove(entity);
             Timecards.Remove(SelectedTimecard);
             SelectedTimecard = null;

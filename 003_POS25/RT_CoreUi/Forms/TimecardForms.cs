@@ -93,6 +93,8 @@ namespace RT_CoreUi.Forms
                 var timecard = TimecardFor(employee, _clockIn.Value);
                 timecard.ClockInDateTime = _clockIn.Value;
                 timecard.ClockOutDateTime = clockOut;
+                // The card's hours, as the clock widget keeps them at clock-out; an open card has none yet.
+                timecard.TotalSeconds = clockOut.HasValue ? (clockOut.Value - _clockIn.Value).TotalSeconds : 0;
                 Manager.SaveChanges(new[] { timecard });
                 DialogResult = DialogResult.OK;
             }
