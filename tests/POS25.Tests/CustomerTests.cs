@@ -13,6 +13,10 @@ using IdeaBlade.Util;
 using POS2_5;
 using POS2_5.Customers;
 using POS2_5.Enums;
+using POS2_5.Prompts;
+using POS2_5.Sales;
+using POS2_5.TenderScreens;
+using POS2_5.WorkOrders;
 using RT2_5.Models;
 using RT_CoreUi.Controls;
 using Xunit;
@@ -34,8 +38,9 @@ namespace POS25.Tests
             Assert.Empty(Search(list, "nobody"));
         }
 
-        // The list's Add button opens the customer screen; its Save stores the customer, and the
-        // list then shows it.
+        // The list's Add button opens the customer screen; its Save stores the customer with a
+        // generated id, which a second save (as Browse saves a new customer first) keeps. The list
+        // then shows the new customer, and a later search finds the others again.
         [Fact]
         public void ACustomerAddedFromTheListIsStoredAndListed()
         {
@@ -45,6 +50,7 @@ namespace POS25.Tests
                 TestSession.Field<TextEdit>(form, "txtFirstName").Text = "Casey";
                 TestSession.Field<TextEdit>(form, "txtLastName").Text = "Dunn";
                 TestSession.Field<TextEdit>(form, "txtPhone").Text = "217-555-0144";
+                Click(typeof(AddOrUpdateCustomer), form, "btnSave_Click");
                 Click(typeof(AddOrUpdateCustomer), form, "btnSave_Click");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             });
@@ -57,6 +63,7 @@ namespace POS25.Tests
             Assert.Equal("Casey", stored.FirstName);
             Assert.Equal("217-555-0144", stored.Phone);
             Assert.False(string.IsNullOrEmpty(stored.CustomerId));
+            Assert.Equal("Avery", Assert.Single(Search(list, "jordan avery")).LastName);
         }
 
         // Edit Customer opens the selected customer; a changed phone number is saved.
@@ -119,12 +126,128 @@ namespace POS25.Tests
             Assert.Contains("Complete", asked);
         }
 
-        // A completed sale of one tee to the customer, as the sales screen leaves it.
-        private static Transaction Sale(long customerCode)
+        // Modify AR Balance on the customer screen: the balance saved is stored, with an AR audit of
+        // the change.
+        [Fact]
+        public void AModifiedArBalanceIsStoredAndAudited()
+        {
+            CustomerListWrapper list = OpenList(LogIn(out Panel dock), dock);
+            Search(list, "Avery");
+            TestSession.Answer<AddOrUpdateCustomer>(form =>
+            {
+                Click(typeof(AddOrUpdateCustomer), form, "btnModifyARBalance_Click");
+                TestSession.Field<TextEdit>(form, "txtARBalance").EditValue = 25m;
+                Click(typeof(AddOrUpdateCustomer), form, "btnSave_Click");
+            });
+            Click(typeof(CustomerListWrapper), list, "btnEditCustomer_Click");
+
+            Assert.Equal(25m, Stored(1).ARBalance);
+            ArAudit audit = Assert.Single(TestSession.Reconnect().GetEntities<ArAudit>(new RdbQuery(typeof(ArAudit)), QueryStrategy.DataSourceOnly));
+            Assert.Equal(1L, audit.CustomerCode);
+            Assert.Equal(0m, audit.InitialBalance);
+            Assert.Equal(25m, audit.ChargeAmount);
+            Assert.Equal(25m, audit.ResultingBalance);
+        }
+
+        // An AR charge on the Modern tender screen raises the customer's stored AR balance by the
+        // charge, with its audit and tender.
+        [Fact]
+        public void AnArChargeOnTheTenderScreenRaisesTheStoredBalance()
+        {
+            LogIn(out Panel dock);
+            Transaction sale = Sale(1, "Tendering");
+            sale.Customer.AREnabled = true;
+            sale.Customer.ARLimit = 100m;
+            using (TenderReceipt tender = new TenderReceipt(sale))
+            {
+                TestSession.Answer<CheckTenderForm>(form =>
+                {
+                    foreach (string key in new[] { "C", "1", "0", "E" })
+                    {
+                        TestSession.PressKey(form, key);
+                    }
+                });
+                Click(typeof(TenderReceipt), tender, "btnAR_Click");
+            }
+
+            Assert.Equal(10m, Stored(1).ARBalance);
+            PersistenceManager store = TestSession.Reconnect();
+            ArAudit audit = Assert.Single(store.GetEntities<ArAudit>(new RdbQuery(typeof(ArAudit)), QueryStrategy.DataSourceOnly));
+            Assert.Equal(sale.Id, audit.TransactionId);
+            Assert.Equal(10m, audit.ResultingBalance);
+            Assert.Equal(10m, Assert.Single(store.GetEntities<ReceiptTender>(new RdbQuery(typeof(ReceiptTender)), QueryStrategy.DataSourceOnly)).Amount);
+        }
+
+        // The customer's Work Order History lists the customer's open work order with its number,
+        // name and subtotal; Recall Work Order hands it back to the list, which opens it.
+        [Fact]
+        public void ACustomersWorkOrderIsListedAndRecalledFromTheHistory()
+        {
+            CustomerListWrapper list = OpenList(LogIn(out Panel dock), dock);
+            GlobalPM global = GlobalPM.Instance;
+            WorkOrder order = WorkOrder.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, LoggingService.Instance, global.ExCoreInfo);
+            order.CustomerCode = 1;
+            order.WorkOrderNum = "WO-1";
+            order.WorkOrderStatus = "OPEN";
+            WorkOrderDetail line = WorkOrderDetail.Create(global.PersistenceManager, 1, global.CompanyCode, global.InvGroupId, order.Id, 1, 2, LoggingService.Instance, global.ExCoreInfo);
+            line.UnitPrice = 14.99m;
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            Search(list, "Avery");
+
+            object[] row = null;
+            POS2_5.Sales.SalesOrderCreateParams recalled = null;
+            TestSession.Answer<AddOrUpdateCustomer>(form =>
+            {
+                Click(typeof(AddOrUpdateCustomer), form, "btnWOHistoryFilter_Click");
+                DateTime until = DateTime.Now.AddSeconds(30);
+                while (TestSession.Field<SimpleButton>(form, "btnWOHistoryFilter").Enabled == false && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                }
+
+                GridView history = TestSession.Field<GridView>(form, "gvWOHistory");
+                row = new[] { history.GetRowCellValue(0, "WorkOrderNumber"), history.GetRowCellValue(0, "WO_CustomerName"), history.GetRowCellValue(0, "SubTotal") };
+                history.FocusedRowHandle = 0;
+                Click(typeof(AddOrUpdateCustomer), form, "btnWorkOrderRecall_Click");
+                recalled = form.WORecallParams;
+            });
+            string opened = null;
+            TestSession.Answer<AddOrUpdateWorkOrder>(form =>
+            {
+                opened = TestSession.Field<POS2_5.ViewModels.AddOrUpdateWorkOrderViewModel>(form, "_vm").WorkOrderNum;
+                form.Close();
+            });
+            Click(typeof(CustomerListWrapper), list, "btnEditCustomer_Click");
+
+            Assert.Equal(new object[] { "WO-1", "Jordan Avery", 29.98m }, row);
+            Assert.Equal(order.Id, recalled.WorkOrderId);
+            Assert.Equal("WO-1", opened);
+        }
+
+        // The pick-a-customer dialog lists the customers by name.
+        [Fact]
+        public void ThePickACustomerDialogListsCustomersByName()
+        {
+            LogIn(out Panel dock);
+            using (SelectCustomerPrompt prompt = new SelectCustomerPrompt())
+            {
+                System.ComponentModel.BackgroundWorker loading = TestSession.Field<System.ComponentModel.BackgroundWorker>(prompt, "bgwLoadCustomers");
+                while (loading.IsBusy)
+                {
+                    Application.DoEvents();
+                }
+
+                Assert.Equal(new[] { "Jordan Avery", "Riley Brooks", "Sam Carter" }, prompt.Customers.Select(c => c.FullName).OrderBy(n => n));
+            }
+        }
+
+        // A sale of one tee to the customer, as the sales screen leaves it: completed, unless
+        // another status is given.
+        private static Transaction Sale(long customerCode, string status = "Complete")
         {
             GlobalPM global = GlobalPM.Instance;
             Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
-                global.Employee, global.CurrentCashier, "Complete", (int)TransactionTypeEnums.Sale, string.Empty);
+                global.Employee, global.CurrentCashier, status, (int)TransactionTypeEnums.Sale, string.Empty);
             TransactionDetail line = TransactionDetail.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, sale.Id);
             line.ProductId = 1;
             line.Quantity = 1;

@@ -9,7 +9,11 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using OutsideServices;
 using POS2_5;
+using POS2_5.Enums;
+using POS2_5.Prompts;
+using POS2_5.Sales;
 using POS2_5.Utilities;
+using POS2_5.ViewModels;
 using RT2_5.Models;
 using RT_CoreUi.Forms;
 using Xunit;
@@ -79,6 +83,61 @@ namespace POS25.Tests
             finally
             {
                 XtraMessageBox.Showing -= answer;
+                service.Stop();
+            }
+        }
+
+        // The estimate list shows a held estimate's total, amount due and customer; its Send SMS
+        // texts that customer, and the audit names the customer.
+        [Fact]
+        public void AnEstimatesTextFromTheListIsAuditedToItsCustomer()
+        {
+            GlobalPM global = TestSession.StartBehindLicence();
+            Assert.True(LoginTests.LogIn(new Login(global.CompanyCode.ToString()), "clerk", "clerk1"));
+            SmsService service = StartService();
+            try
+            {
+                Transaction estimate = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                    global.Employee, global.CurrentCashier, "Held", (long)POS_TransactionTypeEnums.Estimate, string.Empty);
+                TransactionDetail line = TransactionDetail.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, estimate.Id);
+                line.ProductId = 2;
+                line.Quantity = 1;
+                line.TotalLineItemPrice = estimate.Total = 54.35m;
+                estimate.CustomerCode = 1;
+                Assert.True(global.SaveEntities_NoRejectChanges(EntityServices.Services.LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+
+                HeldTransactionViewModel row = null;
+                TestSession.Answer<EstimateRecallForm>(form =>
+                {
+                    DateTime until = DateTime.Now.AddSeconds(30);
+                    while (!TestSession.Field<SimpleButton>(form, "btnApplyFilters").Enabled && DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                    }
+
+                    row = (HeldTransactionViewModel)TestSession.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvEstimateRecall").GetRow(0);
+                    TestSession.Answer<SendSmsToCustomerPrompt>(prompt =>
+                    {
+                        TestSession.Answer<SmsSendMessagePrompt>(send => ((SimpleButton)send.AcceptButton).PerformClick());
+                        TestSession.Click(prompt, "Send Text Message");
+                    });
+                    TestSession.Click(form, "Send SMS");
+                    form.Close();
+                });
+                using (EstimateRecallForm list = new EstimateRecallForm())
+                {
+                    list.ShowDialog();
+                }
+
+                Assert.Equal(54.35m, row.Total);
+                Assert.Equal(54.35m, row.AmountDue);
+                Assert.Equal("Jordan Avery", row.CustomerName);
+                SmsTextAudit audit = TestSession.Reconnect().GetEntities<SmsTextAudit>(new RdbQuery(typeof(SmsTextAudit))).Single();
+                Assert.Equal("217-555-0111", audit.ToPhone);
+                Assert.Equal(1L, audit.CustomerCode);
+            }
+            finally
+            {
                 service.Stop();
             }
         }

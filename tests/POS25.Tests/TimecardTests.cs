@@ -81,6 +81,22 @@ namespace POS25.Tests
                 .Where(t => t.ClockOutDateTime == null).Select(t => t.EmployeeId).OrderBy(id => id));
         }
 
+        // The clock screen is opened by the clerk from the sales screen; after a new login the
+        // manager opens it from the time-card hub, and its Close returns to the hub.
+        [Fact]
+        public void TheClockScreenReturnsWhereItWasOpenedFromAfterANewLogin()
+        {
+            POSMain main = LogIn("clerk", "clerk1", out Panel dock);
+            TestSession.Send(main, POS_ScreenChangeEnums.ClockInOrOut_ReturnToSales);
+            TestSession.Send(main, POS_ScreenChangeEnums.Logout);
+            Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
+            TestSession.Send(main, POS_ScreenChangeEnums.TimecardOptions);
+            Click(dock.Controls.OfType<TimecardOptions>().Single(), "CLOCK IN / OUT");
+            Click(Widget(dock), "btnClose");
+
+            Assert.Single(dock.Controls.OfType<TimecardOptions>());
+        }
+
         // A manager, who may clock others in, picks the clerk from the store's staff on the clock
         // screen and clocks the clerk in.
         [Fact]
@@ -122,8 +138,8 @@ namespace POS25.Tests
         }
 
         // A manager adds a time card for the clerk from the hub's Manage Time Cards; once the filter
-        // is applied again the list shows whose card it is, Update Timecard closes it and Remove
-        // deletes it. Each reaches the store.
+        // is applied again the list shows whose card it is, Update Timecard closes it (with its
+        // hours) and Remove deletes it. Each reaches the store.
         [Fact]
         public void AManagerAddsUpdatesAndRemovesATimecardInStoreTimecards()
         {
@@ -158,9 +174,29 @@ namespace POS25.Tests
             Click(screen, "btnUpdateTimecard");
             Timecard updated = Assert.Single(TestSession.Reconnect().GetEntities<Timecard>(QueryStrategy.DataSourceOnly));
             Assert.Equal(clockIn.AddHours(8), updated.ClockOutDateTime);
+            Assert.Equal(8 * 3600d, updated.TotalSeconds);
 
             Click(screen, "btnRemoveTimecard");
             Assert.Empty(TestSession.Reconnect().GetEntities<Timecard>(QueryStrategy.DataSourceOnly));
+        }
+
+        // Removing the clerk's open card on Manage Timecards clocks the clerk out.
+        [Fact]
+        public void RemovingAnOpenCardClocksItsEmployeeOut()
+        {
+            POSMain main = LogIn("clerk", "clerk1", out Panel dock);
+            TestSession.Send(main, POS_ScreenChangeEnums.ClockInOrOut_ReturnToTimecardOptions);
+            Click(Widget(dock), "btnClockIn");
+            TestSession.Send(main, POS_ScreenChangeEnums.Logout);
+            Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
+            TestSession.Send(main, POS_ScreenChangeEnums.ManageTimecards);
+            StoreTimecards screen = Load(dock.Controls.OfType<StoreTimecards>().Single());
+            Field<GridView>(screen, "gvTimecards").FocusedRowHandle = 0;
+            Click(screen, "btnRemoveTimecard");
+
+            PersistenceManager store = TestSession.Reconnect();
+            Assert.Empty(store.GetEntities<Timecard>(QueryStrategy.DataSourceOnly));
+            Assert.False(store.GetEntities<Employee>(QueryStrategy.DataSourceOnly).Single(e => e.EmployeeId == 2).IsClockedIn);
         }
 
         // Print Selected prints the focused time card on the receipt printer; with no such printer
