@@ -196,6 +196,7 @@ namespace POS25.Tests
 
             object[] row = null;
             POS2_5.Sales.SalesOrderCreateParams recalled = null;
+            string opened = null;
             TestSession.Answer<AddOrUpdateCustomer>(form =>
             {
                 Click(typeof(AddOrUpdateCustomer), form, "btnWOHistoryFilter_Click");
@@ -210,12 +211,17 @@ namespace POS25.Tests
                 history.FocusedRowHandle = 0;
                 Click(typeof(AddOrUpdateCustomer), form, "btnWorkOrderRecall_Click");
                 recalled = form.WORecallParams;
-            });
-            string opened = null;
-            TestSession.Answer<AddOrUpdateWorkOrder>(form =>
-            {
-                opened = TestSession.Field<POS2_5.ViewModels.AddOrUpdateWorkOrderViewModel>(form, "_vm").WorkOrderNum;
-                form.Close();
+                if (recalled == null)
+                {
+                    form.Close();
+                    return;
+                }
+
+                TestSession.Answer<AddOrUpdateWorkOrder>(opening =>
+                {
+                    opened = TestSession.Field<POS2_5.ViewModels.AddOrUpdateWorkOrderViewModel>(opening, "_vm").WorkOrderNum;
+                    opening.Close();
+                });
             });
             Click(typeof(CustomerListWrapper), list, "btnEditCustomer_Click");
 
