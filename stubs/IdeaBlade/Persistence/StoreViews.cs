@@ -56,7 +56,7 @@ namespace IdeaBlade.Persistence
             Define("viewCustomerLite", "Customer", "c").Map("FullName", FullName("c"));
             Define("viewCustomerPriceBook", "CustomerPriceBook", "b").Join("Product", "p", "b.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
             Define("viewCustomerPrimaryDetail", "Customer", "c").Join("CustomerAddress", "a", "c.CustomerCode", "a.CustomerCode", "IsPrimary")
-                .Map("CompanyName", "c.CustomerCompany").Map("IsBillAddress", "a.IsBilling").Map("IsShipAddress", "a.IsShipping");
+                .Map("CompanyName", "c.CustomerCompany").Map("IsBillAddress", "a.IsBilling").Map("IsShipAddress", "a.IsShipping").Map("FullName", FullName("c"));
             Define("viewEmployeeAssignedStore", "EmployeeAssignStore", "EAS").Join("Employee", "Employee", "EAS.EmployeeId", "Employee.EmployeeId")
                 .Join("InvGroup", "InvGroup", "EAS.InvGroupId", "InvGroup.InvGroupId");
             Define("viewEmployeeUsername", "Employee", "e");
@@ -117,7 +117,8 @@ namespace IdeaBlade.Persistence
                 .Join("Customer", "Customer", "t.CustomerCode", "Customer.CustomerCode").Join("Customer", "LineItemCustomer", "d.LineItemCustomerCode", "LineItemCustomer.CustomerCode")
                 .Join("Employee", "Cashier", "t.Cashier", "Cashier.EmployeeId").Join("Product", "Product", "d.ProductId", "Product.Id")
                 .Join("Department", "Department", "Product.DepartmentId", "Department.Id").Map("TransactionId", "t.Id").Map("TransactionDetailId", "d.Id")
-                .Map("LineCustPhone", "LineItemCustomer.Phone").Map("Department", "Department.Description");
+                .Map("LineCustPhone", "LineItemCustomer.Phone").Map("Department", "Department.Description").Map("CustomerName", FullName("Customer"))
+                .Map("AmountDue", read => Number(read("t", "Total")) - Number(read("t", "TotalPayments")));
             Define("viewTransactionSummary", "Transaction", "t");
             Define("viewTransferFullDetail", "TransferDetail", "TD").Join("Transfer", "Transfer", "TD.TransferId", "Transfer.Id")
                 .Join("Product", "Product", "TD.ProductId", "Product.Id").Join("InvGroup", "Source", "Transfer.SourceInvGroupId", "Source.InvGroupId")
