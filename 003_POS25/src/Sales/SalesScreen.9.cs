@@ -38,6 +38,8 @@ namespace POS2_5.Sales
         /// <summary>
         /// Stock is checked against the store quantity unless the company lets it go negative.
         /// </summary>
+        private List<TransactionDetailViewModel> _reorderDetails;
+
         private bool EnforceOnHand => GlobalPM.Instance.CompanyInfo.InvManagementOption != (int)EnumManager.InventoryManagementOption.None;
 
         #region Load and layout
@@ -47,6 +49,14 @@ namespace POS2_5.Sales
             SetCashierInUI();
             refreshCountsTimer.Start();
             bgwLoadEmployees.RunWorkerAsync();
+            if (tabPageSpeedMenu.PageVisible)
+            {
+                BuildSpeedMenu();
+            }
+            if (_reorderDetails != null)
+            {
+                ReorderTransaction(_reorderDetails);
+            }
             if (_initialLoadTransactionId > 0)
             {
                 progressStatus.Show();
@@ -62,6 +72,35 @@ namespace POS2_5.Sales
         internal void ResizeSplitters()
         {
             splitContainerControl1.SplitterPosition = splitContainerControl1.Width * 2 / 3;
+        }
+
+        /// <summary>
+        /// The workstation's speed menu (else the company's) on the speed-menu tab: a page of tiles
+        /// for each menu page; a tile adds one of its product.
+        /// </summary>
+        private void BuildSpeedMenu()
+        {
+            var query = new RdbQuery(typeof(viewSpeedMenuPageItemsFullDetail));
+            query.AddClause(viewSpeedMenuPageItemsFullDetailDataRow.SpeedMenuIdEntityColumn, EntityQueryOp.EQ,
+                GlobalPM.Instance.Workstation.SpeedMenuId ?? GlobalPM.Instance.CompanyInfo.DefaultSpeedMenuId);
+            var menu = new SpeedMenuViewModel(GlobalPM.Instance.GetEntities<viewSpeedMenuPageItemsFullDetail>(query).ToList());
+            tabControl.TabPages.Clear();
+            foreach (var page in menu.Pages)
+            {
+                var group = new TileGroup();
+                foreach (var pageItem in page.PageItems.Where(i => i.VisibleOnMenu))
+                {
+                    var tile = new TileItem { Tag = pageItem.ProductId, ItemSize = TileItemSize.Wide };
+                    tile.Elements.Add(new TileItemElement { Text = pageItem.Description });
+                    tile.ItemClick += (sender, e) => AddItemToCart((long)e.Item.Tag, 1M);
+                    group.Items.Add(tile);
+                }
+                var tiles = new TileControl { Dock = DockStyle.Fill, AllowDrag = false, Orientation = _orientation };
+                tiles.Groups.Add(group);
+                var tabPage = new DevExpress.XtraTab.XtraTabPage { Text = page.PageName };
+                tabPage.Controls.Add(tiles);
+                tabControl.TabPages.Add(tabPage);
+            }
         }
 
         private void SetupPriceLevels()
@@ -291,6 +330,41 @@ namespace POS2_5.Sales
         }
 
         /// <summary>
+        /// A returned item as a return line, one negative detail a unit: at the price it was sold
+        /// for and the tax then charged when it comes from a receipt, else at today's.
+        /// </summary>
+        private void AddReturnItem(ReturnItemViewModel returnItem)
+        {
+            var gpm = GlobalPM.Instance;
+            var product = EntityTools.GetViewCompanyProductSearch(gpm.PersistenceManager, gpm.GetQueryStrategy(), new List<long> { returnItem.ProductId })?.FirstOrDefault();
+            if (product == null || product.IsNullEntity)
+            {
+                return;
+            }
+            var item = new SimpleCartItemViewModel(gpm.CompanySettings, product, EntityTools.GetViewInvStoreQty(gpm.PersistenceManager, gpm.GetQueryStrategy(), product.Id, gpm.InvGroupId))
+            {
+                IsReturnItem = true,
+                Price = returnItem.Price,
+                DiscountAmount = returnItem.DiscountAmount,
+                Quantity = returnItem.Quantity,
+                OrigTransactionDetailId = returnItem.OrigTransactionDetailId,
+                ReturnTypeId = returnItem.ReturnTypeId
+            };
+            item.SetTaxRates(_vm.SelectedCustomer, gpm.CurrentLocationTaxRate, _vm.GetInvGroupTaxCategory(item.CategoryCode));
+            if (returnItem.OrigTransactionDetailId > 0)
+            {
+                item.Tax = -Math.Abs(returnItem.Tax) * returnItem.Quantity;
+            }
+            var details = new EntityList<Entity>();
+            for (int i = 0; i < returnItem.Quantity; i++)
+            {
+                CreateTransactionDetail(details, gpm, item);
+            }
+            item.LastQuantity = item.Quantity;
+            _vm.CartItems.Add(item);
+        }
+
+        /// <summary>
         /// One transaction detail for one unit of the line (the whole quantity for a unit-of-measure
         /// line), taxed at the line's rates; it is saved with the transaction.
         /// </summary>
@@ -305,6 +379,10 @@ namespace POS2_5.Sales
             td.IsArPayment = item.IsARPayment;
             td.IsReturned = item.IsReturnItem;
             td.OrigTransactionDetailId = item.OrigTransactionDetailId;
+            if (item.IsReturnItem)
+            {
+                td.ReturnTypeId = item.ReturnTypeId;
+            }
             td.CatalogPrice = item.CatalogPrice;
             td.OrigPrice = item.CatalogPrice;
             if (item.IsUOM)
@@ -1066,11 +1144,20 @@ namespace POS2_5.Sales
         }
 
         /// <summary>
-        /// Coupon codes are looked up by an outside service this program does not have.
+        /// A coupon code typed in takes the store's coupon of that code off the focused line.
         /// </summary>
         private void hyperlinkLabelControl1_Click(object sender, EventArgs e)
         {
-            XtraMessageBox.Show("Coupon codes are not available.");
+            var index = gvItems.GetFocusedDataSourceRowIndex();
+            var item = index >= 0 && index < _vm.CartItems.Count ? _vm.CartItems[index] : null;
+            if (SalesOrderScreen.ApplyCoupon(item, _vm.CouponsAppliedList))
+            {
+                item.SetTaxRates(_vm.SelectedCustomer, GlobalPM.Instance.CurrentLocationTaxRate, _vm.GetInvGroupTaxCategory(item.CategoryCode));
+                item.SetOrUpdateEntityFields();
+                RecalculateTotals();
+                gvItems.RefreshData();
+            }
+            FocusBarcode();
         }
 
         private void hyperlinkNote_Click(object sender, EventArgs e)
@@ -1202,9 +1289,14 @@ namespace POS2_5.Sales
         {
             using (var prompt = new ReturnsAndExchangeOptions())
             {
-                if (prompt.ShowDialog() == DialogResult.OK && prompt.Result != ReturnAndExchangeOptionEnums.None)
+                if (prompt.ShowDialog() == DialogResult.OK)
                 {
-                    XtraMessageBox.Show("The return screen is not available.");
+                    foreach (var returnItem in PivotSalesScreen.PickReturnItems(prompt.Result, _vm.SelectedCustomer, new List<Transaction>()))
+                    {
+                        AddReturnItem(returnItem);
+                    }
+                    RecalculateTotals();
+                    gvItems.RefreshData();
                 }
             }
         }
