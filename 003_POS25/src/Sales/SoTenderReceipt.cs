@@ -129,8 +129,6 @@ namespace POS2_5.Sales
                 lblAmountDue.Text = $"{transaction.Total:C}";
             }
 
-            bsTenders.DataSource = _tenders;
-
             // The non-cash label is shown only when the transaction carries a non-zero cash
             // advantage amount.
             if (_transaction.CashAdvantageAmt != 0)
@@ -166,6 +164,7 @@ namespace POS2_5.Sales
             // recalculated here, so the labels above still show the value _paid had at
             // construction.
             LoadExistingTenders();
+            bsTenders.DataSource = _tenders;
             SetUIState(customer);
             UpdateCompleteButtonState();
         }
@@ -282,7 +281,7 @@ namespace POS2_5.Sales
             {
                 using (var frm = new TenderOptionSelection(selected.TenderType))
                 {
-                    if (frm.DialogResult == System.Windows.Forms.DialogResult.OK)
+                    if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         var success = false;
                         switch (selected.TenderType)
@@ -317,6 +316,8 @@ namespace POS2_5.Sales
                         // tender types show a message and write nothing.
                         if (success)
                         {
+                            _tenders.Remove(selected);
+                            gvTenders.RefreshData();
                             var audit = new procCreateTransactionAuditSearchDTO
                             {
                                 AuditLog = $"{selected.TenderType} Tender Removed",
