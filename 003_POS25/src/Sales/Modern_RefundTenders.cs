@@ -86,7 +86,21 @@ namespace POS2_5.Sales
             {
                 return;
             }
-            var saved = gpm.SaveEntitesSafely(new EntityList<Entity>(result.ResultList), LoggingService.Instance, gpm.LoggingLevel);
+            // Once the order holds nothing, its payments and their refunds are all given back:
+            // marked refunded, voiding the order refunds none of them again.
+            var entities = new EntityList<Entity>(result.ResultList);
+            if (_transaction.ReceiptTenders.Sum(t => t.Amount) == 0m)
+            {
+                foreach (var tender in _transaction.ReceiptTenders.Where(t => !t.IsRefunded))
+                {
+                    tender.IsRefunded = true;
+                    if (!entities.Contains(tender))
+                    {
+                        entities.Add(tender);
+                    }
+                }
+            }
+            var saved = gpm.SaveEntitesSafely(entities, LoggingService.Instance, gpm.LoggingLevel);
             if (saved?.SaveResult?.Ok ?? false)
             {
                 var refunded = result.ResultList.OfType<ReceiptTender>().Sum(t => t.Amount);

@@ -335,6 +335,12 @@ namespace POS2_5.Sales
                 lblTaxes.Text = $"{_vm.TotalTax:C}";
                 lblTotalDiscounts.Text = $"{_vm.TotalDiscounts:C}";
                 lblQTY.Text = $"{_vm.CartItems.Sum(i => i.Quantity)}";
+                // The order's total follows its lines, so PAY on an order emptied of them refunds
+                // its deposits whole.
+                if (_transaction != null)
+                {
+                    _transaction.Total = _vm.Total;
+                }
                 lblDeposits.Text = $"{_transaction?.TotalPayments ?? 0:C}";
                 btnTender.Text = $"PAY: {_vm.Total - (_transaction?.TotalPayments ?? 0):C}";
             }
