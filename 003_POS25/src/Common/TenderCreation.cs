@@ -58,12 +58,12 @@ namespace POS2_5.Common
             return new EntityList<Entity> { tender, charge };
         }
 
-        /// <summary>A card tender the card service approved: the tender for the response's amount and a charge with the card and approval data.</summary>
-        public static EntityList<Entity> CreateReceiptTenderEps(long transactionId, EpsCardResponse response, string provider)
+        /// <summary>A card tender the card service approved (a credit card unless another tender type is named): the tender for the response's amount and a charge with the card and approval data.</summary>
+        public static EntityList<Entity> CreateReceiptTenderEps(long transactionId, EpsCardResponse response, string provider, string tenderType = "CREDIT CARD")
         {
             var g = GlobalPM.Instance;
             decimal.TryParse(response.Amount, out decimal amount);
-            var tender = CreateReceiptTender(transactionId, GetTenderType("CREDIT CARD"), amount, 0);
+            var tender = CreateReceiptTender(transactionId, GetTenderType(tenderType), amount, 0);
             var charge = ReceiptCharge.Create(g.PersistenceManager, g.CompanyCode, g.Workstation.WorkstationId, tender.Id, provider, LoggingService.Instance, g.LoggingLevel);
             charge.CardType = response.CardType;
             charge.MaskedCardNumber = response.CardNumLast4;

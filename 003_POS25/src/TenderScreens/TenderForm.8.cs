@@ -237,10 +237,10 @@ namespace POS2_5.TenderScreens
                     }
                     else if (refundTender == "GIFT CARD")
                     {
-                        // The response starts out as approved. Without an original charge, no
-                        // reload is sent and the refund tender is still created.
-                        EpsCardResponse response = new EpsCardResponse();
-                        response.Code = "1";
+                        // The card the payment was taken on is reloaded; without one a new card is
+                        // issued for the refund, as the Modern refund does. The refund tender keeps
+                        // the card the processor answered with.
+                        EpsCardResponse response;
                         ReceiptCharge originalCharge = originalReceiptTender?.ReceiptCharges?.FirstOrDefault();
                         string provider = Enum.GetName(typeof(EpsProviderEnum), DataCapParams.Prepaid_ProviderInt);
                         if (originalCharge != null && !originalCharge.IsNullEntity)
@@ -250,12 +250,17 @@ namespace POS2_5.TenderScreens
                             // tender below records the negative amount.
                             response = EpsTransaction.Instance.PrepaidReload(originalReceiptTender?.Amount ?? 0M, _transaction.TransactionNumber, null, "");
                         }
+                        else
+                        {
+                            response = EpsTransaction.Instance.PrepaidIssue(originalReceiptTender?.Amount ?? 0M, _transaction.TransactionNumber, _transaction.Id);
+                        }
 
                         if (response.Code == "1")
                         {
-                            returnReceiptTender = POS2_5.Common.TenderCreation.CreateReceiptTender(_transaction.Id, tenderTypeObj, amount, Decimal.Zero);
-                            returnReceiptTender.IsRefunded = true;
-                            savelist.Add(returnReceiptTender);
+                            response.Amount = amount.ToString();
+                            var tenders = Common.TenderCreation.CreateReceiptTenderEps(_transaction.Id, response, provider, refundTender);
+                            tenders.OfType<ReceiptTender>().ToList().ForEach(t => t.IsRefunded = true);
+                            savelist.AddRange(tenders);
                         }
                     }
                     else if (tenderTypeObj?.IsCustomTender ?? false)
