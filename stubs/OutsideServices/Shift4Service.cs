@@ -16,6 +16,7 @@ namespace OutsideServices
     /// void, cancel) undoes the request of the invoice; when the invoice names no request but is a
     /// card token, or giftcards/cancel carries one, it undoes the last request of that token's card
     /// (an undone activation closes the card again).
+    /// A sale of a card that giftcards/activate issued is paid from that gift card's balance.
     /// credentials/accesstoken trades the AuthToken header or credential.authToken for a new
     /// credential.accessToken.
     /// </summary>
@@ -45,12 +46,12 @@ namespace OutsideServices
                 AccessToken(context, Field(fields, "credential.authToken") != "" ? Field(fields, "credential.authToken") : context.Request.Headers["AuthToken"] ?? "");
                 return;
             }
-            var gift = context.Request.Url.AbsolutePath.ToLowerInvariant().Contains("gift");
             var invoice = Field(fields, "transaction.invoice", "invoice");
             if (invoice == "") invoice = context.Request.Headers["Invoice"] ?? "";
             string card;
             var cardToken = Field(fields, "card.token.value");
             if (!tokens.TryGetValue(cardToken, out card)) card = Cards.Pick(Field(fields, "card.number"));
+            var gift = context.Request.Url.AbsolutePath.ToLowerInvariant().Contains("gift") || op == "sale" && Cards.Gift.ContainsKey(card);
             decimal amount;
             decimal.TryParse(Field(fields, "amount.total"), NumberStyles.Number, CultureInfo.InvariantCulture, out amount);
 
@@ -63,6 +64,7 @@ namespace OutsideServices
             switch (op)
             {
                 case "sale":
+                    if (gift) goto default;
                     approved = Cards.Charge(card, amount);
                     if (approved == 0) declined = Cards.Luhn(card) ? "DECLINED" : "INVALID CARD";
                     else invoices[invoice] = new Record { Ledger = ledger, Card = card, Delta = approved, Sequence = ++sequence, Op = op };

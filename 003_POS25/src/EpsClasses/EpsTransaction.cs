@@ -847,8 +847,8 @@ namespace POS2_5.EpsClasses
                             };
 
                             // The Shift4 redeem passes no transaction id and waits 5 seconds
-                            // before retrying.
-                            epsResponse.EpsCardResponse = Shift4_Processor.Process_CreditSale(epsRequestParams.Amount, transInfo, null, 5);
+                            // before retrying; the amount the clerk keyed is sent unasked.
+                            epsResponse.EpsCardResponse = Shift4_Processor.Process_CreditSale(epsRequestParams.Amount, transInfo, null, 5, false);
                         }
 
                         else if (DataCapParams.Prepaid_ProviderInt.Equals((int)EpsProviderEnum.Factor4))

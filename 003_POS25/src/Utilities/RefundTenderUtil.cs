@@ -273,9 +273,9 @@ namespace POS2_5.Utilities
         }
 
         /// <summary>
-        /// Loads the refund onto a gift card through the processor using PrepaidIssue. Only the
-        /// DataCap provider is handled. Any other provider returns a default result without issuing
-        /// anything.
+        /// Loads the refund onto a gift card through the processor using PrepaidIssue, which sends
+        /// it to the workstation's prepaid provider (DataCap or Shift4). Without a configured
+        /// prepaid processor a default result is returned without issuing anything.
         /// </summary>
         private static MethodResult<Entity> CreateGiftCardAndSave(PersistenceManager pm, Transaction transaction, decimal refundAmount,
             CompanyInfo companyInfo, long invGroupId, long workstationId, long employeeId, long transactionId, string transactionNum, long customerCode, ILoggingService logger, ExCoreInfo exCoreInfo)
@@ -289,6 +289,8 @@ namespace POS2_5.Utilities
                 switch (epsProvider)
                 {
                     //-------------- DataCap GiftCard LOGIC ---------------------
+                    // GetProcessor_GiftCard names any configured prepaid processor Inucapture.
+                    case EpsProviderEnum.Inucapture:
                     case EpsProviderEnum.DataCap:
                         response = EpsTransaction.Instance.PrepaidIssue(refundAmount, transactionNum, transactionId);
 

@@ -22,11 +22,12 @@ namespace POS2_5.EpsClasses.Shift4Classes
     {
         /// <summary>
         /// Prompts for the amount, with a surcharge prompt when cash advantage is on, then sends a
-        /// sale. A cancelled prompt, an empty reply or an exception each still return a response,
-        /// never null.
+        /// sale. When allowAmountChange is false no prompt is shown and the given amount is sent.
+        /// A cancelled prompt, an empty reply or an exception each still return a response, never
+        /// null.
         /// </summary>
         public static EpsCardResponse Process_CreditSale(decimal amount, Shift4TransInfo transInfo,
-            long? pReceiptNum, int secondsToWaitToRetry = 5)
+            long? pReceiptNum, int secondsToWaitToRetry = 5, bool allowAmountChange = true)
         {
             System.Diagnostics.Stopwatch swTotal = System.Diagnostics.Stopwatch.StartNew();
             string tracer = "Process_CreditSale Trace";
@@ -41,7 +42,12 @@ namespace POS2_5.EpsClasses.Shift4Classes
                 decimal cashAdvPercReal = allowCashAdv
                     ? GlobalPM.Instance.CompanyInfo.CashAdvantagePerc / 100
                     : 0;
-                if (allowCashAdv && cashAdvPercReal > 0)
+                // toggle for when not wanting to allow edit amount
+                if (!allowAmountChange)
+                {
+                    inputAmountResult = new CheckGetAmount { Amount = amount };
+                }
+                else if (allowCashAdv && cashAdvPercReal > 0)
                 {
                     tracer += LogLineUtil.Timing(Environment.NewLine + "Showing Cash Adv Prompt", ref swTotal, true);
 
