@@ -4,12 +4,15 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using EntityServices.Enums;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
 using POS2_5;
+using POS2_5.Common;
 using POS2_5.Enums;
+using POS2_5.Prompts;
 using POS2_5.Sales;
 using POS2_5.TenderScreens;
 using POS2_5.UserControls;
@@ -89,6 +92,98 @@ namespace POS25.Tests
             Transaction order = StoredOrder();
             Assert.Equal(5m, order.ReceiptTenders.Single().Amount);
             Assert.Equal("CASH", order.ReceiptTenders.Single().TenderType);
+        }
+
+        // An order holding more in deposits than its total, opened from the customer's record,
+        // shows its deposits; PAY goes to the refund screen for what was paid beyond the total,
+        // refunded in cash, and the order completed is paid exactly its total.
+        [Fact]
+        public void AnOrderPaidBeyondItsTotalRefundsTheDifference()
+        {
+            POSMain main = LogIn(out Panel dock);
+            Transaction order = OpenOrder();
+            Deposit(order, 17m);
+            SalesOrderScreen screen = Recall(main, dock, order);
+            decimal total = TestSession.Field<SalesOrderScreenViewModel>(screen, "_vm").Total;
+            Assert.Equal($"{17m:C}", TestSession.Field<LabelControl>(screen, "lblDeposits").Text);
+
+            string due = null;
+            TestSession.Answer<Modern_RefundTenders>(refund =>
+            {
+                due = TestSession.Field<LabelControl>(refund, "_lblRemaining").Text;
+                TestSession.Answer<CheckTenderForm>(amount => TestSession.PressKey(amount, "E"));
+                ClickText(refund, "Refund CASH");
+                Click(refund, "_btnComplete");
+            });
+            Answering(() => Pay(screen));
+
+            Assert.Equal($"Refund Due: {17m - total:C}", due);
+            Transaction stored = StoredOrder();
+            Assert.Equal("Complete", stored.TransactionStatus);
+            Assert.Equal(new[] { 17m, total - 17m }, Tenders(stored).Select(t => t.Amount));
+            Assert.Equal(total, stored.TotalPayments);
+        }
+
+        // Every line taken off an order holding a deposit: PAY refunds the whole deposit and the
+        // order abandoned is voided, the deposit refunded once.
+        [Fact]
+        public void AnOrderEmptiedOfItsLinesRefundsItsDepositWhole()
+        {
+            POSMain main = LogIn(out Panel dock);
+            Transaction order = OpenOrder();
+            Deposit(order, 5m);
+            SalesOrderScreen screen = Recall(main, dock, order);
+            TestSession.Field<GridView>(screen, "gvItems_SO").FocusedRowHandle = 0;
+            Answering(() => Handler(screen, "repositoryItemButtonEdit1_ButtonClick", null));
+
+            string due = null;
+            TestSession.Answer<Modern_RefundTenders>(refund =>
+            {
+                due = TestSession.Field<LabelControl>(refund, "_lblRemaining").Text;
+                TestSession.Answer<CheckTenderForm>(amount => TestSession.PressKey(amount, "E"));
+                ClickText(refund, "Refund CASH");
+                TestSession.Answer<ReasonPrompt>(reason =>
+                {
+                    TestSession.Field<MemoEdit>(reason, "memoReason").Text = "The order was emptied";
+                    Click(reason, "btnSubmit");
+                });
+                Click(refund, "_btnComplete");
+            });
+            Answering(() => Pay(screen));
+
+            Assert.Equal($"Refund Due: {5m:C}", due);
+            Transaction stored = StoredOrder();
+            Assert.Equal("Voided", stored.TransactionStatus);
+            Assert.Equal(new[] { (5m, true), (-5m, true) }, Tenders(stored).Select(t => (t.Amount, t.IsRefunded)));
+        }
+
+        // Reopened, the tender screen lists the deposit already taken, and the options of its row
+        // remove it: it leaves the list and the store.
+        [Fact]
+        public void TheTenderScreenListsTheDepositsAndARowsOptionsRemoveIt()
+        {
+            POSMain main = LogIn(out Panel dock);
+            Transaction order = OpenOrder();
+            Deposit(order, 5m);
+            SalesOrderScreen screen = Recall(main, dock, order);
+
+            int listed = -1;
+            int left = -1;
+            TestSession.Answer<SoTenderReceipt>(tender =>
+            {
+                GridView tenders = TestSession.Field<GridView>(tender, "gvTenders");
+                listed = tenders.RowCount;
+                tenders.FocusedRowHandle = 0;
+                TestSession.Answer<TenderOptionSelection>(options => TestSession.Field<TileItem>(options, "tileItemCancelCashEntry").PerformItemClick());
+                Handler(tender, "gcTenders_DoubleClick", EventArgs.Empty);
+                left = tenders.RowCount;
+                Click(tender, "btnReturn");
+            });
+            Pay(screen);
+
+            Assert.Equal(1, listed);
+            Assert.Equal(0, left);
+            Assert.Empty(Tenders(StoredOrder()));
         }
 
         // An estimate of one tee is saved on the estimate screen, then found under the hub's
@@ -176,6 +271,45 @@ namespace POS25.Tests
         {
             Handler(screen, "btnTender_Click", EventArgs.Empty);
             WaitFor(() => TestSession.Field<SimpleButton>(screen, "btnHold").Enabled && !Application.OpenForms.OfType<SoTenderReceipt>().Any());
+        }
+
+        // The order opened from the customer's record on the sales-order screen, its line loaded.
+        private static SalesOrderScreen Recall(POSMain main, Panel dock, Transaction order)
+        {
+            Send(main, POS_ScreenChangeEnums.LoadTransactionFromCustomerRecord, order.Id);
+            SalesOrderScreen screen = dock.Controls.OfType<SalesOrderScreen>().Single();
+            WaitFor(() => TestSession.Field<SalesOrderScreenViewModel>(screen, "_vm").CartItems.Count == 1 && TestSession.Field<SimpleButton>(screen, "btnHold").Enabled);
+            return screen;
+        }
+
+        // A cash deposit taken on the order earlier.
+        private static void Deposit(Transaction order, decimal amount)
+        {
+            GlobalPM global = GlobalPM.Instance;
+            ReceiptTender tender = TenderCreation.CreateReceiptTender(order.Id, global.GetTenderType("CASH"), amount, 0m);
+            Assert.True(global.SaveEntities_NoRejectChanges(new EntityList<Entity> { tender }, EntityServices.Services.LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+        }
+
+        // Runs the step with every question answered Yes (OK where that is all it asks).
+        private static void Answering(Action step)
+        {
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => e.Result = e.Buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                step();
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+        }
+
+        private static System.Collections.Generic.List<ReceiptTender> Tenders(Transaction order)
+        {
+            RdbQuery query = new RdbQuery(typeof(ReceiptTender));
+            query.AddClause(ReceiptTenderDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, order.Id);
+            return TestSession.Reconnect().GetEntities<ReceiptTender>(query, QueryStrategy.DataSourceOnly).OrderBy(t => t.Id).ToList();
         }
 
         // An open sales order of one tee for the first customer, as the screen saves it.
