@@ -13,6 +13,7 @@ using OutsideServices;
 using POS2_5;
 using POS2_5.EpsClasses;
 using POS2_5.EpsClasses.DataCapClasses;
+using POS2_5.Sales;
 using POS2_5.TenderScreens;
 using RT2_5.Models;
 using Xunit;
@@ -125,6 +126,96 @@ namespace POS25.Tests
 
             Assert.Equal(2, printed.Length);
             Assert.All(printed, f => Assert.StartsWith("EpsReceipt40Col-FrontCounter", Path.GetFileName(f)));
+        }
+
+        // With Shift4 taking prepaid cards, the 23.70 a sales order was paid beyond its total,
+        // refunded to GIFT CARD on the refund screen, issues a new card for it on the Shift4
+        // service, and the refund tender keeps the card. On another order's tender screen the card
+        // pays 20.00 without the amount being asked again: the service takes it off the card's
+        // balance, not as a credit sale, and the order holds a gift card tender.
+        [Fact]
+        public void AShift4GiftCardIssuedForARefundPaysASalesOrder()
+        {
+            EndOfDayTests.LogIn(out Panel dock);
+            GlobalPM global = GlobalPM.Instance;
+            int port = TestSession.FreePort();
+            Shift4Service service = new Shift4Service();
+            service.Start(port);
+            DataCapSettings prepaid = global.PersistenceManager.CreateEntity<DataCapSettings>();
+            prepaid.CompanyCode = global.CompanyCode;
+            prepaid.WorkstationId = global.Workstation.WorkstationId;
+            prepaid.EnablePrePaid = true;
+            prepaid.ProviderEnum = (int)EpsProviderEnum.Shift4;
+            prepaid.MerchantId = "POS";
+            prepaid.Server1 = "127.0.0.1";
+            prepaid.IpPort = port;
+            global.PersistenceManager.AddEntity(prepaid);
+            Transaction overpaid = NewSalesOrder(16.30m);
+            Transaction order = NewSalesOrder(38.05m);
+            FieldInfo loaded = typeof(DataCapParams).GetField("_prepaidSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static);
+            try
+            {
+                // As the login loads them.
+                loaded.SetValue(null, false);
+                DataCapParams.LoadPrepaidSettings();
+                TestSession.Answer<Modern_RefundTenders>(refund =>
+                {
+                    TestSession.Answer<CheckTenderForm>(amount => TestSession.PressKey(amount, "E"));
+                    TestSession.Answer<EpsResponseForm>(response => response.Close());
+                    TestSession.Click(refund, "Refund GIFT CARD");
+                    TestSession.Click(refund, "Complete");
+                });
+                using (Modern_RefundTenders refunds = new Modern_RefundTenders(overpaid, null, -23.70m))
+                {
+                    refunds.ShowDialog();
+                }
+
+                Assert.Equal(23.70m, service.Cards.Gift[service.Cards.ReaderCard]);
+                ReceiptTender refunded = Saved<ReceiptTender>(ReceiptTenderDataRow.TransactionIdEntityColumn, overpaid.Id);
+                Assert.Equal(("GIFT CARD", -23.70m), (refunded.TenderType, refunded.Amount));
+                Assert.Equal("1111", Saved<ReceiptCharge>(ReceiptChargeDataRow.ReceiptTenderIdEntityColumn, refunded.Id).MaskedCardNumber);
+
+                TestSession.Answer<SoTenderReceipt>(tender =>
+                {
+                    TestSession.Answer<CheckTenderForm>(amount =>
+                    {
+                        foreach (string key in new[] { "C", "2", "0", "E" })
+                        {
+                            TestSession.PressKey(amount, key);
+                        }
+                    });
+                    TestSession.Answer<EpsResponseForm>(response => response.Close());
+                    TestSession.Field<SimpleButton>(tender, "btnGiftCard").PerformClick();
+                    tender.Close();
+                });
+                using (SoTenderReceipt tenders = new SoTenderReceipt(order, 0, 0))
+                {
+                    tenders.ShowDialog();
+                }
+            }
+            finally
+            {
+                service.Stop();
+                loaded.SetValue(null, false);
+                global.WorkstationLayouts.Clear();
+            }
+
+            Assert.Equal(3.70m, service.Cards.Gift[service.Cards.ReaderCard]);
+            Assert.Empty(service.Cards.Used);
+            ReceiptTender paid = Saved<ReceiptTender>(ReceiptTenderDataRow.TransactionIdEntityColumn, order.Id);
+            Assert.Equal(("GIFT CARD", 20m), (paid.TenderType, paid.Amount));
+        }
+
+        // A sales order of customer 1 for that total, saved.
+        private static Transaction NewSalesOrder(decimal total)
+        {
+            GlobalPM global = GlobalPM.Instance;
+            Transaction order = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Held", 3, string.Empty);
+            order.CustomerCode = 1;
+            order.Subtotal = order.Total = total;
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            return order;
         }
 
         private static Transaction NewSale()
