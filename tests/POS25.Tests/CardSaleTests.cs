@@ -8,13 +8,17 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using DataCapDevice;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using EntityServices.Enums;
 using EntityServices.Services;
 using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
 using POS2_5;
+using POS2_5.Common;
 using POS2_5.Enums;
 using POS2_5.EpsClasses;
 using POS2_5.EpsClasses.DataCapClasses;
+using POS2_5.Returns;
 using POS2_5.Sales;
 using POS2_5.TenderScreens;
 using POS2_5.UserControls;
@@ -141,6 +145,77 @@ namespace POS25.Tests
         public void AGiftCardIsIssuedReloadedAndItsBalanceAsked()
         {
             POSMain main = EndOfDayTests.LogIn(out Panel dock);
+            WithPrepaidDevice(terminal =>
+            {
+                TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+                PivotSalesScreen sales = dock.Controls.OfType<PivotSalesScreen>().Single();
+
+                Assert.Equal("Approved", GiftCard(sales, "tileIssue", "25"));
+                Assert.Equal("Approved", GiftCard(sales, "tileReload", "10"));
+                Assert.Equal("Approved", GiftCard(sales, "tileBalance", null));
+                Assert.Equal("35.00", Balance(terminal));
+            });
+        }
+
+        // A sales order's 17.00 cash deposit, taken earlier, removed on the Classic tender screen
+        // and refunded to GIFT CARD, DataCap taking prepaid cards: a new card is issued on the
+        // device for the deposit, and the refund tender keeps the card.
+        [Fact]
+        public void ADepositRefundedToGiftCardIssuesACardForIt()
+        {
+            EndOfDayTests.LogIn(out Panel dock);
+            GlobalPM global = GlobalPM.Instance;
+            Transaction order = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Held", 3, string.Empty);
+            order.CustomerCode = 1;
+            order.Subtotal = order.Total = 54.35m;
+            TenderCreation.CreateReceiptTender(order.Id, global.GetTenderType("CASH"), 17m, 0m).TenderTimeStamp = DateTime.Now.AddMinutes(-5);
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            EventHandler<XtraMessageShowingArgs> yes = (s, e) => e.Result = DialogResult.Yes;
+            XtraMessageBox.Showing += yes;
+            try
+            {
+                WithPrepaidDevice(terminal =>
+                {
+                    TestSession.Answer<TenderForm>(tender =>
+                    {
+                        TestSession.Answer<RefundDepositForm>(refund =>
+                        {
+                            TestSession.Answer<DataCapPrompt>(card => TestSession.Click(card, "Swipe"));
+                            TestSession.Answer<EpsResponseForm>(response => response.Close());
+                            TestSession.Click(refund, "GIFT CARD");
+                        });
+                        TestSession.Field<GridView>(tender, "gvPayments").FocusedRowHandle = 0;
+                        tender.GetType().GetMethod("btnRemoveSelected_Click", TestSession.Private).Invoke(tender, new object[] { null, EventArgs.Empty });
+                        tender.Close();
+                    });
+                    using (TenderForm tenders = new TenderForm(order))
+                    {
+                        tenders.ShowDialog();
+                    }
+
+                    Assert.Equal("17.00", Balance(terminal));
+                });
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= yes;
+            }
+
+            RdbQuery query = new RdbQuery(typeof(ReceiptTender));
+            query.AddClause(ReceiptTenderDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, order.Id);
+            PersistenceManager store = TestSession.Reconnect();
+            ReceiptTender[] tendersStored = store.GetEntities<ReceiptTender>(query, QueryStrategy.DataSourceOnly).OrderBy(t => t.Id).ToArray();
+            Assert.Equal(new[] { ("CASH", 17m, true), ("GIFT CARD", -17m, true) }, tendersStored.Select(t => (t.TenderType, t.Amount, t.IsRefunded)));
+            RdbQuery charges = new RdbQuery(typeof(ReceiptCharge));
+            charges.AddClause(ReceiptChargeDataRow.ReceiptTenderIdEntityColumn, EntityQueryOp.EQ, tendersStored[1].Id);
+            Assert.Equal("1111", store.GetEntities<ReceiptCharge>(charges, QueryStrategy.DataSourceOnly).Single().MaskedCardNumber);
+        }
+
+        // DataCap takes prepaid cards on the card device, run in this process on a port of its
+        // own: the workstation's prepaid settings saved and read afresh.
+        private static void WithPrepaidDevice(Action<CardTerminal> use)
+        {
             GlobalPM global = GlobalPM.Instance;
             global.Workstation.DrawerMustBeOpen = false;
             DataCapSettings prepaid = global.PersistenceManager.CreateEntity<DataCapSettings>();
@@ -162,15 +237,7 @@ namespace POS25.Tests
                 listener.SetValue(null, Process.GetCurrentProcess());
                 DataCapProcessor.mProcessor = new DataCapSwitch();
                 loaded.SetValue(null, false);
-                TestSession.Send(main, POS_ScreenChangeEnums.Sales);
-                PivotSalesScreen sales = dock.Controls.OfType<PivotSalesScreen>().Single();
-
-                Assert.Equal("Approved", GiftCard(sales, "tileIssue", "25"));
-                Assert.Equal("Approved", GiftCard(sales, "tileReload", "10"));
-                Assert.Equal("Approved", GiftCard(sales, "tileBalance", null));
-                string balance = XElement.Parse(terminal.Process("<TStream><Transaction><TranType>PrePaid</TranType><TranCode>Balance</TranCode></Transaction></TStream>"))
-                    .Descendants("Balance").Single().Value;
-                Assert.Equal("35.00", balance);
+                use(terminal);
             }
             finally
             {
@@ -179,6 +246,13 @@ namespace POS25.Tests
                 loaded.SetValue(null, false);
                 terminal.Stop();
             }
+        }
+
+        // The balance of the gift card at the device's reader.
+        private static string Balance(CardTerminal terminal)
+        {
+            return XElement.Parse(terminal.Process("<TStream><Transaction><TranType>PrePaid</TranType><TranCode>Balance</TranCode></Transaction></TStream>"))
+                .Descendants("Balance").Single().Value;
         }
 
         // Gift Card on the sales screen, one option, the amount keyed, the card swiped; returns the
