@@ -382,6 +382,10 @@ namespace POS2_5
                 // ToggleVisibility already subscribed.
                 _ucPivotSales.EventsWiredUp();
             }
+            else
+            {
+                _ucPivotSales.Restart(startWrapper);
+            }
 
             logText += LogLineUtil.Timing(System.Environment.NewLine + "---Build PivotSalesScreen", ref timeSpan);
             _ucPivotSales.Dock = DockStyle.Fill;

@@ -24,7 +24,7 @@ namespace POS2_5.UserControls
         internal event ToggleUIVisibility ToggleVisibility = _ => { };
 
         private PivotSalesScreenViewModel _vm;
-        private readonly SalesScreenStartWrapper _startWrapper;
+        private SalesScreenStartWrapper _startWrapper;
         private Icon _icon;
         private bool _enableSecondScreenDisplay;
         private bool _bypassRestockingFee;

@@ -14,6 +14,7 @@ using EntityServices.Services;
 using EntityServices.Utilities;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
+using POS2_5.Common;
 using POS2_5.Common.Utils;
 using POS2_5.Enums;
 using POS2_5.HeldTransactionScreens;
@@ -46,6 +47,16 @@ namespace POS2_5.UserControls
         }
 
         private readonly MemoryStream _defaultLayout = new MemoryStream();
+
+        /// <summary>
+        /// The main window reuses this screen: each start begins from its own type and an empty cart.
+        /// </summary>
+        internal void Restart(SalesScreenStartWrapper startWrapper)
+        {
+            _startWrapper = startWrapper ?? new SalesScreenStartWrapper();
+            ResetForNext();
+            bgwInitialize_RunWorkerCompleted(this, new RunWorkerCompletedEventArgs(null, null, false));
+        }
 
         private void bgwInitialize_DoWork(object sender, DoWorkEventArgs e)
         {
