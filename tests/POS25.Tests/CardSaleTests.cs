@@ -1,13 +1,25 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using DataCapDevice;
 using DevExpress.XtraEditors;
+using EntityServices.Enums;
+using EntityServices.Services;
+using IdeaBlade.Persistence;
 using POS2_5;
+using POS2_5.Enums;
 using POS2_5.EpsClasses;
 using POS2_5.EpsClasses.DataCapClasses;
+using POS2_5.Sales;
+using POS2_5.TenderScreens;
+using POS2_5.UserControls;
 using POS2_5.ZalvatiaClasses.DataCapClasses;
+using RT2_5.Models;
 using Xunit;
 
 namespace POS25.Tests
@@ -60,6 +72,153 @@ namespace POS25.Tests
                 DataCapProcessor.mProcessor = null;
                 terminal.Stop();
             }
+        }
+
+        // With DataCap as the workstation's credit processor, the Modern sale's tender screen (PAY,
+        // Credit Card) takes the amount due on the card device; the approved card is saved as the
+        // sale's credit card tender with its charge.
+        [Fact]
+        public void ADataCapCardOnTheTenderScreenIsSavedAsTheSalesTender()
+        {
+            GlobalPM global = TestSession.StartBehindLicence();
+            Assert.True(LoginTests.LogIn(new Login(global.CompanyCode.ToString()), "clerk", "clerk1"));
+            global.Workstation.PrinterName = "Receipt";
+            Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Tendering", (int)TransactionTypeEnums.Sale, "S2001");
+            sale.Total = 54.35m;
+            DataCapSettings credit = global.PersistenceManager.CreateEntity<DataCapSettings>();
+            credit.CompanyCode = global.CompanyCode;
+            credit.WorkstationId = global.Workstation.WorkstationId;
+            credit.EnableCredit = true;
+            credit.ProviderEnum = (int)EpsProviderEnum.DATACAP;
+            credit.MerchantId = "POS";
+            credit.SuppressMerchantCopy = true;
+            global.PersistenceManager.AddEntity(credit);
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            int port = TestSession.FreePort();
+            CardTerminal terminal = new CardTerminal();
+            terminal.Start(port);
+            FieldInfo listener = typeof(DataCap_64Bit).GetField("dataCapListener", BindingFlags.NonPublic | BindingFlags.Static);
+            FieldInfo loaded = typeof(DataCapParams).GetField("_creditSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static);
+            string shown = null;
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { shown = e.Text; e.Result = DialogResult.OK; };
+            try
+            {
+                POS2_5.Properties.Settings.Default["DataCapListenerPort"] = port;
+                listener.SetValue(null, Process.GetCurrentProcess());
+                DataCapProcessor.mProcessor = new DataCapSwitch();
+                loaded.SetValue(null, false);
+                XtraMessageBox.Showing += answer;
+                using (TenderReceipt tender = new TenderReceipt(sale))
+                {
+                    tender.Show();
+                    TestSession.Answer<DataCapAmountPrompt>(prompt => TestSession.PressKey(prompt, "E"));
+                    TestSession.Click(tender, "Credit Card");
+                }
+
+                Assert.Null(shown);
+
+                PersistenceManager store = TestSession.Reconnect();
+                ReceiptTender saved = store.GetEntities<ReceiptTender>(QueryStrategy.DataSourceOnly).Single(t => t.TransactionId == sale.Id);
+                Assert.Equal("CREDIT CARD", saved.TenderType);
+                Assert.Equal(54.35m, saved.Amount);
+                Assert.Equal("1111", store.GetEntities<ReceiptCharge>(QueryStrategy.DataSourceOnly).Single(c => c.ReceiptTenderId == saved.Id).MaskedCardNumber);
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+                listener.SetValue(null, null);
+                DataCapProcessor.mProcessor = null;
+                loaded.SetValue(null, false);
+                terminal.Stop();
+            }
+        }
+
+        // The Classic sales screen's gift card options, with DataCap taking prepaid cards on the
+        // card device: a card issued for 25.00 and reloaded with 10.00 holds 35.00, and Check
+        // Balance asks the device for it; each approval prints its slip.
+        [Fact]
+        public void AGiftCardIsIssuedReloadedAndItsBalanceAsked()
+        {
+            POSMain main = EndOfDayTests.LogIn(out Panel dock);
+            GlobalPM global = GlobalPM.Instance;
+            global.Workstation.DrawerMustBeOpen = false;
+            DataCapSettings prepaid = global.PersistenceManager.CreateEntity<DataCapSettings>();
+            prepaid.CompanyCode = global.CompanyCode;
+            prepaid.WorkstationId = global.Workstation.WorkstationId;
+            prepaid.EnablePrePaid = true;
+            prepaid.ProviderEnum = (int)EpsProviderEnum.DATACAP;
+            prepaid.MerchantId = "POS";
+            global.PersistenceManager.AddEntity(prepaid);
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            int port = TestSession.FreePort();
+            CardTerminal terminal = new CardTerminal();
+            terminal.Start(port);
+            FieldInfo listener = typeof(DataCap_64Bit).GetField("dataCapListener", BindingFlags.NonPublic | BindingFlags.Static);
+            FieldInfo loaded = typeof(DataCapParams).GetField("_prepaidSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static);
+            try
+            {
+                POS2_5.Properties.Settings.Default["DataCapListenerPort"] = port;
+                listener.SetValue(null, Process.GetCurrentProcess());
+                DataCapProcessor.mProcessor = new DataCapSwitch();
+                loaded.SetValue(null, false);
+                TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+                PivotSalesScreen sales = dock.Controls.OfType<PivotSalesScreen>().Single();
+
+                Assert.Equal("Approved", GiftCard(sales, "tileIssue", "25"));
+                Assert.Equal("Approved", GiftCard(sales, "tileReload", "10"));
+                Assert.Equal("Approved", GiftCard(sales, "tileBalance", null));
+                string balance = XElement.Parse(terminal.Process("<TStream><Transaction><TranType>PrePaid</TranType><TranCode>Balance</TranCode></Transaction></TStream>"))
+                    .Descendants("Balance").Single().Value;
+                Assert.Equal("35.00", balance);
+            }
+            finally
+            {
+                listener.SetValue(null, null);
+                DataCapProcessor.mProcessor = null;
+                loaded.SetValue(null, false);
+                terminal.Stop();
+            }
+        }
+
+        // Gift Card on the sales screen, one option, the amount keyed, the card swiped; returns the
+        // status the response shows once its slip is printed.
+        private static string GiftCard(PivotSalesScreen sales, string option, string amount)
+        {
+            string status = null;
+            int printed = Printed();
+            TestSession.Answer<PrePaidSalesPrompt>(prompt =>
+            {
+                TestSession.Answer<CheckTenderForm>(form =>
+                {
+                    foreach (char key in "C" + amount + "E")
+                    {
+                        TestSession.PressKey(form, key.ToString());
+                    }
+                });
+                TestSession.Answer<DataCapPrompt>(card => TestSession.Click(card, "Swipe"));
+                TestSession.Answer<EpsResponseForm>(response =>
+                {
+                    status = TestSession.Field<LabelControl>(response, "lblCmdStatus").Text;
+                    response.Close();
+                });
+                TestSession.Field<TileItem>(prompt, option).PerformItemClick();
+            });
+            sales.GetType().GetMethod("btnGiftCard_Click", TestSession.Private).Invoke(sales, new object[] { null, EventArgs.Empty });
+            // Slips print on tasks of their own; the next option waits for this one's.
+            DateTime until = DateTime.Now.AddSeconds(20);
+            while (Printed() == printed && DateTime.Now < until)
+            {
+                Application.DoEvents();
+            }
+
+            return status;
+        }
+
+        private static int Printed()
+        {
+            string folder = ConfigurationManager.AppSettings["PrinterOutputFolder"] ?? Path.Combine(Path.GetTempPath(), "POS25-printer");
+            return Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").Length : 0;
         }
 
         // The clerk keys the amount on the prompt's keypad; E swipes the card for it.

@@ -252,6 +252,11 @@ namespace EntityServices.ViewModels
         {
         }
 
+        public CouponViewModel(object coupon)
+        {
+            CopyFrom(coupon);
+        }
+
         public long Id { get; set; }
 
         public int MaxApplyOnTransaction { get; set; }
@@ -2086,6 +2091,11 @@ namespace EntityServices.ViewModels
         {
         }
 
+        public ReturnItemViewModel(object item)
+        {
+            CopyFrom(item);
+        }
+
         public long ProductId { get; set; }
 
         public string FlashBarcode { get; set; }
@@ -2289,6 +2299,56 @@ namespace EntityServices.ViewModels
         }
 
         public decimal AverageCost { get; set; }
+
+        public long Id { get; set; }
+
+        public long ProductId { get; set; }
+
+        public string Sku { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public string Description { get; set; }
+
+        public decimal CatalogPrice { get; set; }
+
+        public string Color { get; set; }
+
+        public string Size1 { get; set; }
+
+        public string Size2 { get; set; }
+
+        public long? CategoryCode { get; set; }
+
+        public long? DepartmentCode { get; set; }
+
+        public string DepartmentName { get; set; }
+
+        public bool IsTaxable { get; set; }
+
+        public bool IsNonInventory { get; set; }
+
+        public bool IsUOM { get; set; }
+
+        public bool IsVariablePrice { get; set; }
+
+        public decimal? VariableMinPrice { get; set; }
+
+        public decimal? VariableMaxPrice { get; set; }
+
+        public bool IsAgeRestricted { get; set; }
+
+        public int MinAgeRestriction { get; set; }
+
+        public bool NonCommission { get; set; }
+
+        public bool NonReturnable { get; set; }
+
+        public string Notes { get; set; }
+
+        public long? PrimaryVendorId { get; set; }
+
+        public string WeightUnit { get; set; }
     }
 
     public partial class ServicedItemAuditViewModel : BaseViewModel
@@ -3453,18 +3513,42 @@ namespace EntityServices.ViewModels
         {
         }
 
-        public WorkOrderHistoryViewModel(object woHeaderRow)
+        public WorkOrderHistoryViewModel(viewWODMinimal woHeaderRow)
         {
             CopyFrom(woHeaderRow);
+            WorkOrderNumber = woHeaderRow.WorkOrderNum;
+            WO_Notes = woHeaderRow.WONotes;
+            WO_CustomerName = woHeaderRow.WOCustomerName;
+            WO_CustomerPhone = woHeaderRow.WOCustomerPhone;
+            WO_CustomerEmail = woHeaderRow.WOCustomerEmail;
+            WO_CustomerCompany = woHeaderRow.WOCustomerCompany;
+            WO_StartDate = woHeaderRow.WOStartDate;
+            WO_DueDate = woHeaderRow.WODueDate;
         }
 
         public long WorkOrderId { get; set; }
 
+        public string WorkOrderNumber { get; set; }
+
         public string WorkOrderStatus { get; set; }
+
+        public string WO_Notes { get; set; }
+
+        public string WO_CustomerName { get; set; }
+
+        public string WO_CustomerPhone { get; set; }
+
+        public string WO_CustomerEmail { get; set; }
+
+        public string WO_CustomerCompany { get; set; }
+
+        public DateTime WO_StartDate { get; set; }
+
+        public DateTime WO_DueDate { get; set; }
 
         public long TransactionId { get; set; }
 
-        public List<WorkOrderMinimalViewModel> WorkOrderDetails { get; set; }
+        public List<WorkOrderMinimalViewModel> WorkOrderDetails { get; set; } = new List<WorkOrderMinimalViewModel>();
 
         public decimal SubTotal { get; set; }
     }
@@ -3805,6 +3889,30 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(item);
         }
+
+        public decimal Amount { get; set; }
+
+        public string ApprovalCode { get; set; }
+
+        public string CardHolderName { get; set; }
+
+        public string CardType { get; set; }
+
+        public string Date { get; set; }
+
+        public string MaskedCardNumber { get; set; }
+
+        public string StoreName { get; set; }
+
+        public DateTime? TimeStamp { get; set; }
+
+        public string TransactionNumber { get; set; }
+
+        public string TransNum { get; set; }
+
+        public string UserName { get; set; }
+
+        public bool Voided { get; set; }
     }
 
     public partial class viewInvStoreQtyAuditViewModel : BaseViewModel
@@ -4037,5 +4145,33 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(s);
         }
+
+        public decimal Amount { get; set; }
+
+        public string CardType { get; set; }
+
+        public decimal CashAdvantageAmt { get; set; }
+
+        public string CheckNumber { get; set; }
+
+        public string Reason { get; set; }
+
+        public string StoreName { get; set; }
+
+        public DateTime? TenderTimeStamp { get; set; }
+
+        public string TenderType { get; set; }
+
+        public string TransactionNumber { get; set; }
+
+        public string TransactionStatus { get; set; }
+
+        public decimal TransactionTotal { get; set; }
+
+        public string TransactionType { get; set; }
+
+        public string UserName { get; set; }
+
+        public string WorkstationName { get; set; }
     }
 }
