@@ -23,6 +23,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn NonCommissionEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "NonCommission", typeof(bool));
         public static readonly EntityColumn NonReturnableEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "NonReturnable", typeof(bool));
         public static readonly EntityColumn NotesEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "Notes", typeof(string));
+        public static readonly EntityColumn PrimaryVendorEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "PrimaryVendor", typeof(string));
         public static readonly EntityColumn PrimaryVendorIdEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "PrimaryVendorId", typeof(long));
         public static readonly EntityColumn Size1EntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "Size1", typeof(string));
         public static readonly EntityColumn Size2EntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "Size2", typeof(string));
@@ -55,6 +56,7 @@ namespace RT2_5.Models
         public bool NonCommission { get { return GetColumnValue<bool>(NonCommissionEntityColumn); } set { SetColumnValue(NonCommissionEntityColumn, value); } }
         public bool NonReturnable { get { return GetColumnValue<bool>(NonReturnableEntityColumn); } set { SetColumnValue(NonReturnableEntityColumn, value); } }
         public string Notes { get { return GetColumnValue<string>(NotesEntityColumn); } set { SetColumnValue(NotesEntityColumn, value); } }
+        public string PrimaryVendor { get { return GetColumnValue<string>(PrimaryVendorEntityColumn); } set { SetColumnValue(PrimaryVendorEntityColumn, value); } }
         public long PrimaryVendorId { get { return GetColumnValue<long>(PrimaryVendorIdEntityColumn); } set { SetColumnValue(PrimaryVendorIdEntityColumn, value); } }
         public string Size1 { get { return GetColumnValue<string>(Size1EntityColumn); } set { SetColumnValue(Size1EntityColumn, value); } }
         public string Size2 { get { return GetColumnValue<string>(Size2EntityColumn); } set { SetColumnValue(Size2EntityColumn, value); } }

@@ -136,6 +136,7 @@ namespace POS2_5.Utilities
 
 
 				x.PrimaryVendor = item.PrimaryVendor;
+				x.IsSpecialOrder = item.IsSpecialOrder;
 				x.SpiffAmount = item.SpiffAmount;
 				x.IsReturned = item.IsReturnItem;
 				x.OrigTransactionDetailId = item.OrigTransactionDetailId;
@@ -287,6 +288,7 @@ namespace POS2_5.Utilities
 						x.TotalLineItemPrice = cartItem.PriceExt;
 						x.SerialNumber = cartItem.SerialNumber?.SerialNumber;
 						x.LineItemCustomerCode = cartItem.LineItemCustomerCode;
+						x.IsSpecialOrder = cartItem.IsSpecialOrder;
 
 						if (cartItem.SerialNumber != null && !cartItem.SerialNumber.IsNullEntity)
 						{
