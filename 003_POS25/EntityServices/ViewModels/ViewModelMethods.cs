@@ -166,7 +166,7 @@ namespace EntityServices.ViewModels
 
     public partial class SearchStylesViewModel
     {
-        /// <summary>Reads the style items (products grouped by SKU) of the vendor and store chosen, newest first.</summary>
+        /// <summary>Reads the style items (products grouped by SKU, stocked ones only) of the vendor and store chosen, newest first.</summary>
         public void GetAllStyleItems(PersistenceManager pm, long companyCode, QueryStrategy strategy, ILoggingService logger, string loggingLevel)
         {
             try
@@ -174,7 +174,7 @@ namespace EntityServices.ViewModels
                 Vendor = VendorId > 0 ? EntityTools.GetVendorById(pm, strategy, VendorId, logger, loggingLevel) : null;
                 Location = string.IsNullOrEmpty(LocationName) ? null
                     : EntityTools.Query<InvGroup>(pm, strategy, "CompanyCode", companyCode).FirstOrDefault(g => g.DisplayName == LocationName);
-                var products = EntityTools.Query<Product>(pm, strategy, "CompanyCode", companyCode).Where(p => !p.Inactive);
+                var products = EntityTools.Query<Product>(pm, strategy, "CompanyCode", companyCode).Where(p => !p.Inactive && !p.IsNonInventory);
                 if (VendorId > 0)
                     products = products.Where(p => p.PrimaryVendorId == VendorId);
                 Styles = products.GroupBy(p => p.Sku).Select(g => new StyleViewModel(g.First())).ToList();

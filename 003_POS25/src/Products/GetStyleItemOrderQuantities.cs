@@ -33,7 +33,7 @@ namespace POS2_5.Products
 
             long invGroupId = location == null || location.IsNullEntity ? GlobalPM.Instance.InvGroupId : location.InvGroupId;
             _items = EntityTools.GetStyleBySku(GlobalPM.Instance.PersistenceManager, sku, invGroupId, LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.ExCoreInfo)
-                .Select(r => new StyleQuantitySelectionViewModel(r.ProductId, r.Description, sku, r.Sku, r.Size1, r.Size2, r.Color, r.StoreQty, 0m, 0m, 0m, 0m, 0m, 0m))
+                .Select(r => new StyleQuantitySelectionViewModel(r.ProductId, r.Description, sku, r.SkuExtended, r.Size1, r.Size2, r.Color, r.StoreQty, 0m, 0m, 0m, 0m, 0m, 0m))
                 .ToList();
 
             GridControl gcStyleItems = new GridControl { Dock = DockStyle.Fill };
