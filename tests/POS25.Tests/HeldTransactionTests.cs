@@ -107,6 +107,29 @@ namespace POS25.Tests
             Assert.True(voided.IsVoided);
         }
 
+        // The main window reuses the Classic screen: after a sale is held there, CREATE SALES ORDER
+        // (through the screen's View Sales Orders) and Create Estimate start it over with an empty
+        // cart, and each is held under its own type with its own line.
+        [Fact]
+        public void AfterAHeldSaleTheScreenStartsASalesOrderAndAnEstimate()
+        {
+            PivotSalesScreen sales = OpenSales(out Panel dock);
+            Hold(sales, "010000000002");
+
+            Handler(sales, "btnViewSalesOrders_Click");
+            TestSession.Click(dock.Controls.OfType<SalesOrderOptions>().Single(), "CREATE SALES ORDER");
+            Assert.Same(sales, dock.Controls.OfType<PivotSalesScreen>().Single());
+            Hold(sales, "010000000001");
+            TestSession.Send((POSMain)dock.FindForm(), POS_ScreenChangeEnums.EstimateCreate);
+            Hold(sales, "010000000007");
+
+            var stored = TestSession.Reconnect().GetEntities<Transaction>(QueryStrategy.DataSourceOnly)
+                .ToDictionary(t => t.TransactionTypeId, t => t.TransactionDetails.Single().ProductId);
+            Assert.Equal(2L, stored[(long)POS_TransactionTypeEnums.Sale]);
+            Assert.Equal(1L, stored[(long)POS_TransactionTypeEnums.SalesOrder]);
+            Assert.Equal(7L, stored[(long)POS_TransactionTypeEnums.Estimate]);
+        }
+
         private static PivotSalesScreen OpenSales(out Panel dock)
         {
             POSMain main = TestSession.OpenMain(out dock);
@@ -129,12 +152,19 @@ namespace POS25.Tests
         // The sales screen's Hold button; returns the id of the held sale.
         private static long HoldOne(PivotSalesScreen sales)
         {
-            Scan(sales, "010000000002");
+            Hold(sales, "010000000002");
+            return Held();
+        }
+
+        // Scans the barcode into the empty cart and holds the transaction.
+        private static void Hold(PivotSalesScreen sales, string barcode)
+        {
+            WaitFor(() => TestSession.Field<Control>(sales, "btnTender").Enabled);
+            Scan(sales, barcode);
             Assert.Single(TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").CartItems);
             Handler(sales, "btnHoldReceipt_Click");
             BackgroundWorker worker = TestSession.Field<BackgroundWorker>(sales, "bgwHoldReceipt");
             WaitFor(() => !worker.IsBusy && TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").CartItems.Count == 0);
-            return Held();
         }
 
         private static void Focus(HeldTransactions form, long id)

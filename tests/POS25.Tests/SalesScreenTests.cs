@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using EntityServices.Services;
+using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using DevExpress.XtraTab;
@@ -248,13 +249,77 @@ namespace POS25.Tests
             Assert.Equal(9m, store.GetEntities<InvStoreQty>(QueryStrategy.DataSourceOnly).Single(q => q.InvGroupId == 1 && q.ProductId == 4).StoreQuantity);
         }
 
-        private static PivotSalesScreen OpenSales()
+        // Special orders on a Classic sales order: Set All Special Order, then Options' Special
+        // Order POs save the lines as special orders with their products' vendors and order each
+        // on a purchase order of its vendor for the sales order.
+        [Fact]
+        public void SpecialOrderLinesAreOrderedFromTheirVendors()
+        {
+            PivotSalesScreen sales = OpenSales(POS_ScreenChangeEnums.SalesOrderCreate);
+            // Shown, the screen loads and starts as a sales order.
+            Handler(sales, "PivotSalesScreen_Load");
+            WaitFor(() => TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").TransactionTypeId == (long)POS_TransactionTypeEnums.SalesOrder);
+            foreach (string barcode in new[] { "010000000001", "010000000007" })
+            {
+                TestSession.Field<TextEdit>(sales, "txtBarcode").Text = barcode;
+                Handler(sales, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Enter));
+            }
+            Handler(sales, "setAllSpecialOrderToolStripMenuItem_Click");
+            TestSession.Answer<ClerkOptions>(options => Click(TestSession.Find(options, "Special Order POs")));
+            Handler(sales, "btnOptions_Click");
+
+            Assert.Empty(_shown);
+            PersistenceManager store = TestSession.Reconnect();
+            List<TransactionDetail> lines = store.GetEntities<TransactionDetail>(QueryStrategy.DataSourceOnly).OrderBy(d => d.ProductId).ToList();
+            Assert.Equal(new[] { "Prairie Apparel Co", "Ridge Footwear" }, lines.Select(d => d.PrimaryVendor));
+            Assert.All(lines, d => Assert.True(d.IsSpecialOrder));
+            List<PurchaseOrder> orders = store.GetEntities<PurchaseOrder>(QueryStrategy.DataSourceOnly).Where(o => o.SalesOrderId == lines[0].TransactionId).ToList();
+            Assert.Equal(new[] { 1L, 2L }, orders.Select(o => o.VendorId).OrderBy(v => v));
+            Assert.All(lines, d => Assert.Contains(store.GetEntities<PurchaseOrderDetail>(QueryStrategy.DataSourceOnly).Single(p => p.Id == d.SpecialPOId).PurchaseOrderId, orders.Select(o => o.Id)));
+        }
+
+        // View Style Matrix offers the stocked styles, not the AR payment, labour and gift-card
+        // products the login makes; two L and one M of the tee picked there go into the cart as
+        // those sizes.
+        [Fact]
+        public void SizesPickedInTheStyleMatrixGoIntoTheCartApart()
+        {
+            PivotSalesScreen sales = OpenSales();
+            List<string> styles = null;
+            TestSession.Answer<ClerkOptions>(options =>
+            {
+                TestSession.Answer<SearchStyles>(form =>
+                {
+                    GridView list = TestSession.Field<GridView>(form, "gvStyleItems");
+                    WaitFor(() => list.RowCount > 0);
+                    styles = Enumerable.Range(0, list.RowCount).Select(i => (string)list.GetRowCellValue(i, "Sku")).ToList();
+                    list.FocusedRowHandle = styles.IndexOf("1001");
+                    TestSession.Answer<GetStyleItemOrderQuantities>(matrix =>
+                    {
+                        List<StyleQuantitySelectionViewModel> sizes = TestSession.Field<List<StyleQuantitySelectionViewModel>>(matrix, "_items");
+                        sizes.Single(i => i.Size1 == "L").SelectedQty = 2;
+                        sizes.Single(i => i.Size1 == "M").SelectedQty = 1;
+                        Click(TestSession.Find(matrix, "Add Selected"));
+                    });
+                    Click(TestSession.Field<SimpleButton>(form, "btnBrowse"));
+                    Click(TestSession.Field<SimpleButton>(form, "btnAddToPO"));
+                });
+                Click(TestSession.Find(options, "View Style Matrix"));
+            });
+            Handler(sales, "btnOptions_Click");
+
+            Assert.Contains("1001", styles);
+            Assert.Empty(styles.Intersect(new[] { "ARPAYMENT", "LABOR", "GIFTCARD" }));
+            Assert.Equal(new[] { 2L, 3L, 3L }, Cart(sales).Select(i => i.ProductId).OrderBy(i => i));
+        }
+
+        private static PivotSalesScreen OpenSales(POS_ScreenChangeEnums screen = POS_ScreenChangeEnums.Sales)
         {
             POSMain main = TestSession.OpenMain(out Panel dock);
             GlobalPM.Instance.Workstation.DrawerMustBeOpen = false;
             // What the loading screen loads at startup.
             GlobalPM.Instance.TransactionTypes.ReplaceRange(GlobalPM.Instance.PersistenceManager.GetEntities<RT2_5.Models.TransactionType>(new RdbQuery(typeof(RT2_5.Models.TransactionType))));
-            TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+            TestSession.Send(main, screen);
             PivotSalesScreen sales = dock.Controls.OfType<PivotSalesScreen>().Single();
             WaitFor(() => !TestSession.Field<BackgroundWorker>(sales, "bgwInitialize").IsBusy && TestSession.Field<Control>(sales, "btnTender").Enabled);
             return sales;
