@@ -492,11 +492,11 @@ namespace EntityServices.Utilities
                 .Select(a => new TransactionAuditViewModel(a)).ToList(), new List<TransactionAuditViewModel>());
         }
 
-        /// <summary>The workstation's next transaction number: one more than the highest number of its transactions.</summary>
+        /// <summary>The workstation's next transaction number: one more than the highest number (after "&lt;workstation&gt;-") of its transactions.</summary>
         public static long GetNextTransactionSequenceFromView(PersistenceManager pm, long workstationId, QueryStrategy strategy, ILoggingService logger, string loggingLevel)
         {
             return Logged(logger, null, loggingLevel, () => Query<Transaction>(pm, strategy, "WorkstationId", workstationId)
-                .Select(t => long.TryParse(t.TransactionNumber?.ToString(), out var n) ? n : 0).DefaultIfEmpty(0).Max() + 1);
+                .Select(t => long.TryParse(t.TransactionNumber?.Split('-').Last(), out var n) ? n : 0).DefaultIfEmpty(0).Max() + 1);
         }
 
         /// <summary>Deletes an unsaved-or-saved cash tender of the given amount; true when one was found and deleted.</summary>

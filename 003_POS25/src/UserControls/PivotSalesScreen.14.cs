@@ -374,6 +374,8 @@ namespace POS2_5.UserControls
         private void ResetForNext()
         {
             _vm.Reset();
+            // The next sale gets its own number, reserved as the screen reserves its first one.
+            _vm.TransactionNumber = TransactionUtils.GetNextTransactionNumber(GlobalPM.Instance);
             _vm.IsWholesale = false;
             _vm.SelectedBillToAddress = null;
             _vm.SelectedShipToAddress = null;
