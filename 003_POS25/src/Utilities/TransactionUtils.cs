@@ -202,6 +202,8 @@ namespace POS2_5.Utilities
           if (saveResult.SaveResult is not null && saveResult.SaveResult.Ok)
             {
               vm.TransactionCreated = true;
+              // The saved lines are no longer new: a later save updates them instead of adding them again.
+              vm.CartItems.ToList().ForEach(i => i.IsNew = false);
 
               // Commissions and spiffs are read back from the cache only after the save, so the
               // cart's view models hold the saved rows with their assigned ids.
