@@ -553,10 +553,10 @@ namespace POS2_5
                                              "Print Preview?", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         ReprintReceipt(recalledTransaction);
-                        // The app goes to the main menu only after a preview. Declining leaves the
-                        // current screen in place.
-                        MainMessagePump(POS_ScreenChangeEnums.MainMenu, null);
                     }
+                    // The screen was cleared for the recall, so the app goes to the main menu
+                    // whether or not the receipt was previewed.
+                    MainMessagePump(POS_ScreenChangeEnums.MainMenu, null);
                     return;
                 }
                 // A setting value of 1 selects the modern screens. Any other value uses the

@@ -766,6 +766,9 @@ namespace POS2_5
                             if (transactionId > 0)
                             {
                                 this.ClearControls();
+                                // The flag is cleared before the recall, which may switch to the
+                                // main menu itself; that guarded call would otherwise be dropped.
+                                this._screenSwitchInProgress = false;
                                 this.RecallCustomerTransaction(transactionId);
                             }
                         }

@@ -144,7 +144,8 @@ namespace POS2_5.UserControls
         private List<CartItemViewModel> GetSelectedItems()
         {
             var items = new List<CartItemViewModel>();
-            if (_vm.CartItems.Count == 0)
+            // The cart is gone once the screen has been left (the pivot still refocuses as it is taken off the window).
+            if ((_vm.CartItems?.Count ?? 0) == 0)
             {
                 return items;
             }
