@@ -392,6 +392,8 @@ namespace POS2_5.Sales
                 // When price changes are not allowed, the editor value is not posted to the row.
                 if (!_canChangePrice) return;
                 gvItems.PostEditor();
+                // The new price is retaxed and totalled as a new quantity is.
+                RecalculateTotals();
             }
             catch (Exception ex)
             {

@@ -324,18 +324,23 @@ namespace POS2_5.Sales
         }
 
         /// <summary>
-        /// With recalculateItems, every line is retaxed for the current customer first.
+        /// Every line's tax follows its quantity and price at the rate it has; with recalculateItems,
+        /// the rates are first taken again for the current customer.
         /// </summary>
         private void RecalculateTotals(bool recalculateItems = false)
         {
             try
             {
-                if (recalculateItems)
+                foreach (var item in _vm.CartItems)
                 {
-                    foreach (var item in _vm.CartItems)
+                    if (recalculateItems)
                     {
                         item.SetTaxRates(_vm.SelectedCustomer, GlobalPM.Instance.CurrentLocationTaxRate, _vm.GetInvGroupTaxCategory(item.CategoryCode));
                         item.SetOrUpdateEntityFields();
+                    }
+                    else
+                    {
+                        item.Tax = Math.Round(item.PriceExt * item.AppliedTaxRate, 2);
                     }
                 }
                 _vm.SubTotal = _vm.CartItems.Sum(i => i.PriceExt);
