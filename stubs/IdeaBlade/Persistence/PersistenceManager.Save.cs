@@ -69,6 +69,7 @@ namespace IdeaBlade.Persistence
                     {
                         WriteToStore(entity);
                     }
+                    KeepTotalPayments(pending);
                     try
                     {
                         _store.Save();
@@ -95,6 +96,45 @@ namespace IdeaBlade.Persistence
                     checkpoint.Saved(pending);
                 }
                 return new SaveResult(true, SaveOperation.Save, null, new Entity[0]);
+            }
+        }
+
+        /// <summary>
+        /// What the database keeps for a sale: its TotalPayments, the sum of its tenders' amounts, set as the sale or its
+        /// tenders are saved. The manager's cached sale reads the new value back.
+        /// </summary>
+        private void KeepTotalPayments(List<Entity> saved)
+        {
+            DataTable sales = _store.FindTable("Transaction");
+            DataTable tenders = _store.FindTable("ReceiptTender");
+            List<long> ids = saved.Select(e => e.EntityTable.Schema.TableName == "Transaction" ? e.ReadValue("Id")
+                    : e.EntityTable.Schema.TableName == "ReceiptTender" ? e.ReadValue("TransactionId") : null)
+                .Select(id => ValueConvert.To(id, typeof(long))).OfType<long>().Distinct().ToList();
+            if (ids.Count == 0 || sales == null || !sales.Columns.Contains("TotalPayments"))
+            {
+                return;
+            }
+            foreach (long id in ids)
+            {
+                decimal paid = _store.Rows(tenders).Where(r => r.RowState != DataRowState.Deleted && Equals(ValueConvert.To(r["TransactionId"], typeof(long)), id))
+                    .Sum(r => ValueConvert.To(r["Amount"], typeof(decimal)) is decimal amount ? amount : 0m);
+                DataRow sale = _store.Rows(sales).FirstOrDefault(r => r.RowState != DataRowState.Deleted && Equals(ValueConvert.To(r["Id"], typeof(long)), id));
+                if (sale == null)
+                {
+                    continue;
+                }
+                sale["TotalPayments"] = ValueConvert.To(paid, sales.Columns["TotalPayments"].DataType);
+                Entity cached = _tables.Values.Where(t => t.Schema.TableName == "Transaction").SelectMany(t => t.Rows.Cast<Entity>())
+                    .FirstOrDefault(e => e.RowState != DataRowState.Deleted && Equals(ValueConvert.To(e["Id"], typeof(long)), id));
+                if (cached != null && cached.Table.Columns.Contains("TotalPayments") && !Equals(cached["TotalPayments"], paid))
+                {
+                    bool unchanged = cached.RowState == DataRowState.Unchanged;
+                    cached["TotalPayments"] = paid;
+                    if (unchanged)
+                    {
+                        cached.AcceptChanges();
+                    }
+                }
             }
         }
 
