@@ -78,7 +78,7 @@ namespace POS25.Tests
         }
 
         // After a sale to a customer, the customer's transaction history recalls it; a completed
-        // sale is not reopened, the main window offers its receipt instead.
+        // sale is not reopened, the main window offers its receipt instead, then shows the main menu.
         [Fact]
         public void ACustomersPastSaleIsRecalledFromTheHistory()
         {
@@ -117,6 +117,7 @@ namespace POS25.Tests
 
             Assert.Equal(sale.Id, recalled);
             Assert.Contains("Complete", asked);
+            Assert.IsType<POS2_5.MainMenu>(dock.Controls.Cast<Control>().SingleOrDefault());
         }
 
         // A completed sale of one tee to the customer, as the sales screen leaves it.
