@@ -32,7 +32,7 @@ namespace POS2_5.Customers
         /// </summary>
         public AddOrUpdateCustomer(Customer customer, bool readOnly, bool allowWoRecall) : this()
         {
-            _customer = customer;
+            _customer = ResultingCustomer = customer;
             _isNewCustomer = false;
             _allowWoRecall = allowWoRecall;
             btnSave.Enabled = !readOnly;
@@ -210,7 +210,24 @@ namespace POS2_5.Customers
                 _vm.AddAuditToSave(audit);
             }
 
-            return _vm.UpdateCustomerAndSave(GlobalPM.Instance.Employee.EmployeeId);
+            // A modified AR balance is audited as a charge of the difference.
+            if (!_isNewCustomer && _vm.ARBalance != _customer.ARBalance)
+            {
+                ArAudit arAudit = ArAuditUtility.CreateArAuditRecord(new ArAuditParams(GlobalPM.Instance.PersistenceManager, _customer, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo)
+                {
+                    ARBalance = _customer.ARBalance,
+                    ChargeAmount = _vm.ARBalance - _customer.ARBalance,
+                    InvGroupId = GlobalPM.Instance.InvGroupId,
+                    WorkstationId = GlobalPM.Instance.Workstation.WorkstationId,
+                    EmployeeId = GlobalPM.Instance.Employee.EmployeeId
+                });
+                _ = GlobalPM.Instance.SaveEntities_NoRejectChanges(new EntityList<Entity> { arAudit }, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
+            }
+
+            Customer saved = _vm.UpdateCustomerAndSave(GlobalPM.Instance.Employee.EmployeeId);
+            // The box shows the id the save generated, so a later save keeps it.
+            txtCustomerId.EditValue = saved?.CustomerId;
+            return saved;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
