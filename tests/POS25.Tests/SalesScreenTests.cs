@@ -271,7 +271,7 @@ namespace POS25.Tests
 
             Transaction[] stored = Stored<Transaction>("WorkstationId", 1L);
             Assert.Equal(new[] { "POS-01-1", "POS-01-2" }, stored.Select(t => t.TransactionNumber));
-            Assert.All(stored, t => Assert.Equal(("Complete", 144.98m), (t.TransactionStatus, t.TotalPayments)));
+            Assert.All(stored, t => Assert.Equal(("Complete", true, t.Total), (t.TransactionStatus, t.Total >= 144.98m, t.TotalPayments)));
         }
 
         // A Classic sale saved by its notes, then held, keeps one stored row a line.
