@@ -11,6 +11,7 @@ using EntityServices.Services;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
+using IdeaBlade.Util;
 using DevExpress.XtraTab;
 using EntityServices.Enums;
 using POS2_5;
@@ -24,6 +25,7 @@ using POS2_5.SpeedMenu;
 using POS2_5.Prompts;
 using POS2_5.TenderScreens;
 using POS2_5.UserControls;
+using POS2_5.Utilities;
 using POS2_5.ViewModels;
 using RT2_5.Models;
 using Xunit;
@@ -35,6 +37,7 @@ namespace POS25.Tests
     [Collection("Program")]
     public class SalesScreenTests : IDisposable
     {
+        private const string Tee = "010000000001", Boot = "010000000007";
         private readonly List<string> _shown = new List<string>();
         private readonly EventHandler<XtraMessageShowingArgs> _answer;
 
@@ -249,15 +252,103 @@ namespace POS25.Tests
             Assert.Equal(9m, store.GetEntities<InvStoreQty>(QueryStrategy.DataSourceOnly).Single(q => q.InvGroupId == 1 && q.ProductId == 4).StoreQuantity);
         }
 
+        // Two sales paid in cash on the Classic screen are numbered in turn after the workstation,
+        // and each is stored complete with its payments.
+        [Fact]
+        public void ClassicSalesAreNumberedInTurnAndPaidInFull()
+        {
+            PivotSalesScreen sales = OpenSales();
+            for (int i = 0; i < 2; i++)
+            {
+                Scan(sales, Tee, Boot);
+                TestSession.Answer<TenderForm>(tender =>
+                {
+                    TestSession.Answer<CashTenderForm>(cash => Click(TestSession.Field<SimpleButton>(cash, "btnExact")));
+                    Handler(tender, "btnCash_Click");
+                    Handler(tender, "btnAccept_Click");
+                });
+                Handler(sales, "btnTender_Click");
+            }
+
+            Transaction[] stored = Stored<Transaction>("WorkstationId", 1L);
+            Assert.Equal(new[] { "POS-01-1", "POS-01-2" }, stored.Select(t => t.TransactionNumber));
+            Assert.All(stored, t => Assert.Equal(("Complete", true, t.Total), (t.TransactionStatus, t.Total >= 144.98m, t.TotalPayments)));
+        }
+
+        // A Classic sale saved by its notes, then held, keeps one stored row a line.
+        [Fact]
+        public void AClassicSaleSavedTwiceKeepsOneRowALine()
+        {
+            PivotSalesScreen sales = OpenSales();
+            Scan(sales, Tee, "010000000002", Boot);
+            long id = SaveByNotes(sales);
+
+            Handler(sales, "btnHoldReceipt_Click");
+            WaitFor(() => !TestSession.Field<BackgroundWorker>(sales, "bgwHoldReceipt").IsBusy && Cart(sales).Count == 0);
+
+            Assert.Equal("Held", Stored<Transaction>("Id", id).Single().TransactionStatus);
+            Assert.Equal(3, Stored<TransactionDetail>("TransactionId", id).Length);
+        }
+
+        // Exit, then Void, on a saved Classic sale voids it and goes back to the main menu, from
+        // which the sales screen opens again.
+        [Fact]
+        public void LeavingTheClassicScreenWithVoidGoesBackToTheMainMenu()
+        {
+            PivotSalesScreen sales = OpenSales(shown: true);
+            Control dock = sales.Parent;
+            GlobalPM.Instance.CompanyInfo.BypassVoidReason = true;
+            Scan(sales, Tee);
+            long id = SaveByNotes(sales);
+
+            TestSession.Answer<VoidTransactionPrompt>(prompt => TestSession.Click(prompt, "Void"));
+            Handler(sales, "btnLeaveSales_Click");
+
+            Assert.IsType<POS2_5.MainMenu>(dock.Controls.Cast<Control>().SingleOrDefault());
+            Assert.Equal("Voided", Stored<Transaction>("Id", id).Single().TransactionStatus);
+            TestSession.Click(dock.Controls[0], "SALES");
+            Assert.IsType<PivotSalesScreen>(dock.Controls.Cast<Control>().SingleOrDefault());
+            dock.FindForm().Hide();
+        }
+
+        // On the Modern screen a second tee scanned, a changed quantity and a changed price are
+        // retaxed (8.75%), and the held sale is stored with that tax.
+        [Fact]
+        public void ModernLinesAreRetaxedWhenQuantityOrPriceChanges()
+        {
+            POSMain main = TestSession.OpenMain(out Panel dock);
+            POSQuickRefreshCacheDataUtil.LoadInvGroup(GlobalPM.Instance);
+            GlobalPM.Instance.Workstation.ActiveSalesScreen = 1;
+            TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+            SalesScreen modern = dock.Controls.OfType<SalesScreen>().Single();
+            Handler(modern, "SalesScreen_Load");
+            Scan(modern, Tee, Tee, Boot);
+            SimpleSalesScreenViewModel vm = TestSession.Field<SimpleSalesScreenViewModel>(modern, "_vm");
+            Assert.Equal(("1001", 2m), (vm.CartItems[0].Sku, vm.CartItems[0].Quantity));
+            Assert.Equal(13.99m, vm.TotalTax);
+
+            GridView grid = TestSession.Field<GridView>(modern, "gvItems");
+            grid.FocusedRowHandle = 1;
+            modern.GetType().GetMethod("repositoryItemQuantity_EditValueChanged", TestSession.Private).Invoke(modern, new object[] { new SpinEdit { EditValue = 2m }, EventArgs.Empty });
+            Assert.Equal(25.37m, vm.TotalTax);
+            grid.SetRowCellValue(1, TestSession.Field<DevExpress.XtraGrid.Columns.GridColumn>(modern, "colPrice"), 119.99m);
+            Handler(modern, "repositoryItemPrice_EditValueChanged");
+            Assert.Equal(23.62m, vm.TotalTax);
+
+            Handler(modern, "btnHold_Click");
+            WaitFor(() => !TestSession.Field<BackgroundWorker>(modern, "bgwHoldTransaction").IsBusy && vm.CartItems.Count == 0);
+            Transaction held = Stored<Transaction>("TransactionStatus", "Held").Single();
+            Assert.Equal(23.62m, held.Taxes);
+            Assert.Equal(23.62m, Stored<TransactionDetail>("TransactionId", held.Id).Sum(d => d.Tax));
+        }
+
         // Special orders on a Classic sales order: Set All Special Order, then Options' Special
         // Order POs save the lines as special orders with their products' vendors and order each
         // on a purchase order of its vendor for the sales order.
         [Fact]
         public void SpecialOrderLinesAreOrderedFromTheirVendors()
         {
-            PivotSalesScreen sales = OpenSales(POS_ScreenChangeEnums.SalesOrderCreate);
-            // Shown, the screen loads and starts as a sales order.
-            Handler(sales, "PivotSalesScreen_Load");
+            PivotSalesScreen sales = OpenSales(true, POS_ScreenChangeEnums.SalesOrderCreate);
             WaitFor(() => TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").TransactionTypeId == (long)POS_TransactionTypeEnums.SalesOrder);
             foreach (string barcode in new[] { "010000000001", "010000000007" })
             {
@@ -313,9 +404,11 @@ namespace POS25.Tests
             Assert.Equal(new[] { 2L, 3L, 3L }, Cart(sales).Select(i => i.ProductId).OrderBy(i => i));
         }
 
-        private static PivotSalesScreen OpenSales(POS_ScreenChangeEnums screen = POS_ScreenChangeEnums.Sales)
+        // The main window is shown (as on a desk) when shown is set.
+        private static PivotSalesScreen OpenSales(bool shown = false, POS_ScreenChangeEnums screen = POS_ScreenChangeEnums.Sales)
         {
-            POSMain main = TestSession.OpenMain(out Panel dock);
+            Panel dock;
+            POSMain main = shown ? ShownMain.LogIn(out dock) : TestSession.OpenMain(out dock);
             GlobalPM.Instance.Workstation.DrawerMustBeOpen = false;
             // What the loading screen loads at startup.
             GlobalPM.Instance.TransactionTypes.ReplaceRange(GlobalPM.Instance.PersistenceManager.GetEntities<RT2_5.Models.TransactionType>(new RdbQuery(typeof(RT2_5.Models.TransactionType))));
@@ -375,6 +468,61 @@ namespace POS25.Tests
             RdbQuery query = new RdbQuery(typeof(Transaction));
             query.AddClause(TransactionDataRow.TransactionStatusEntityColumn, EntityQueryOp.EQ, "Complete");
             return TestSession.Reconnect().GetEntities<Transaction>(query, QueryStrategy.DataSourceOnly).SingleOrDefault();
+        }
+
+        // Scans each barcode into the barcode box, waiting for its unit in the cart.
+        private static void Scan(Control sales, params string[] barcodes)
+        {
+            foreach (string barcode in barcodes)
+            {
+                decimal units = Units(sales);
+                TestSession.Field<TextEdit>(sales, "txtBarcode").Text = barcode;
+                Handler(sales, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Enter));
+                WaitFor(() => Units(sales) == units + 1);
+            }
+        }
+
+        private static decimal Units(Control sales)
+        {
+            return sales is PivotSalesScreen pivot ? Cart(pivot).Sum(i => i.Quantity) : TestSession.Field<SimpleSalesScreenViewModel>(sales, "_vm").CartItems.Sum(i => i.Quantity);
+        }
+
+        // The Classic Notes button saves the sale before it shows the comments; returns its id.
+        private static long SaveByNotes(PivotSalesScreen sales)
+        {
+            TestSession.Answer<CommentsForm>(form => form.Close());
+            Handler(sales, "btnTransactionNotes_Click");
+            return TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").Transaction.Id;
+        }
+
+        private static T[] Stored<T>(string column, object value) where T : Entity
+        {
+            return TestSession.Reconnect().GetEntities<T>(QueryStrategy.DataSourceOnly).Where(e => Equals(e[column], value)).ToArray();
+        }
+
+        // The main window shown, behind the licence, with the manager logged in.
+        private sealed class ShownMain : POSMain
+        {
+            private ShownMain() : base(IdeaBladeConfig.Instance)
+            {
+            }
+
+            public static POSMain LogIn(out Panel dock)
+            {
+                TestSession.StartBehindLicence();
+                POSMain main = new ShownMain();
+                TestSession.StartBehindLicence();
+                dock = (Panel)typeof(POSMain).GetField("dockPanel", TestSession.Private).GetValue(main);
+                main.Show();
+                TestSession.Send(main, POS_ScreenChangeEnums.Login);
+                Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
+                return main;
+            }
+
+            // The licence check runs from Load; the test begins behind it.
+            protected override void OnLoad(EventArgs e)
+            {
+            }
         }
 
         private static TileItem Tile(Control parent, string text)

@@ -144,7 +144,8 @@ namespace POS2_5.UserControls
         private List<CartItemViewModel> GetSelectedItems()
         {
             var items = new List<CartItemViewModel>();
-            if (_vm.CartItems.Count == 0)
+            // The cart is gone once the screen has been left (the pivot still refocuses as it is taken off the window).
+            if ((_vm.CartItems?.Count ?? 0) == 0)
             {
                 return items;
             }
@@ -374,6 +375,8 @@ namespace POS2_5.UserControls
         private void ResetForNext()
         {
             _vm.Reset();
+            // The next sale gets its own number, reserved as the screen reserves its first one.
+            _vm.TransactionNumber = TransactionUtils.GetNextTransactionNumber(GlobalPM.Instance);
             _vm.IsWholesale = false;
             _vm.SelectedBillToAddress = null;
             _vm.SelectedShipToAddress = null;
