@@ -90,6 +90,83 @@ namespace POS25.Tests
             Assert.Equal(12.34m, listed.Total);
         }
 
+        // The same sold lines, a small and a medium tee and a boot, then a small tee for Riley
+        // Brooks: each product sales tile groups them by what its name says, with their totals.
+        [Fact]
+        public void TheProductSalesReportsGroupTheSoldLinesEachByItsName()
+        {
+            ReportingBaseUserControlV2 reports = OpenReports();
+            Sold(null, 1, 2, 7);
+            Transaction riley = Sold(2L, 1);
+
+            ProductSalesReportRow[] departments = Rows(reports, "tileSalesByDepartment");
+            Assert.Equal(new[] { "Apparel", "Footwear" }, departments.Select(r => r.Department));
+            Assert.Equal(new[] { 2, 1 }, departments.Select(r => r.Transactions));
+            Assert.Equal(new[] { 3m, 1m }, departments.Select(r => r.Quantity));
+            Assert.Equal(new[] { 30m, 10m }, departments.Select(r => r.Total));
+            Assert.Equal(new[] { 12m, -50m }, departments.Select(r => r.Margin));
+
+            ProductSalesReportRow top = Rows(reports, "tileTopSellers").First();
+            Assert.Equal("S", top.SkuExtended);
+            Assert.Equal(2m, top.Quantity);
+            ProductSalesReportRow hour = Assert.Single(Rows(reports, "tileHourlyUnitsSold"));
+            Assert.Equal(riley.EndDate.Value.Hour, hour.Hour);
+            Assert.Equal(4m, hour.Quantity);
+            ProductSalesReportRow employee = Assert.Single(Rows(reports, "tileEmployeeSales"));
+            Assert.Equal("manager", employee.Employee);
+            Assert.Equal(20m, employee.AveragePerTransaction);
+
+            ProductSalesReportRow[] cities = Rows(reports, "tileCustMarketingCity");
+            Assert.Equal(new[] { null, "Springfield" }, cities.Select(r => r.City));
+            Assert.Equal("Riley Brooks", cities[1].Customer);
+            Assert.Equal("217-555-0122", cities[1].Phone);
+            Assert.Equal(10m, cities[1].Total);
+            Assert.Equal(new[] { 30m, 10m }, Rows(reports, "tileCustomerHistorySummary").Select(r => r.Total));
+        }
+
+        // Sales Order Job Cost totals each open sales order's price against its cost.
+        [Fact]
+        public void TheJobCostReportTotalsEachOpenSalesOrder()
+        {
+            ReportingBaseUserControlV2 reports = OpenReports();
+            Transaction order = Sold(2L, 1, 7);
+            order.TransactionTypeId = (long)POS_TransactionTypeEnums.SalesOrder;
+            order.TransactionStatus = "Held";
+            Assert.True(GlobalPM.Instance.SaveEntities_NoRejectChanges(LoggingService.Instance, GlobalPM.Instance.LoggingLevel).SaveResult.Ok);
+
+            ProductSalesReportRow job = Assert.Single(Rows(reports, "tileSalesOrderJobCost"));
+            Assert.Equal(order.TransactionNumber, job.TransactionNumber);
+            Assert.Equal(20m, job.Total);
+            Assert.Equal(66m, job.Cost);
+        }
+
+        // A completed sale of today, for the customer, of one unit of each product at 10.00, the
+        // line costing what the product costs.
+        private static Transaction Sold(long? customerCode, params long[] products)
+        {
+            GlobalPM global = GlobalPM.Instance;
+            Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Complete", (int)EntityServices.Enums.TransactionTypeEnums.Sale, string.Empty);
+            sale.CustomerCode = customerCode;
+            sale.EndDate = DateTime.Now;
+            foreach (long product in products)
+            {
+                TransactionDetail line = TransactionDetail.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, sale.Id);
+                line.ProductId = product;
+                line.Quantity = 1;
+                line.TotalLineItemPrice = 10m;
+                line.Cost = product == 7 ? 60m : 6m;
+            }
+
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            return sale;
+        }
+
+        private static ProductSalesReportRow[] Rows(ReportingBaseUserControlV2 reports, string tile)
+        {
+            return Run<ProductSalesReportsForm>(reports, tile, form => (IList)Field<GridControl>(form, "gcReport").DataSource).Cast<ProductSalesReportRow>().ToArray();
+        }
+
         // Clicks the report's tile and, in the report form it opens, Refresh Data with the form's
         // own dates (the last week through today); returns the rows the form bound.
         private static IList Run<T>(ReportingBaseUserControlV2 reports, string tile, Func<T, IList> bound) where T : Form

@@ -67,6 +67,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn SoldQtyEntityColumn = new EntityColumn(typeof(viewProductSales), "SoldQty", typeof(decimal));
         public static readonly EntityColumn SpecialTaxAmountEntityColumn = new EntityColumn(typeof(viewProductSales), "SpecialTaxAmount", typeof(decimal));
         public static readonly EntityColumn StateTaxAmountEntityColumn = new EntityColumn(typeof(viewProductSales), "StateTaxAmount", typeof(decimal));
+        public static readonly EntityColumn StoreNameEntityColumn = new EntityColumn(typeof(viewProductSales), "StoreName", typeof(string));
         public static readonly EntityColumn StoreAddress1EntityColumn = new EntityColumn(typeof(viewProductSales), "StoreAddress1", typeof(string));
         public static readonly EntityColumn StoreAddress2EntityColumn = new EntityColumn(typeof(viewProductSales), "StoreAddress2", typeof(string));
         public static readonly EntityColumn StoreCityEntityColumn = new EntityColumn(typeof(viewProductSales), "StoreCity", typeof(string));
@@ -78,6 +79,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn TobaccoTaxAmountEntityColumn = new EntityColumn(typeof(viewProductSales), "TobaccoTaxAmount", typeof(decimal));
         public static readonly EntityColumn TotalLineItemPriceEntityColumn = new EntityColumn(typeof(viewProductSales), "TotalLineItemPrice", typeof(decimal));
         public static readonly EntityColumn TransactionAgeEntityColumn = new EntityColumn(typeof(viewProductSales), "TransactionAge", typeof(int));
+        public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(viewProductSales), "TransactionId", typeof(long));
         public static readonly EntityColumn TransactionNumberEntityColumn = new EntityColumn(typeof(viewProductSales), "TransactionNumber", typeof(string));
         public static readonly EntityColumn TransactionStatusEntityColumn = new EntityColumn(typeof(viewProductSales), "TransactionStatus", typeof(string));
         public static readonly EntityColumn TransactionTypeEntityColumn = new EntityColumn(typeof(viewProductSales), "TransactionType", typeof(string));
@@ -150,6 +152,7 @@ namespace RT2_5.Models
         public decimal SoldQty { get { return GetColumnValue<decimal>(SoldQtyEntityColumn); } set { SetColumnValue(SoldQtyEntityColumn, value); } }
         public decimal SpecialTaxAmount { get { return GetColumnValue<decimal>(SpecialTaxAmountEntityColumn); } set { SetColumnValue(SpecialTaxAmountEntityColumn, value); } }
         public decimal StateTaxAmount { get { return GetColumnValue<decimal>(StateTaxAmountEntityColumn); } set { SetColumnValue(StateTaxAmountEntityColumn, value); } }
+        public string StoreName { get { return GetColumnValue<string>(StoreNameEntityColumn); } set { SetColumnValue(StoreNameEntityColumn, value); } }
         public string StoreAddress1 { get { return GetColumnValue<string>(StoreAddress1EntityColumn); } set { SetColumnValue(StoreAddress1EntityColumn, value); } }
         public string StoreAddress2 { get { return GetColumnValue<string>(StoreAddress2EntityColumn); } set { SetColumnValue(StoreAddress2EntityColumn, value); } }
         public string StoreCity { get { return GetColumnValue<string>(StoreCityEntityColumn); } set { SetColumnValue(StoreCityEntityColumn, value); } }
@@ -161,6 +164,7 @@ namespace RT2_5.Models
         public decimal TobaccoTaxAmount { get { return GetColumnValue<decimal>(TobaccoTaxAmountEntityColumn); } set { SetColumnValue(TobaccoTaxAmountEntityColumn, value); } }
         public decimal TotalLineItemPrice { get { return GetColumnValue<decimal>(TotalLineItemPriceEntityColumn); } set { SetColumnValue(TotalLineItemPriceEntityColumn, value); } }
         public int TransactionAge { get { return GetColumnValue<int>(TransactionAgeEntityColumn); } set { SetColumnValue(TransactionAgeEntityColumn, value); } }
+        public long TransactionId { get { return GetColumnValue<long>(TransactionIdEntityColumn); } set { SetColumnValue(TransactionIdEntityColumn, value); } }
         public string TransactionNumber { get { return GetColumnValue<string>(TransactionNumberEntityColumn); } set { SetColumnValue(TransactionNumberEntityColumn, value); } }
         public string TransactionStatus { get { return GetColumnValue<string>(TransactionStatusEntityColumn); } set { SetColumnValue(TransactionStatusEntityColumn, value); } }
         public string TransactionType { get { return GetColumnValue<string>(TransactionTypeEntityColumn); } set { SetColumnValue(TransactionTypeEntityColumn, value); } }
