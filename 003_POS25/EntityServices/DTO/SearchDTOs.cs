@@ -973,6 +973,8 @@ namespace EntityServices.DTO
 
         public long? CompanyCode { get; set; }
 
+        public long? InvGroupId { get; set; }
+
         public long? WorkstationId { get; set; }
 
         [Filter("EndDate", EntityQueryOp.GE)]

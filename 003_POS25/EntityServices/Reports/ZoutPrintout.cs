@@ -23,13 +23,16 @@ namespace EntityServices.Reports
         private readonly float _width;
 
         public ZoutPrintout()
-            : this("Z-Out", 280f, true)
+            : this(null, 280f, true)
         {
             RollPaper = true;
             PageWidth = 330;
         }
 
-        /// <summary>The printout with its title and width; without sales it shows the period, the tenders and the drawer.</summary>
+        /// <summary>
+        /// The printout with its title (null: the Z-out's own, Z-Out or X-Out) and width; without sales it shows the
+        /// period, the tenders and the drawer.
+        /// </summary>
         protected ZoutPrintout(string title, float width, bool withSales)
         {
             _width = width;
@@ -38,7 +41,9 @@ namespace EntityServices.Reports
             _detail.BeforePrint += (sender, e) => Arrange();
 
             var period = AddTable();
-            AddRow(period, title, null, true);
+            var heading = AddRow(period, title, null, true);
+            if (title == null)
+                heading.Cells[0].ExpressionBindings.Add(new ExpressionBinding("Text", "[Title]"));
             AddLine(period, "Workstation", "WorkstationName", null);
             AddLine(period, "From", "StartTime", "{0:g}");
             AddLine(period, "To", "EndTime", "{0:g}");
@@ -153,7 +158,7 @@ namespace EntityServices.Reports
     public class ZoutPrintoutLetter : ZoutPrintout
     {
         public ZoutPrintoutLetter()
-            : base("Z-Out", 750f, true)
+            : base(null, 750f, true)
         {
         }
     }

@@ -3709,7 +3709,7 @@ namespace EntityServices.ViewModels
 
         public DateTime EndTime { get; set; }
 
-        public long WorkstationId { get; set; }
+        public long? WorkstationId { get; set; }
 
         public List<DepartmentSalesViewModel> DepartmentSales { get; set; }
 

@@ -9,6 +9,10 @@ namespace EntityServices.ViewModels
     /// </summary>
     public partial class ZoutViewModel
     {
+        /// <summary>Z-Out, or X-Out for the figures as they stand; the Z-out printouts show it as their title.</summary>
+        public string Title { get; set; }
+
+        /// <summary>The workstation, or the store's name when WorkstationId is null (the store X-out).</summary>
         public string WorkstationName { get; set; }
 
         public decimal OpeningAmount { get; set; }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using EntityServices.Services;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
@@ -8,31 +9,90 @@ using RT2_5.Models;
 namespace POS2_5.Reporting
 {
     /// <summary>
-    /// Builds the Z-out (and X-out) of this workstation: the period from its drawer's last opening count (from the start
-    /// of today when it has none) to now, the completed sales of the period, the tenders taken at the workstation by
-    /// tender type and the cash the drawer should hold. The department and hourly sales are added when it is printed.
+    /// Builds the Z-out (and X-out) of this workstation: the period from its drawer's last count (from the start of today
+    /// when it has none) to now, the completed sales of the period, the tenders taken at the workstation by tender type
+    /// and the cash the drawer should hold. An opening count starts the period with its amount; the closing count that
+    /// RunZout leaves starts it with an empty drawer. The department and hourly sales are added when it is printed.
     /// </summary>
     public class ZoutProcessing
     {
         public ZoutViewModel BuildZout()
         {
+            return BuildZout(GlobalPM.Instance.Workstation.WorkstationId, GlobalPM.Instance.WorkstationName);
+        }
+
+        /// <summary>The X-out: the Z-out's figures as they stand, closing nothing.</summary>
+        public ZoutViewModel BuildXout()
+        {
+            var xout = BuildZout();
+            xout.Title = "X-Out";
+            return xout;
+        }
+
+        /// <summary>The store X-out: every workstation of the store, each over its own drawer's period, added up.</summary>
+        public ZoutViewModel BuildXoutStore()
+        {
+            var gpm = GlobalPM.Instance;
+            var query = new RdbQuery(typeof(Workstation));
+            query.AddClause(WorkstationDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, gpm.InvGroupId);
+            var parts = gpm.PersistenceManager.GetEntities<Workstation>(query, gpm.GetQueryStrategy()).Select(w => BuildZout(w.WorkstationId, w.WorkstationName)).ToList();
+            return new ZoutViewModel
+            {
+                Title = "X-Out",
+                WorkstationName = gpm.InvGroupName,
+                StartTime = parts.Min(p => p.StartTime),
+                EndTime = parts.Max(p => p.EndTime),
+                OpeningAmount = parts.Sum(p => p.OpeningAmount),
+                TransactionCount = parts.Sum(p => p.TransactionCount),
+                Subtotal = parts.Sum(p => p.Subtotal),
+                TotalDiscounts = parts.Sum(p => p.TotalDiscounts),
+                Taxes = parts.Sum(p => p.Taxes),
+                Total = parts.Sum(p => p.Total),
+                Tenders = parts.SelectMany(p => p.Tenders).GroupBy(t => t.TenderType).OrderBy(g => g.Key)
+                    .Select(g => new ReceiptTenderViewModel { TenderType = g.Key, Amount = g.Sum(t => t.Amount) }).ToList(),
+                CashTotal = parts.Sum(p => p.CashTotal)
+            };
+        }
+
+        /// <summary>
+        /// The Z-out: the figures of BuildZout, then the drawer's period is closed by a closing count of the cash it
+        /// should hold, so the next sale asks for an opening count and the next Z-out starts from here.
+        /// </summary>
+        public ZoutViewModel RunZout()
+        {
+            var gpm = GlobalPM.Instance;
+            var zout = BuildZout();
+            var count = CashDrawerCount.Create(gpm.PersistenceManager, gpm.CompanyCode, LoggingService.Instance, gpm.LoggingLevel);
+            count.WorkstationId = gpm.Workstation.WorkstationId;
+            count.InvGroupId = gpm.InvGroupId;
+            count.EmployeeId = gpm.Employee.EmployeeId;
+            count.CountDate = zout.EndTime;
+            count.CountAmount = zout.ExpectedCash;
+            count.IsOpeningCount = false;
+            var result = gpm.SaveEntitesSafely(new EntityList<Entity> { count }, LoggingService.Instance, gpm.LoggingLevel);
+            if (result.SaveResult == null || !result.SaveResult.Ok)
+                throw new InvalidOperationException("The drawer's closing count was not saved.");
+            return zout;
+        }
+
+        private ZoutViewModel BuildZout(long workstationId, string workstationName)
+        {
             var gpm = GlobalPM.Instance;
             var pm = gpm.PersistenceManager;
             var strategy = gpm.GetQueryStrategy();
-            long workstationId = gpm.Workstation.WorkstationId;
 
             var countQuery = new RdbQuery(typeof(CashDrawerCount));
             countQuery.AddClause(CashDrawerCountDataRow.WorkstationIdEntityColumn, EntityQueryOp.EQ, workstationId);
-            countQuery.AddClause(CashDrawerCountDataRow.IsOpeningCountEntityColumn, EntityQueryOp.EQ, true);
-            var opening = pm.GetEntities<CashDrawerCount>(countQuery, strategy).OrderByDescending(c => c.CountDate).FirstOrDefault();
+            var last = pm.GetEntities<CashDrawerCount>(countQuery, strategy).OrderByDescending(c => c.CountDate).FirstOrDefault();
 
             var zout = new ZoutViewModel
             {
+                Title = "Z-Out",
                 WorkstationId = workstationId,
-                WorkstationName = gpm.WorkstationName,
-                StartTime = opening?.CountDate ?? DateTime.Today,
+                WorkstationName = workstationName,
+                StartTime = last?.CountDate ?? DateTime.Today,
                 EndTime = DateTime.Now,
-                OpeningAmount = opening?.CountAmount ?? 0
+                OpeningAmount = last != null && last.IsOpeningCount ? last.CountAmount : 0
             };
 
             var salesQuery = new RdbQuery(typeof(Transaction));

@@ -1163,7 +1163,7 @@ namespace POS2_5.Sales
         #region Drawer, employees and counts
         private void bgwXout_DoWork(object sender, DoWorkEventArgs e)
         {
-            _xoutData = new ZoutProcessing().BuildZout();
+            _xoutData = new ZoutProcessing().BuildXout();
         }
 
         private void bgwXout_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1177,7 +1177,7 @@ namespace POS2_5.Sales
 
         private void bgwZOut_DoWork(object sender, DoWorkEventArgs e)
         {
-            _zoutItem = new ZoutProcessing().BuildZout();
+            _zoutItem = new ZoutProcessing().RunZout();
         }
 
         private void bgwZOut_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

@@ -1267,7 +1267,7 @@ namespace POS2_5.Sales
 
         private void bgwXout_DoWork(object sender, DoWorkEventArgs e)
         {
-            _xoutData = new ZoutProcessing().BuildZout();
+            _xoutData = new ZoutProcessing().BuildXout();
         }
 
         private void bgwXout_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1281,7 +1281,7 @@ namespace POS2_5.Sales
 
         private void bgwZOut_DoWork(object sender, DoWorkEventArgs e)
         {
-            _zoutItem = new ZoutProcessing().BuildZout();
+            _zoutItem = new ZoutProcessing().RunZout();
         }
 
         private void bgwZOut_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

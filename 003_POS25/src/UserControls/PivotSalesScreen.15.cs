@@ -638,7 +638,7 @@ namespace POS2_5.UserControls
         #region Workers and timers
         private void bgwZoutProcessing_DoWork(object sender, DoWorkEventArgs e)
         {
-            e.Result = new Reporting.ZoutProcessing().BuildZout();
+            e.Result = new Reporting.ZoutProcessing().RunZout();
         }
 
         private void bgwZoutProcessing_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

@@ -363,9 +363,10 @@ namespace POS2_5.Common.Utils
                 var dto = new EntityServices.DTO.viewTransactionFullDetailSearchDTO(GlobalPM.Instance.CompanyCode);
                 dto.FilterDate_start = zout.StartTime;
                 dto.FilterDate_end = zout.EndTime;
+                dto.InvGroupId = GlobalPM.Instance.InvGroupId;
                 dto.WorkstationId = zout.WorkstationId;
-                // Only completed transactions in the window for this one workstation count toward
-                // the cash-out figures.
+                // Only completed transactions in the window for this one workstation (every
+                // workstation of the store for the store X-out) count toward the cash-out figures.
                 dto.TransactionStatuses = new List<string> { "Complete" };
 
                 var queryStrategy = GlobalPM.Instance.GetQueryStrategy();
