@@ -224,6 +224,7 @@ namespace POS2_5.Sales
             {
                 if (pf.ShowDialog() == DialogResult.OK)
                 {
+                    pf.RecordAdjustment();
                 }
             }
         }

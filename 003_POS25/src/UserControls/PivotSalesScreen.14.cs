@@ -600,22 +600,25 @@ namespace POS2_5.UserControls
         {
             using (var prompt = new Modern_TillAdjustTypePrompt())
             {
-                prompt.ShowDialog();
+                if (prompt.ShowDialog() == DialogResult.OK)
+                {
+                    prompt.RecordAdjustment();
+                }
             }
         }
 
         private void ProcessXout()
         {
-            var zout = new Reporting.ZoutProcessing().BuildZout();
+            var zout = new Reporting.ZoutProcessing().BuildXout();
             ReceiptPrinterTools.PrintZout(zout, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
         }
 
         /// <summary>
-        /// The store X-out prints the drawer totals on a full page.
+        /// The store X-out: the drawer totals of every workstation of the store.
         /// </summary>
         private void ProcessXoutStore()
         {
-            var zout = new Reporting.ZoutProcessing().BuildZout();
+            var zout = new Reporting.ZoutProcessing().BuildXoutStore();
             ReceiptPrinterTools.PrintZout(zout, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo, true);
         }
 

@@ -9,12 +9,13 @@ using RT2_5.Models;
 namespace POS2_5.Reporting.Forms
 {
     /// <summary>
-    /// When each workstation's cash drawer was opened, and by whom, in the date range.
+    /// The till adjustments in the date range: when money was paid into or out of each workstation's drawer, how much,
+    /// and by whom.
     /// </summary>
     public class TillAdjustReportsForm : ReportGridForm
     {
         public TillAdjustReportsForm(string reportName)
-            : base(reportName, "Till Adjust Report", true, "TimeStamp", "WorkstationId", "EmployeeId", "DrawerOpened")
+            : base(reportName, "Till Adjust Report", true, "TimeStamp", "WorkstationId", "EmployeeId", "TillAdjustType", "Amount")
         {
         }
 
@@ -23,7 +24,7 @@ namespace POS2_5.Reporting.Forms
             var query = new RdbQuery(typeof(CashDrawerAudit));
             query.AddClause(CashDrawerAuditDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, GlobalPM.Instance.CompanyCode);
             query.AddClause(CashDrawerAuditDataRow.TimeStampEntityColumn, EntityQueryOp.Between, StartDate, EndDate);
-            return Query<CashDrawerAudit>(query).OrderBy(c => c.TimeStamp).ToList();
+            return Query<CashDrawerAudit>(query).Where(c => !string.IsNullOrEmpty(c.TillAdjustType)).OrderBy(c => c.TimeStamp).ToList();
         }
     }
 }
