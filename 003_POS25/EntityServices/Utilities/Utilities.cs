@@ -201,7 +201,7 @@ namespace EntityServices.Utilities
 
         public static bool OpenDrawer(string printerName, string cashDrawerCode, bool log)
         {
-            var codes = (string.IsNullOrWhiteSpace(cashDrawerCode) ? DefaultKickCode : cashDrawerCode)
+            var codes = (NoCode(cashDrawerCode) ? DefaultKickCode : cashDrawerCode)
                 .Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(s => byte.TryParse(s.Trim(), out var b) ? b : (byte)0).ToArray();
             try
             {
@@ -246,8 +246,14 @@ namespace EntityServices.Utilities
         public static bool OpenCashDrawer(PersistenceManager pm, WorkstationPrinterLayout layout, string cashDrawerCode, ILoggingService logger, QueryStrategy strategy,
             ExCoreInfo exCoreInfo)
         {
-            var code = string.IsNullOrWhiteSpace(cashDrawerCode) ? layout?.CashDrawerCode : cashDrawerCode;
+            var code = NoCode(cashDrawerCode) ? layout?.CashDrawerCode : cashDrawerCode;
             return OpenDrawer(layout == null || layout.IsNullEntity ? null : layout.PrinterName, code, true);
+        }
+
+        /// <summary>A workstation or layout without a kick code of its own holds none, or 0.</summary>
+        private static bool NoCode(string cashDrawerCode)
+        {
+            return string.IsNullOrWhiteSpace(cashDrawerCode) || cashDrawerCode.Trim() == "0";
         }
     }
 
