@@ -1,11 +1,16 @@
 using DevExpress.XtraEditors;
+using EntityServices.Services;
+using POS2_5.Common.Utils;
 using POS2_5.Enums;
+using POS2_5.Reporting;
+using System;
 using System.Windows.Forms;
 
 namespace POS2_5.UserControls
 {
     /// <summary>
-    /// The end-of-day hub: each button sends its screen to the main window.
+    /// The end-of-day hub: the drawer count, X-out and Z-out, run as the sales screen runs them;
+    /// the other buttons send their screen to the main window.
     /// </summary>
     public class EndOfDayOptions : XtraUserControl
     {
@@ -14,19 +19,47 @@ namespace POS2_5.UserControls
         public EndOfDayOptions()
         {
             FlowLayoutPanel pnlButtons = new FlowLayoutPanel { Dock = DockStyle.Fill, Padding = new Padding(20) };
-            AddButton(pnlButtons, "TRANSACTION LIST", POS_ScreenChangeEnums.TransactionList);
-            AddButton(pnlButtons, "REPORTS", POS_ScreenChangeEnums.Reports);
-            AddButton(pnlButtons, "MAIN MENU", POS_ScreenChangeEnums.MainMenu);
+            AddButton(pnlButtons, "DRAWER COUNT", (s, e) => CountDrawer());
+            AddButton(pnlButtons, "X-OUT", (s, e) => ReceiptPrinterTools.PrintZout(new ZoutProcessing().BuildXout(), LoggingService.Instance, GlobalPM.Instance.ExCoreInfo));
+            AddButton(pnlButtons, "Z-OUT", (s, e) => RunZout());
+            AddButton(pnlButtons, "TRANSACTION LIST", (s, e) => SendMessage(POS_ScreenChangeEnums.TransactionList, null));
+            AddButton(pnlButtons, "REPORTS", (s, e) => SendMessage(POS_ScreenChangeEnums.Reports, null));
+            AddButton(pnlButtons, "MAIN MENU", (s, e) => SendMessage(POS_ScreenChangeEnums.MainMenu, null));
             Controls.Add(pnlButtons);
         }
 
-        private void AddButton(FlowLayoutPanel panel, string text, POS_ScreenChangeEnums screen)
+        private void AddButton(FlowLayoutPanel panel, string text, EventHandler click)
         {
-            SimpleButton button = new SimpleButton { Text = text, Tag = screen, Size = new System.Drawing.Size(220, 80), Margin = new Padding(10) };
+            SimpleButton button = new SimpleButton { Text = text, Size = new System.Drawing.Size(220, 80), Margin = new Padding(10) };
             button.Appearance.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
             button.Appearance.Options.UseFont = true;
-            button.Click += (s, e) => SendMessage(screen, null);
+            button.Click += click;
             panel.Controls.Add(button);
+        }
+
+        private static void CountDrawer()
+        {
+            using (CashDrawerCountForm form = new CashDrawerCountForm())
+            {
+                form.ShowDialog();
+            }
+        }
+
+        private static void RunZout()
+        {
+            if (XtraMessageBox.Show("Run the Z-Out?", "Z-Out", MessageBoxButtons.YesNo) != DialogResult.Yes)
+            {
+                return;
+            }
+            try
+            {
+                ReceiptPrinterTools.PrintZout(new ZoutProcessing().RunZout(), LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
+            }
+            catch (Exception ex)
+            {
+                LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
+                XtraMessageBox.Show("The Z-Out failed: " + ex.Message);
+            }
         }
     }
 }
