@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
 using System.IO;
@@ -6,7 +7,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraReports.UI;
 using EntityServices.Enums;
+using EntityServices.Reports;
 using EntityServices.Services;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
@@ -89,19 +92,97 @@ namespace POS25.Tests
             Assert.Single(Printed().Except(before));
         }
 
-        // A till adjust asks whether money is paid into the drawer or out of it.
+        // The store X-out adds up every workstation of the store, each over its own drawer's
+        // period, and is titled X-Out.
         [Fact]
-        public void ATillAdjustAsksPaidInOrOut()
+        public void TheStoreXoutCoversEveryWorkstationOfTheStore()
+        {
+            OpenSales(LogIn(out Panel dock), dock);
+            CashSale(12.34m);
+            GlobalPM global = GlobalPM.Instance;
+            Workstation other = global.PersistenceManager.CreateEntity<Workstation>();
+            other.WorkstationId = 2;
+            other.CompanyCode = global.CompanyCode;
+            other.InvGroupId = global.InvGroupId;
+            other.WorkstationName = "POS-02";
+            global.PersistenceManager.AddEntity(other);
+            Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, other, global.Employee,
+                global.Employee, "Complete", (int)TransactionTypeEnums.Sale, "POS-02-1");
+            sale.Subtotal = sale.Total = 20m;
+            sale.EndDate = DateTime.Now;
+            ReceiptTender.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, 2, global.Employee.EmployeeId, sale.Id, 1, "CASH", 20m)
+                .TenderTimeStamp = DateTime.Now;
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+
+            ZoutViewModel store = new ZoutProcessing().BuildXoutStore();
+
+            Assert.Equal("Main Street Store", store.WorkstationName);
+            Assert.Equal(2, store.TransactionCount);
+            Assert.Equal(32.34m, store.Total);
+            Assert.Equal(140m, store.OpeningAmount);
+            Assert.Equal(172.34m, store.ExpectedCash);
+            using (ZoutPrintout printout = new ZoutPrintout { DataSource = new List<ZoutViewModel> { store } })
+            {
+                printout.CreateDocument();
+                XRTable period = printout.Bands.OfType<DetailBand>().Single().Controls.OfType<XRTable>().First();
+                Assert.Equal("X-Out", period.Rows[0].Cells[0].Text);
+            }
+        }
+
+        // The Z-out closes the drawer's period: the next sale asks for an opening count again, and
+        // the next Z-out counts only what was sold since.
+        [Fact]
+        public void AZoutClosesTheDrawersPeriod()
+        {
+            POSMain main = LogIn(out Panel dock);
+            PivotSalesScreen sales = OpenSales(main, dock);
+            CashSale(12.34m);
+            Zout(sales);
+            TestSession.Send(main, POS_ScreenChangeEnums.MainMenu);
+
+            bool counted = false;
+            TestSession.Answer<CashDrawerCountForm>(form =>
+            {
+                counted = true;
+                TestSession.Click(form, "Open Drawer");
+            });
+            TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+            Assert.True(counted);
+            ZoutViewModel next = Zout(dock.Controls.OfType<PivotSalesScreen>().Single());
+            Assert.Equal(0, next.TransactionCount);
+            Assert.Equal(0m, next.OpeningAmount);
+        }
+
+        // A till adjust records the amount paid into or out of the drawer, with its type, and
+        // opens the drawer.
+        [Fact]
+        public void ATillAdjustIsRecordedAndOpensTheDrawer()
         {
             PivotSalesScreen sales = OpenSales(LogIn(out Panel dock), dock);
-            string chosen = null;
+            File.Delete(DrawerKick());
             TestSession.Answer<Modern_TillAdjustTypePrompt>(prompt =>
             {
+                prompt.Controls[0].Controls.OfType<NumericUpDown>().Single().Value = 5m;
                 TestSession.Click(prompt, Modern_TillAdjustTypePrompt.PaidOut);
-                chosen = prompt.TillAdjustType;
             });
             Manager(sales, "Till Adjust");
-            Assert.Equal(Modern_TillAdjustTypePrompt.PaidOut, chosen);
+
+            CashDrawerAudit adjustment = Assert.Single(TestSession.Reconnect().GetEntities<CashDrawerAudit>(new RdbQuery(typeof(CashDrawerAudit)), QueryStrategy.DataSourceOnly));
+            Assert.Equal(Modern_TillAdjustTypePrompt.PaidOut, adjustment.TillAdjustType);
+            Assert.Equal(5m, adjustment.Amount);
+            Assert.True(File.Exists(DrawerKick()));
+        }
+
+        // Open Drawer on a workstation whose drawer code is the seed's 0, which sets no code of
+        // its own, sends the default kick code.
+        [Fact]
+        public void OpenDrawerSendsTheDefaultKickCodeForCodeZero()
+        {
+            PivotSalesScreen sales = OpenSales(LogIn(out Panel dock), dock);
+            Assert.Equal("0", GlobalPM.Instance.Workstation.CashDrawerCode);
+            File.Delete(DrawerKick());
+            TestSession.Click(sales, "Open Drawer");
+            Assert.Equal(new byte[] { 27, 112, 0, 25, 250 }, File.ReadAllBytes(DrawerKick()));
         }
 
         // The main menu's End Of Day opens the end-of-day screen, whose buttons lead on.
@@ -112,6 +193,43 @@ namespace POS25.Tests
             TestSession.Click(dock.Controls.OfType<POS2_5.MainMenu>().Single(), "END OF DAY");
             TestSession.Click(dock.Controls.OfType<EndOfDayOptions>().Single(), "REPORTS");
             Assert.Single(dock.Controls.OfType<ReportingBaseUserControlV2>());
+        }
+
+        // The end-of-day screen counts the drawer, prints the X-out and runs the Z-out, which
+        // closes the drawer's period.
+        [Fact]
+        public void TheEndOfDayScreenCountsTheDrawerAndRunsTheXoutAndZout()
+        {
+            LogIn(out Panel dock);
+            TestSession.Click(dock.Controls.OfType<POS2_5.MainMenu>().Single(), "END OF DAY");
+            EndOfDayOptions endOfDay = dock.Controls.OfType<EndOfDayOptions>().Single();
+            TestSession.Answer<CashDrawerCountForm>(form =>
+            {
+                TestSession.Field<NumericUpDown[]>(form, "_counts")[0].Value = 1;
+                TestSession.Click(form, "Open Drawer");
+            });
+            TestSession.Click(endOfDay, "DRAWER COUNT");
+            Assert.True(OpeningCount().IsOpeningCount);
+            CashSale(12.34m);
+
+            string[] before = Printed();
+            TestSession.Click(endOfDay, "X-OUT");
+            Assert.Single(Printed().Except(before));
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => e.Result = DialogResult.Yes;
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                TestSession.Click(endOfDay, "Z-OUT");
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+
+            Assert.Equal(2, Printed().Except(before).Count());
+            CashDrawerCount closing = Counts().Last();
+            Assert.False(closing.IsOpeningCount);
+            Assert.Equal(112.34m, closing.CountAmount);
         }
 
         // Logs the manager in through the main window, and points the receipt layout at a printer
@@ -208,9 +326,21 @@ namespace POS25.Tests
 
         private static CashDrawerCount OpeningCount()
         {
+            return Counts().Single();
+        }
+
+        // The workstation's drawer counts in the store, oldest first.
+        private static CashDrawerCount[] Counts()
+        {
             RdbQuery query = new RdbQuery(typeof(CashDrawerCount));
             query.AddClause(CashDrawerCountDataRow.WorkstationIdEntityColumn, EntityQueryOp.EQ, GlobalPM.Instance.Workstation.WorkstationId);
-            return TestSession.Reconnect().GetEntities<CashDrawerCount>(query, QueryStrategy.DataSourceOnly).Single();
+            return TestSession.Reconnect().GetEntities<CashDrawerCount>(query, QueryStrategy.DataSourceOnly).OrderBy(c => c.CountDate).ToArray();
+        }
+
+        // Where the drawer's kick code goes when no printer is set up.
+        private static string DrawerKick()
+        {
+            return Path.Combine(LoggingService.Instance.LogFolder, "CashDrawer.bin");
         }
 
         // What the printer's stand-in has written: with no printer, each print is a PDF file.

@@ -90,6 +90,31 @@ namespace POS25.Tests
             Assert.Equal(12.34m, listed.Total);
         }
 
+        // A till adjustment is listed by the Till Adjusts report with its type and amount; a drawer
+        // opened for a sale is not one.
+        [Fact]
+        public void TheTillAdjustReportListsTheAdjustments()
+        {
+            ReportingBaseUserControlV2 reports = OpenReports();
+            GlobalPM global = GlobalPM.Instance;
+            CashDrawerAudit opened = CashDrawerAudit.Create(global.PersistenceManager, global.CompanyCode, LoggingService.Instance, global.LoggingLevel);
+            opened.WorkstationId = global.Workstation.WorkstationId;
+            opened.EmployeeId = global.Employee.EmployeeId;
+            opened.DrawerOpened = true;
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            using (Modern_TillAdjustTypePrompt prompt = new Modern_TillAdjustTypePrompt())
+            {
+                prompt.Controls[0].Controls.OfType<NumericUpDown>().Single().Value = 10m;
+                Click(prompt, Modern_TillAdjustTypePrompt.PaidIn);
+                prompt.RecordAdjustment();
+            }
+
+            CashDrawerAudit listed = Assert.Single(Run<TillAdjustReportsForm>(reports, "tileTillAdjusts",
+                form => (IList)Field<GridControl>(form, "gcReport").DataSource).Cast<CashDrawerAudit>());
+            Assert.Equal(Modern_TillAdjustTypePrompt.PaidIn, listed.TillAdjustType);
+            Assert.Equal(10m, listed.Amount);
+        }
+
         // The same sold lines, a small and a medium tee and a boot, then a small tee for Riley
         // Brooks: each product sales tile groups them by what its name says, with their totals.
         [Fact]
