@@ -222,6 +222,10 @@ namespace POS2_5
                                 globalPM.CompanyCode, globalPM.Employee.EmployeeId,
                                 globalPM.GetQueryStrategy(), loggingService, exCoreInfo);
 
+                            globalPM.DefaultFlashItem = EntityServices.Utilities.TechnicianFunctions.ConfirmDefaultFlashItem(globalPM.PersistenceManager,
+                                globalPM.CompanyCode, globalPM.Employee.EmployeeId,
+                                globalPM.GetQueryStrategy(), loggingService, exCoreInfo);
+
                             POS2_5.EpsClasses.DataCapClasses.DataCapParams.LoadCreditSettings();
                             POS2_5.EpsClasses.DataCapClasses.DataCapParams.LoadPrepaidSettings();
 
@@ -682,8 +686,11 @@ namespace POS2_5
                         {
                             var wo = payload as RT2_5.Models.WorkOrder;
 
-                            // A work order with no TransactionId still clears controls but opens
-                            // no screen, leaving an empty area.
+                            // A work order with no TransactionId is put on a new sales order first.
+                            if (wo.TransactionId == null)
+                            {
+                                POS2_5.Utilities.WorkOrderUtils.CreateSalesOrderForWorkOrder(wo);
+                            }
                             if (wo.TransactionId != null)
                             {
                                 RT2_5.Models.Transaction transaction = EntityServices.Utilities.EntityTools.GetTransactionById(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.GetQueryStrategy()
@@ -771,6 +778,12 @@ namespace POS2_5
                         }
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.ReorderReceipt:
+                        // The customer record's Re-Order: a new sale with the receipt's lines.
+                        if (payload is EntityServices.ViewModels.TransactionViewModel)
+                        {
+                            ClearControls();
+                            this.SetSalesScreen(new POS2_5.Common.SalesScreenStartWrapper() { ReorderDetails = (payload as EntityServices.ViewModels.TransactionViewModel).TransactionDetails });
+                        }
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.LoadTransactionFromCustomerRecord:
                         long transactionId;
@@ -786,6 +799,13 @@ namespace POS2_5
                         }
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.ReorderItem:
+                        // The customer record's Re-Order Item: a new sale with one of the item.
+                        if (payload is POS2_5.ViewModels.FlatTransactionHistoryViewModel)
+                        {
+                            ClearControls();
+                            this.SetSalesScreen(new POS2_5.Common.SalesScreenStartWrapper() { ReorderDetails = new List<EntityServices.ViewModels.TransactionDetailViewModel>
+                                { new EntityServices.ViewModels.TransactionDetailViewModel() { ProductId = (payload as POS2_5.ViewModels.FlatTransactionHistoryViewModel).ProductId, Quantity = 1 } } });
+                        }
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.SelectCustomerOnReceipt:
                         break;

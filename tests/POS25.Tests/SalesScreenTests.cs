@@ -1,0 +1,370 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Grid;
+using EntityServices.Services;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using DevExpress.XtraTab;
+using EntityServices.Enums;
+using POS2_5;
+using POS2_5.Customers;
+using POS2_5.Enums;
+using POS2_5.Products;
+using POS2_5.Reporting.Forms;
+using POS2_5.Returns;
+using POS2_5.Sales;
+using POS2_5.SpeedMenu;
+using POS2_5.Prompts;
+using POS2_5.TenderScreens;
+using POS2_5.UserControls;
+using POS2_5.ViewModels;
+using RT2_5.Models;
+using Xunit;
+
+namespace POS25.Tests
+{
+    // The sales screen's jobs on the Classic screen (Workstation.ActiveSalesScreen 0), opened from
+    // the main window as the SALES tile opens it.
+    [Collection("Program")]
+    public class SalesScreenTests : IDisposable
+    {
+        private readonly List<string> _shown = new List<string>();
+        private readonly EventHandler<XtraMessageShowingArgs> _answer;
+
+        public SalesScreenTests()
+        {
+            _answer = (s, e) => { _shown.Add(e.Text); e.Result = DialogResult.OK; };
+            XtraMessageBox.Showing += _answer;
+        }
+
+        public void Dispose()
+        {
+            XtraMessageBox.Showing -= _answer;
+        }
+
+        // The product list offers the store's products with what is on hand; two flannel shirts
+        // picked there go into the cart.
+        [Fact]
+        public void ProductsPickedFromTheProductListGoIntoTheCart()
+        {
+            PivotSalesScreen sales = OpenSales();
+            TestSession.Answer<SelectProducts>(form =>
+            {
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
+                GridView grid = TestSession.Field<GridView>(form, "gvProductSelectionList");
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(i => (string)grid.GetRowCellValue(i, "Description") == "Flannel Shirt");
+                Assert.Equal(8m, grid.GetRowCellValue(grid.FocusedRowHandle, "AvailableQuantity"));
+                TestSession.Click(form, "Increment Quantity");
+                TestSession.Click(form, "Increment Quantity");
+                Click(TestSession.Field<SimpleButton>(form, "btnAddQuantites"));
+            });
+            Handler(sales, "btnOpenProductList_Click");
+
+            Assert.Empty(_shown);
+            Assert.Equal(new[] { 4L, 4L }, Cart(sales).Select(i => i.ProductId));
+            Assert.All(Cart(sales), i => Assert.Equal(34.99m, i.Price));
+        }
+
+        // STORE INVENTORY lists each product of the store with its SKU, description and quantity.
+        [Fact]
+        public void StoreInventoryListsTheStoresProductsWithTheirQuantities()
+        {
+            TestSession.StartBehindLicence();
+            AllProductsInStoreViewModel inventory = new AllProductsInStoreViewModel(LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
+            inventory.GetProductInfo();
+
+            EntityServices.ViewModels.InvStoreQtyProductViewModel shirt = inventory.InvStoreQtyProducts.Single(p => p.ProductId == 4);
+            Assert.Equal("1002", shirt.Sku);
+            Assert.Equal("Flannel Shirt", shirt.Description);
+            Assert.Equal(8, shirt.StoreQuantity);
+        }
+
+        // The workstation's speed menu: a tile tapped on the Classic screen's menu is added as a
+        // priced line; on the Modern screen the speed-menu tab carries the same tile.
+        [Fact]
+        public void ASpeedMenuTileAddsItsProductOnBothScreens()
+        {
+            PivotSalesScreen sales = OpenSales();
+            TestSession.Answer<SpeedMenuForm>(menu =>
+            {
+                Tile(menu, "Flannel Shirt").PerformItemClick();
+                Click(TestSession.Field<SimpleButton>(menu, "btnAddItems"));
+            });
+            Handler(sales, "btnSpeedMenu_Click");
+
+            CartItemViewModel line = Assert.Single(Cart(sales));
+            Assert.Equal("Flannel Shirt", line.Description);
+            Assert.Equal(34.99m, line.Price);
+
+            POSMain main = TestSession.OpenMain(out Panel dock);
+            GlobalPM.Instance.Workstation.ActiveSalesScreen = 1;
+            TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+            SalesScreen modern = dock.Controls.OfType<SalesScreen>().Single();
+            Handler(modern, "SalesScreen_Load");
+            Tile(TestSession.Field<Control>(modern, "tabPageSpeedMenu"), "Flannel Shirt").PerformItemClick();
+            Assert.Equal(34.99m, Assert.Single(TestSession.Field<SimpleSalesScreenViewModel>(modern, "_vm").CartItems).Price);
+        }
+
+        // The Modern screen's Coupon Code link takes the store's coupon of the code typed off the
+        // focused line, once a transaction as the coupon allows; held, the line keeps it.
+        [Fact]
+        public void ACouponCodeTakesTheCouponOffTheLine()
+        {
+            POSMain main = TestSession.OpenMain(out Panel dock);
+            GlobalPM.Instance.Workstation.ActiveSalesScreen = 1;
+            TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+            SalesScreen modern = dock.Controls.OfType<SalesScreen>().Single();
+            Handler(modern, "SalesScreen_Load");
+            modern.GetType().GetMethod("AddItemToCart", TestSession.Private).Invoke(modern, new object[] { 4L, 1m });
+
+            AnswerInput("Coupon", "SAVE10");
+            Handler(modern, "hyperlinkLabelControl1_Click");
+            SimpleCartItemViewModel line = Assert.Single(TestSession.Field<SimpleSalesScreenViewModel>(modern, "_vm").CartItems);
+            Assert.Equal(3.49m, line.DiscountAmount);
+            Assert.Equal(31.50m, line.PriceAfterDiscount);
+            AnswerInput("Coupon", "SAVE10");
+            Handler(modern, "hyperlinkLabelControl1_Click");
+            Assert.Equal(3.49m, line.DiscountAmount);
+            Assert.Contains("already applied", Assert.Single(_shown));
+
+            Handler(modern, "btnHold_Click");
+            WaitFor(() => !TestSession.Field<BackgroundWorker>(modern, "bgwHoldTransaction").IsBusy && !TestSession.Field<SimpleSalesScreenViewModel>(modern, "_vm").CartItems.Any());
+            TransactionDetail held = TestSession.Reconnect().GetEntities<TransactionDetail>(QueryStrategy.DataSourceOnly).Single();
+            Assert.Equal(1L, held.CouponId);
+            Assert.Equal(31.50m, held.UnitPrice);
+        }
+
+        // An AR payment taken for an AR-enabled customer is a line of the amount entered, not a
+        // stocked item; paid in cash, the sale is stored complete with the line and the tender.
+        [Fact]
+        public void AnArPaymentIsTakenForAnArCustomerAndStored()
+        {
+            PivotSalesScreen sales = OpenSales();
+            SelectCustomer(sales, 1, true);
+            AnswerInput("AR Payment", "50");
+            TestSession.Answer<ClerkOptions>(options => Click(TestSession.Find(options, "Add AR Payment")));
+            Handler(sales, "btnOptions_Click");
+
+            CartItemViewModel line = Assert.Single(Cart(sales));
+            Assert.Equal(50m, line.Price);
+            Assert.Empty(_shown);
+
+            Transaction stored = TenderInCash(sales);
+            Assert.True(stored != null, string.Join("|", _shown));
+            Assert.Equal("Complete", stored.TransactionStatus);
+            Assert.Equal(50m, Assert.Single(stored.TransactionDetails).UnitPrice);
+            Assert.Equal(50m, Assert.Single(stored.ReceiptTenders).Amount);
+            Assert.True(TestSession.Reconnect().GetEntities<Product>(QueryStrategy.DataSourceOnly).Single(p => p.Sku == "ARPAYMENT").IsNonInventory);
+        }
+
+        // Re-Order in the customer's history (Details) puts the past receipt's lines into the sale;
+        // from the customer record the main window opens a sale with them.
+        [Fact]
+        public void APastReceiptIsReorderedFromTheCustomersHistory()
+        {
+            PivotSalesScreen sales = OpenSales();
+            Transaction past = PastSale(1, 2L, 2L, 4L);
+            SelectCustomer(sales, 1);
+            TestSession.Answer<AddOrUpdateCustomer>(record =>
+            {
+                TestSession.Field<XtraTabControl>(record, "tabControl").SelectedTabPage = TestSession.Field<XtraTabPage>(record, "tabPageCustomerTransactions");
+                GridView receipts = TestSession.Field<GridView>(record, "gvProductSales");
+                WaitFor(() => receipts.RowCount > 0);
+                receipts.FocusedRowHandle = 0;
+                Click(TestSession.Field<SimpleButton>(record, "btnReorderReceipt"));
+            });
+            Click(TestSession.Find(TestSession.Field<Control>(sales, "variableCustomerInfo1"), "Details"));
+
+            Assert.Empty(_shown);
+            Assert.Equal(new[] { 2L, 2L, 4L }, Cart(sales).Select(i => i.ProductId).OrderBy(i => i));
+
+            // The sales screen left (as Exit leaves it), the customer record's Re-Order goes to the main window.
+            Control dock = sales.Parent;
+            sales.Dispose();
+            MainMessagePump(dock, POS_ScreenChangeEnums.ReorderReceipt, POS2_5.Common.Utils.ReceiptPrinterTools.BuildReceiptPrintViewModel(past.Id));
+            PivotSalesScreen reordered = dock.Controls.OfType<PivotSalesScreen>().Single();
+            Assert.NotSame(sales, reordered);
+            // Shown, the new screen loads and puts the lines in once its lookups are in.
+            Handler(reordered, "PivotSalesScreen_Load");
+            WaitFor(() => !TestSession.Field<BackgroundWorker>(reordered, "bgwInitialize").IsBusy && TestSession.Field<Control>(reordered, "btnTender").Enabled);
+            Assert.Equal(new[] { 2L, 2L, 4L }, Cart(reordered).Select(i => i.ProductId).OrderBy(i => i));
+        }
+
+        // Returns, with a receipt: the sale picked in the sales history and its shirt returned go
+        // into the cart as a return line at the price and tax charged; the tender screen refunds
+        // it in cash, and the store holds the return, the shirt back on hand and the sold line
+        // marked returned.
+        [Fact]
+        public void AnItemReturnedWithItsReceiptIsRefundedAndBackInStock()
+        {
+            PivotSalesScreen sales = OpenSales();
+            Transaction past = PastSale(1, 4L);
+            TransactionDetail sold = past.TransactionDetails.Single();
+            sold.UnitPrice = 34.99m;
+            sold.Tax = 3.06m;
+            Assert.True(GlobalPM.Instance.SaveEntities_NoRejectChanges(LoggingService.Instance, GlobalPM.Instance.LoggingLevel).SaveResult.Ok);
+            SelectCustomer(sales, 1);
+
+            TestSession.Answer<ReturnsAndExchangeOptions>(options => TestSession.Field<TileItem>(options, "tileReturnWithReceipt").PerformItemClick());
+            TestSession.Answer<TransactionListForm>(history =>
+            {
+                GridView rows = Descendants(history).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView as GridView;
+                WaitFor(() => rows.RowCount > 0);
+                rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).Single(i => (long)rows.GetRowCellValue(i, "Id") == past.Id);
+                Click(TestSession.Find(history, "Return Selected"));
+            });
+            TestSession.Answer<VariablePriceAndUnitPrompt>(quantity => Click(TestSession.Find(quantity, "OK")));
+            Handler(sales, "btnReturns_Click");
+
+            CartItemViewModel line = Assert.Single(Cart(sales));
+            Assert.True(line.IsReturnItem);
+            Assert.Equal(-1m, line.Quantity);
+            Assert.Equal(sold.Id, line.OrigTransactionDetailId);
+            Assert.Equal(-38.05m, TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").Total);
+
+            TestSession.Answer<TenderForm>(tender =>
+            {
+                TestSession.Answer<RefundDepositForm>(refund =>
+                {
+                    TestSession.Answer<CheckTenderForm>(amount => amount.GetType().GetMethod("AcceptAmount", TestSession.Private).Invoke(amount, null));
+                    Click(TestSession.Find(refund, "CASH"));
+                });
+                Handler(tender, "btnAccept_Click");
+            });
+            Handler(sales, "btnTender_Click");
+
+            Assert.Empty(_shown);
+            PersistenceManager store = TestSession.Reconnect();
+            Transaction refunded = store.GetEntities<Transaction>(QueryStrategy.DataSourceOnly).Single(t => t.Id != past.Id);
+            Assert.Equal("Complete", refunded.TransactionStatus);
+            Assert.Equal(-38.05m, Assert.Single(refunded.ReceiptTenders).Amount);
+            Assert.True(store.GetEntities<TransactionDetail>(QueryStrategy.DataSourceOnly).Single(d => d.Id == sold.Id).IsReturned);
+            Assert.Equal(9m, store.GetEntities<InvStoreQty>(QueryStrategy.DataSourceOnly).Single(q => q.InvGroupId == 1 && q.ProductId == 4).StoreQuantity);
+        }
+
+        private static PivotSalesScreen OpenSales()
+        {
+            POSMain main = TestSession.OpenMain(out Panel dock);
+            GlobalPM.Instance.Workstation.DrawerMustBeOpen = false;
+            // What the loading screen loads at startup.
+            GlobalPM.Instance.TransactionTypes.ReplaceRange(GlobalPM.Instance.PersistenceManager.GetEntities<RT2_5.Models.TransactionType>(new RdbQuery(typeof(RT2_5.Models.TransactionType))));
+            TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+            PivotSalesScreen sales = dock.Controls.OfType<PivotSalesScreen>().Single();
+            WaitFor(() => !TestSession.Field<BackgroundWorker>(sales, "bgwInitialize").IsBusy && TestSession.Field<Control>(sales, "btnTender").Enabled);
+            return sales;
+        }
+
+        // A completed sale to the customer of one unit of each product given.
+        private static Transaction PastSale(long customerCode, params long[] productIds)
+        {
+            GlobalPM global = GlobalPM.Instance;
+            Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Complete", (int)TransactionTypeEnums.Sale, string.Empty);
+            foreach (long productId in productIds)
+            {
+                TransactionDetail line = TransactionDetail.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, sale.Id);
+                line.ProductId = productId;
+                line.Quantity = 1;
+            }
+            sale.CustomerCode = customerCode;
+            sale.EndDate = DateTime.Now;
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            return sale;
+        }
+
+        private static void MainMessagePump(Control dock, POS_ScreenChangeEnums screen, object payload)
+        {
+            POSMain main = (POSMain)dock.FindForm();
+            typeof(POSMain).GetMethod("MainMessagePump", TestSession.Private).Invoke(main, new object[] { screen, payload });
+            Application.DoEvents();
+        }
+
+        // The customer chosen in the screen's customer search; arEnabled is set on the record first.
+        private static void SelectCustomer(PivotSalesScreen sales, long customerCode, bool arEnabled = false)
+        {
+            GlobalPM global = GlobalPM.Instance;
+            Customer customer = global.PersistenceManager.GetEntities<Customer>(QueryStrategy.Normal).Single(c => c.CustomerCode == customerCode);
+            customer.AREnabled = arEnabled;
+            global.PersistenceManager.SaveChanges();
+            Control widget = TestSession.Field<Control>(sales, "variableCustomerInfo1");
+            widget.GetType().GetMethod("LookUpCustomer_CloseUp", TestSession.Private).Invoke(widget, new object[] { null, new CloseUpEventArgs(customerCode) });
+        }
+
+        // Tender: CASH, Exact, ACCEPT; returns the sale as stored.
+        private static Transaction TenderInCash(PivotSalesScreen sales)
+        {
+            long id = TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").Transaction?.Id ?? 0;
+            TestSession.Answer<TenderForm>(tender =>
+            {
+                TestSession.Answer<CashTenderForm>(cash => Click(TestSession.Field<SimpleButton>(cash, "btnExact")));
+                Handler(tender, "btnCash_Click");
+                Handler(tender, "btnAccept_Click");
+            });
+            Handler(sales, "btnTender_Click");
+            RdbQuery query = new RdbQuery(typeof(Transaction));
+            query.AddClause(TransactionDataRow.TransactionStatusEntityColumn, EntityQueryOp.EQ, "Complete");
+            return TestSession.Reconnect().GetEntities<Transaction>(query, QueryStrategy.DataSourceOnly).SingleOrDefault();
+        }
+
+        private static TileItem Tile(Control parent, string text)
+        {
+            return Descendants(parent).OfType<TileControl>().SelectMany(c => c.Groups).SelectMany(g => g.Items).Single(i => i.Elements[0].Text == text);
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        private static List<CartItemViewModel> Cart(PivotSalesScreen sales)
+        {
+            return TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").CartItems.ToList();
+        }
+
+        // Types the text into the program's input box of that caption and presses OK.
+        private static void AnswerInput(string caption, string text)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == caption);
+                if (box != null)
+                {
+                    timer.Dispose();
+                    box.Controls.OfType<TextBox>().Single().Text = text;
+                    box.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                }
+            };
+            timer.Start();
+        }
+
+        private static void Handler(object owner, string name, EventArgs args = null)
+        {
+            owner.GetType().GetMethod(name, TestSession.Private).Invoke(owner, new object[] { null, args ?? EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        // Clicks a button as a click on it does (PerformClick needs a shown, selectable window).
+        private static void Click(SimpleButton button)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+            }
+
+            Assert.True(done());
+        }
+    }
+}
