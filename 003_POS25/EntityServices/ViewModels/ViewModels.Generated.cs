@@ -3794,7 +3794,7 @@ namespace EntityServices.ViewModels
 
         public DateTime EndTime { get; set; }
 
-        public long WorkstationId { get; set; }
+        public long? WorkstationId { get; set; }
 
         public List<DepartmentSalesViewModel> DepartmentSales { get; set; }
 

@@ -144,7 +144,8 @@ namespace POS2_5.UserControls
         private List<CartItemViewModel> GetSelectedItems()
         {
             var items = new List<CartItemViewModel>();
-            if (_vm.CartItems.Count == 0)
+            // The cart is gone once the screen has been left (the pivot still refocuses as it is taken off the window).
+            if ((_vm.CartItems?.Count ?? 0) == 0)
             {
                 return items;
             }
@@ -374,6 +375,8 @@ namespace POS2_5.UserControls
         private void ResetForNext()
         {
             _vm.Reset();
+            // The next sale gets its own number, reserved as the screen reserves its first one.
+            _vm.TransactionNumber = TransactionUtils.GetNextTransactionNumber(GlobalPM.Instance);
             _vm.IsWholesale = false;
             _vm.SelectedBillToAddress = null;
             _vm.SelectedShipToAddress = null;
@@ -626,22 +629,25 @@ namespace POS2_5.UserControls
         {
             using (var prompt = new Modern_TillAdjustTypePrompt())
             {
-                prompt.ShowDialog();
+                if (prompt.ShowDialog() == DialogResult.OK)
+                {
+                    prompt.RecordAdjustment();
+                }
             }
         }
 
         private void ProcessXout()
         {
-            var zout = new Reporting.ZoutProcessing().BuildZout();
+            var zout = new Reporting.ZoutProcessing().BuildXout();
             ReceiptPrinterTools.PrintZout(zout, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
         }
 
         /// <summary>
-        /// The store X-out prints the drawer totals on a full page.
+        /// The store X-out: the drawer totals of every workstation of the store.
         /// </summary>
         private void ProcessXoutStore()
         {
-            var zout = new Reporting.ZoutProcessing().BuildZout();
+            var zout = new Reporting.ZoutProcessing().BuildXoutStore();
             ReceiptPrinterTools.PrintZout(zout, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo, true);
         }
 
