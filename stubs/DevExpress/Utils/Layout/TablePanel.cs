@@ -223,6 +223,16 @@ namespace DevExpress.Utils.Layout
                 if (last >= 0)
                     sizes[last] += remaining - given;
             }
+            else
+            {
+                // With no relative rows (columns), the last visible one takes the space that is left.
+                for (int i = count - 1; i >= 0; i--)
+                    if (entities[i].Visible)
+                    {
+                        sizes[i] += remaining;
+                        break;
+                    }
+            }
             return sizes;
         }
 
