@@ -193,14 +193,19 @@ namespace DevExpress.Utils.Layout
             int count = entities.Count;
             var sizes = new int[count];
             float relativeTotal = 0;
-            int used = 0;
+            int used = 0, rest = -1;
+            // With no relative rows (columns), the last visible one takes the space that is left.
+            for (int i = 0; i < count; i++)
+                if (entities[i].Visible)
+                    rest = entities[i].Style == TablePanelEntityStyle.Relative || rest == -2 ? -2 : i;
             for (int i = 0; i < count; i++)
             {
                 var entity = entities[i];
                 if (!entity.Visible)
                     continue;
+                // An absolute row (column) is never smaller than the controls placed in it.
                 if (entity.Style == TablePanelEntityStyle.Absolute)
-                    sizes[i] = (int)Math.Round(entity.Length);
+                    sizes[i] = i == rest ? (int)Math.Round(entity.Length) : Math.Max((int)Math.Round(entity.Length), MeasureAuto(i, horizontal, 0));
                 else if (entity.Style == TablePanelEntityStyle.AutoSize)
                     sizes[i] = MeasureAuto(i, horizontal, (int)Math.Round(entity.Length));
                 else
@@ -223,16 +228,8 @@ namespace DevExpress.Utils.Layout
                 if (last >= 0)
                     sizes[last] += remaining - given;
             }
-            else
-            {
-                // With no relative rows (columns), the last visible one takes the space that is left.
-                for (int i = count - 1; i >= 0; i--)
-                    if (entities[i].Visible)
-                    {
-                        sizes[i] += remaining;
-                        break;
-                    }
-            }
+            else if (rest >= 0)
+                sizes[rest] += remaining;
             return sizes;
         }
 
@@ -254,8 +251,18 @@ namespace DevExpress.Utils.Layout
             return any ? size : 0;
         }
 
+        // A panel not yet shown can't tell which of its controls are hidden: it lays them out once it is shown.
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible)
+                PerformLayout();
+        }
+
         protected override void OnLayout(LayoutEventArgs levent)
         {
+            if (!Visible)
+                return;
             var area = DisplayRectangle;
             area = Rectangle.FromLTRB(area.Left + Padding.Left, area.Top + Padding.Top, area.Right - Padding.Right, area.Bottom - Padding.Bottom);
             var widths = Measure(Columns, area.Width, true);
