@@ -78,24 +78,27 @@ namespace DevExpress.XtraEditors
             adjusting = true;
             try
             {
-                string text = string.IsNullOrEmpty(Text) ? " " : Text;
+                var size = GetPreferredSize(Size.Empty);
                 if (autoSizeMode == LabelAutoSizeMode.Vertical)
-                {
-                    int width = Math.Max(1, Width - Padding.Horizontal);
-                    var size = TextRenderer.MeasureText(text, Font, new Size(width, int.MaxValue), TextFormatFlags.WordBreak);
-                    Height = size.Height + Padding.Vertical;
-                }
+                    Height = size.Height;
                 else if (Dock != DockStyle.Top && Dock != DockStyle.Bottom)
-                {
-                    var size = TextRenderer.MeasureText(text, Font);
-                    int height = size.Height + Padding.Vertical;
-                    Size = new Size(size.Width + Padding.Horizontal, Dock == DockStyle.Left || Dock == DockStyle.Right ? Height : height);
-                }
+                    Size = new Size(size.Width, Dock == DockStyle.Left || Dock == DockStyle.Right ? Height : size.Height);
             }
             finally
             {
                 adjusting = false;
             }
+        }
+
+        // An auto-sized label wants its text's size (wrapped to its width when it grows vertically), wherever it is docked.
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            if (autoSizeMode == LabelAutoSizeMode.None)
+                return base.GetPreferredSize(proposedSize);
+            string text = string.IsNullOrEmpty(Text) ? " " : Text;
+            bool vertical = autoSizeMode == LabelAutoSizeMode.Vertical;
+            var size = vertical ? TextRenderer.MeasureText(text, Font, new Size(Math.Max(1, Width - Padding.Horizontal), int.MaxValue), TextFormatFlags.WordBreak) : TextRenderer.MeasureText(text, Font);
+            return new Size(vertical ? Width : size.Width + Padding.Horizontal, size.Height + Padding.Vertical);
         }
 
         protected virtual Font PaintFont { get { return Font; } }
