@@ -127,6 +127,19 @@ namespace POS2_5.Sales
             this.tablePanel4.Controls.Add(this.tablePanel5);
             this.tablePanel4.Dock = DockStyle.Fill;
             this.tablePanel4.Name = "tablePanel4";
+            // tablePanel5: the totals under the cart; Part3 adds the rest of its labels and PAY.
+            this.tablePanel5.Columns.AddRange(new TablePanelColumn[] {
+            new TablePanelColumn(TablePanelEntityStyle.AutoSize, 26F),
+            new TablePanelColumn(TablePanelEntityStyle.Relative, 100F),
+            new TablePanelColumn(TablePanelEntityStyle.AutoSize, 26F),
+            new TablePanelColumn(TablePanelEntityStyle.AutoSize, 26F),
+            new TablePanelColumn(TablePanelEntityStyle.AutoSize, 26F),
+            new TablePanelColumn(TablePanelEntityStyle.AutoSize, 26F)});
+            this.tablePanel5.Controls.Add(this.lblNonCash);
+            this.tablePanel5.Controls.Add(this.lblNonCashLabel);
+            this.tablePanel5.Controls.Add(this.labelControl2);
+            this.tablePanel5.Controls.Add(this.lblTotalDiscounts);
+            this.tablePanel5.Controls.Add(this.stackPanel1);
             this.searchTablePanel.Columns.AddRange(new TablePanelColumn[] {
             new TablePanelColumn(TablePanelEntityStyle.Absolute, 100F),
             new TablePanelColumn(TablePanelEntityStyle.Relative, 100F),
