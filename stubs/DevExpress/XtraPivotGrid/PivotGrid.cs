@@ -531,15 +531,25 @@ namespace DevExpress.XtraPivotGrid
             RefreshData();
         }
 
+        // The field list: each field shown or hidden, and the area it is shown in (where the real one drags it).
         public void FieldsCustomization()
         {
-            var box = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+            var list = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+            list.Columns.Add(new DataGridViewCheckBoxColumn { HeaderText = "Show", FillWeight = 25 });
+            list.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Field", ReadOnly = true });
+            list.Columns.Add(new DataGridViewComboBoxColumn { HeaderText = "Area", DataSource = Enum.GetValues(typeof(PivotArea)), ValueType = typeof(PivotArea), FillWeight = 60 });
             foreach (var f in Fields)
-                box.Items.Add(f, f.Visible);
-            box.ItemCheck += (s, e) => ((PivotGridField)box.Items[e.Index]).Visible = e.NewValue == CheckState.Checked;
+                list.Rows[list.Rows.Add(f.Visible, f.HeaderDisplayText, f.Area)].Tag = f;
+            list.CurrentCellDirtyStateChanged += (s, e) => list.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            list.CellValueChanged += (s, e) =>
+            {
+                var f = (PivotGridField)list.Rows[e.RowIndex].Tag;
+                if (e.ColumnIndex == 0) f.Visible = (bool)list[0, e.RowIndex].Value;
+                else if (e.ColumnIndex == 2) f.Area = (PivotArea)list[2, e.RowIndex].Value;
+            };
             customization?.Close();
-            var form = new Form { Text = "PivotGrid Field List", FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, Size = new Size(240, 360), StartPosition = FormStartPosition.CenterParent };
-            form.Controls.Add(box);
+            var form = new Form { Text = "PivotGrid Field List", FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, Size = new Size(320, 420), StartPosition = FormStartPosition.CenterParent };
+            form.Controls.Add(list);
             form.FormClosed += (s, e) => customization = null;
             customization = form;
             form.Show(FindForm());
@@ -764,15 +774,16 @@ namespace DevExpress.XtraPivotGrid
                 grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = f.HeaderDisplayText, Tag = f, Width = Math.Max(f.MinWidth, f.Width), SortMode = DataGridViewColumnSortMode.NotSortable });
             bool rowTotals = colFields.Count > 0 && OptionsView.ShowRowGrandTotals;
             bool colTotals = rowFields.Count > 0 && OptionsView.ShowColumnGrandTotals;
-            int dataColumns = (colFields.Count > 0 ? colKeys.Count : 1) * dataFields.Count + (rowTotals ? dataFields.Count : 0);
+            // column fields show their values as column headers even with no data field (the cells stay empty)
+            int dataColumns = (colFields.Count > 0 ? colKeys.Count * DataCount : dataFields.Count) + (rowTotals ? dataFields.Count : 0);
             for (int c = 0; c < dataColumns; c++)
             {
                 var df = DataFieldAt(c);
                 var ck = ColKeyAt(c);
                 string header = ck == null ? (colFields.Count > 0 ? "Grand Total" : string.Empty) : string.Join(" | ", ck.Select((v, i) => FieldValueText(colFields[i], v)));
-                if (dataFields.Count > 1 || header.Length == 0)
+                if (df != null && (dataFields.Count > 1 || header.Length == 0))
                     header = header.Length == 0 ? df.HeaderDisplayText : header + " | " + df.HeaderDisplayText;
-                var col = new DataGridViewTextBoxColumn { HeaderText = header, Tag = df, Width = Math.Max(df.MinWidth, df.Width), SortMode = DataGridViewColumnSortMode.NotSortable };
+                var col = new DataGridViewTextBoxColumn { HeaderText = header, Tag = df, Width = df == null ? 100 : Math.Max(df.MinWidth, df.Width), SortMode = DataGridViewColumnSortMode.NotSortable };
                 col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 grid.Columns.Add(col);
             }
@@ -788,8 +799,8 @@ namespace DevExpress.XtraPivotGrid
                 {
                     var df = DataFieldAt(c);
                     var rows = CellRows(c, r);
-                    object v = rows.Count == 0 ? null : Summarize(df, rows);
-                    if (CustomCellValue != null)
+                    object v = rows.Count == 0 || df == null ? null : Summarize(df, rows);
+                    if (CustomCellValue != null && df != null)
                     {
                         var e = new PivotCellValueEventArgs(this, c, r, v);
                         CustomCellValue(this, e);
@@ -797,9 +808,8 @@ namespace DevExpress.XtraPivotGrid
                     }
                     values[r, c] = v;
                     bool total = rk == null || ColKeyAt(c) == null && colFields.Count > 0;
-                    var format = total && !df.TotalCellFormat.IsEmpty ? df.TotalCellFormat : df.CellFormat;
-                    string text = v == null ? string.Empty : format.GetDisplayText(v);
-                    if (CustomCellDisplayText != null)
+                    string text = v == null ? string.Empty : (total && !df.TotalCellFormat.IsEmpty ? df.TotalCellFormat : df.CellFormat).GetDisplayText(v);
+                    if (CustomCellDisplayText != null && df != null)
                     {
                         var e = new PivotCellDisplayTextEventArgs(this, c, r, v, text);
                         CustomCellDisplayText(this, e);
