@@ -333,14 +333,15 @@ namespace POS2_5.Sales
             this.tablePanel3.Controls.Add(this.lblNonCashLabel);
             this.tablePanel3.Controls.Add(this.lblAD);
             this.tablePanel3.Controls.Add(this.lblAmountDue);
-            this.tablePanel3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tablePanel3.Dock = System.Windows.Forms.DockStyle.Top;
             this.tablePanel3.Location = new System.Drawing.Point(3, 3);
             this.tablePanel3.Name = "tablePanel3";
             this.tablePanel3.Rows.AddRange(new DevExpress.Utils.Layout.TablePanelRow[] {
             new DevExpress.Utils.Layout.TablePanelRow(DevExpress.Utils.Layout.TablePanelEntityStyle.Absolute, 26.6F),
             new DevExpress.Utils.Layout.TablePanelRow(DevExpress.Utils.Layout.TablePanelEntityStyle.AutoSize),
+            new DevExpress.Utils.Layout.TablePanelRow(DevExpress.Utils.Layout.TablePanelEntityStyle.AutoSize),
             new DevExpress.Utils.Layout.TablePanelRow(DevExpress.Utils.Layout.TablePanelEntityStyle.AutoSize)});
-            this.tablePanel3.Size = new System.Drawing.Size(342, 93);
+            this.tablePanel3.Size = new System.Drawing.Size(342, 130);
             this.tablePanel3.TabIndex = 4;
             this.tablePanel3.UseSkinIndents = true;
             // 
@@ -365,6 +366,7 @@ namespace POS2_5.Sales
             this.lblAmountDue.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lblAmountDue.Location = new System.Drawing.Point(3, 29);
             this.lblAmountDue.Name = "lblAmountDue";
+            this.tablePanel3.SetRow(this.lblAmountDue, 1);
             this.lblAmountDue.Padding = new System.Windows.Forms.Padding(0, 0, 0, 15);
             this.lblAmountDue.Size = new System.Drawing.Size(336, 32);
             this.lblAmountDue.TabIndex = 1;
@@ -379,6 +381,7 @@ namespace POS2_5.Sales
             this.tablePanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tablePanel2.Location = new System.Drawing.Point(0, 0);
             this.tablePanel2.Name = "tablePanel2";
+            this.tablePanel1.SetColumnSpan(this.tablePanel2, 2);
             this.tablePanel2.Rows.AddRange(new DevExpress.Utils.Layout.TablePanelRow[] {
             new DevExpress.Utils.Layout.TablePanelRow(DevExpress.Utils.Layout.TablePanelEntityStyle.Relative, 100F)});
             this.tablePanel2.Size = new System.Drawing.Size(742, 191);
@@ -410,7 +413,7 @@ namespace POS2_5.Sales
             this.flowLayoutPanel1.Controls.Add(this.btnCreditToken);
             this.flowLayoutPanel1.Controls.Add(this.btnCustomTender);
             this.flowLayoutPanel1.Controls.Add(this.btnCheck);
-            this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.flowLayoutPanel1.Location = new System.Drawing.Point(0, 59);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
             this.flowLayoutPanel1.Size = new System.Drawing.Size(1005, 72);
@@ -545,6 +548,7 @@ namespace POS2_5.Sales
             this.lblNonCashLabel.Location = new System.Drawing.Point(1, 26);
             this.lblNonCashLabel.Margin = new System.Windows.Forms.Padding(1, 0, 7, 0);
             this.lblNonCashLabel.Name = "lblNonCashLabel";
+            this.tablePanel3.SetRow(this.lblNonCashLabel, 2);
             this.lblNonCashLabel.Size = new System.Drawing.Size(334, 26);
             this.lblNonCashLabel.TabIndex = 3;
             this.lblNonCashLabel.Text = "Non-Cash Advantage";
@@ -558,6 +562,7 @@ namespace POS2_5.Sales
             this.lblNonCashAmt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lblNonCashAmt.Location = new System.Drawing.Point(3, 55);
             this.lblNonCashAmt.Name = "lblNonCashAmt";
+            this.tablePanel3.SetRow(this.lblNonCashAmt, 3);
             this.lblNonCashAmt.Padding = new System.Windows.Forms.Padding(0, 0, 0, 15);
             this.lblNonCashAmt.Size = new System.Drawing.Size(336, 32);
             this.lblNonCashAmt.TabIndex = 4;
@@ -568,16 +573,16 @@ namespace POS2_5.Sales
             // 
             this.ClientSize = new System.Drawing.Size(1005, 365);
             this.Controls.Add(this.progressPanel1);
-            this.Controls.Add(this.flowLayoutPanel1);
-            this.Controls.Add(this.tablePanel1);
-            this.Controls.Add(this.labelControl4);
-            this.Controls.Add(this.btnComplete);
-            this.Controls.Add(this.lblPaid);
-            this.Controls.Add(this.btnReturn);
-            this.Controls.Add(this.tablePanel3);
-            this.Controls.Add(this.lblRemaining);
-            this.Controls.Add(this.labelControl2);
             this.Controls.Add(this.labelControl1);
+            this.Controls.Add(this.lblRemaining);
+            this.Controls.Add(this.labelControl4);
+            this.Controls.Add(this.lblPaid);
+            this.Controls.Add(this.tablePanel1);
+            this.Controls.Add(this.btnComplete);
+            this.Controls.Add(this.btnReturn);
+            this.Controls.Add(this.flowLayoutPanel1);
+            this.Controls.Add(this.labelControl2);
+            this.Controls.Add(this.tablePanel3);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "TenderReceipt";
             this.Padding = new System.Windows.Forms.Padding(5);
