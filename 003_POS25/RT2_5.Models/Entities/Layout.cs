@@ -12,6 +12,8 @@ namespace RT2_5.Models
         public static readonly EntityColumn ControlNameEntityColumn = new EntityColumn(typeof(Layout), "ControlName", typeof(string));
         public static readonly EntityColumn EmployeeIdEntityColumn = new EntityColumn(typeof(Layout), "EmployeeId", typeof(long));
         public static readonly EntityColumn IsUserLayoutEntityColumn = new EntityColumn(typeof(Layout), "IsUserLayout", typeof(bool));
+        public static readonly EntityColumn LayoutNameEntityColumn = new EntityColumn(typeof(Layout), "LayoutName", typeof(string));
+        public static readonly EntityColumn LayoutDataEntityColumn = new EntityColumn(typeof(Layout), "LayoutData", typeof(string));
 
         protected LayoutDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
@@ -24,6 +26,8 @@ namespace RT2_5.Models
         public string ControlName { get { return GetColumnValue<string>(ControlNameEntityColumn); } set { SetColumnValue(ControlNameEntityColumn, value); } }
         public long EmployeeId { get { return GetColumnValue<long>(EmployeeIdEntityColumn); } set { SetColumnValue(EmployeeIdEntityColumn, value); } }
         public bool IsUserLayout { get { return GetColumnValue<bool>(IsUserLayoutEntityColumn); } set { SetColumnValue(IsUserLayoutEntityColumn, value); } }
+        public string LayoutName { get { return GetColumnValue<string>(LayoutNameEntityColumn); } set { SetColumnValue(LayoutNameEntityColumn, value); } }
+        public string LayoutData { get { return GetColumnValue<string>(LayoutDataEntityColumn); } set { SetColumnValue(LayoutDataEntityColumn, value); } }
     }
 
     public class Layout : LayoutDataRow
