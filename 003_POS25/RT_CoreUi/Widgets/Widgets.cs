@@ -79,12 +79,17 @@ namespace RT_CoreUi.Widgets
 
     /// <summary>
     /// Picks, creates and saves the saved layouts of a report. The report does the loading and
-    /// saving of its grid when SendLayout tells it which layout and what to do.
+    /// saving of its grid when SendLayout tells it which layout and what to do; the report forms
+    /// name each of these under one action or another, so each is sent under every such name.
+    /// The report's DEFAULT layout is applied when the widget is set up.
     /// </summary>
     public class LayoutWidget : XtraUserControl
     {
         private const string DefaultLayoutName = "DEFAULT";
-        private readonly ComboBox _layouts = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(4, 4), Width = 180 };
+        private static readonly LayoutWidgetActionEnum[] ApplyActions = { LayoutWidgetActionEnum.LoadLayout, LayoutWidgetActionEnum.RestoreLayoutToForm, LayoutWidgetActionEnum.ChangedLayout, LayoutWidgetActionEnum.ChangeLayout };
+        private static readonly LayoutWidgetActionEnum[] NewActions = { LayoutWidgetActionEnum.NewLayout, LayoutWidgetActionEnum.SendLayoutToForm, LayoutWidgetActionEnum.ReceivedLayout };
+        private static readonly LayoutWidgetActionEnum[] SaveActions = { LayoutWidgetActionEnum.SaveLayout, LayoutWidgetActionEnum.SaveLayoutFromForm, LayoutWidgetActionEnum.Save };
+        private readonly ComboBox _layouts = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(4, 4), Width = 214 };
         private readonly SimpleButton _btnSave;
         private PersistenceManager _pm;
         private RtCoreFormParams _params;
@@ -93,10 +98,10 @@ namespace RT_CoreUi.Widgets
         public LayoutWidget()
         {
             Controls.Add(_layouts);
-            Ui.Button(this, "Load", 190, 2, 60, (s, e) => Send(LayoutWidgetActionEnum.LoadLayout, Selected));
-            Ui.Button(this, "New", 254, 2, 60, (s, e) => NewLayout());
-            _btnSave = Ui.Button(this, "Save", 318, 2, 60, (s, e) => Send(LayoutWidgetActionEnum.SaveLayout, Selected));
-            Ui.Button(this, "Default", 382, 2, 70, (s, e) => RestoreDefault());
+            Ui.Button(this, "Load", 4, 36, 52, (s, e) => Send(ApplyActions, Selected));
+            Ui.Button(this, "New", 58, 36, 52, (s, e) => NewLayout());
+            _btnSave = Ui.Button(this, "Save", 112, 36, 52, (s, e) => Send(SaveActions, Selected));
+            Ui.Button(this, "Default", 166, 36, 52, (s, e) => RestoreDefault());
             _btnSave.Enabled = false;
             foreach (Control c in Controls)
             {
@@ -106,7 +111,7 @@ namespace RT_CoreUi.Widgets
 
         public event SendLayoutEvent SendLayout;
 
-        /// <summary>Lists the layouts saved for the report.</summary>
+        /// <summary>Lists the layouts saved for the report and applies its DEFAULT one.</summary>
         public void SetProps(PersistenceManager pm, RtCoreFormParams formParams, string reportName)
         {
             _pm = pm;
@@ -122,6 +127,7 @@ namespace RT_CoreUi.Widgets
             {
                 _layouts.SelectedIndex = 0;
             }
+            RestoreDefault();
         }
 
         public void SetSaveButtonEnabledState(bool enabled)
@@ -148,7 +154,7 @@ namespace RT_CoreUi.Widgets
             var item = new ListItem(new LayoutViewModel(layout) { LayoutName = name.Trim() });
             _layouts.Items.Add(item);
             _layouts.SelectedItem = item;
-            Send(LayoutWidgetActionEnum.NewLayout, item.Layout);
+            Send(NewActions, item.Layout);
         }
 
         private void RestoreDefault()
@@ -157,13 +163,17 @@ namespace RT_CoreUi.Widgets
             if (item != null)
             {
                 _layouts.SelectedItem = item;
-                Send(LayoutWidgetActionEnum.RestoreDefault, item.Layout);
+                Send(ApplyActions, item.Layout);
             }
         }
 
-        private void Send(LayoutWidgetActionEnum action, LayoutViewModel layout)
+        private void Send(LayoutWidgetActionEnum[] actions, LayoutViewModel layout)
         {
-            if (layout != null || action == LayoutWidgetActionEnum.RestoreDefault)
+            if (layout == null)
+            {
+                return;
+            }
+            foreach (var action in actions)
             {
                 SendLayout?.Invoke(action, layout);
             }
