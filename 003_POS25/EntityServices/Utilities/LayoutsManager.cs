@@ -127,7 +127,7 @@ namespace EntityServices.Utilities
             [DataMember] public int Width { get; set; }
         }
 
-        /// <summary>Applies a saved report layout to the pivot grid and returns the layout's name (the report's header).</summary>
+        /// <summary>Applies a saved report layout to the pivot grid (a field the layout does not name is hidden) and returns the layout's name (the report's header).</summary>
         public static string LoadLayout(PivotGridControl pivot, Layout layout, ILoggingService logger, ExCoreInfo exCoreInfo)
         {
             try
@@ -138,7 +138,10 @@ namespace EntityServices.Utilities
                     var serializer = new DataContractJsonSerializer(typeof(PivotFieldLayout[]));
                     using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(json)))
                     {
-                        foreach (var saved in (PivotFieldLayout[])serializer.ReadObject(stream))
+                        var fields = (PivotFieldLayout[])serializer.ReadObject(stream);
+                        foreach (PivotGridField unnamed in pivot.Fields)
+                            unnamed.Visible = false;
+                        foreach (var saved in fields)
                         {
                             var field = pivot.Fields[saved.Name];
                             if (field == null)
