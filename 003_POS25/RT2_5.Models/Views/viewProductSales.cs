@@ -36,6 +36,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn Description3EntityColumn = new EntityColumn(typeof(viewProductSales), "Description3", typeof(string));
         public static readonly EntityColumn Description4EntityColumn = new EntityColumn(typeof(viewProductSales), "Description4", typeof(string));
         public static readonly EntityColumn DiscountAmountEntityColumn = new EntityColumn(typeof(viewProductSales), "DiscountAmount", typeof(decimal));
+        public static readonly EntityColumn DisplayNameEntityColumn = new EntityColumn(typeof(viewProductSales), "DisplayName", typeof(string));
         public static readonly EntityColumn EmpFirstNameEntityColumn = new EntityColumn(typeof(viewProductSales), "EmpFirstName", typeof(string));
         public static readonly EntityColumn EmpLastNameEntityColumn = new EntityColumn(typeof(viewProductSales), "EmpLastName", typeof(string));
         public static readonly EntityColumn EmpUsernameEntityColumn = new EntityColumn(typeof(viewProductSales), "EmpUsername", typeof(string));
@@ -121,6 +122,7 @@ namespace RT2_5.Models
         public string Description3 { get { return GetColumnValue<string>(Description3EntityColumn); } set { SetColumnValue(Description3EntityColumn, value); } }
         public string Description4 { get { return GetColumnValue<string>(Description4EntityColumn); } set { SetColumnValue(Description4EntityColumn, value); } }
         public decimal DiscountAmount { get { return GetColumnValue<decimal>(DiscountAmountEntityColumn); } set { SetColumnValue(DiscountAmountEntityColumn, value); } }
+        public string DisplayName { get { return GetColumnValue<string>(DisplayNameEntityColumn); } set { SetColumnValue(DisplayNameEntityColumn, value); } }
         public string EmpFirstName { get { return GetColumnValue<string>(EmpFirstNameEntityColumn); } set { SetColumnValue(EmpFirstNameEntityColumn, value); } }
         public string EmpLastName { get { return GetColumnValue<string>(EmpLastNameEntityColumn); } set { SetColumnValue(EmpLastNameEntityColumn, value); } }
         public string EmpUsername { get { return GetColumnValue<string>(EmpUsernameEntityColumn); } set { SetColumnValue(EmpUsernameEntityColumn, value); } }
