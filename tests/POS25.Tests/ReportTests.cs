@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPrinting.Preview;
 using EntityServices.Enums;
 using EntityServices.Services;
@@ -249,6 +250,24 @@ namespace POS25.Tests
             viewTransactionTenderViewModel deposit = Assert.Single(Run<TransactionTenderReportsForm>(reports, "tileDepositsHistory", Bound).Cast<viewTransactionTenderViewModel>());
             Assert.Equal(20m, deposit.Amount);
             Assert.Equal("Sales Order", deposit.TransactionType);
+        }
+
+        // The transaction tender report opens on its DEFAULT layout of the seed: a cash sale's tender
+        // is shown under its transaction number (rows) and tender type (columns) with its amount.
+        [Fact]
+        public void TheTenderReportShowsTheSaleOnItsDefaultLayout()
+        {
+            ReportingBaseUserControlV2 reports = OpenReports();
+            Transaction sale = EndOfDayTests.CashSale(12.34m);
+
+            List<string[]> shown = Run<TransactionTenderReportsForm>(reports, "tileTransactionTenderReport", form =>
+            {
+                DataGridView grid = Field<PivotGridControl>(form, "pivotReportInventory").Controls.OfType<DataGridView>().Single();
+                return new[] { grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray() }
+                    .Concat(grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue.ToString()).ToArray())).ToList();
+            }).Cast<string[]>().ToList();
+            Assert.Equal(new[] { "Transaction Number", "CASH", "Grand Total" }, shown[0]);
+            Assert.Equal(new[] { sale.TransactionNumber, "12.34", "12.34" }, shown[1]);
         }
 
         // The commission summary totals each employee's commissions of the range, one row each.
