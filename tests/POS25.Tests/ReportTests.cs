@@ -117,38 +117,38 @@ namespace POS25.Tests
             Assert.Equal(10m, listed.Amount);
         }
 
-        // The same sold lines, a small and a medium tee and a boot, then a small tee for Riley
+        // The same sold lines, two like small tees, a medium tee and a boot, then a small tee for Riley
         // Brooks: each product sales tile groups them by what its name says, with their totals.
         [Fact]
         public void TheProductSalesReportsGroupTheSoldLinesEachByItsName()
         {
             ReportingBaseUserControlV2 reports = OpenReports();
-            Sold(null, 1, 2, 7);
+            Sold(null, 1, 1, 2, 7);
             Transaction riley = Sold(2L, 1);
 
             ProductSalesReportRow[] departments = Rows(reports, "tileSalesByDepartment");
             Assert.Equal(new[] { "Apparel", "Footwear" }, departments.Select(r => r.Department));
             Assert.Equal(new[] { 2, 1 }, departments.Select(r => r.Transactions));
-            Assert.Equal(new[] { 3m, 1m }, departments.Select(r => r.Quantity));
-            Assert.Equal(new[] { 30m, 10m }, departments.Select(r => r.Total));
-            Assert.Equal(new[] { 12m, -50m }, departments.Select(r => r.Margin));
+            Assert.Equal(new[] { 4m, 1m }, departments.Select(r => r.Quantity));
+            Assert.Equal(new[] { 40m, 10m }, departments.Select(r => r.Total));
+            Assert.Equal(new[] { 16m, -50m }, departments.Select(r => r.Margin));
 
             ProductSalesReportRow top = Rows(reports, "tileTopSellers").First();
             Assert.Equal("S", top.SkuExtended);
-            Assert.Equal(2m, top.Quantity);
+            Assert.Equal(3m, top.Quantity);
             ProductSalesReportRow hour = Assert.Single(Rows(reports, "tileHourlyUnitsSold"));
             Assert.Equal(riley.EndDate.Value.Hour, hour.Hour);
-            Assert.Equal(4m, hour.Quantity);
+            Assert.Equal(5m, hour.Quantity);
             ProductSalesReportRow employee = Assert.Single(Rows(reports, "tileEmployeeSales"));
             Assert.Equal("manager", employee.Employee);
-            Assert.Equal(20m, employee.AveragePerTransaction);
+            Assert.Equal(25m, employee.AveragePerTransaction);
 
             ProductSalesReportRow[] cities = Rows(reports, "tileCustMarketingCity");
             Assert.Equal(new[] { null, "Springfield" }, cities.Select(r => r.City));
             Assert.Equal("Riley Brooks", cities[1].Customer);
             Assert.Equal("217-555-0122", cities[1].Phone);
             Assert.Equal(10m, cities[1].Total);
-            Assert.Equal(new[] { 30m, 10m }, Rows(reports, "tileCustomerHistorySummary").Select(r => r.Total));
+            Assert.Equal(new[] { 40m, 10m }, Rows(reports, "tileCustomerHistorySummary").Select(r => r.Total));
         }
 
         // Sales Order Job Cost totals each open sales order's price against its cost.

@@ -6,6 +6,7 @@ namespace RT2_5.Models
 {
     public abstract class viewDashboardByDeptDataRow : Entity
     {
+        public static readonly EntityColumn TransactionDetailIdEntityColumn = new EntityColumn(typeof(viewDashboardByDept), "TransactionDetailId", typeof(long), true);
         public static readonly EntityColumn CategoryNameEntityColumn = new EntityColumn(typeof(viewDashboardByDept), "CategoryName", typeof(string));
         public static readonly EntityColumn DepartmentNameEntityColumn = new EntityColumn(typeof(viewDashboardByDept), "DepartmentName", typeof(string));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewDashboardByDept), "InvGroupId", typeof(long));

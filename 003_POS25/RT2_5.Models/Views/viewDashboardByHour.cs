@@ -6,6 +6,7 @@ namespace RT2_5.Models
 {
     public abstract class viewDashboardByHourDataRow : Entity
     {
+        public static readonly EntityColumn TransactionDetailIdEntityColumn = new EntityColumn(typeof(viewDashboardByHour), "TransactionDetailId", typeof(long), true);
         public static readonly EntityColumn CostEntityColumn = new EntityColumn(typeof(viewDashboardByHour), "Cost", typeof(decimal));
         public static readonly EntityColumn DiscountAmountEntityColumn = new EntityColumn(typeof(viewDashboardByHour), "DiscountAmount", typeof(decimal));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewDashboardByHour), "InvGroupId", typeof(long));

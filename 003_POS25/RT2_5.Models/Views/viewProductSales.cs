@@ -6,6 +6,7 @@ namespace RT2_5.Models
 {
     public abstract class viewProductSalesDataRow : Entity
     {
+        public static readonly EntityColumn TransactionDetailIdEntityColumn = new EntityColumn(typeof(viewProductSales), "TransactionDetailId", typeof(long), true);
         public static readonly EntityColumn BrandEntityColumn = new EntityColumn(typeof(viewProductSales), "Brand", typeof(string));
         public static readonly EntityColumn CategoryEntityColumn = new EntityColumn(typeof(viewProductSales), "Category", typeof(string));
         public static readonly EntityColumn CityTaxAmountEntityColumn = new EntityColumn(typeof(viewProductSales), "CityTaxAmount", typeof(decimal));

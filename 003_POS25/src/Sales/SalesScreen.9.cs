@@ -432,6 +432,7 @@ namespace POS2_5.Sales
                 lblNonCash.Text = $"{_vm.NonCashTotal:C}";
                 lblNonCash.Visible = lblNonCashLabel.Visible = GlobalPM.Instance.CashAdvantageEnabled;
                 btnTender.Text = $"PAY: {_vm.Total:C}";
+                btnTender.Visible = _vm.CartItems.Any();
                 if (_enableSecondScreenDisplay)
                 {
                     UpdatePoleDisplay?.Invoke(PoleDisplayActionEnums.ModernPoleDisplaySetCartItems, _vm.CartItems.ToList());

@@ -192,7 +192,8 @@ namespace IdeaBlade.Persistence
                     .Map("CustAddress1", "CustAddr.Address1").Map("CustAddress2", "CustAddr.Address2").Map("CustCity", "CustAddr.City")
                     .Map("CustState", "CustAddr.State").Map("CustZip", "CustAddr.Zip").Map("CustCountry", "CustAddr.Country").Map("EndDate", "t.EndDate")
                     .Map("Notes", "d.Notes").Map("SoldQty", "d.Quantity").Map("Description", "Product.Description").Map("CustPhone", "Cust.Phone")
-                    .Map("CustEmail", "Cust.Email").Map("CustomerStoreCredit", "Cust.StoreCredit").Map("StoreName", "Store.DisplayName");
+                    .Map("CustEmail", "Cust.Email").Map("CustomerStoreCredit", "Cust.StoreCredit").Map("StoreName", "Store.DisplayName")
+                    .Map("TransactionDetailId", "d.Id");
             }
             Define("viewDashboardDailyStats", "Transaction", "t").Where(read => IsSale(read("t", "TransactionStatus"), read("t", "IsVoided")))
                 .Map("EndDate", read => Date(read("t", "EndDate")).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)).Map("TransactionCount", read => 1)
