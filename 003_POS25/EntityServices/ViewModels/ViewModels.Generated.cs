@@ -1296,7 +1296,8 @@ namespace EntityServices.ViewModels
 
         public Guid Guid { get; set; }
 
-        public string FullProductDescription { get; set; }
+        /// <summary>The description with its sizes and color, as the cart and the pole display show the line.</summary>
+        public string FullProductDescription => string.Join(" ", new[] { Description, Size1, Size2, Color }.Where(s => !string.IsNullOrWhiteSpace(s)));
 
         public decimal DiscountAmount { get; set; }
 

@@ -34,6 +34,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(Product), "Inactive", typeof(bool));
         public static readonly EntityColumn InitialPriceEntityColumn = new EntityColumn(typeof(Product), "InitialPrice", typeof(decimal));
         public static readonly EntityColumn IsAgeRestrictedEntityColumn = new EntityColumn(typeof(Product), "IsAgeRestricted", typeof(bool));
+        public static readonly EntityColumn IsArPaymentEntityColumn = new EntityColumn(typeof(Product), "IsArPayment", typeof(bool));
         public static readonly EntityColumn IsFlashItemEntityColumn = new EntityColumn(typeof(Product), "IsFlashItem", typeof(bool));
         public static readonly EntityColumn IsFoodEntityColumn = new EntityColumn(typeof(Product), "IsFood", typeof(bool));
         public static readonly EntityColumn IsNonInventoryEntityColumn = new EntityColumn(typeof(Product), "IsNonInventory", typeof(bool));
@@ -130,6 +131,7 @@ namespace RT2_5.Models
         public bool Inactive { get { return GetColumnValue<bool>(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
         public decimal InitialPrice { get { return GetColumnValue<decimal>(InitialPriceEntityColumn); } set { SetColumnValue(InitialPriceEntityColumn, value); } }
         public bool IsAgeRestricted { get { return GetColumnValue<bool>(IsAgeRestrictedEntityColumn); } set { SetColumnValue(IsAgeRestrictedEntityColumn, value); } }
+        public bool IsArPayment { get { return GetColumnValue<bool>(IsArPaymentEntityColumn); } set { SetColumnValue(IsArPaymentEntityColumn, value); } }
         public bool IsFlashItem { get { return GetColumnValue<bool>(IsFlashItemEntityColumn); } set { SetColumnValue(IsFlashItemEntityColumn, value); } }
         public bool IsFood { get { return GetColumnValue<bool>(IsFoodEntityColumn); } set { SetColumnValue(IsFoodEntityColumn, value); } }
         public bool IsNonInventory { get { return GetColumnValue<bool>(IsNonInventoryEntityColumn); } set { SetColumnValue(IsNonInventoryEntityColumn, value); } }

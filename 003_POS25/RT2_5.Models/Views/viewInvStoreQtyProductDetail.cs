@@ -15,6 +15,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "Description", typeof(string));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "InvGroupId", typeof(long));
         public static readonly EntityColumn IsAgeRestrictedEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "IsAgeRestricted", typeof(bool));
+        public static readonly EntityColumn IsArPaymentEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "IsArPayment", typeof(bool));
         public static readonly EntityColumn IsNonInventoryEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "IsNonInventory", typeof(bool));
         public static readonly EntityColumn IsTaxableEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "IsTaxable", typeof(bool));
         public static readonly EntityColumn IsUOMEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "IsUOM", typeof(bool));
@@ -33,6 +34,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn VariableMaxPriceEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "VariableMaxPrice", typeof(decimal));
         public static readonly EntityColumn VariableMinPriceEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "VariableMinPrice", typeof(decimal));
         public static readonly EntityColumn WeightUnitEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "WeightUnit", typeof(string));
+        public static readonly EntityColumn WholesalePriceEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "WholesalePrice", typeof(decimal));
 
         protected viewInvStoreQtyProductDetailDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
@@ -48,6 +50,7 @@ namespace RT2_5.Models
         public string Description { get { return GetColumnValue<string>(DescriptionEntityColumn); } set { SetColumnValue(DescriptionEntityColumn, value); } }
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public bool IsAgeRestricted { get { return GetColumnValue<bool>(IsAgeRestrictedEntityColumn); } set { SetColumnValue(IsAgeRestrictedEntityColumn, value); } }
+        public bool IsArPayment { get { return GetColumnValue<bool>(IsArPaymentEntityColumn); } set { SetColumnValue(IsArPaymentEntityColumn, value); } }
         public bool IsNonInventory { get { return GetColumnValue<bool>(IsNonInventoryEntityColumn); } set { SetColumnValue(IsNonInventoryEntityColumn, value); } }
         public bool IsTaxable { get { return GetColumnValue<bool>(IsTaxableEntityColumn); } set { SetColumnValue(IsTaxableEntityColumn, value); } }
         public bool IsUOM { get { return GetColumnValue<bool>(IsUOMEntityColumn); } set { SetColumnValue(IsUOMEntityColumn, value); } }
@@ -66,6 +69,7 @@ namespace RT2_5.Models
         public decimal? VariableMaxPrice { get { return GetColumnValue<decimal?>(VariableMaxPriceEntityColumn); } set { SetColumnValue(VariableMaxPriceEntityColumn, value); } }
         public decimal? VariableMinPrice { get { return GetColumnValue<decimal?>(VariableMinPriceEntityColumn); } set { SetColumnValue(VariableMinPriceEntityColumn, value); } }
         public string WeightUnit { get { return GetColumnValue<string>(WeightUnitEntityColumn); } set { SetColumnValue(WeightUnitEntityColumn, value); } }
+        public decimal WholesalePrice { get { return GetColumnValue<decimal>(WholesalePriceEntityColumn); } set { SetColumnValue(WholesalePriceEntityColumn, value); } }
     }
 
     public class viewInvStoreQtyProductDetail : viewInvStoreQtyProductDetailDataRow

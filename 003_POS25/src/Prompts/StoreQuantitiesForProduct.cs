@@ -23,7 +23,7 @@ namespace POS2_5.Prompts
             query.AddClause(InvStoreQtyDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, gpm.CompanyCode);
             query.AddClause(InvStoreQtyDataRow.ProductIdEntityColumn, EntityQueryOp.EQ, productId);
             var storeNames = gpm.PersistenceManager.GetEntities<InvGroup>(new RdbQuery(typeof(InvGroup)), gpm.GetQueryStrategy())
-                .ToDictionary(g => g.InvGroupId, g => g.InvGroupName);
+                .ToDictionary(g => g.InvGroupId, g => g.DisplayName);
             var list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true };
             list.Columns.Add("Store", 260);
             list.Columns.Add("Quantity", 120);

@@ -613,14 +613,11 @@ namespace POS2_5.UserControls
                                 }
                             case ClerkOptionEnums.SetOutOfStateTaxExempt:
                                 {
-                                    // This only turns the exemption on. Choosing it again has no
-                                    // effect, and nothing in this handler turns it off.
+                                    // This only turns the exemption on, untaxing the lines
+                                    // already in the cart. Choosing it again has no effect.
                                     if (!_vm.OutOfStateTaxExemption)
                                     {
-                                        _vm.OutOfStateTaxExemption = true;
-                                        _vm.RecalculateTotals();
-                                        UpdatePoleDisplayNow();
-                                        pivotCartItems_RefreshData();
+                                        OutOfStateTaxExempt();
                                     }
                                     break;
                                 }
