@@ -67,7 +67,7 @@ namespace POS2_5.UserControls
         /// Adds one cart line per unit of the product, priced and taxed like the bundle lines, with
         /// the cashier's default commission.
         /// </summary>
-        private List<CartItemViewModel> AddProductToCart(long productId, decimal quantity)
+        private List<CartItemViewModel> AddProductToCart(long productId, decimal quantity, decimal? variablePrice = null)
         {
             var gpm = GlobalPM.Instance;
             var detail = EntityTools.GetInvStoreQtyFullDetail(gpm.PersistenceManager, gpm.GetQueryStrategy(), gpm.InvGroupId, productId);
@@ -105,6 +105,10 @@ namespace POS2_5.UserControls
             for (var i = 0; i < quantity; i++)
             {
                 var ci = new CartItemViewModel(1, GetSequenceNum(), detail, detail.AverageCost, LoggingService.Instance);
+                if (!CheckNewLine(ci, added.FirstOrDefault(), variablePrice))
+                {
+                    break;
+                }
                 ci.SetTax(_vm.OutOfStateTaxExemption, _vm.IsWholesale, _vm.TaxRate, _vm.SelectedCustomer, _vm.GetTaxCatg(ci.CategoryCode));
                 if (gpm.EnableCommissions && gpm.Workstation.CashierIsDefaultCommission && emp.CommissionEnabled && !ci.NonCommission && !ci.IsArPayment && !ci.IsLabor)
                 {
@@ -131,6 +135,59 @@ namespace POS2_5.UserControls
             SetLabelColor();
             pivotCartItems_RefreshData();
             return added;
+        }
+
+        /// <summary>
+        /// What a new line is checked for, as the speed menu checks it: proof of age for a restricted product
+        /// (an earlier line of the same or a lower minimum age that captured a licence or a date of birth stands
+        /// for it; declined, the line is not added) and the price of a variable-priced one. The later units of one
+        /// add take what the first was given; a price already chosen (in the product list, or on the line a unit
+        /// is added to) is not asked again.
+        /// </summary>
+        private bool CheckNewLine(CartItemViewModel ci, CartItemViewModel first, decimal? variablePrice)
+        {
+            if (ci.IsAgeRestricted)
+            {
+                var proof = first ?? _vm.CartItems.FirstOrDefault(i => i.IsAgeRestricted && i.MinAgeRestriction <= ci.MinAgeRestriction
+                    && (!string.IsNullOrWhiteSpace(i.CapturedDLNumber) || !string.IsNullOrWhiteSpace(i.CapturedDOB)));
+                if (proof == null)
+                {
+                    var company = GlobalPM.Instance.CompanyInfo;
+                    using (var prompt = new AgeRestrictionPrompt(ci.Description, ci.MinAgeRestriction, company.DLReqOnAgeRestricted, company.DOBReqOnAgeRestricted))
+                    {
+                        if (prompt.ShowDialog() != DialogResult.OK)
+                        {
+                            return false;
+                        }
+                        ci.CapturedDLNumber = prompt.DLNumber;
+                        ci.CapturedDOB = prompt.DOB?.ToString("MM/dd/yyyy");
+                    }
+                }
+                else
+                {
+                    ci.CapturedDLNumber = proof.CapturedDLNumber;
+                    ci.CapturedDOB = proof.CapturedDOB;
+                }
+                ci.AgeValidated = true;
+            }
+            variablePrice = first?.Price ?? variablePrice;
+            if (ci.IsVariablePrice && variablePrice != null)
+            {
+                ci.Price = ci.CatalogPrice = variablePrice.Value;
+                ci.VariablePriceSet = true;
+            }
+            else if (ci.IsVariablePrice)
+            {
+                using (var prompt = new VariablePriceAndUnitPrompt(true, false, ci.WeightUnit, ci.VariableMinPrice, ci.VariableMaxPrice, ci.SkuExtended, ci.Description, "Price"))
+                {
+                    if (prompt.ShowDialog() == DialogResult.OK)
+                    {
+                        ci.Price = ci.CatalogPrice = prompt.VariablePrice;
+                        ci.VariablePriceSet = true;
+                    }
+                }
+            }
+            return true;
         }
 
         private int GetSequenceNum()

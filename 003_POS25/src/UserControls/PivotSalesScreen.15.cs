@@ -276,7 +276,7 @@ namespace POS2_5.UserControls
                 {
                     foreach (var item in form.ResultingItems ?? new List<SelectCartItemViewModel>())
                     {
-                        AddProductToCart(item.ProductId, item.SelectedQuantity);
+                        AddProductToCart(item.ProductId, item.SelectedQuantity, item.VariablePriceSet ? item.Price : (decimal?)null);
                     }
                 }
             }
@@ -672,7 +672,7 @@ namespace POS2_5.UserControls
             }
             else
             {
-                AddProductToCart(item.ProductId, 1);
+                AddProductToCart(item.ProductId, 1, item.VariablePriceSet ? item.Price : (decimal?)null);
             }
         }
 
@@ -998,7 +998,7 @@ namespace POS2_5.UserControls
             }
             else if (quantity > items.Count)
             {
-                AddProductToCart(item.ProductId, quantity - items.Count);
+                AddProductToCart(item.ProductId, quantity - items.Count, item.VariablePriceSet ? item.Price : (decimal?)null);
             }
             else if (quantity < items.Count)
             {
