@@ -164,7 +164,112 @@ namespace POS25.Tests
             Assert.Equal("Complete", stored.TransactionStatus);
             Assert.Equal(50m, Assert.Single(stored.TransactionDetails).UnitPrice);
             Assert.Equal(50m, Assert.Single(stored.ReceiptTenders).Amount);
-            Assert.True(TestSession.Reconnect().GetEntities<Product>(QueryStrategy.DataSourceOnly).Single(p => p.Sku == "ARPAYMENT").IsNonInventory);
+            PersistenceManager store = TestSession.Reconnect();
+            Assert.True(store.GetEntities<Product>(QueryStrategy.DataSourceOnly).Single(p => p.Sku == "ARPAYMENT").IsNonInventory);
+            Assert.Equal(-50m, store.GetEntities<Customer>(QueryStrategy.DataSourceOnly).Single(c => c.CustomerCode == 1).ARBalance);
+            Assert.Equal(50m, Assert.Single(store.GetEntities<ArAudit>(QueryStrategy.DataSourceOnly)).PaymentAmount);
+        }
+
+        // The Classic cart names each line (description, size, color). Out Of State Tax Exempt in
+        // the clerk's options untaxes the lines already rung up; Mark As Wholesale in the
+        // manager's reprices them at their wholesale prices.
+        [Fact]
+        public void TaxExemptionAndWholesaleRepriceTheClassicCart()
+        {
+            PivotSalesScreen sales = OpenSales();
+            Scan(sales, Tee, Boot);
+            Assert.Equal(new[] { "Cotton Tee S Navy", "Leather Work Boot 10 D Brown" }, Cart(sales).Select(i => i.FullProductDescription));
+
+            TestSession.Answer<ClerkOptions>(options => Click(TestSession.Find(options, "Out Of State Tax Exempt")));
+            Handler(sales, "btnOptions_Click");
+            Assert.All(Cart(sales), i => Assert.Equal(0m, i.Tax));
+            Assert.Equal(144.98m, TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").Total);
+
+            TestSession.Answer<ManagerOptions>(options => Click(TestSession.Find(options, "Mark As Wholesale")));
+            Handler(sales, "btnManagers_Click");
+            Assert.Equal(new[] { 11.99m, 103.99m }, Cart(sales).Select(i => i.Price));
+            Assert.Empty(_shown);
+        }
+
+        // A scanned age-restricted product asks for proof of age (declined, it is not added; a
+        // second one takes the first's proof); a variable-priced one asks its price.
+        [Fact]
+        public void ClassicScansAskProofOfAgeAndAVariablePrice()
+        {
+            PivotSalesScreen sales = OpenSales();
+            List<Product> products = GlobalPM.Instance.PersistenceManager.GetEntities<Product>(QueryStrategy.Normal).ToList();
+            Product hat = products.Single(p => p.Id == 10), belt = products.Single(p => p.Id == 11);
+            hat.IsAgeRestricted = true;
+            hat.MinAgeRestriction = 21;
+            belt.IsVariablePrice = true;
+            belt.VariableMaxPrice = 50m;
+            GlobalPM.Instance.PersistenceManager.SaveChanges();
+            const string Hat = "010000000010", Belt = "010000000011";
+
+            TestSession.Answer<AgeRestrictionPrompt>(prompt => prompt.Close());
+            TestSession.Field<TextEdit>(sales, "txtBarcode").Text = Hat;
+            Handler(sales, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Enter));
+            Assert.Empty(Cart(sales));
+
+            TestSession.Answer<AgeRestrictionPrompt>(prompt =>
+            {
+                TestSession.Field<DateEdit>(prompt, "dateDOB").EditValue = DateTime.Today.AddYears(-30);
+                Click(TestSession.Find(prompt, "OK"));
+            });
+            Scan(sales, Hat, Hat);
+            Assert.All(Cart(sales), i => Assert.Equal(DateTime.Today.AddYears(-30).ToString("MM/dd/yyyy"), i.CapturedDOB));
+
+            TestSession.Answer<VariablePriceAndUnitPrompt>(prompt =>
+            {
+                TestSession.Field<TextEdit>(prompt, "txtPrice").Text = "19.50";
+                Click(TestSession.Find(prompt, "OK"));
+            });
+            Scan(sales, Belt);
+            Assert.Equal(19.50m, Cart(sales).Single(i => i.ProductId == 11).Price);
+        }
+
+        // Show All Stores on the Modern screen lists the focused product's quantity in each store
+        // by the store's name.
+        [Fact]
+        public void ShowAllStoresListsTheLinesStockByStore()
+        {
+            POSMain main = TestSession.OpenMain(out Panel dock);
+            GlobalPM.Instance.Workstation.ActiveSalesScreen = 1;
+            TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+            SalesScreen modern = dock.Controls.OfType<SalesScreen>().Single();
+            Handler(modern, "SalesScreen_Load");
+            Scan(modern, Tee);
+            List<string> stores = null;
+            TestSession.Answer<StoreQuantitiesForProduct>(form =>
+            {
+                stores = form.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text).ToList();
+                form.Close();
+            });
+            Handler(modern, "btnShowAllStores_Click");
+
+            Assert.Equal(new[] { "Main Street Store 12", "River Road Store 0" }, stores);
+        }
+
+        // View Bundles offers the seed's bundle; added, its items go in at the bundle's prices.
+        [Fact]
+        public void ABundleGoesIntoTheCartAtItsPrices()
+        {
+            PivotSalesScreen sales = OpenSales();
+            TestSession.Answer<ClerkOptions>(options =>
+            {
+                TestSession.Answer<POS2_5.Bundles.SearchBundles>(form =>
+                {
+                    GridView bundles = TestSession.Field<GridView>(form, "gvBundles");
+                    WaitFor(() => bundles.RowCount > 0);
+                    Assert.Equal("Tee and Shirt", bundles.GetRowCellValue(0, "BundleName"));
+                    Click(TestSession.Field<SimpleButton>(form, "btnSelect"));
+                });
+                Click(TestSession.Find(options, "View Bundles"));
+            });
+            Handler(sales, "btnOptions_Click");
+
+            Assert.Equal(new[] { (2L, 12m), (4L, 30m) }, Cart(sales).Select(i => (i.ProductId, i.Price)).OrderBy(i => i.ProductId));
+            Assert.All(Cart(sales), i => Assert.Equal(1L, i.BundleId));
         }
 
         // Re-Order in the customer's history (Details) puts the past receipt's lines into the sale;
