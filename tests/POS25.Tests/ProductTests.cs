@@ -128,6 +128,44 @@ namespace POS25.Tests
             Assert.Equal(29.99m, audit.ResultingFieldValue);
         }
 
+        // The product screen's "+" on Sub Category adds one under the product's category: it is
+        // the picker's choice, and the update saves it on the product.
+        [Fact]
+        public void ASubcategoryAddedFromTheProductIsSelectedAndSaved()
+        {
+            ViewProductCatalog catalog = OpenCatalog(LogIn(out Panel dock), dock);
+            Focus(catalog, 1L);
+            string shown = null;
+            TestSession.Answer<AddProduct>(form =>
+            {
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
+                LookUpEdit picker = TestSession.Field<LookUpEdit>(form, "lookupSubCategory");
+                TestSession.Answer<RT_CoreUi.Forms.ProductForms.CreateSubCategory>(add =>
+                {
+                    add.Controls.OfType<TextEdit>().Single().Text = "Tank Tops";
+                    Click(add, "Save");
+                });
+                picker.PerformClick(picker.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Plus));
+                shown = picker.Text;
+                Click(form, "btnUpdate");
+            });
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => e.Result = DialogResult.OK;
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                Click(catalog, "btnUpdateProduct");
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+
+            SubCategory added = Stored<SubCategory>(SubCategoryDataRow.DescriptionEntityColumn, "Tank Tops").Single();
+            Assert.Equal(101L, added.CategoryCode);
+            Assert.Equal("Tank Tops", shown);
+            Assert.Equal(added.Id, Stored<Product>(ProductDataRow.IdEntityColumn, 1L).Single().SubCategoryCode);
+        }
+
         // The hub's Adjust Quantities: a product counted at 15 where the store held 12 is stored at
         // 15, with an audit of the 3 added.
         [Fact]

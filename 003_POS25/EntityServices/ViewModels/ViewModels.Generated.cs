@@ -2616,6 +2616,10 @@ namespace EntityServices.ViewModels
         }
 
         public long? CategoryCode { get; set; }
+
+        public long Id { get; set; }
+
+        public string Description { get; set; }
     }
 
     public partial class TaxRateViewModel : BaseViewModel

@@ -370,7 +370,7 @@ namespace POS2_5.Products
                     SubCategories.Add(newSubCategory);
                     // The filter uses the new subcategory's own category code, so the list matches
                     // the category it was created under.
-                    bsSubcategories.DataSource = SubCategories?.Where(i => i.CategoryCode == sc.CategoryCode);
+                    bsSubcategories.DataSource = SubCategories?.Where(i => i.CategoryCode == sc.CategoryCode).ToList();
                     // The subcategory picker is keyed by Id, while the department and category
                     // pickers are keyed by their codes.
                     lookupSubCategory.EditValue = sc.Id;
