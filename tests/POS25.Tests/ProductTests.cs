@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
@@ -164,6 +165,23 @@ namespace POS25.Tests
             Assert.Equal(101L, added.CategoryCode);
             Assert.Equal("Tank Tops", shown);
             Assert.Equal(added.Id, Stored<Product>(ProductDataRow.IdEntityColumn, 1L).Single().SubCategoryCode);
+        }
+
+        // The catalog's Company Quantities lists the product once a store, with its name and quantity.
+        [Fact]
+        public void CompanyQuantitiesListTheProductAtEachStore()
+        {
+            ViewProductCatalog catalog = OpenCatalog(LogIn(out Panel dock), dock);
+            Focus(catalog, 1L);
+            List<InvStoreQtyProductViewModel> listed = null;
+            TestSession.Answer<POS2_5.InformationForms.ProductStoreQuantities>(form =>
+            {
+                listed = ((IEnumerable<InvStoreQtyProductViewModel>)form.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single().DataSource).ToList();
+                form.Close();
+            });
+            Click(catalog, "btnViewCompanyQuantitiesGrid");
+
+            Assert.Equal(new[] { "Main Street Store 12", "River Road Store 0" }, listed.Select(q => q.StoreName + " " + q.StoreQuantity).OrderBy(s => s));
         }
 
         // The hub's Adjust Quantities: a product counted at 15 where the store held 12 is stored at

@@ -691,7 +691,7 @@ namespace EntityServices.ViewModels
 
         public DateTime? LastSold { get; set; }
 
-        public string InvGroupName { get; set; }
+        public string StoreName { get; set; }
     }
 
     public partial class LoadIntoReceivingViewModel : BaseViewModel

@@ -17,7 +17,7 @@ namespace POS2_5.InformationForms
             GridControl gcStoreQuantities = new GridControl { Dock = DockStyle.Fill };
             GridView gvStoreQuantities = new GridView();
             gcStoreQuantities.MainView = gvStoreQuantities;
-            gvStoreQuantities.Columns.AddVisible("InvGroupName", "Store");
+            gvStoreQuantities.Columns.AddVisible("StoreName", "Store");
             gvStoreQuantities.Columns.AddVisible("Sku", "SKU");
             gvStoreQuantities.Columns.AddVisible("SkuExtended", "SKU Extended");
             gvStoreQuantities.Columns.AddVisible("Description", "Description");

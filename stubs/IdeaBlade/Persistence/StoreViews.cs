@@ -95,7 +95,7 @@ namespace IdeaBlade.Persistence
             Define("viewQtyAdjust", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Join("InvGroup", "g", "q.InvGroupId", "g.InvGroupId")
                 .Map("CatalogPrice", "p.Price").Map("StoreName", "g.RecDisplayName").Map("Category", "p.CategoryCode").Map("Department", "p.DepartmentCode");
             Define("viewQtyOtherStores", "InvStoreQty", "q").Join("InvGroup", "g", "q.InvGroupId", "g.InvGroupId").Join("Product", "p", "q.ProductId", "p.Id")
-                .Map("StoreName", "g.RecDisplayName");
+                .Map("StoreName", "g.DisplayName");
             Define("viewReceivingFullDetail", "ReceivingDetail", "RD").Join("Receiving", "Receiving", "RD.ReceivingId", "Receiving.Id")
                 .Join("ProductVendor", "PV", "RD.ProductVendorId", "PV.Id").Join("Product", "Product", "PV.ProductId", "Product.Id")
                 .Join("Vendor", "Vendor", "PV.VendorId", "Vendor.VendorId").Join("CompanyInfo", "Company", "Receiving.CompanyCode", "Company.CompanyCode")
