@@ -213,6 +213,54 @@ namespace POS25.Tests
             Assert.Equal("Quantity Adjustment", audit.DocType);
         }
 
+        // Adjust Quantities' Import Counts reads a scanner file of barcodes and counts, chosen in
+        // the open-file dialog: the counted products are selected with those counts and stored.
+        [Fact]
+        public void ImportedCountsAreStored()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "010000000001,15\n010000000004,3\n");
+            POSMain main = LogIn(out Panel dock);
+            TestSession.Send(main, POS_ScreenChangeEnums.InventoryManagement);
+            List<SelectCartItemViewModel> counted = null;
+            TestSession.Answer<QuantityAdjustmentForm>(form =>
+            {
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
+                Timer open = new Timer { Interval = 50 };
+                open.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Open");
+                    if (dialog == null)
+                    {
+                        return;
+                    }
+
+                    open.Dispose();
+                    Within(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    Within(dialog).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                };
+                open.Start();
+                Click(form, "Import Counts");
+                counted = TestSession.Field<List<SelectCartItemViewModel>>(form, "_storeQtys").Where(r => r.Selected).ToList();
+                Click(form, "btnNext");
+                Click(form, "btnFinish");
+                form.Close();
+            });
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => e.Result = DialogResult.OK;
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                Click(dock.Controls.OfType<InventoryManagementOptions>().Single(), "ADJUST QUANTITIES");
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+
+            Assert.Equal(new[] { "1 15", "4 3" }, counted.Select(r => r.ProductId + " " + r.SelectedQuantity));
+            Assert.Equal(3, Stored<InvStoreQty>(InvStoreQtyDataRow.ProductIdEntityColumn, 4L).Single(q => q.InvGroupId == 1).StoreQuantity);
+        }
+
         // The hub's Damaged / Defective screen: two damaged units of a product recorded there are
         // listed against it.
         [Fact]
@@ -260,6 +308,11 @@ namespace POS25.Tests
             ViewProductsCatalogViewModel shown = TestSession.Field<ViewProductsCatalogViewModel>(catalog, "_vm");
             GridView grid = TestSession.Field<GridView>(catalog, "gvPOS_ProductCatalog");
             grid.FocusedRowHandle = grid.GetRowHandle(shown.ProductCatalog.IndexOf(shown.ProductCatalog.Single(p => p.ProductId == productId)));
+        }
+
+        private static IEnumerable<Control> Within(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Within(c)));
         }
 
         private static T[] Stored<T>(EntityColumn column, object value) where T : Entity

@@ -793,6 +793,7 @@ namespace EntityServices.DTO
 
         public string Barcode { get; set; }
 
+        [Filter("ProductInactive", EntityQueryOp.NE)]
         public bool? ExcludeInactive { get; set; }
     }
 
