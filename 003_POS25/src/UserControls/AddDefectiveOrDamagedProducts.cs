@@ -12,7 +12,7 @@ namespace POS2_5.UserControls
 {
     /// <summary>
     /// Records damaged or defective units of a product at this store: its SKU, how many and why.
-    /// OK saves one defective item a unit.
+    /// OK saves one defective item a unit and raises the store's defective quantity by as many.
     /// </summary>
     public class AddDefectiveOrDamagedProducts : XtraForm
     {
@@ -65,6 +65,9 @@ namespace POS2_5.UserControls
                 EntityList<Entity> items = new EntityList<Entity>();
                 for (int i = 0; i < quantity; i++)
                     items.Add(DefectiveItem.Create(gpm.PersistenceManager, gpm.Employee.EmployeeId, gpm.InvGroupId, product.Id, txtReason.Text?.Trim(), LoggingService.Instance, gpm.ExCoreInfo));
+                InvStoreQty stock = EntityServices.Utilities.InvStoreQtyUtil.CreateStoreQuantity(gpm.PersistenceManager, gpm.CompanyCode, gpm.InvGroupId, product.Id, product.SkuExtended, 0, 0, LoggingService.Instance, gpm.ExCoreInfo);
+                stock.DeffectiveQuantity += quantity;
+                items.Add(stock);
                 gpm.SaveEntitesSafely(items, LoggingService.Instance, gpm.LoggingLevel);
                 DialogResult = DialogResult.OK;
             }
