@@ -89,6 +89,26 @@ namespace POS25.Tests
             Assert.Equal(0, Quantity(Main, 1).OutboundTransitQty);
         }
 
+        // Shipped to River Road, the line is listed in transit there, on the inventory hub's IN
+        // TRANSIT screen.
+        [Fact]
+        public void AShippedTransferIsInTransitAtTheReceivingStore()
+        {
+            POSMain main = TestSession.OpenMain(out Panel dock);
+            TestSession.Send(main, POS_ScreenChangeEnums.TransferList);
+            Create(dock.Controls.OfType<TransfersListWrapperUC>().Single(), "Save And Ship");
+            AtStore(River);
+
+            TestSession.Send(main, POS_ScreenChangeEnums.InventoryManagement);
+            TestSession.Click(dock.Controls.OfType<POS2_5.UserControls.InventoryManagementOptions>().Single(), "IN TRANSIT");
+            Control screen = dock.Controls.OfType<POS2_5.UserControls.ViewInTransitQuantities>().Single();
+            typeof(UserControl).GetMethod("OnLoad", TestSession.Private).Invoke(screen, new object[] { EventArgs.Empty });
+
+            object line = Assert.Single((IList)TestSession.Field<GridControl>(screen, "gcInTransit").DataSource);
+            Assert.Equal("Transfer-1000", line.GetType().GetProperty("TransferNum").GetValue(line));
+            Assert.Equal(2m, line.GetType().GetProperty("QtyShipped").GetValue(line));
+        }
+
         // A transfer not yet shipped is cancelled by its screen's Cancel Transfer (the screen keeps
         // that button hidden; its click runs as wired).
         [Fact]

@@ -71,6 +71,8 @@ namespace RT2_5.Models
             entity.DestinationInvGroupId = destinationInvGroupId;
             entity.CreatedBy = employee?.EmployeeId ?? 0;
             entity.TransferDateTime = DateTime.Now;
+            entity.IsReceived = false;
+            entity.IsCanceled = false;
             pm.AddEntity(entity);
             ModelLog.Created(logger, entity, loggingLevel);
             return entity;
