@@ -64,12 +64,49 @@ namespace POS25.Tests
             Assert.Equal(60m, receiving.TotalCost);
         }
 
+        // A product that requires serial numbers: saving the receiving asks for a serial a unit
+        // received, and the serials are stored against the product.
+        [Fact]
+        public void SerialsAreAskedForAndStoredWithTheReceiving()
+        {
+            ReviewPurchaseOrders list = Open<ReviewPurchaseOrders>("RECEIVE PURCHASE ORDER");
+            PersistenceManager pm = GlobalPM.Instance.PersistenceManager;
+            Product tee = Row<Product>(pm, ProductDataRow.IdEntityColumn, 1L);
+            tee.EnableSN = true;
+            tee.EnforceSN = true;
+            pm.SaveChanges(new[] { tee });
+
+            List<string> said = Receive(list, form =>
+            {
+                GridView grid = TestSession.Field<GridView>(form, "gvItemsToReceive");
+                int line = TestSession.Field<POS2_5.ViewModels.POSReceivePOViewModel>(form, "_vm").ReceivingDetails.ToList().FindIndex(d => d.ProductId == 1L);
+                grid.FocusedRowHandle = grid.GetRowHandle(line);
+                grid.SetRowCellValue(grid.FocusedRowHandle, "QuantityReceived", 2m);
+                TestSession.Answer<RT_CoreUi.Forms.SerialNumberReceiveForm>(prompt =>
+                {
+                    var entry = (RT_CoreUi.ViewModels.SerialNumberEntryViewModel)prompt.GetType().GetProperty("Entry", TestSession.Private).GetValue(prompt);
+                    entry.Details[0].SerialNumber = "SN-1";
+                    entry.Details[1].SerialNumber = "SN-2";
+                    TestSession.Click(prompt, "OK");
+                });
+            });
+
+            Assert.Contains(said, s => s.StartsWith("Receiving Document MAIN-REC-"));
+            List<SerialNumber> serials = TestSession.Reconnect().GetEntities<SerialNumber>(QueryStrategy.DataSourceOnly).ToList();
+            Assert.Equal(new[] { "SN-1", "SN-2" }, serials.Select(n => n.SerialNumber).OrderBy(n => n));
+            Assert.All(serials, n => Assert.Equal(1L, n.ProductId));
+        }
+
         // Opens the store's purchase order from the hub, lets the clerk enter what came and saves
         // the document; returns what the program said on the way.
         private List<string> ReceiveOrder(Action<POSReceiving> enter)
         {
+            return Receive(Open<ReviewPurchaseOrders>("RECEIVE PURCHASE ORDER"), enter);
+        }
+
+        private static List<string> Receive(ReviewPurchaseOrders list, Action<POSReceiving> enter)
+        {
             List<string> said = new List<string>();
-            ReviewPurchaseOrders list = Open<ReviewPurchaseOrders>("RECEIVE PURCHASE ORDER");
             TestSession.Answer<POSReceiving>(form =>
             {
                 WaitFor(() => TestSession.Field<SimpleButton>(form, "btnSave").Enabled);

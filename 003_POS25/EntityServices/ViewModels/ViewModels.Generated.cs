@@ -1891,6 +1891,7 @@ namespace EntityServices.ViewModels
             IsUOM = pod.ProductIsUOM;
             UomBaseProductId = pod.ProductUomBaseProductId;
             EnforceSN = pod.ProductEnforceSN;
+            EnableSN = pod.ProductEnableSN;
         }
 
         public decimal Cost { get; set; }

@@ -24,6 +24,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn PODUnitCostEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "PODUnitCost", typeof(decimal));
         public static readonly EntityColumn PODVendorItemNumEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "PODVendorItemNum", typeof(string));
         public static readonly EntityColumn ProductColorEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "ProductColor", typeof(string));
+        public static readonly EntityColumn ProductEnableSNEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "ProductEnableSN", typeof(bool));
         public static readonly EntityColumn ProductEnforceSNEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "ProductEnforceSN", typeof(bool));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "ProductId", typeof(long));
         public static readonly EntityColumn ProductIsUOMEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "ProductIsUOM", typeof(bool));
@@ -58,6 +59,7 @@ namespace RT2_5.Models
         public decimal PODUnitCost { get { return GetColumnValue<decimal>(PODUnitCostEntityColumn); } set { SetColumnValue(PODUnitCostEntityColumn, value); } }
         public string PODVendorItemNum { get { return GetColumnValue<string>(PODVendorItemNumEntityColumn); } set { SetColumnValue(PODVendorItemNumEntityColumn, value); } }
         public string ProductColor { get { return GetColumnValue<string>(ProductColorEntityColumn); } set { SetColumnValue(ProductColorEntityColumn, value); } }
+        public bool ProductEnableSN { get { return GetColumnValue<bool>(ProductEnableSNEntityColumn); } set { SetColumnValue(ProductEnableSNEntityColumn, value); } }
         public bool ProductEnforceSN { get { return GetColumnValue<bool>(ProductEnforceSNEntityColumn); } set { SetColumnValue(ProductEnforceSNEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
         public bool ProductIsUOM { get { return GetColumnValue<bool>(ProductIsUOMEntityColumn); } set { SetColumnValue(ProductIsUOMEntityColumn, value); } }
