@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
@@ -12,6 +13,8 @@ using IdeaBlade.Util;
 using POS2_5;
 using POS2_5.Enums;
 using POS2_5.Transfers;
+using POS2_5.ViewModels;
+using RT_CoreUi.Forms;
 using RT2_5.Models;
 using Xunit;
 
@@ -109,6 +112,44 @@ namespace POS25.Tests
             Assert.Equal(2m, line.GetType().GetProperty("QtyShipped").GetValue(line));
         }
 
+        // Two serialled tees in stock shipped on a transfer: received at River Road, the transfer
+        // carries the history of both serials for its printout.
+        [Fact]
+        public void AReceivedTransferCarriesItsSerials()
+        {
+            TransfersListWrapperUC list = OpenList();
+            PersistenceManager pm = GlobalPM.Instance.PersistenceManager;
+            Product tee = pm.GetEntities<Product>(QueryStrategy.Normal).Single(p => p.Id == 1);
+            tee.EnableSN = true;
+            tee.EnforceSN = true;
+            List<Entity> stock = new List<Entity> { tee };
+            foreach (string serial in new[] { "SN-1", "SN-2" })
+            {
+                SerialNumber number = SerialNumber.Create(pm, 1, 1, Main, serial, null, null);
+                stock.Add(number);
+                stock.Add(POS2_5.Utilities.SerialNumberUtility.BuildSerialNumberAudit(pm, 1, 1, Main, "Received", string.Empty, number, null, null));
+            }
+            pm.SaveChanges(stock);
+            Create(list, "Save");
+            Action<SerialNumberTransferForm> enter = form =>
+            {
+                var entry = (RT_CoreUi.ViewModels.SerialNumberEntryViewModel)form.GetType().GetProperty("Entry", TestSession.Private).GetValue(form);
+                entry.Details[0].SerialNumber = "SN-1";
+                entry.Details[1].SerialNumber = "SN-2";
+                TestSession.Click(form, "OK");
+            };
+            TestSession.Answer(enter);
+            Edit(list, "Ship Transfer");
+            AtStore(River);
+            TestSession.Answer(enter);
+            TransferViewModel received = null;
+
+            Edit(list, "Receive Transfer", after: form => received = TestSession.Field<TransferViewModel>(form, "_transferVM"));
+
+            Assert.True(Assert.Single(Store().GetEntities<Transfer>(QueryStrategy.DataSourceOnly)).IsReceived);
+            Assert.Equal(2, received.SerialNumbers?.Count ?? 0);
+        }
+
         // A transfer not yet shipped is cancelled by its screen's Cancel Transfer (the screen keeps
         // that button hidden; its click runs as wired).
         [Fact]
@@ -180,7 +221,7 @@ namespace POS25.Tests
         // Opens the list's only transfer on its screen and presses the button named, answering
         // yes to its question and no to a shipping label; the printout's preview is closed. Tells
         // whether the screen offered the button; a screen that stays open is closed.
-        private static bool Edit(TransfersListWrapperUC list, string button, bool closes = true)
+        private static bool Edit(TransfersListWrapperUC list, string button, bool closes = true, Action<TransferEdit> after = null)
         {
             bool offered = false;
             EventHandler<XtraMessageShowingArgs> answer = (s, e) => e.Result = e.Text.Contains("label") ? DialogResult.No : DialogResult.Yes;
@@ -192,6 +233,7 @@ namespace POS25.Tests
                 offered = TestSession.Find(form, button).Enabled && TestSession.Find(form, button).Visible;
                 TestSession.Click(form, button);
                 Wait(() => !closes || form.DialogResult != DialogResult.None);
+                after?.Invoke(form);
                 form.Close();
             }));
             TestSession.Click(list, "Apply Filters");

@@ -40,7 +40,9 @@ namespace IdeaBlade.Persistence
             Define("viewLineItemCustomer", "TransactionDetail", "d").Join("Customer", "c", "d.LineItemCustomerCode", "c.CustomerCode")
                 .Map("CustomerName", FullName("c"));
             Define("viewProductLastSold", "InvStoreQty", "q");
-            Define("viewSerialNumberAudit", "SerialNumberAudit", "a").Join("Product", "p", "a.ProductId", "p.Id");
+            Define("viewSerialNumberAudit", "SerialNumberAudit", "a").Join("Product", "p", "a.ProductId", "p.Id")
+                .Join("ReceivingDetail", "rd", "a.ReceivingDetailId", "rd.Id").Join("SerialNumber", "sn", "a.SerialNumberId", "sn.Id")
+                .Join("TransferDetail", "td", "sn.TransferDetailId", "td.Id");
             Define("viewServicedItem", "ServicedItem", "s").Join("Customer", "Customer", "s.CustomerCode", "Customer.CustomerCode");
             Define("viewServicedItemAudit", "ServicedItemAudit", "a").Join("ServicedItem", "s", "a.ServicedItemId", "s.Id");
             Define("viewStoreProductSearch", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
