@@ -226,20 +226,7 @@ namespace POS25.Tests
             TestSession.Answer<QuantityAdjustmentForm>(form =>
             {
                 WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
-                Timer open = new Timer { Interval = 50 };
-                open.Tick += (s, e) =>
-                {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Open");
-                    if (dialog == null)
-                    {
-                        return;
-                    }
-
-                    open.Dispose();
-                    Within(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                    Within(dialog).OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                };
-                open.Start();
+                TestSession.AnswerOpenFile(file);
                 Click(form, "Import Counts");
                 counted = TestSession.Field<List<SelectCartItemViewModel>>(form, "_storeQtys").Where(r => r.Selected).ToList();
                 Click(form, "btnNext");
@@ -339,11 +326,6 @@ namespace POS25.Tests
             ViewProductsCatalogViewModel shown = TestSession.Field<ViewProductsCatalogViewModel>(catalog, "_vm");
             GridView grid = TestSession.Field<GridView>(catalog, "gvPOS_ProductCatalog");
             grid.FocusedRowHandle = grid.GetRowHandle(shown.ProductCatalog.IndexOf(shown.ProductCatalog.Single(p => p.ProductId == productId)));
-        }
-
-        private static IEnumerable<Control> Within(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Within(c)));
         }
 
         private static T[] Stored<T>(EntityColumn column, object value) where T : Entity

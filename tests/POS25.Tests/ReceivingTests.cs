@@ -97,6 +97,35 @@ namespace POS25.Tests
             Assert.All(serials, n => Assert.Equal(1L, n.ProductId));
         }
 
+        // The hub's Receive Without PO for the store's vendor: Import Counts reads a file of sizes and
+        // quantities, and the saved receiving adds them to the store's stock.
+        [Fact]
+        public void CountsImportedWithoutAPurchaseOrderAreReceived()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "S,3\nM,2\n");
+            POSMain main = TestSession.OpenMain(out _dock);
+            TestSession.Send(main, POS_ScreenChangeEnums.ReceivingOptions);
+            ReceivingOptions hub = Loaded<ReceivingOptions>();
+            TestSession.Field<LookUpEdit>(hub, "lookupVendor").EditValue = 1L;
+            TestSession.Answer<CreateReceivingWithoutPO>(form =>
+            {
+                TestSession.AnswerOpenFile(file);
+                TestSession.Click(form, "Import Counts");
+                WaitFor(() => !TestSession.Field<System.ComponentModel.BackgroundWorker>(form, "bgwImportCounts").IsBusy);
+                Application.DoEvents();
+                TestSession.Answer<PrintPreviewDialog>(preview => preview.Close());
+                TestSession.Click(form, "Save");
+                WaitFor(() => !TestSession.Field<System.ComponentModel.BackgroundWorker>(form, "bgwSave").IsBusy);
+                form.Close();
+            });
+            Answering(new List<string>(), () => TestSession.Click(hub, "RECEIVE WITHOUT PO"));
+
+            PersistenceManager pm = TestSession.Reconnect();
+            Assert.Equal(15, Row<InvStoreQty>(pm, InvStoreQtyDataRow.IdEntityColumn, 1L).StoreQuantity);
+            Assert.Equal(20, Row<InvStoreQty>(pm, InvStoreQtyDataRow.IdEntityColumn, 2L).StoreQuantity);
+        }
+
         // Opens the store's purchase order from the hub, lets the clerk enter what came and saves
         // the document; returns what the program said on the way.
         private List<string> ReceiveOrder(Action<POSReceiving> enter)

@@ -92,6 +92,29 @@ namespace POS25.Tests
             timer.Start();
         }
 
+        // Answers the next open-file dialog (Mono's own) as a user does: the path typed as the file
+        // name, then Open.
+        internal static void AnswerOpenFile(string path)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Open");
+                if (dialog != null)
+                {
+                    timer.Dispose();
+                    Within(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    Within(dialog).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                }
+            };
+            timer.Start();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Within(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Within(c)));
+        }
+
         // Presses a key of the on-screen keypad (kaypad1) of a form.
         internal static void PressKey(Control owner, string key)
         {

@@ -6,6 +6,7 @@ namespace RT2_5.Models
 {
     public abstract class viewProductVendorSimpleDataRow : Entity
     {
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewProductVendorSimple), "CompanyCode", typeof(long));
         public static readonly EntityColumn AllowOnNormPoEntityColumn = new EntityColumn(typeof(viewProductVendorSimple), "AllowOnNormPo", typeof(bool));
         public static readonly EntityColumn IsNonInventoryEntityColumn = new EntityColumn(typeof(viewProductVendorSimple), "IsNonInventory", typeof(bool));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewProductVendorSimple), "ProductId", typeof(long));
@@ -26,6 +27,7 @@ namespace RT2_5.Models
         {
         }
 
+        public long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public bool AllowOnNormPo { get { return GetColumnValue<bool>(AllowOnNormPoEntityColumn); } set { SetColumnValue(AllowOnNormPoEntityColumn, value); } }
         public bool? IsNonInventory { get { return GetColumnValue<bool?>(IsNonInventoryEntityColumn); } set { SetColumnValue(IsNonInventoryEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
