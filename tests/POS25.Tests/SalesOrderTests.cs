@@ -132,6 +132,23 @@ namespace POS25.Tests
             WaitFor(() => TestSession.Field<SalesOrderScreenViewModel>(screen, "_vm").CartItems.Count == 1);
         }
 
+        // The sales-order screen's Serviced Item Lookup: with no customer chosen, the seeded bike's
+        // id number finds it with its owner; with its owner chosen, an empty search lists it.
+        [Fact]
+        public void TheServicedItemLookupFindsAnItemWithOrWithoutACustomer()
+        {
+            POSMain main = LogIn(out Panel dock);
+            Send(main, POS_ScreenChangeEnums.SalesOrderOptions);
+            Click(dock.Controls.OfType<SalesOrderOptions>().Single(), "CREATE SALES ORDER");
+            SalesOrderScreen screen = dock.Controls.OfType<SalesOrderScreen>().Single();
+
+            var byNumber = Assert.Single(LookUp(screen, "BK-5501"));
+            Assert.Equal("Road bike", byNumber.Description1);
+            Assert.Equal("Avery", byNumber.LastName);
+            ChooseAvery(screen);
+            Assert.Equal("BK-5501", Assert.Single(LookUp(screen, string.Empty)).IdNumber);
+        }
+
         private static POSMain LogIn(out Panel dock)
         {
             TestSession.StartBehindLicence();
@@ -157,7 +174,15 @@ namespace POS25.Tests
             Send(main, POS_ScreenChangeEnums.SalesOrderOptions);
             Click(dock.Controls.OfType<SalesOrderOptions>().Single(), "CREATE SALES ORDER");
             SalesOrderScreen screen = dock.Controls.OfType<SalesOrderScreen>().Single();
+            ChooseAvery(screen);
 
+            TestSession.Field<TextEdit>(screen, "txtBarcode").Text = "010000000002";
+            Handler(screen, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Return));
+            return screen;
+        }
+
+        private static void ChooseAvery(SalesOrderScreen screen)
+        {
             TestSession.Answer<CustomerSearchLookupForm>(form =>
             {
                 form.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<TextEdit>()).First().Text = "Avery";
@@ -165,10 +190,22 @@ namespace POS25.Tests
                 ClickText(form, "Select");
             });
             ClickText(TestSession.Field<CustomerSearchLookup>(screen, "customerSearchLookup1"), "...");
+        }
 
-            TestSession.Field<TextEdit>(screen, "txtBarcode").Text = "010000000002";
-            Handler(screen, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Return));
-            return screen;
+        // The screen's Serviced Item Lookup searched for that id number; returns what it lists.
+        private static System.Collections.Generic.List<EntityServices.ViewModels.ServicedItemViewModel> LookUp(SalesOrderScreen screen, string idNumber)
+        {
+            System.Collections.Generic.List<EntityServices.ViewModels.ServicedItemViewModel> found = null;
+            TestSession.Answer<POS2_5.WorkOrders.POSServicedItemReverseLookup>(form =>
+            {
+                TestSession.Field<TextEdit>(form, "txtIdNumberSearch").Text = idNumber;
+                Click(form, "btnSearch");
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwSearchData").IsBusy);
+                found = TestSession.Field<System.Collections.Generic.List<EntityServices.ViewModels.ServicedItemViewModel>>(form, "_servicedItemVms");
+                form.Close();
+            });
+            TestSession.Field<DevExpress.XtraNavBar.NavBarGroup>(screen, "navSales").ItemLinks.Single(l => l.Caption == "Serviced Item Lookup").PerformClick();
+            return found;
         }
 
         // PAY, waited for until the screen is enabled again.

@@ -187,9 +187,12 @@ namespace EntityServices.DTO
 
     public class ServicedItemSearchDTO : SearchDTOBase
     {
+        private long? _customerCode;
+
         public string IdNumber { get; set; }
 
-        public long? CustomerCode { get; set; }
+        /// <summary>The customer whose items are searched; 0, no customer, searches every customer's.</summary>
+        public long? CustomerCode { get { return _customerCode; } set { _customerCode = value == 0 ? null : value; } }
     }
 
     public class Shift4SettingSearchDTO : SearchDTOBase

@@ -2327,6 +2327,14 @@ namespace EntityServices.ViewModels
         public string Description4 { get; set; }
 
         public string IdNumber { get; set; }
+
+        public string CustomerId { get; set; }
+
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
+
+        public string CustomerCompany { get; set; }
     }
 
     public partial class SpeedMenuPageItemViewModel : BaseViewModel
