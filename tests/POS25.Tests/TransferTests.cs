@@ -150,27 +150,27 @@ namespace POS25.Tests
             Assert.Equal(2, received.SerialNumbers?.Count ?? 0);
         }
 
-        // A transfer not yet shipped is cancelled by its screen's Cancel Transfer (the screen keeps
-        // that button hidden; its click runs as wired).
+        // A transfer not yet shipped is cancelled by the Cancel Transfer its screen offers.
         [Fact]
         public void ATransferNotYetShippedIsCancelled()
         {
             TransfersListWrapperUC list = OpenList();
             Create(list, "Save");
 
-            Edit(list, "Cancel Transfer");
+            Assert.True(Edit(list, "Cancel Transfer"));
 
             Assert.True(Assert.Single(Store().GetEntities<Transfer>(QueryStrategy.DataSourceOnly)).IsCanceled);
         }
 
-        // A shipped transfer is not cancelled: its screen knows it as shipped.
+        // A shipped transfer is not cancelled: its screen offers no Cancel Transfer, and knows it as
+        // shipped.
         [Fact]
         public void AShippedTransferIsNotCancelled()
         {
             TransfersListWrapperUC list = OpenList();
             Create(list, "Save And Ship");
 
-            Edit(list, "Cancel Transfer", false);
+            Assert.False(Edit(list, "Cancel Transfer", false));
 
             Assert.False(Assert.Single(Store().GetEntities<Transfer>(QueryStrategy.DataSourceOnly)).IsCanceled);
         }

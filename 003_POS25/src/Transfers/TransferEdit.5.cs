@@ -260,8 +260,9 @@ namespace POS2_5.Transfers
                                        !_transferVM.IsShipped &&
                                        !_transferVM.IsCanceled;
 
-                btnCancelTransfer.Enabled = false;
-                btnCancelTransfer.Visible = false;
+                // A transfer can be cancelled until it ships.
+                btnCancelTransfer.Enabled = undefinedXfrBtns || requestedXfrBtns;
+                btnCancelTransfer.Visible = undefinedXfrBtns || requestedXfrBtns;
                 btnClose.Enabled = true;
 
                 btnImportCounts.Enabled = undefinedXfrBtns;
