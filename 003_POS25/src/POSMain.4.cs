@@ -222,6 +222,10 @@ namespace POS2_5
                                 globalPM.CompanyCode, globalPM.Employee.EmployeeId,
                                 globalPM.GetQueryStrategy(), loggingService, exCoreInfo);
 
+                            globalPM.DefaultFlashItem = EntityServices.Utilities.TechnicianFunctions.ConfirmDefaultFlashItem(globalPM.PersistenceManager,
+                                globalPM.CompanyCode, globalPM.Employee.EmployeeId,
+                                globalPM.GetQueryStrategy(), loggingService, exCoreInfo);
+
                             POS2_5.EpsClasses.DataCapClasses.DataCapParams.LoadCreditSettings();
                             POS2_5.EpsClasses.DataCapClasses.DataCapParams.LoadPrepaidSettings();
 
@@ -480,6 +484,9 @@ namespace POS2_5
                         // The polling timer is stopped while the notifications screen is built,
                         // then restarted, so a query tick cannot fire halfway through the build.
                         this.timerNotificationQueryInterval.Stop();
+                        // The flag is cleared before the dialog opens, so the count updates that
+                        // it sends through MainMessagePump are not dropped as a screen switch.
+                        this._screenSwitchInProgress = false;
                         this.SetNotifications();
                         this.timerNotificationQueryInterval.Start();
                         break;
@@ -518,6 +525,18 @@ namespace POS2_5
                     case POS2_5.Enums.POS_ScreenChangeEnums.SendWorkOrderToSales:
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.RebuildPoleDisplay:
+                        // Both displays are disposed, not closed (the toolkit's dialog that asks
+                        // for this holds them disabled), and the workstation's one is built again.
+                        _customerFacingDisplay?.Dispose();
+                        _modern_PoleDisplay?.Dispose();
+                        if (GlobalPM.Instance.Workstation.ActiveSalesScreen == (long)POS2_5.Enums.POS_SaleScreenTypeEnums.ModernPoleDisplay)
+                        {
+                            this.ModernPoleDisplay_Show();
+                        }
+                        else
+                        {
+                            this.CustomerFacingDisplay_Show();
+                        }
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.CustomerFacingDisplay_SetCustomer:
                         break;
@@ -667,8 +686,11 @@ namespace POS2_5
                         {
                             var wo = payload as RT2_5.Models.WorkOrder;
 
-                            // A work order with no TransactionId still clears controls but opens
-                            // no screen, leaving an empty area.
+                            // A work order with no TransactionId is put on a new sales order first.
+                            if (wo.TransactionId == null)
+                            {
+                                POS2_5.Utilities.WorkOrderUtils.CreateSalesOrderForWorkOrder(wo);
+                            }
                             if (wo.TransactionId != null)
                             {
                                 RT2_5.Models.Transaction transaction = EntityServices.Utilities.EntityTools.GetTransactionById(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.GetQueryStrategy()
@@ -756,6 +778,12 @@ namespace POS2_5
                         }
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.ReorderReceipt:
+                        // The customer record's Re-Order: a new sale with the receipt's lines.
+                        if (payload is EntityServices.ViewModels.TransactionViewModel)
+                        {
+                            ClearControls();
+                            this.SetSalesScreen(new POS2_5.Common.SalesScreenStartWrapper() { ReorderDetails = (payload as EntityServices.ViewModels.TransactionViewModel).TransactionDetails });
+                        }
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.LoadTransactionFromCustomerRecord:
                         long transactionId;
@@ -766,11 +794,21 @@ namespace POS2_5
                             if (transactionId > 0)
                             {
                                 this.ClearControls();
+                                // The flag is cleared before the recall, which may switch to the
+                                // main menu itself; that guarded call would otherwise be dropped.
+                                this._screenSwitchInProgress = false;
                                 this.RecallCustomerTransaction(transactionId);
                             }
                         }
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.ReorderItem:
+                        // The customer record's Re-Order Item: a new sale with one of the item.
+                        if (payload is POS2_5.ViewModels.FlatTransactionHistoryViewModel)
+                        {
+                            ClearControls();
+                            this.SetSalesScreen(new POS2_5.Common.SalesScreenStartWrapper() { ReorderDetails = new List<EntityServices.ViewModels.TransactionDetailViewModel>
+                                { new EntityServices.ViewModels.TransactionDetailViewModel() { ProductId = (payload as POS2_5.ViewModels.FlatTransactionHistoryViewModel).ProductId, Quantity = 1 } } });
+                        }
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.SelectCustomerOnReceipt:
                         break;

@@ -114,7 +114,7 @@ namespace POS25.Tests
                 TestSession.Click(form, "Import Counts");
                 WaitFor(() => !TestSession.Field<System.ComponentModel.BackgroundWorker>(form, "bgwImportCounts").IsBusy);
                 Application.DoEvents();
-                TestSession.Answer<PrintPreviewDialog>(preview => preview.Close());
+                TestSession.Answer<DevExpress.XtraPrinting.Preview.PrintPreviewFormEx>(preview => preview.Close());
                 TestSession.Click(form, "Save");
                 WaitFor(() => !TestSession.Field<System.ComponentModel.BackgroundWorker>(form, "bgwSave").IsBusy);
                 form.Close();

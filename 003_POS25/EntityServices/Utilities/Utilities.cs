@@ -201,7 +201,7 @@ namespace EntityServices.Utilities
 
         public static bool OpenDrawer(string printerName, string cashDrawerCode, bool log)
         {
-            var codes = (string.IsNullOrWhiteSpace(cashDrawerCode) ? DefaultKickCode : cashDrawerCode)
+            var codes = (NoCode(cashDrawerCode) ? DefaultKickCode : cashDrawerCode)
                 .Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(s => byte.TryParse(s.Trim(), out var b) ? b : (byte)0).ToArray();
             try
             {
@@ -246,8 +246,14 @@ namespace EntityServices.Utilities
         public static bool OpenCashDrawer(PersistenceManager pm, WorkstationPrinterLayout layout, string cashDrawerCode, ILoggingService logger, QueryStrategy strategy,
             ExCoreInfo exCoreInfo)
         {
-            var code = string.IsNullOrWhiteSpace(cashDrawerCode) ? layout?.CashDrawerCode : cashDrawerCode;
+            var code = NoCode(cashDrawerCode) ? layout?.CashDrawerCode : cashDrawerCode;
             return OpenDrawer(layout == null || layout.IsNullEntity ? null : layout.PrinterName, code, true);
+        }
+
+        /// <summary>A workstation or layout without a kick code of its own holds none, or 0.</summary>
+        private static bool NoCode(string cashDrawerCode)
+        {
+            return string.IsNullOrWhiteSpace(cashDrawerCode) || cashDrawerCode.Trim() == "0";
         }
     }
 
@@ -428,7 +434,7 @@ namespace EntityServices.Utilities
         }
     }
 
-    /// <summary>Makes sure the defaults that the screens rely on exist: departments and products for labor, gift cards and AR payments.</summary>
+    /// <summary>Makes sure the defaults that the screens rely on exist: departments and products for labor, gift cards, flash items and AR payments.</summary>
     public static class TechnicianFunctions
     {
         public static Department ConfirmDefaultDepartment(PersistenceManager pm, long companyCode, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo)
@@ -458,6 +464,7 @@ namespace EntityServices.Utilities
                 return product;
             product = Product.Create(pm, description, sku, sku, companyCode, employeeId, false, 0);
             product.Assign(flagColumn, true);
+            product.IsNonInventory = true;
             pm.SaveChanges(new Entity[] { product });
             logger?.LogInfo($"Created default product {sku}", exCoreInfo?.LoggingLevel);
             return product;
@@ -471,6 +478,11 @@ namespace EntityServices.Utilities
         public static Product ConfirmDefaultGiftCardProduct(PersistenceManager pm, long companyCode, long employeeId, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo)
         {
             return ConfirmProduct(pm, companyCode, employeeId, "GIFTCARD", "Gift Card", "IsGiftCard", strategy, logger, exCoreInfo);
+        }
+
+        public static Product ConfirmDefaultFlashItem(PersistenceManager pm, long companyCode, long employeeId, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo)
+        {
+            return ConfirmProduct(pm, companyCode, employeeId, "FLASH", "Flash Item", "IsFlashItem", strategy, logger, exCoreInfo);
         }
 
         public static Product ConfirmDefaultArPaymentProduct(PersistenceManager pm, long companyCode, long employeeId, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo)

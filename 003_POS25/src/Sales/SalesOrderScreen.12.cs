@@ -140,8 +140,42 @@ namespace POS2_5.Sales
                     SetCustomer(service.GetById(GlobalPM.Instance.PersistenceManager, _createParams.CustomerCode, LoggingService.Instance,
                         GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel));
                 }
+                if (_createParams.CreateNewWorkOrder)
+                {
+                    AddNewWorkOrder();
+                }
             }
             FocusBarcode();
+        }
+
+        /// <summary>
+        /// A new open work order for the customer on this order, which is saved as held first (a
+        /// work order needs its id), as a line's "New Work Order" makes one.
+        /// </summary>
+        private async void AddNewWorkOrder()
+        {
+            if (!_vm.TransactionCreated && !(await SaveTransactionAsync(_transaction.TransactionStatus ?? "Held")).ContinueOn)
+            {
+                return;
+            }
+            _vm.TransactionCreated = true;
+            var gpm = GlobalPM.Instance;
+            var wo = WorkOrder.Create(gpm.PersistenceManager, gpm.CompanyCode, gpm.InvGroupId, LoggingService.Instance, gpm.ExCoreInfo);
+            wo.WorkOrderStatus = "OPEN";
+            wo.CreatedBy = gpm.Employee.EmployeeId;
+            wo.CustomerCode = _vm.SelectedCustomer.CustomerCode;
+            wo.WorkOrderNum = WorkOrderUtils.GetWorkOrderNum(gpm.PersistenceManager, gpm.InvGroupId, LoggingService.Instance, gpm.GetQueryStrategy(), gpm.ExCoreInfo);
+            wo.TransactionId = _transaction.Id;
+            wo.IsTaxExempt = _vm.SelectedCustomer.IsTaxExempt ?? false;
+            wo.Notes = string.Empty;
+            wo.Origin = (byte)WorkOrderOriginEnum.SalesOrderScreen;
+            _vm.WorkOrderEntities.Add(wo);
+            gpm.SaveChanges(SaveOptions.UseMethodPredicates);
+            _vm.RebuildWorkOrderLists();
+            bsWorkOrders.DataSource = _vm.WorkOrders;
+            bsWoLookup.DataSource = _vm.WorkOrderLookup;
+            gvWorkOrders.RefreshData();
+            SetWoDetails();
         }
 
         /// <summary>
@@ -301,6 +335,12 @@ namespace POS2_5.Sales
                 lblTaxes.Text = $"{_vm.TotalTax:C}";
                 lblTotalDiscounts.Text = $"{_vm.TotalDiscounts:C}";
                 lblQTY.Text = $"{_vm.CartItems.Sum(i => i.Quantity)}";
+                // The order's total follows its lines, so PAY on an order emptied of them refunds
+                // its deposits whole.
+                if (_transaction != null)
+                {
+                    _transaction.Total = _vm.Total;
+                }
                 lblDeposits.Text = $"{_transaction?.TotalPayments ?? 0:C}";
                 btnTender.Text = $"PAY: {_vm.Total - (_transaction?.TotalPayments ?? 0):C}";
             }
@@ -329,11 +369,50 @@ namespace POS2_5.Sales
         }
 
         /// <summary>
-        /// Coupon codes are looked up by an outside service this program does not have.
+        /// A coupon code typed in takes the store's coupon of that code off the focused line.
         /// </summary>
         private void Coupons()
         {
-            XtraMessageBox.Show("Coupon codes are not available.");
+            var index = gvItems_SO.GetFocusedDataSourceRowIndex();
+            var item = index >= 0 && index < _vm.CartItems.Count ? _vm.CartItems[index] : null;
+            if (ApplyCoupon(item, _vm.CouponsAppliedList))
+            {
+                RecalculateItemTaxes(item);
+                item.SetOrUpdateEntityFields();
+                RecalculateTotals();
+                gvItems_SO.RefreshData();
+            }
+        }
+
+        /// <summary>
+        /// Asks for a coupon code and applies the company's coupon of that code to the line, as
+        /// often on one transaction as the coupon allows; true when it was applied.
+        /// </summary>
+        internal static bool ApplyCoupon(SimpleCartItemViewModel cvm, Dictionary<long, CouponCountDetail> couponsAppliedList)
+        {
+            var code = cvm == null ? null : XtraInputBox.Show("Coupon Code:", "Coupon", string.Empty)?.Trim();
+            if (string.IsNullOrEmpty(code))
+            {
+                return false;
+            }
+            var coupon = EntityTools.One<Coupon>(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.GetQueryStrategy(), "CompanyCode", GlobalPM.Instance.CompanyCode, "CouponCode", code);
+            if (coupon.IsNullEntity)
+            {
+                XtraMessageBox.Show("Coupon code not found.");
+                return false;
+            }
+            couponsAppliedList.TryGetValue(coupon.Id, out var appliedDetail);
+            if (appliedDetail != null && appliedDetail.AppliedCount >= appliedDetail.MaxApplyOnTransaction)
+            {
+                XtraMessageBox.Show("This coupon is already applied as often as it may be on one transaction.");
+                return false;
+            }
+            SetCouponData(new CouponViewModel(coupon), appliedDetail, cvm, couponsAppliedList);
+            if (appliedDetail != null)
+            {
+                appliedDetail.AppliedCount++;
+            }
+            return true;
         }
 
         private async Task<int> GetTotalLoyaltyPoints()

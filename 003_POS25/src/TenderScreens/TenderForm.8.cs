@@ -237,10 +237,10 @@ namespace POS2_5.TenderScreens
                     }
                     else if (refundTender == "GIFT CARD")
                     {
-                        // The response starts out as approved. Without an original charge, no
-                        // reload is sent and the refund tender is still created.
-                        EpsCardResponse response = new EpsCardResponse();
-                        response.Code = "1";
+                        // The card the payment was taken on is reloaded; without one a new card is
+                        // issued for the refund, as the Modern refund does. The refund tender keeps
+                        // the card the processor answered with.
+                        EpsCardResponse response;
                         ReceiptCharge originalCharge = originalReceiptTender?.ReceiptCharges?.FirstOrDefault();
                         string provider = Enum.GetName(typeof(EpsProviderEnum), DataCapParams.Prepaid_ProviderInt);
                         if (originalCharge != null && !originalCharge.IsNullEntity)
@@ -250,12 +250,17 @@ namespace POS2_5.TenderScreens
                             // tender below records the negative amount.
                             response = EpsTransaction.Instance.PrepaidReload(originalReceiptTender?.Amount ?? 0M, _transaction.TransactionNumber, null, "");
                         }
+                        else
+                        {
+                            response = EpsTransaction.Instance.PrepaidIssue(originalReceiptTender?.Amount ?? 0M, _transaction.TransactionNumber, _transaction.Id);
+                        }
 
                         if (response.Code == "1")
                         {
-                            returnReceiptTender = POS2_5.Common.TenderCreation.CreateReceiptTender(_transaction.Id, tenderTypeObj, amount, Decimal.Zero);
-                            returnReceiptTender.IsRefunded = true;
-                            savelist.Add(returnReceiptTender);
+                            response.Amount = amount.ToString();
+                            var tenders = Common.TenderCreation.CreateReceiptTenderEps(_transaction.Id, response, provider, refundTender);
+                            tenders.OfType<ReceiptTender>().ToList().ForEach(t => t.IsRefunded = true);
+                            savelist.AddRange(tenders);
                         }
                     }
                     else if (tenderTypeObj?.IsCustomTender ?? false)
@@ -296,6 +301,39 @@ namespace POS2_5.TenderScreens
 
             }
             return retVal;
+        }
+
+        /// <summary>
+        /// Refunds what a return leaves due through the tender the clerk picks (a card refund goes
+        /// back to the card the returned sale was paid with); true once nothing is left due.
+        /// </summary>
+        private bool RefundRemaining()
+        {
+            var gpm = GlobalPM.Instance;
+            var card = _returnTransactions?.SelectMany(t => t.ReceiptTenders).SelectMany(t => t.ReceiptCharges).FirstOrDefault(c => !string.IsNullOrWhiteSpace(c.Token));
+            using (var rf = new POS2_5.Returns.RefundDepositForm())
+            {
+                rf.SetShowARCharge(_transaction.Customer?.AREnabled ?? false);
+                rf.SetShowCreditCard(card != null);
+                if (rf.ShowDialog() == DialogResult.OK)
+                {
+                    var result = POS2_5.Utilities.RefundTenderUtil.ProcessRefund_Split(gpm.PersistenceManager, gpm.GetQueryStrategy(), rf.SelectedTender == "CREDIT/DEBIT" ? "CREDIT CARD" : rf.SelectedTender,
+                        _vm.AmountRemaining, gpm.CompanyInfo, gpm.InvGroupId, gpm.Workstation.WorkstationId, gpm.Employee.EmployeeId, _transaction.Id, _transaction.TransactionNumber,
+                        _transaction.CustomerCode ?? 0L, card?.Token, card?.ExpDate, LoggingService.Instance, gpm.ExCoreInfo);
+                    var tenders = result.ResultList?.OfType<ReceiptTender>().ToList() ?? new List<ReceiptTender>();
+                    if (tenders.Count > 0 && (gpm.SaveEntitesSafely(new EntityList<Entity>(result.ResultList), LoggingService.Instance, gpm.LoggingLevel)?.SaveResult?.Ok ?? false))
+                    {
+                        foreach (var tender in tenders)
+                        {
+                            _vm.ReceiptTenderEntities.Add(tender);
+                            _vm.Payments.Add(new PaymentViewModel(_vm.ReceiptTenderEntities.Count() + 1, tender));
+                        }
+                        gvPayments.RefreshData();
+                        Recalculate();
+                    }
+                }
+            }
+            return _vm.AmountRemaining == 0;
         }
 
         protected override void Dispose(bool disposing)

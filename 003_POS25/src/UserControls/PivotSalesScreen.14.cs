@@ -144,7 +144,8 @@ namespace POS2_5.UserControls
         private List<CartItemViewModel> GetSelectedItems()
         {
             var items = new List<CartItemViewModel>();
-            if (_vm.CartItems.Count == 0)
+            // The cart is gone once the screen has been left (the pivot still refocuses as it is taken off the window).
+            if ((_vm.CartItems?.Count ?? 0) == 0)
             {
                 return items;
             }
@@ -374,6 +375,8 @@ namespace POS2_5.UserControls
         private void ResetForNext()
         {
             _vm.Reset();
+            // The next sale gets its own number, reserved as the screen reserves its first one.
+            _vm.TransactionNumber = TransactionUtils.GetNextTransactionNumber(GlobalPM.Instance);
             _vm.IsWholesale = false;
             _vm.SelectedBillToAddress = null;
             _vm.SelectedShipToAddress = null;
@@ -587,35 +590,64 @@ namespace POS2_5.UserControls
             CreatePurchaseOrdersForSpecialOrders(_vm.Transaction.TransactionNumber, _vm.Transaction.Id, specialOrders);
         }
 
+        /// <summary>
+        /// Gift card options on the prepaid processor: issue a new card or reload one for the amount
+        /// the clerk enters, or check a card's balance.
+        /// </summary>
         private void ProcessPrePaidOptions()
         {
             using (var prompt = new PrePaidSalesPrompt())
             {
-                prompt.ShowDialog();
+                switch (prompt.ShowDialog() == DialogResult.OK ? prompt.SelectedOption : PrePaidOptionsEnum.Close)
+                {
+                    case PrePaidOptionsEnum.Issue:
+                        EpsTransaction.Instance.PrepaidIssue(AskGiftCardAmount(), _vm.TransactionNumber, null);
+                        break;
+                    case PrePaidOptionsEnum.Reload:
+                        EpsTransaction.Instance.PrepaidReload(AskGiftCardAmount(), _vm.TransactionNumber, null);
+                        break;
+                    case PrePaidOptionsEnum.Balance:
+                        EpsTransaction.Instance.PrePaidBalance(null);
+                        break;
+                }
             }
             FocusBarcode();
+        }
+
+        /// <summary>
+        /// The amount keyed for a gift card; 0 when cancelled, which the processor does not send.
+        /// </summary>
+        private static decimal AskGiftCardAmount()
+        {
+            using (var form = new CheckTenderForm(new TenderScreens.Models.OpenAmountParams { TenderName = "Gift Card", ShowCheckNumber = false }))
+            {
+                return form.ShowDialog() == DialogResult.OK ? form.rAmount.Amount : 0m;
+            }
         }
 
         private void ProcessTillAdjustment()
         {
             using (var prompt = new Modern_TillAdjustTypePrompt())
             {
-                prompt.ShowDialog();
+                if (prompt.ShowDialog() == DialogResult.OK)
+                {
+                    prompt.RecordAdjustment();
+                }
             }
         }
 
         private void ProcessXout()
         {
-            var zout = new Reporting.ZoutProcessing().BuildZout();
+            var zout = new Reporting.ZoutProcessing().BuildXout();
             ReceiptPrinterTools.PrintZout(zout, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
         }
 
         /// <summary>
-        /// The store X-out prints the drawer totals on a full page.
+        /// The store X-out: the drawer totals of every workstation of the store.
         /// </summary>
         private void ProcessXoutStore()
         {
-            var zout = new Reporting.ZoutProcessing().BuildZout();
+            var zout = new Reporting.ZoutProcessing().BuildXoutStore();
             ReceiptPrinterTools.PrintZout(zout, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo, true);
         }
 

@@ -47,7 +47,10 @@ namespace IdeaBlade.Persistence
             Define("viewServicedItemAudit", "ServicedItemAudit", "a").Join("ServicedItem", "s", "a.ServicedItemId", "s.Id");
             Define("viewStoreProductSearch", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
             Define("viewTransactionTender", "ReceiptTender", "rt").Join("Transaction", "t", "rt.TransactionId", "t.Id")
-                .Map("TransactionDate", "t.StartDate");
+                .Join("TransactionType", "tt", "t.TransactionTypeId", "tt.Id").Join("ReceiptCharge", "rc", "rt.Id", "rc.ReceiptTenderId")
+                .Join("Employee", "e", "rt.EmployeeId", "e.EmployeeId").Join("Workstation", "w", "rt.WorkstationId", "w.WorkstationId")
+                .Join("InvGroup", "g", "rt.InvGroupId", "g.InvGroupId").Map("TransactionDate", "t.StartDate").Map("TransactionTotal", "t.Total")
+                .Map("TransactionType", "tt.Display").Map("StoreName", "g.RecDisplayName");
             Define("viewCustomerAddress", "CustomerAddress", "a").Join("Customer", "c", "a.CustomerCode", "c.CustomerCode");
             Define("viewCustomerByStore", "Customer", "c").Join("CustomerAddress", "a", "c.CustomerCode", "a.CustomerCode", "IsPrimary")
                 .Map("InvGroupId", "c.InvGroupIdCreate");
@@ -55,7 +58,7 @@ namespace IdeaBlade.Persistence
             Define("viewCustomerLite", "Customer", "c").Map("FullName", FullName("c"));
             Define("viewCustomerPriceBook", "CustomerPriceBook", "b").Join("Product", "p", "b.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
             Define("viewCustomerPrimaryDetail", "Customer", "c").Join("CustomerAddress", "a", "c.CustomerCode", "a.CustomerCode", "IsPrimary")
-                .Map("CompanyName", "c.CustomerCompany").Map("IsBillAddress", "a.IsBilling").Map("IsShipAddress", "a.IsShipping");
+                .Map("CompanyName", "c.CustomerCompany").Map("IsBillAddress", "a.IsBilling").Map("IsShipAddress", "a.IsShipping").Map("FullName", FullName("c"));
             Define("viewEmployeeAssignedStore", "EmployeeAssignStore", "EAS").Join("Employee", "Employee", "EAS.EmployeeId", "Employee.EmployeeId")
                 .Join("InvGroup", "InvGroup", "EAS.InvGroupId", "InvGroup.InvGroupId");
             Define("viewEmployeeUsername", "Employee", "e");
@@ -103,7 +106,8 @@ namespace IdeaBlade.Persistence
                 .Join("Vendor", "Vendor", "PV.VendorId", "Vendor.VendorId").Join("CompanyInfo", "Company", "Receiving.CompanyCode", "Company.CompanyCode")
                 .Join("InvGroup", "Location", "Receiving.InvGroupId", "Location.InvGroupId").Map("LocationName", "Location.DisplayName");
             Define("viewSimpleInvGroupQtyList", "InvStoreQty", "q");
-            Define("viewStoreProductListItems", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
+            Define("viewStoreProductListItems", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Join("ProductStatus", "s", "p.ProductStatusId", "s.Id")
+                .Map("CatalogPrice", "p.Price").Map("AvailableQuantity", read => Flag(read("p", "IsUOM")) ? read("q", "UOMStoreQty") : read("q", "StoreQuantity"));
             Define("viewTechnicianWorkLoad", "WorkOrderTechnician", "t").Join("WorkOrder", "WorkOrder", "t.WorkOrderId", "WorkOrder.Id")
                 .Join("Employee", "Technician", "t.EmployeeId", "Technician.EmployeeId").Map("TechnicianId", "t.EmployeeId");
             Define("viewTimeCard", "Timecard", "t").Join("Employee", "Employee", "t.EmployeeId", "Employee.EmployeeId")
@@ -114,8 +118,10 @@ namespace IdeaBlade.Persistence
             Define("viewTransactionFullDetail", "Transaction", "t").JoinAll("TransactionDetail", "d", "t.Id", "d.TransactionId")
                 .Join("Customer", "Customer", "t.CustomerCode", "Customer.CustomerCode").Join("Customer", "LineItemCustomer", "d.LineItemCustomerCode", "LineItemCustomer.CustomerCode")
                 .Join("Employee", "Cashier", "t.Cashier", "Cashier.EmployeeId").Join("Product", "Product", "d.ProductId", "Product.Id")
-                .Join("Department", "Department", "Product.DepartmentId", "Department.Id").Map("TransactionId", "t.Id").Map("TransactionDetailId", "d.Id")
-                .Map("LineCustPhone", "LineItemCustomer.Phone").Map("Department", "Department.Description");
+                .Join("Department", "Department", "Product.DepartmentId", "Department.Id").Join("TransactionType", "tt", "t.TransactionTypeId", "tt.Id")
+                .Map("TransactionId", "t.Id").Map("TransactionDetailId", "d.Id").Map("LineCustPhone", "LineItemCustomer.Phone")
+                .Map("Department", "Department.Description").Map("CustomerName", FullName("Customer")).Map("TransactionType", "tt.Display")
+                .Map("AmountDue", read => Number(read("t", "Total")) - Number(read("t", "TotalPayments")));
             Define("viewTransactionSummary", "Transaction", "t");
             Define("viewTransferFullDetail", "TransferDetail", "TD").Join("Transfer", "Transfer", "TD.TransferId", "Transfer.Id")
                 .Join("Product", "Product", "TD.ProductId", "Product.Id").Join("InvGroup", "Source", "Transfer.SourceInvGroupId", "Source.InvGroupId")
@@ -187,16 +193,19 @@ namespace IdeaBlade.Persistence
                     .Map("TransactionType", "tt.Display").Map("ReturnType", "rt.Name").Map("CustFullName", FullName("Cust")).Map("EmpUsername", "Emp.UserName")
                     .Map("CustAddress1", "CustAddr.Address1").Map("CustAddress2", "CustAddr.Address2").Map("CustCity", "CustAddr.City")
                     .Map("CustState", "CustAddr.State").Map("CustZip", "CustAddr.Zip").Map("CustCountry", "CustAddr.Country").Map("EndDate", "t.EndDate")
-                    .Map("Notes", "d.Notes").Map("SoldQty", "d.Quantity").Map("Description", "Product.Description");
+                    .Map("Notes", "d.Notes").Map("SoldQty", "d.Quantity").Map("Description", "Product.Description").Map("CustPhone", "Cust.Phone")
+                    .Map("CustEmail", "Cust.Email").Map("CustomerStoreCredit", "Cust.StoreCredit").Map("StoreName", "Store.DisplayName")
+                    .Map("TransactionDetailId", "d.Id");
             }
             Define("viewDashboardDailyStats", "Transaction", "t").Where(read => IsSale(read("t", "TransactionStatus"), read("t", "IsVoided")))
-                .Map("EndDate", read => Date(read("t", "EndDate")).Date).Map("TransactionCount", read => 1)
+                .Map("EndDate", read => Date(read("t", "EndDate")).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)).Map("TransactionCount", read => 1)
                 .Map("QuantitySold", Over("TransactionDetail", rows => rows.Sum(r => Number(Value(r, "Quantity"))), "TransactionId=t.Id"))
                 .Map("UOMQty", Over("TransactionDetail", rows => rows.Sum(r => Number(Value(r, "UOMQty"))), "TransactionId=t.Id"))
                 .Map("SumTotalLineItemPrice", Over("TransactionDetail", rows => rows.Sum(r => Number(Value(r, "TotalLineItemPrice"))), "TransactionId=t.Id"));
             Define("procAudit", "TransactionAudit", "a");
-            Define("viewEpsHistory", "ReceiptTender", "rt").Join("Transaction", "t", "rt.TransactionId", "t.Id")
-                .Where(read => Text(read("rt", "Token")).Length > 0).Map("TransactionDate", "rt.TenderTimeStamp");
+            Define("viewEpsHistory", "ReceiptCharge", "rc").Join("ReceiptTender", "rt", "rc.ReceiptTenderId", "rt.Id").Join("Transaction", "t", "rt.TransactionId", "t.Id")
+                .Join("Employee", "e", "rt.EmployeeId", "e.EmployeeId").Join("InvGroup", "g", "rt.InvGroupId", "g.InvGroupId")
+                .Where(read => Text(read("rc", "Token")).Length > 0).Map("TransactionDate", "rt.TenderTimeStamp").Map("StoreName", "g.RecDisplayName");
         }
 
         private static StoreView Define(string name, string table, string alias)
