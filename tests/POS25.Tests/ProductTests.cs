@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
@@ -131,6 +132,61 @@ namespace POS25.Tests
             Assert.Equal(29.99m, audit.ResultingFieldValue);
         }
 
+        // The product screen's "+" on Sub Category adds one under the product's category: it is
+        // the picker's choice, and the update saves it on the product.
+        [Fact]
+        public void ASubcategoryAddedFromTheProductIsSelectedAndSaved()
+        {
+            ViewProductCatalog catalog = OpenCatalog(LogIn(out Panel dock), dock);
+            Focus(catalog, 1L);
+            string shown = null;
+            TestSession.Answer<AddProduct>(form =>
+            {
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
+                LookUpEdit picker = TestSession.Field<LookUpEdit>(form, "lookupSubCategory");
+                TestSession.Answer<RT_CoreUi.Forms.ProductForms.CreateSubCategory>(add =>
+                {
+                    add.Controls.OfType<TextEdit>().Single().Text = "Tank Tops";
+                    Click(add, "Save");
+                });
+                picker.PerformClick(picker.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Plus));
+                shown = picker.Text;
+                Click(form, "btnUpdate");
+            });
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => e.Result = DialogResult.OK;
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                Click(catalog, "btnUpdateProduct");
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+
+            SubCategory added = Stored<SubCategory>(SubCategoryDataRow.DescriptionEntityColumn, "Tank Tops").Single();
+            Assert.Equal(101L, added.CategoryCode);
+            Assert.Equal("Tank Tops", shown);
+            Assert.Equal(added.Id, Stored<Product>(ProductDataRow.IdEntityColumn, 1L).Single().SubCategoryCode);
+        }
+
+        // The catalog's Company Quantities lists the product once a store, with its name and quantity.
+        [Fact]
+        public void CompanyQuantitiesListTheProductAtEachStore()
+        {
+            ViewProductCatalog catalog = OpenCatalog(LogIn(out Panel dock), dock);
+            Focus(catalog, 1L);
+            List<InvStoreQtyProductViewModel> listed = null;
+            TestSession.Answer<POS2_5.InformationForms.ProductStoreQuantities>(form =>
+            {
+                listed = ((IEnumerable<InvStoreQtyProductViewModel>)form.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single().DataSource).ToList();
+                form.Close();
+            });
+            Click(catalog, "btnViewCompanyQuantitiesGrid");
+
+            Assert.Equal(new[] { "Main Street Store 12", "River Road Store 0" }, listed.Select(q => q.StoreName + " " + q.StoreQuantity).OrderBy(s => s));
+        }
+
         // The hub's Adjust Quantities: a product counted at 15 where the store held 12 is stored at
         // 15, with an audit of the 3 added.
         [Fact]
@@ -160,6 +216,41 @@ namespace POS25.Tests
             Assert.Equal("Quantity Adjustment", audit.DocType);
         }
 
+        // Adjust Quantities' Import Counts reads a scanner file of barcodes and counts, chosen in
+        // the open-file dialog: the counted products are selected with those counts and stored.
+        [Fact]
+        public void ImportedCountsAreStored()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "010000000001,15\n010000000004,3\n");
+            POSMain main = LogIn(out Panel dock);
+            TestSession.Send(main, POS_ScreenChangeEnums.InventoryManagement);
+            List<SelectCartItemViewModel> counted = null;
+            TestSession.Answer<QuantityAdjustmentForm>(form =>
+            {
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
+                TestSession.AnswerOpenFile(file);
+                Click(form, "Import Counts");
+                counted = TestSession.Field<List<SelectCartItemViewModel>>(form, "_storeQtys").Where(r => r.Selected).ToList();
+                Click(form, "btnNext");
+                Click(form, "btnFinish");
+                form.Close();
+            });
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => e.Result = DialogResult.OK;
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                Click(dock.Controls.OfType<InventoryManagementOptions>().Single(), "ADJUST QUANTITIES");
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+
+            Assert.Equal(new[] { "1 15", "4 3" }, counted.Select(r => r.ProductId + " " + r.SelectedQuantity));
+            Assert.Equal(3, Stored<InvStoreQty>(InvStoreQtyDataRow.ProductIdEntityColumn, 4L).Single(q => q.InvGroupId == 1).StoreQuantity);
+        }
+
         // The hub's Damaged / Defective screen: two damaged units of a product recorded there are
         // listed against it.
         [Fact]
@@ -184,6 +275,37 @@ namespace POS25.Tests
             Assert.Equal(2, Stored<DefectiveItem>(DefectiveItemDataRow.ProductIdEntityColumn, 4L).Length);
             var listed = TestSession.Field<List<EntityServices.ViewModels.DamagedOrDefectiveViewModel>>(screen, "_defective");
             Assert.Equal(2m, listed.Single(p => p.ProductId == 4L).Quantity);
+        }
+
+        // Damaged units recorded and then sent to distribution: the transfer to the chosen store
+        // carries them, and they leave this store's defective stock.
+        [Fact]
+        public void DamagedUnitsSentToDistributionAreOnTheTransfer()
+        {
+            POSMain main = LogIn(out Panel dock);
+            TestSession.Send(main, POS_ScreenChangeEnums.InventoryManagement);
+            Click(dock.Controls.OfType<InventoryManagementOptions>().Single(), "DAMAGED / DEFECTIVE");
+            ManageDamagedOrDefective screen = dock.Controls.OfType<ManageDamagedOrDefective>().Single();
+            TestSession.Answer<AddDefectiveOrDamagedProducts>(form =>
+            {
+                TestSession.Field<TextEdit>(form, "txtSku").Text = "1002";
+                TestSession.Field<SpinEdit>(form, "spinQuantity").EditValue = 2m;
+                Click(form, "OK");
+            });
+            BackgroundWorker worker = TestSession.Field<BackgroundWorker>(screen, "bgwGetDefective");
+            WaitFor(() => !worker.IsBusy);
+            Click(screen, "btnAddDefective");
+            WaitFor(() => !worker.IsBusy);
+            Click(screen, "Select All");
+            TestSession.Answer<WarehouseSelection>(form => Click(form, "OK"));
+            TestSession.Answer<DevExpress.XtraPrinting.Preview.PrintPreviewFormEx>(preview => preview.Close());
+            Click(screen, "btnSendDefectiveToDistribution");
+            WaitFor(() => !worker.IsBusy);
+
+            TransferDefective sent = Stored<TransferDefective>(TransferDefectiveDataRow.SourceInvGroupIdEntityColumn, 1L).Single();
+            Assert.Equal(2L, sent.DestinationInvGroupId);
+            Assert.Equal(2, Stored<TransferDefectiveItem>(TransferDefectiveItemDataRow.ProductIdEntityColumn, 4L).Single().Quantity);
+            Assert.Equal(0, Stored<InvStoreQty>(InvStoreQtyDataRow.ProductIdEntityColumn, 4L).Single(q => q.InvGroupId == 1).DeffectiveQuantity);
         }
 
         // The catalog's Print Labels opens the labels of the focused product; its Print prints them

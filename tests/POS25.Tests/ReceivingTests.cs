@@ -64,12 +64,78 @@ namespace POS25.Tests
             Assert.Equal(60m, receiving.TotalCost);
         }
 
+        // A product that requires serial numbers: saving the receiving asks for a serial a unit
+        // received, and the serials are stored against the product.
+        [Fact]
+        public void SerialsAreAskedForAndStoredWithTheReceiving()
+        {
+            ReviewPurchaseOrders list = Open<ReviewPurchaseOrders>("RECEIVE PURCHASE ORDER");
+            PersistenceManager pm = GlobalPM.Instance.PersistenceManager;
+            Product tee = Row<Product>(pm, ProductDataRow.IdEntityColumn, 1L);
+            tee.EnableSN = true;
+            tee.EnforceSN = true;
+            pm.SaveChanges(new[] { tee });
+
+            List<string> said = Receive(list, form =>
+            {
+                GridView grid = TestSession.Field<GridView>(form, "gvItemsToReceive");
+                int line = TestSession.Field<POS2_5.ViewModels.POSReceivePOViewModel>(form, "_vm").ReceivingDetails.ToList().FindIndex(d => d.ProductId == 1L);
+                grid.FocusedRowHandle = grid.GetRowHandle(line);
+                grid.SetRowCellValue(grid.FocusedRowHandle, "QuantityReceived", 2m);
+                TestSession.Answer<RT_CoreUi.Forms.SerialNumberReceiveForm>(prompt =>
+                {
+                    var entry = (RT_CoreUi.ViewModels.SerialNumberEntryViewModel)prompt.GetType().GetProperty("Entry", TestSession.Private).GetValue(prompt);
+                    entry.Details[0].SerialNumber = "SN-1";
+                    entry.Details[1].SerialNumber = "SN-2";
+                    TestSession.Click(prompt, "OK");
+                });
+            });
+
+            Assert.Contains(said, s => s.StartsWith("Receiving Document MAIN-REC-"));
+            List<SerialNumber> serials = TestSession.Reconnect().GetEntities<SerialNumber>(QueryStrategy.DataSourceOnly).ToList();
+            Assert.Equal(new[] { "SN-1", "SN-2" }, serials.Select(n => n.SerialNumber).OrderBy(n => n));
+            Assert.All(serials, n => Assert.Equal(1L, n.ProductId));
+        }
+
+        // The hub's Receive Without PO for the store's vendor: Import Counts reads a file of sizes and
+        // quantities, and the saved receiving adds them to the store's stock.
+        [Fact]
+        public void CountsImportedWithoutAPurchaseOrderAreReceived()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "S,3\nM,2\n");
+            POSMain main = TestSession.OpenMain(out _dock);
+            TestSession.Send(main, POS_ScreenChangeEnums.ReceivingOptions);
+            ReceivingOptions hub = Loaded<ReceivingOptions>();
+            TestSession.Field<LookUpEdit>(hub, "lookupVendor").EditValue = 1L;
+            TestSession.Answer<CreateReceivingWithoutPO>(form =>
+            {
+                TestSession.AnswerOpenFile(file);
+                TestSession.Click(form, "Import Counts");
+                WaitFor(() => !TestSession.Field<System.ComponentModel.BackgroundWorker>(form, "bgwImportCounts").IsBusy);
+                Application.DoEvents();
+                TestSession.Answer<DevExpress.XtraPrinting.Preview.PrintPreviewFormEx>(preview => preview.Close());
+                TestSession.Click(form, "Save");
+                WaitFor(() => !TestSession.Field<System.ComponentModel.BackgroundWorker>(form, "bgwSave").IsBusy);
+                form.Close();
+            });
+            Answering(new List<string>(), () => TestSession.Click(hub, "RECEIVE WITHOUT PO"));
+
+            PersistenceManager pm = TestSession.Reconnect();
+            Assert.Equal(15, Row<InvStoreQty>(pm, InvStoreQtyDataRow.IdEntityColumn, 1L).StoreQuantity);
+            Assert.Equal(20, Row<InvStoreQty>(pm, InvStoreQtyDataRow.IdEntityColumn, 2L).StoreQuantity);
+        }
+
         // Opens the store's purchase order from the hub, lets the clerk enter what came and saves
         // the document; returns what the program said on the way.
         private List<string> ReceiveOrder(Action<POSReceiving> enter)
         {
+            return Receive(Open<ReviewPurchaseOrders>("RECEIVE PURCHASE ORDER"), enter);
+        }
+
+        private static List<string> Receive(ReviewPurchaseOrders list, Action<POSReceiving> enter)
+        {
             List<string> said = new List<string>();
-            ReviewPurchaseOrders list = Open<ReviewPurchaseOrders>("RECEIVE PURCHASE ORDER");
             TestSession.Answer<POSReceiving>(form =>
             {
                 WaitFor(() => TestSession.Field<SimpleButton>(form, "btnSave").Enabled);

@@ -696,7 +696,7 @@ namespace EntityServices.ViewModels
 
         public DateTime? LastSold { get; set; }
 
-        public string InvGroupName { get; set; }
+        public string StoreName { get; set; }
     }
 
     public partial class LoadIntoReceivingViewModel : BaseViewModel
@@ -1898,6 +1898,7 @@ namespace EntityServices.ViewModels
             IsUOM = pod.ProductIsUOM;
             UomBaseProductId = pod.ProductUomBaseProductId;
             EnforceSN = pod.ProductEnforceSN;
+            EnableSN = pod.ProductEnableSN;
         }
 
         public decimal Cost { get; set; }
@@ -2388,6 +2389,14 @@ namespace EntityServices.ViewModels
         public string Description4 { get; set; }
 
         public string IdNumber { get; set; }
+
+        public string CustomerId { get; set; }
+
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
+
+        public string CustomerCompany { get; set; }
     }
 
     public partial class SpeedMenuPageItemViewModel : BaseViewModel
@@ -2678,6 +2687,10 @@ namespace EntityServices.ViewModels
         }
 
         public long? CategoryCode { get; set; }
+
+        public long Id { get; set; }
+
+        public string Description { get; set; }
     }
 
     public partial class TaxRateViewModel : BaseViewModel

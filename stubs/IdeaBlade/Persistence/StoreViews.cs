@@ -40,7 +40,9 @@ namespace IdeaBlade.Persistence
             Define("viewLineItemCustomer", "TransactionDetail", "d").Join("Customer", "c", "d.LineItemCustomerCode", "c.CustomerCode")
                 .Map("CustomerName", FullName("c"));
             Define("viewProductLastSold", "InvStoreQty", "q");
-            Define("viewSerialNumberAudit", "SerialNumberAudit", "a").Join("Product", "p", "a.ProductId", "p.Id");
+            Define("viewSerialNumberAudit", "SerialNumberAudit", "a").Join("Product", "p", "a.ProductId", "p.Id")
+                .Join("ReceivingDetail", "rd", "a.ReceivingDetailId", "rd.Id").Join("SerialNumber", "sn", "a.SerialNumberId", "sn.Id")
+                .Join("TransferDetail", "td", "sn.TransferDetailId", "td.Id");
             Define("viewServicedItem", "ServicedItem", "s").Join("Customer", "Customer", "s.CustomerCode", "Customer.CustomerCode");
             Define("viewServicedItemAudit", "ServicedItemAudit", "a").Join("ServicedItem", "s", "a.ServicedItemId", "s.Id");
             Define("viewStoreProductSearch", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
@@ -98,7 +100,7 @@ namespace IdeaBlade.Persistence
             Define("viewQtyAdjust", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Join("InvGroup", "g", "q.InvGroupId", "g.InvGroupId")
                 .Map("CatalogPrice", "p.Price").Map("StoreName", "g.RecDisplayName").Map("Category", "p.CategoryCode").Map("Department", "p.DepartmentCode");
             Define("viewQtyOtherStores", "InvStoreQty", "q").Join("InvGroup", "g", "q.InvGroupId", "g.InvGroupId").Join("Product", "p", "q.ProductId", "p.Id")
-                .Map("StoreName", "g.RecDisplayName");
+                .Map("StoreName", "g.DisplayName");
             Define("viewReceivingFullDetail", "ReceivingDetail", "RD").Join("Receiving", "Receiving", "RD.ReceivingId", "Receiving.Id")
                 .Join("ProductVendor", "PV", "RD.ProductVendorId", "PV.Id").Join("Product", "Product", "PV.ProductId", "Product.Id")
                 .Join("Vendor", "Vendor", "PV.VendorId", "Vendor.VendorId").Join("CompanyInfo", "Company", "Receiving.CompanyCode", "Company.CompanyCode")
