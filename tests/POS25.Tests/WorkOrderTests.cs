@@ -198,6 +198,24 @@ namespace POS25.Tests
             Assert.Equal(line.Id, stored.WorkOrderDetails.Single().TransactionDetailId);
         }
 
+        // Tender reloads the saved work order before it goes on the sales order: the technician's
+        // labour stays on it, one row with its hours.
+        [Fact]
+        public void TenderKeepsTheTechniciansLabour()
+        {
+            AddWorkOrder(OpenList(), form =>
+            {
+                TestSession.Answer<SelectTechnician>(prompt => TestSession.Click(prompt, "Select"));
+                Invoke(form, "hyperlinkLabelControl1_Click", EventArgs.Empty);
+                TestSession.Field<GridView>(form, "gvLaborRecords").SetRowCellValue(0, "TotalHours", 2m);
+                Invoke(form, "btnTender_Click", EventArgs.Empty);
+            });
+
+            WorkOrder stored = StoredWorkOrders(1).Single();
+            Assert.Equal(2m, Assert.Single(stored.WorkOrderTechnicians).TotalHours);
+            Assert.Equal(14.99m + 120m, stored.SubTotal);
+        }
+
         // The main menu's work-order dashboard lists the open work order under the technician
         // whose labour is on it.
         [Fact]

@@ -161,7 +161,8 @@ namespace IdeaBlade.Persistence
                 .Join("TransactionDetail", "TransactionDetail", "WorkOrderDetail.TransactionDetailId", "TransactionDetail.Id")
                 .Map("ServicedItemId", "WorkOrder.ServicedItemId").Map("LineItemCustomerName", FullName("LineItemCustomer"));
             Define("viewWorkOrderProperty", "WorkOrderProperty", "p");
-            Define("viewWorkOrderTechLite", "WorkOrderTechnician", "t").Join("Employee", "e", "t.EmployeeId", "e.EmployeeId");
+            Define("viewWorkOrderTechLite", "WorkOrderTechnician", "t").Join("WorkOrder", "wo", "t.WorkOrderId", "wo.Id")
+                .Join("Employee", "e", "t.EmployeeId", "e.EmployeeId").Map("WOStartDate", "wo.StartDate").Map("TechnicianName", FullName("e")).Map("TechnicianUserName", "e.UserName");
             Define("viewWorkstationDrawerIsOpen", "Workstation", "w").Map("Id", "w.WorkstationId")
                 .Map("DrawerIsOpen", Over("CashDrawerCount", rows => rows.OrderBy(r => Date(Value(r, "CountDate"))).Select(r => Flag(Value(r, "IsOpeningCount"))).LastOrDefault(),
                     "WorkstationId=w.WorkstationId"));
