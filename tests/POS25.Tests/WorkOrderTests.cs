@@ -137,7 +137,7 @@ namespace POS25.Tests
         }
 
         // The login sets up the company's flash product; a flash item added to a work order is
-        // stored under it with the description and price entered.
+        // stored under it with the description and price entered, and printed with them.
         [Fact]
         public void AFlashItemIsAddedToAWorkOrder()
         {
@@ -157,6 +157,12 @@ namespace POS25.Tests
             Assert.Equal(GlobalPM.Instance.DefaultFlashItem.Id, flash.ProductId);
             Assert.Equal("Own strap", flash.FlashDescription);
             Assert.Equal(5m, flash.UnitPrice);
+            // The full print shows it so, and the roll layout's columns fit inside its margins.
+            viewWorkOrderPrint printed = WorkOrderUtils.GetWorkOrderPrintById(TestSession.Reconnect(), QueryStrategy.DataSourceOnly, flash.WorkOrderId)
+                .Single(p => p.Id == flash.Id);
+            Assert.Equal(("Own strap", 5m), (printed.ProductDescription, printed.Price));
+            var roll = new EntityServices.Reports.WorkOrderPrintOut_40Col(null);
+            Assert.Equal(280, roll.PageWidth - roll.Margins.Left - roll.Margins.Right);
         }
 
         // On a sales-order workstation, the list's Add Work Order opens the sales-order screen for

@@ -28,6 +28,7 @@ namespace EntityServices.Reports
         {
             PrintSetting = printSetting;
             PageWidth = (int)width + 50;
+            Margins = new DevExpress.Drawing.DXMargins(25, 25, 25, 25);
             var header = new ReportHeaderBand { HeightF = 110 };
             _logo.BoundsF = new RectangleF(0, 0, Math.Min(200, width / 2), 100);
             header.Controls.Add(_logo);

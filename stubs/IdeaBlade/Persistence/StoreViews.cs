@@ -159,7 +159,8 @@ namespace IdeaBlade.Persistence
                 .Join("ServicedItem", "ServicedItem", "WorkOrder.ServicedItemId", "ServicedItem.Id")
                 .Join("Customer", "LineItemCustomer", "WorkOrderDetail.LineItemCustomerCode", "LineItemCustomer.CustomerCode")
                 .Join("TransactionDetail", "TransactionDetail", "WorkOrderDetail.TransactionDetailId", "TransactionDetail.Id")
-                .Map("ServicedItemId", "WorkOrder.ServicedItemId").Map("LineItemCustomerName", FullName("LineItemCustomer"));
+                .Map("ServicedItemId", "WorkOrder.ServicedItemId").Map("LineItemCustomerName", FullName("LineItemCustomer")).Map("Price", "WorkOrderDetail.UnitPrice")
+                .Map("ProductDescription", read => Flag(read("WorkOrderDetail", "IsFlashItem")) ? read("WorkOrderDetail", "FlashDescription") : read("Product", "Description"));
             Define("viewWorkOrderProperty", "WorkOrderProperty", "p");
             Define("viewWorkOrderTechLite", "WorkOrderTechnician", "t").Join("WorkOrder", "wo", "t.WorkOrderId", "wo.Id")
                 .Join("Employee", "e", "t.EmployeeId", "e.EmployeeId").Map("WOStartDate", "wo.StartDate").Map("TechnicianName", FullName("e")).Map("TechnicianUserName", "e.UserName");
