@@ -301,6 +301,8 @@ namespace POS2_5
         private void ClearControls()
         {
             dockPanel.Controls.Clear();
+            // The sales-order screen takes its order's parameters when it is made, so a cleared one is not shown again.
+            _ucSalesOrder?.Dispose();
 
             btnSalesOrders.Checked = false;
             barButtonWorkOrder.Checked = false;

@@ -166,7 +166,7 @@ namespace POS25.Tests
         }
 
         // On a sales-order workstation, the list's Add Work Order opens the sales-order screen for
-        // the customer with a new open work order on the order.
+        // the customer with a new open work order on the order, again for the next one.
         [Fact]
         public void AddWorkOrderOnASalesOrderWorkstationPutsANewWorkOrderOnTheOrder()
         {
@@ -184,6 +184,15 @@ namespace POS25.Tests
             Assert.Equal("OPEN", stored.WorkOrderStatus);
             Assert.Equal((long)POS_TransactionTypeEnums.SalesOrder, TestSession.Reconnect().GetEntities<Transaction>(new RdbQuery(typeof(Transaction)), QueryStrategy.DataSourceOnly)
                 .Single(t => t.Id == stored.TransactionId).TransactionTypeId);
+
+            // A second one in the same login opens a new sales-order screen with its own work order.
+            TestSession.Send(_main, POS_ScreenChangeEnums.MainMenu);
+            TestSession.Click(_dock.Controls.OfType<POS2_5.MainMenu>().Single(), "WORK ORDERS");
+            list = _dock.Controls.OfType<AllOpenWorkOrders>().Single();
+            WaitFor(() => !ListField<BackgroundWorker>(list, "bgwGetWorkOrders").IsBusy);
+            PickCustomer(2);
+            Invoke(list, "btnAddWorkOrder_Click", EventArgs.Empty);
+            WaitFor(() => StoredWorkOrders(2).Any(w => w.TransactionId > stored.TransactionId));
         }
 
         // Tender on a work order made from the list puts it on a new sales order for its
