@@ -231,11 +231,30 @@ namespace POS25.Tests
             Assert.Equal("WO-1", opened);
         }
 
-        // The pick-a-customer dialog lists the customers by name.
+        // The pick-a-customer dialog lists the customers by name with their primary address, a customer edited
+        // since it was last opened once.
         [Fact]
         public void ThePickACustomerDialogListsCustomersByName()
         {
-            LogIn(out Panel dock);
+            CustomerListWrapper list = OpenList(LogIn(out Panel dock), dock);
+            PickList();
+            Search(list, "Riley");
+            TestSession.Answer<AddOrUpdateCustomer>(form =>
+            {
+                TestSession.Field<TextEdit>(form, "txtPhone").Text = "217-555-0199";
+                Click(typeof(AddOrUpdateCustomer), form, "btnSave_Click");
+            });
+            Click(typeof(CustomerListWrapper), list, "btnEditCustomer_Click");
+
+            RT_CoreUi.ViewModels.CustomerViewModel[] customers = PickList();
+            Assert.Equal(new[] { "Jordan Avery", "Riley Brooks", "Sam Carter" }, customers.Select(c => c.FullName).OrderBy(n => n));
+            RT_CoreUi.ViewModels.CustomerViewModel riley = customers.Single(c => c.CustomerCode == 2);
+            Assert.Equal(("217-555-0199", "48 Elm Avenue", "Springfield", "IL", "62702"), (riley.Phone, riley.PrimaryAddress1, riley.PrimaryCity, riley.PrimaryState, riley.PrimaryZip));
+        }
+
+        // The customers the pick-a-customer dialog lists, once loaded.
+        private static RT_CoreUi.ViewModels.CustomerViewModel[] PickList()
+        {
             using (SelectCustomerPrompt prompt = new SelectCustomerPrompt())
             {
                 System.ComponentModel.BackgroundWorker loading = TestSession.Field<System.ComponentModel.BackgroundWorker>(prompt, "bgwLoadCustomers");
@@ -244,7 +263,7 @@ namespace POS25.Tests
                     Application.DoEvents();
                 }
 
-                Assert.Equal(new[] { "Jordan Avery", "Riley Brooks", "Sam Carter" }, prompt.Customers.Select(c => c.FullName).OrderBy(n => n));
+                return prompt.Customers.ToArray();
             }
         }
 

@@ -10,7 +10,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn Address2EntityColumn = new EntityColumn(typeof(viewCustomerPrimaryDetail), "Address2", typeof(string));
         public static readonly EntityColumn CityEntityColumn = new EntityColumn(typeof(viewCustomerPrimaryDetail), "City", typeof(string));
         public static readonly EntityColumn CompanyNameEntityColumn = new EntityColumn(typeof(viewCustomerPrimaryDetail), "CompanyName", typeof(string));
-        public static readonly EntityColumn CustomerCodeEntityColumn = new EntityColumn(typeof(viewCustomerPrimaryDetail), "CustomerCode", typeof(long));
+        public static readonly EntityColumn CustomerCodeEntityColumn = new EntityColumn(typeof(viewCustomerPrimaryDetail), "CustomerCode", typeof(long), true);
         public static readonly EntityColumn EmailEntityColumn = new EntityColumn(typeof(viewCustomerPrimaryDetail), "Email", typeof(string));
         public static readonly EntityColumn FirstNameEntityColumn = new EntityColumn(typeof(viewCustomerPrimaryDetail), "FirstName", typeof(string));
         public static readonly EntityColumn FullNameEntityColumn = new EntityColumn(typeof(viewCustomerPrimaryDetail), "FullName", typeof(string));

@@ -26,6 +26,11 @@ namespace RT_CoreUi.ViewModels
         public CustomerViewModel(viewCustomerPrimaryDetail item)
             : base(item)
         {
+            PrimaryAddress1 = item.Address1;
+            PrimaryAddress2 = item.Address2;
+            PrimaryCity = item.City;
+            PrimaryState = item.State;
+            PrimaryZip = item.Zip;
         }
 
         /// <summary>The name a customer list shows: the full name, or the company when there is none.</summary>
