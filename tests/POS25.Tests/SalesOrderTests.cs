@@ -27,13 +27,14 @@ namespace POS25.Tests
     [Collection("Program")]
     public class SalesOrderTests
     {
-        // From the sales-order hub, a new order for a seeded customer with one tee is saved by PAY:
+        // From the sales-order hub, a new order for a seeded customer (billed to its address) with one tee is saved by PAY:
         // the store holds it as an open sales order with its line, and the tender screen is left.
         [Fact]
         public void ASalesOrderForACustomerIsSavedOpen()
         {
             POSMain main = LogIn(out Panel dock);
             SalesOrderScreen screen = NewSalesOrder(main, dock);
+            Assert.Equal("Springfield, IL 62701", TestSession.Field<LabelControl>(screen, "lblBillToCityStateZip").Text);
 
             TestSession.Answer<SoTenderReceipt>(tender => Click(tender, "btnReturn"));
             Pay(screen);

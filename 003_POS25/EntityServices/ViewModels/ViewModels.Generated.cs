@@ -49,9 +49,9 @@ namespace EntityServices.ViewModels
 
         public bool MarkedForDeletion { get; set; }
 
-        public string Line2 { get; set; }
+        public string Line2 => Address2;
 
-        public string Line3 { get; set; }
+        public string Line3 => $"{City}, {State} {Zip}".Trim(' ', ',');
     }
 
     public partial class BrandViewModel : BaseViewModel
