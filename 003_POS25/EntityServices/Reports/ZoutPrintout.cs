@@ -62,6 +62,8 @@ namespace EntityServices.Reports
             AddRow(drawer, "Drawer", null, true);
             AddLine(drawer, "Opening Count", "OpeningAmount", "{0:C}");
             AddLine(drawer, "Cash Taken", "CashTotal", "{0:C}");
+            AddLine(drawer, "Paid In", "PaidIn", "{0:C}");
+            AddLine(drawer, "Paid Out", "PaidOut", "{0:C}");
             AddLine(drawer, "Expected In Drawer", "ExpectedCash", "{0:C}");
             if (withSales)
             {

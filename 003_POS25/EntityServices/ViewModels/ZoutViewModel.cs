@@ -32,7 +32,12 @@ namespace EntityServices.ViewModels
 
         public decimal CashTotal { get; set; }
 
-        /// <summary>The opening count plus the cash taken.</summary>
-        public decimal ExpectedCash { get { return OpeningAmount + CashTotal; } }
+        /// <summary>The till adjustments of the period: the money paid into the drawer and paid out of it.</summary>
+        public decimal PaidIn { get; set; }
+
+        public decimal PaidOut { get; set; }
+
+        /// <summary>The opening count plus the cash taken and paid in, less the cash paid out.</summary>
+        public decimal ExpectedCash { get { return OpeningAmount + CashTotal + PaidIn - PaidOut; } }
     }
 }

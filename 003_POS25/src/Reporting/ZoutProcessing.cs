@@ -10,9 +10,10 @@ namespace POS2_5.Reporting
 {
     /// <summary>
     /// Builds the Z-out (and X-out) of this workstation: the period from its drawer's last count (from the start of today
-    /// when it has none) to now, the completed sales of the period, the tenders taken at the workstation by tender type
-    /// and the cash the drawer should hold. An opening count starts the period with its amount; the closing count that
-    /// RunZout leaves starts it with an empty drawer. The department and hourly sales are added when it is printed.
+    /// when it has none) to now, the completed sales of the period, the tenders taken at the workstation by tender type,
+    /// the till adjustments paid in and out, and the cash the drawer should hold. An opening count starts the period with
+    /// its amount; the closing count that RunZout leaves starts it with an empty drawer. The department and hourly
+    /// sales are added when it is printed.
     /// </summary>
     public class ZoutProcessing
     {
@@ -50,7 +51,9 @@ namespace POS2_5.Reporting
                 Total = parts.Sum(p => p.Total),
                 Tenders = parts.SelectMany(p => p.Tenders).GroupBy(t => t.TenderType).OrderBy(g => g.Key)
                     .Select(g => new ReceiptTenderViewModel { TenderType = g.Key, Amount = g.Sum(t => t.Amount) }).ToList(),
-                CashTotal = parts.Sum(p => p.CashTotal)
+                CashTotal = parts.Sum(p => p.CashTotal),
+                PaidIn = parts.Sum(p => p.PaidIn),
+                PaidOut = parts.Sum(p => p.PaidOut)
             };
         }
 
@@ -114,6 +117,14 @@ namespace POS2_5.Reporting
                 .Select(g => new ReceiptTenderViewModel { TenderType = g.Key, Amount = g.Sum(t => t.Amount) }).ToList();
             // Change given is saved as a negative CASH tender, so the CASH sum is what stays in the drawer.
             zout.CashTotal = tenders.Where(t => t.TenderType == "CASH").Sum(t => t.Amount);
+
+            // The till adjustments of the period (Paid In, Paid Out) are drawer audit rows of the workstation.
+            var adjustQuery = new RdbQuery(typeof(CashDrawerAudit));
+            adjustQuery.AddClause(CashDrawerAuditDataRow.WorkstationIdEntityColumn, EntityQueryOp.EQ, workstationId);
+            adjustQuery.AddClause(CashDrawerAuditDataRow.TimeStampEntityColumn, EntityQueryOp.Between, zout.StartTime, zout.EndTime);
+            var adjustments = pm.GetEntities<CashDrawerAudit>(adjustQuery, strategy);
+            zout.PaidIn = adjustments.Where(a => a.TillAdjustType == Modern_TillAdjustTypePrompt.PaidIn).Sum(a => a.Amount);
+            zout.PaidOut = adjustments.Where(a => a.TillAdjustType == Modern_TillAdjustTypePrompt.PaidOut).Sum(a => a.Amount);
             return zout;
         }
     }

@@ -10,7 +10,8 @@ namespace POS2_5.UserControls
 {
     /// <summary>
     /// The end-of-day hub: the drawer count, X-out and Z-out, run as the sales screen runs them;
-    /// the other buttons send their screen to the main window.
+    /// the X-out and Z-out ask the sales screen's manager check first; the other buttons send their screen to the main
+    /// window.
     /// </summary>
     public class EndOfDayOptions : XtraUserControl
     {
@@ -20,8 +21,8 @@ namespace POS2_5.UserControls
         {
             FlowLayoutPanel pnlButtons = new FlowLayoutPanel { Dock = DockStyle.Fill, Padding = new Padding(20) };
             AddButton(pnlButtons, "DRAWER COUNT", (s, e) => CountDrawer());
-            AddButton(pnlButtons, "X-OUT", (s, e) => ReceiptPrinterTools.PrintZout(new ZoutProcessing().BuildXout(), LoggingService.Instance, GlobalPM.Instance.ExCoreInfo));
-            AddButton(pnlButtons, "Z-OUT", (s, e) => RunZout());
+            AddButton(pnlButtons, "X-OUT", (s, e) => { if (IsManager()) ReceiptPrinterTools.PrintZout(new ZoutProcessing().BuildXout(), LoggingService.Instance, GlobalPM.Instance.ExCoreInfo); });
+            AddButton(pnlButtons, "Z-OUT", (s, e) => { if (IsManager()) RunZout(); });
             AddButton(pnlButtons, "TRANSACTION LIST", (s, e) => SendMessage(POS_ScreenChangeEnums.TransactionList, null));
             AddButton(pnlButtons, "REPORTS", (s, e) => SendMessage(POS_ScreenChangeEnums.Reports, null));
             AddButton(pnlButtons, "MAIN MENU", (s, e) => SendMessage(POS_ScreenChangeEnums.MainMenu, null));
@@ -37,8 +38,24 @@ namespace POS2_5.UserControls
             panel.Controls.Add(button);
         }
 
+        private static bool IsManager()
+        {
+            return GlobalPM.Instance.EmployeeHasPermissionWithOverride("CAN_ACCESS_MANAGER_OPTIONS");
+        }
+
+        /// <summary>The opening count, taken only while the drawer is closed, as the sales screen asks it.</summary>
         private static void CountDrawer()
         {
+            var gpm = GlobalPM.Instance;
+            using (var service = new viewWorkstationDrawerIsOpenService())
+            {
+                var state = service.GetById(gpm.PersistenceManager, gpm.Workstation.WorkstationId, LoggingService.Instance, gpm.GetQueryStrategy(), gpm.LoggingLevel);
+                if (state != null && !state.IsNullEntity && state.DrawerIsOpen.GetValueOrDefault())
+                {
+                    XtraMessageBox.Show("The drawer is already open; the Z-Out closes it.");
+                    return;
+                }
+            }
             using (CashDrawerCountForm form = new CashDrawerCountForm())
             {
                 form.ShowDialog();
