@@ -22,6 +22,7 @@ using POS2_5.Reporting;
 using POS2_5.TenderScreens;
 using POS2_5.UserControls;
 using RT2_5.Models;
+using RT_CoreUi.Forms;
 using Xunit;
 
 namespace POS25.Tests
@@ -173,6 +174,25 @@ namespace POS25.Tests
             Assert.True(File.Exists(DrawerKick()));
         }
 
+        // The Z-out's drawer counts the period's till adjustments: money paid in, less money paid out.
+        [Fact]
+        public void TillAdjustsCountInTheCashTheDrawerShouldHold()
+        {
+            PivotSalesScreen sales = OpenSales(LogIn(out Panel dock), dock);
+            foreach ((decimal amount, string type) in new[] { (25m, Modern_TillAdjustTypePrompt.PaidIn), (10m, Modern_TillAdjustTypePrompt.PaidOut) })
+            {
+                TestSession.Answer<Modern_TillAdjustTypePrompt>(prompt =>
+                {
+                    prompt.Controls[0].Controls.OfType<NumericUpDown>().Single().Value = amount;
+                    TestSession.Click(prompt, type);
+                });
+                Manager(sales, "Till Adjust");
+            }
+
+            Assert.Equal(155m, Zout(sales).ExpectedCash);
+            Assert.Equal(155m, Counts().Last().CountAmount);
+        }
+
         // Open Drawer on a workstation whose drawer code is the seed's 0, which sets no code of
         // its own, sends the default kick code.
         [Fact]
@@ -195,8 +215,8 @@ namespace POS25.Tests
             Assert.Single(dock.Controls.OfType<ReportingBaseUserControlV2>());
         }
 
-        // The end-of-day screen counts the drawer, prints the X-out and runs the Z-out, which
-        // closes the drawer's period.
+        // The end-of-day screen counts the drawer (once while it is open), prints the X-out and
+        // runs the Z-out, which closes the drawer's period.
         [Fact]
         public void TheEndOfDayScreenCountsTheDrawerAndRunsTheXoutAndZout()
         {
@@ -215,10 +235,22 @@ namespace POS25.Tests
             string[] before = Printed();
             TestSession.Click(endOfDay, "X-OUT");
             Assert.Single(Printed().Except(before));
-            EventHandler<XtraMessageShowingArgs> answer = (s, e) => e.Result = DialogResult.Yes;
+            string said = null;
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { said = e.Text; e.Result = DialogResult.Yes; };
             XtraMessageBox.Showing += answer;
             try
             {
+                // The drawer is open: DRAWER COUNT says so and saves no second opening count (a
+                // count form shown is closed, so the test fails instead of waiting).
+                using (Timer guard = new Timer { Interval = 50 })
+                {
+                    guard.Tick += (s, e) => Application.OpenForms.OfType<CashDrawerCountForm>().FirstOrDefault()?.Close();
+                    guard.Start();
+                    TestSession.Click(endOfDay, "DRAWER COUNT");
+                }
+
+                Assert.Contains("already open", said);
+                Assert.Single(Counts());
                 TestSession.Click(endOfDay, "Z-OUT");
             }
             finally
@@ -230,6 +262,36 @@ namespace POS25.Tests
             CashDrawerCount closing = Counts().Last();
             Assert.False(closing.IsOpeningCount);
             Assert.Equal(112.34m, closing.CountAmount);
+        }
+
+        // A clerk's X-out and Z-out on the end-of-day screen ask for a manager's override;
+        // declined, nothing is printed and the drawer stays open.
+        [Fact]
+        public void TheEndOfDayXoutAndZoutAskAClerkForAManager()
+        {
+            POSMain main = LogIn(out Panel dock);
+            Assert.True(LoginTests.LogIn(new Login(GlobalPM.Instance.CompanyCode.ToString()), "clerk", "clerk1"));
+            TestSession.Send(main, POS_ScreenChangeEnums.EndOfDayOptions);
+            string[] before = Printed();
+            int asked = 0;
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => e.Result = DialogResult.No;
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                foreach (string button in new[] { "X-OUT", "Z-OUT" })
+                {
+                    TestSession.Answer<SecurityOverridePrompt>(prompt => { asked++; prompt.CancelButton.PerformClick(); });
+                    TestSession.Click(dock.Controls.OfType<EndOfDayOptions>().Single(), button);
+                }
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+
+            Assert.Equal(2, asked);
+            Assert.Empty(Printed().Except(before));
+            Assert.Empty(Counts());
         }
 
         // Logs the manager in through the main window, and points the receipt layout at a printer
