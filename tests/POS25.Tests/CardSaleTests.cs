@@ -22,6 +22,7 @@ using POS2_5.Returns;
 using POS2_5.Sales;
 using POS2_5.TenderScreens;
 using POS2_5.UserControls;
+using POS2_5.ViewModels;
 using POS2_5.ZalvatiaClasses.DataCapClasses;
 using RT2_5.Models;
 using Xunit;
@@ -140,7 +141,8 @@ namespace POS25.Tests
 
         // The Classic sales screen's gift card options, with DataCap taking prepaid cards on the
         // card device: a card issued for 25.00 and reloaded with 10.00 holds 35.00, and Check
-        // Balance asks the device for it; each approval prints its slip.
+        // Balance asks the device for it; each approval prints its slip, and the issue and the reload
+        // are lines of the sale at the amounts approved.
         [Fact]
         public void AGiftCardIsIssuedReloadedAndItsBalanceAsked()
         {
@@ -154,6 +156,8 @@ namespace POS25.Tests
                 Assert.Equal("Approved", GiftCard(sales, "tileReload", "10"));
                 Assert.Equal("Approved", GiftCard(sales, "tileBalance", null));
                 Assert.Equal("35.00", Balance(terminal));
+                Assert.Equal(new[] { ("Gift Card Issue 1111", 25m), ("Gift Card Reload 1111", 10m) },
+                    TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").CartItems.Select(i => (i.Description, i.Price)));
             });
         }
 

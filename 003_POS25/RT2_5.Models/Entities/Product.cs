@@ -37,6 +37,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn IsArPaymentEntityColumn = new EntityColumn(typeof(Product), "IsArPayment", typeof(bool));
         public static readonly EntityColumn IsFlashItemEntityColumn = new EntityColumn(typeof(Product), "IsFlashItem", typeof(bool));
         public static readonly EntityColumn IsFoodEntityColumn = new EntityColumn(typeof(Product), "IsFood", typeof(bool));
+        public static readonly EntityColumn IsGiftCardEntityColumn = new EntityColumn(typeof(Product), "IsGiftCard", typeof(bool));
         public static readonly EntityColumn IsNonInventoryEntityColumn = new EntityColumn(typeof(Product), "IsNonInventory", typeof(bool));
         public static readonly EntityColumn IsStyleItemEntityColumn = new EntityColumn(typeof(Product), "IsStyleItem", typeof(bool));
         public static readonly EntityColumn IsTaxableEntityColumn = new EntityColumn(typeof(Product), "IsTaxable", typeof(bool));
@@ -134,6 +135,7 @@ namespace RT2_5.Models
         public bool IsArPayment { get { return GetColumnValue<bool>(IsArPaymentEntityColumn); } set { SetColumnValue(IsArPaymentEntityColumn, value); } }
         public bool IsFlashItem { get { return GetColumnValue<bool>(IsFlashItemEntityColumn); } set { SetColumnValue(IsFlashItemEntityColumn, value); } }
         public bool IsFood { get { return GetColumnValue<bool>(IsFoodEntityColumn); } set { SetColumnValue(IsFoodEntityColumn, value); } }
+        public bool IsGiftCard { get { return GetColumnValue<bool>(IsGiftCardEntityColumn); } set { SetColumnValue(IsGiftCardEntityColumn, value); } }
         public bool IsNonInventory { get { return GetColumnValue<bool>(IsNonInventoryEntityColumn); } set { SetColumnValue(IsNonInventoryEntityColumn, value); } }
         public bool IsStyleItem { get { return GetColumnValue<bool>(IsStyleItemEntityColumn); } set { SetColumnValue(IsStyleItemEntityColumn, value); } }
         public bool IsTaxable { get { return GetColumnValue<bool>(IsTaxableEntityColumn); } set { SetColumnValue(IsTaxableEntityColumn, value); } }

@@ -25,6 +25,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn IsUOMEntityColumn = new EntityColumn(typeof(viewCompanyProductSearch), "IsUOM", typeof(bool));
         public static readonly EntityColumn WeightUnitEntityColumn = new EntityColumn(typeof(viewCompanyProductSearch), "WeightUnit", typeof(string));
         public static readonly EntityColumn IsArPaymentEntityColumn = new EntityColumn(typeof(viewCompanyProductSearch), "IsArPayment", typeof(bool));
+        public static readonly EntityColumn IsGiftCardEntityColumn = new EntityColumn(typeof(viewCompanyProductSearch), "IsGiftCard", typeof(bool));
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(viewCompanyProductSearch), "Id", typeof(long));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewCompanyProductSearch), "ProductId", typeof(long));
 
@@ -52,6 +53,7 @@ namespace RT2_5.Models
         public bool IsUOM { get { return GetColumnValue<bool>(IsUOMEntityColumn); } set { SetColumnValue(IsUOMEntityColumn, value); } }
         public string WeightUnit { get { return GetColumnValue<string>(WeightUnitEntityColumn); } set { SetColumnValue(WeightUnitEntityColumn, value); } }
         public bool IsArPayment { get { return GetColumnValue<bool>(IsArPaymentEntityColumn); } set { SetColumnValue(IsArPaymentEntityColumn, value); } }
+        public bool IsGiftCard { get { return GetColumnValue<bool>(IsGiftCardEntityColumn); } set { SetColumnValue(IsGiftCardEntityColumn, value); } }
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
     }

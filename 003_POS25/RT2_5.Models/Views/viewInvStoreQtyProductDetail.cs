@@ -16,6 +16,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "InvGroupId", typeof(long));
         public static readonly EntityColumn IsAgeRestrictedEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "IsAgeRestricted", typeof(bool));
         public static readonly EntityColumn IsArPaymentEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "IsArPayment", typeof(bool));
+        public static readonly EntityColumn IsGiftCardEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "IsGiftCard", typeof(bool));
         public static readonly EntityColumn IsNonInventoryEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "IsNonInventory", typeof(bool));
         public static readonly EntityColumn IsTaxableEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "IsTaxable", typeof(bool));
         public static readonly EntityColumn IsUOMEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "IsUOM", typeof(bool));
@@ -51,6 +52,7 @@ namespace RT2_5.Models
         public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public bool IsAgeRestricted { get { return GetColumnValue<bool>(IsAgeRestrictedEntityColumn); } set { SetColumnValue(IsAgeRestrictedEntityColumn, value); } }
         public bool IsArPayment { get { return GetColumnValue<bool>(IsArPaymentEntityColumn); } set { SetColumnValue(IsArPaymentEntityColumn, value); } }
+        public bool IsGiftCard { get { return GetColumnValue<bool>(IsGiftCardEntityColumn); } set { SetColumnValue(IsGiftCardEntityColumn, value); } }
         public bool IsNonInventory { get { return GetColumnValue<bool>(IsNonInventoryEntityColumn); } set { SetColumnValue(IsNonInventoryEntityColumn, value); } }
         public bool IsTaxable { get { return GetColumnValue<bool>(IsTaxableEntityColumn); } set { SetColumnValue(IsTaxableEntityColumn, value); } }
         public bool IsUOM { get { return GetColumnValue<bool>(IsUOMEntityColumn); } set { SetColumnValue(IsUOMEntityColumn, value); } }

@@ -1,5 +1,7 @@
 using DevExpress.XtraEditors;
 using POS2_5.Enums;
+using POS2_5.TenderScreens;
+using System;
 using System.Windows.Forms;
 
 namespace POS2_5.EpsClasses
@@ -13,6 +15,48 @@ namespace POS2_5.EpsClasses
             // Default so the dialog reports Close if it ends any way other than a tile click,
             // matching the Cancel result of the Close tile.
             SelectedOption = PrePaidOptionsEnum.Close;
+        }
+
+        /// <summary>
+        /// The gift card options on the prepaid processor: a card issued or reloaded for the amount the clerk keys, or
+        /// a card's balance. An approved issue or reload goes to addLine with its line's description ("Gift Card Issue
+        /// " or "Gift Card Reload " and the card's last four), the amount approved and the card's response, so the sale
+        /// takes the money.
+        /// </summary>
+        public static void ProcessOptions(string docName, Action<string, decimal, EpsCardResponse> addLine)
+        {
+            using (var prompt = new PrePaidSalesPrompt())
+            {
+                var option = prompt.ShowDialog() == DialogResult.OK ? prompt.SelectedOption : PrePaidOptionsEnum.Close;
+                EpsCardResponse card = null;
+                switch (option)
+                {
+                    case PrePaidOptionsEnum.Issue:
+                        card = EpsTransaction.Instance.PrepaidIssue(AskAmount(), docName, null);
+                        break;
+                    case PrePaidOptionsEnum.Reload:
+                        card = EpsTransaction.Instance.PrepaidReload(AskAmount(), docName, null);
+                        break;
+                    case PrePaidOptionsEnum.Balance:
+                        EpsTransaction.Instance.PrePaidBalance(null);
+                        break;
+                }
+                if (card?.Code == "1" && decimal.TryParse(card.Amount, out var amount))
+                {
+                    addLine($"Gift Card {option} {card.CardNumLast4}", amount, card);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The amount keyed for a gift card; 0 when cancelled, which the processor does not send.
+        /// </summary>
+        private static decimal AskAmount()
+        {
+            using (var form = new CheckTenderForm(new TenderScreens.Models.OpenAmountParams { TenderName = "Gift Card", ShowCheckNumber = false }))
+            {
+                return form.ShowDialog() == DialogResult.OK ? form.rAmount.Amount : 0m;
+            }
         }
 
         private void tileClose_ItemClick(object sender, TileItemEventArgs e)

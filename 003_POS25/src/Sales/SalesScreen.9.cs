@@ -261,7 +261,7 @@ namespace POS2_5.Sales
                     return;
                 }
                 var invsq = EntityTools.GetViewInvStoreQty(gpm.PersistenceManager, gpm.GetQueryStrategy(), productId, gpm.InvGroupId);
-                var item = _vm.CartItems.FirstOrDefault(i => i.Id == productId && !i.IsReturnItem && !i.IsUOM && !i.EnforceSN && !i.IsVariablePrice);
+                var item = _vm.CartItems.FirstOrDefault(i => i.Id == productId && !i.IsReturnItem && !i.IsUOM && !i.EnforceSN && !i.IsVariablePrice && !i.IsGiftCard);
                 var isNew = item == null;
                 if (isNew)
                 {
@@ -1007,10 +1007,22 @@ namespace POS2_5.Sales
 
         private void btnGiftCardOptions_Click(object sender, EventArgs e)
         {
-            using (var prompt = new PrePaidSalesPrompt())
+            PrePaidSalesPrompt.ProcessOptions(_transaction?.TransactionNumber, (description, amount, card) =>
             {
-                prompt.ShowDialog();
-            }
+                var gpm = GlobalPM.Instance;
+                var giftCard = TechnicianFunctions.ConfirmDefaultGiftCardProduct(gpm.PersistenceManager, gpm.CompanyCode, gpm.Employee.EmployeeId, gpm.GetQueryStrategy(), LoggingService.Instance, gpm.ExCoreInfo);
+                AddItemToCart(giftCard.Id, 1M);
+                var line = _vm.CartItems.LastOrDefault(i => i.Id == giftCard.Id);
+                if (line != null)
+                {
+                    line.Description = description;
+                    line.EpsCardResponse = card;
+                    line.Price = amount;
+                    line.SetOrUpdateEntityFields();
+                    RecalculateTotals();
+                    gvItems.RefreshData();
+                }
+            });
             FocusBarcode();
         }
 

@@ -648,38 +648,27 @@ namespace POS2_5.UserControls
         }
 
         /// <summary>
-        /// Gift card options on the prepaid processor: issue a new card or reload one for the amount
-        /// the clerk enters, or check a card's balance.
+        /// Gift card options on the prepaid processor: an approved issue or reload is a line of the gift card product at
+        /// the amount approved, or a card's balance is checked.
         /// </summary>
         private void ProcessPrePaidOptions()
         {
-            using (var prompt = new PrePaidSalesPrompt())
+            PrePaidSalesPrompt.ProcessOptions(_vm.TransactionNumber, (description, amount, card) =>
             {
-                switch (prompt.ShowDialog() == DialogResult.OK ? prompt.SelectedOption : PrePaidOptionsEnum.Close)
+                var gpm = GlobalPM.Instance;
+                var giftCard = TechnicianFunctions.ConfirmDefaultGiftCardProduct(gpm.PersistenceManager, gpm.CompanyCode, gpm.Employee.EmployeeId, gpm.GetQueryStrategy(), LoggingService.Instance, gpm.ExCoreInfo);
+                var line = AddProductToCart(giftCard.Id, 1).FirstOrDefault();
+                if (line != null)
                 {
-                    case PrePaidOptionsEnum.Issue:
-                        EpsTransaction.Instance.PrepaidIssue(AskGiftCardAmount(), _vm.TransactionNumber, null);
-                        break;
-                    case PrePaidOptionsEnum.Reload:
-                        EpsTransaction.Instance.PrepaidReload(AskGiftCardAmount(), _vm.TransactionNumber, null);
-                        break;
-                    case PrePaidOptionsEnum.Balance:
-                        EpsTransaction.Instance.PrePaidBalance(null);
-                        break;
+                    line.Description = description;
+                    line.Price = amount;
+                    line.SetTax(_vm.OutOfStateTaxExemption, _vm.IsWholesale, _vm.TaxRate, _vm.SelectedCustomer, _vm.GetTaxCatg(line.CategoryCode));
+                    _vm.RecalculateTotals();
+                    UpdatePoleDisplayNow();
+                    pivotCartItems_RefreshData();
                 }
-            }
+            });
             FocusBarcode();
-        }
-
-        /// <summary>
-        /// The amount keyed for a gift card; 0 when cancelled, which the processor does not send.
-        /// </summary>
-        private static decimal AskGiftCardAmount()
-        {
-            using (var form = new CheckTenderForm(new TenderScreens.Models.OpenAmountParams { TenderName = "Gift Card", ShowCheckNumber = false }))
-            {
-                return form.ShowDialog() == DialogResult.OK ? form.rAmount.Amount : 0m;
-            }
         }
 
         private void ProcessTillAdjustment()

@@ -534,6 +534,10 @@ namespace POS2_5.ViewModels
                     td.FlashIsNonReturnable = IsNonReturnable;
                     td.PrimaryVendor = PrimaryVendor;
                 }
+                else if (IsGiftCard)
+                {
+                    td.FlashDescription = Description;
+                }
             }
         }
 
