@@ -191,6 +191,28 @@ namespace POS25.Tests
             Assert.Empty(_shown);
         }
 
+        // Select Tax Rate in the manager's options is offered on a sale (the register sale is the
+        // Invoice type the options offer it for); the rate picked re-taxes the cart.
+        [Fact]
+        public void SelectTaxRateRetaxesTheClassicSale()
+        {
+            PivotSalesScreen sales = OpenSales();
+            Scan(sales, Tee);
+            TestSession.Answer<ManagerOptions>(options =>
+            {
+                TestSession.Answer<SelectTaxRateForm>(form =>
+                {
+                    ListBox rates = TestSession.Field<ListBox>(form, "_rates");
+                    rates.SelectedIndex = rates.Items.Count - 1;
+                    TestSession.Click(form, "OK");
+                });
+                TestSession.Click(options, "Select Tax Rate");
+            });
+            Handler(sales, "btnManagers_Click");
+
+            Assert.Equal(1.27m, Assert.Single(Cart(sales)).Tax);
+        }
+
         // A scanned age-restricted product asks for proof of age (declined, it is not added; a
         // second one takes the first's proof); a variable-priced one asks its price.
         [Fact]

@@ -62,9 +62,10 @@ namespace EntityServices.Enums
 
     /// <summary>
     /// The transaction types by TransactionTypeId, numbered as the TransactionType rows (1 Sale, 2 Return, 3 Sales Order,
-    /// 5 Work Order, 9 allocated to a web order); Invoice, PointOfSale and Retail name no row of the seed.
+    /// 5 Work Order, 9 allocated to a web order); Invoice and PointOfSale are the register sale under the names the
+    /// screens and receipts use for it; Retail names no row of the seed.
     /// </summary>
-    public enum TransactionTypeEnum { Sale = 1, Return = 2, SalesOrder = 3, WorkOrder = 5, Invoice = 10, PointOfSale = 11, Retail = 12 }
+    public enum TransactionTypeEnum { Sale = 1, Return = 2, SalesOrder = 3, WorkOrder = 5, Invoice = Sale, PointOfSale = Sale, Retail = 12 }
 
     /// <summary>The audited transaction types by TransactionTypeId: the register sale, the credit memo (return), sales and work orders.</summary>
     public enum TransType { Pos = 1, CreditMemo = 2, SalesOrder = 3, WorkOrder = 5 }
