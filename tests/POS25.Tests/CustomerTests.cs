@@ -150,8 +150,9 @@ namespace POS25.Tests
             Assert.Equal(25m, audit.ResultingBalance);
         }
 
-        // An AR charge on the Modern tender screen raises the customer's stored AR balance by the
-        // charge, with its audit and tender.
+        // An AR charge on the Modern tender screen, offered to an AR customer (the seed's company
+        // keeps accounts), raises the customer's stored AR balance by the charge, with its audit and
+        // tender.
         [Fact]
         public void AnArChargeOnTheTenderScreenRaisesTheStoredBalance()
         {
@@ -168,6 +169,7 @@ namespace POS25.Tests
                         TestSession.PressKey(form, key);
                     }
                 });
+                Assert.True(TestSession.Field<SimpleButton>(tender, "btnAR").Enabled);
                 Click(typeof(TenderReceipt), tender, "btnAR_Click");
             }
 
