@@ -380,7 +380,7 @@ namespace POS25.Tests
         }
 
         // Two sales paid in cash on the Classic screen are numbered in turn after the workstation,
-        // and each is stored complete with its payments.
+        // and each is stored complete with its payments and audited.
         [Fact]
         public void ClassicSalesAreNumberedInTurnAndPaidInFull()
         {
@@ -400,6 +400,8 @@ namespace POS25.Tests
             Transaction[] stored = Stored<Transaction>("WorkstationId", 1L);
             Assert.Equal(new[] { "POS-01-1", "POS-01-2" }, stored.Select(t => t.TransactionNumber));
             Assert.All(stored, t => Assert.Equal(("Complete", true, t.Total), (t.TransactionStatus, t.Total >= 144.98m, t.TotalPayments)));
+            // The seed's company audits its sales: each sale gets its audit row.
+            Assert.All(stored, t => Assert.True(System.Threading.SpinWait.SpinUntil(() => Stored<procAudit>("TransactionId", t.Id).Length > 0, 5000)));
         }
 
         // A Classic sale saved by its notes, then held, keeps one stored row a line.

@@ -58,7 +58,7 @@ namespace EntityServices.Enums
 
     public enum TimeoutActionEnum { DoNothing, Nothing = DoNothing, Hold, SaveCart, AbandonCart, SaveAndPrint }
 
-    public enum TransactionAuditOptionEnum { Manual, FullAudit }
+    public enum TransactionAuditOptionEnum { Manual = 2, FullAudit = 3 }
 
     /// <summary>
     /// The transaction types by TransactionTypeId, numbered as the TransactionType rows (1 Sale, 2 Return, 3 Sales Order,
