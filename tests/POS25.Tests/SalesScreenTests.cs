@@ -380,13 +380,14 @@ namespace POS25.Tests
             Assert.All(stored, t => Assert.Equal(("Complete", true, t.Total), (t.TransactionStatus, t.Total >= 144.98m, t.TotalPayments)));
         }
 
-        // A Classic sale saved by its notes, then held, keeps one stored row a line.
+        // A Classic sale saved by its notes, then given a line and held, keeps one stored row a line.
         [Fact]
         public void AClassicSaleSavedTwiceKeepsOneRowALine()
         {
             PivotSalesScreen sales = OpenSales();
-            Scan(sales, Tee, "010000000002", Boot);
+            Scan(sales, Tee, "010000000002");
             long id = SaveByNotes(sales);
+            Scan(sales, Boot);
 
             Handler(sales, "btnHoldReceipt_Click");
             WaitFor(() => !TestSession.Field<BackgroundWorker>(sales, "bgwHoldReceipt").IsBusy && Cart(sales).Count == 0);

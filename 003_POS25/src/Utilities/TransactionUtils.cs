@@ -156,9 +156,10 @@ namespace POS2_5.Utilities
 
               //Existing Transaction. Will Now only contain changed cartitems/new cartitems
               var changedItems = //Changed Transaction Details
-                                 vm.CartItems.Where(i =>i.IsNew is false &&i.HasChanges).ToList()
+                                 vm.CartItems.Where(i =>i.IsNew is false && i.TransactionDetail != null &&i.HasChanges).ToList()
                                            ;
-              var newItems = vm.CartItems.Where(i => i.IsNew).ToList();
+              // A line with no stored row yet is new, however it was added.
+              var newItems = vm.CartItems.Where(i => i.IsNew || i.TransactionDetail == null).ToList();
 
               methodResult.Log += $"{Environment.NewLine}-Creating {newItems?.Count} new details.";
               foreach (var item in newItems?.ToList())
