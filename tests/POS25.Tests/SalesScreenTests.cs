@@ -17,6 +17,7 @@ using EntityServices.Enums;
 using POS2_5;
 using POS2_5.Customers;
 using POS2_5.Enums;
+using POS2_5.HeldTransactionScreens;
 using POS2_5.Products;
 using POS2_5.Reporting.Forms;
 using POS2_5.Returns;
@@ -418,7 +419,7 @@ namespace POS25.Tests
         }
 
         // On the Modern screen a second tee scanned, a changed quantity and a changed price are
-        // retaxed (8.75%), and the held sale is stored with that tax.
+        // retaxed (8.75%), and the held sale is stored with that tax and recalled so.
         [Fact]
         public void ModernLinesAreRetaxedWhenQuantityOrPriceChanges()
         {
@@ -446,6 +447,17 @@ namespace POS25.Tests
             Transaction held = Stored<Transaction>("TransactionStatus", "Held").Single();
             Assert.Equal(23.62m, held.Taxes);
             Assert.Equal(23.62m, Stored<TransactionDetail>("TransactionId", held.Id).Sum(d => d.Tax));
+
+            // Recalled from the held list, the lines come back at their held prices and tax.
+            TestSession.Answer<HeldTransactions>(form =>
+            {
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
+                Handler(form, "btnRecover_Click");
+            });
+            Handler(modern, "navBarItemHeldTransactions_LinkClicked", new DevExpress.XtraNavBar.NavBarLinkEventArgs(null));
+            WaitFor(() => !TestSession.Field<BackgroundWorker>(modern, "bgwRecallTransaction").IsBusy && vm.CartItems.Count == 2);
+            Assert.Equal(119.99m, vm.CartItems.Single(i => i.Sku != "1001").Price);
+            Assert.Equal(23.62m, vm.TotalTax);
         }
 
         // Special orders on a Classic sales order: Set All Special Order, then Options' Special

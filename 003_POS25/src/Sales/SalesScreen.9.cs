@@ -741,10 +741,7 @@ namespace POS2_5.Sales
                     continue;
                 }
                 var item = new SimpleCartItemViewModel(gpm.CompanySettings, product, EntityTools.GetViewInvStoreQty(gpm.PersistenceManager, gpm.GetQueryStrategy(), product.Id, gpm.InvGroupId));
-                item.AddTransactionDetail(group.ToList());
-                item.IsReturnItem = group.Key.IsReturned;
-                item.IsNew = false;
-                item.Quantity = item.LastQuantity = item.IsUOM ? group.Sum(d => d.UOMQty) : group.Sum(d => Math.Abs(d.Quantity));
+                item.LoadDetails(group.ToList());
                 _vm.CartItems.Add(item);
             }
             if (transaction.Customer != null && !transaction.Customer.IsNullEntity)

@@ -133,7 +133,7 @@ namespace POS2_5.ViewModels
         }
 
         /// <summary>Takes the saved details of a recalled line: their count (or unit-of-measure amount), price, discount and tax.</summary>
-        private void LoadDetails(List<TransactionDetail> details)
+        public void LoadDetails(List<TransactionDetail> details)
         {
             TransactionDetails = details?.ToList() ?? new List<TransactionDetail>();
             var first = TransactionDetails.FirstOrDefault();
