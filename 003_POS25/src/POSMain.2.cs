@@ -683,7 +683,7 @@ namespace POS2_5
                             {
                                 // The modern order screen loads the transaction by id, so the type
                                 // change is saved before the screen is built. The classic order
-                                // screen gets the transaction unchanged.
+                                // screen changes the type itself as it opens.
                                 recallForm.ResultingTransaction.TransactionTypeId = (long)POS_TransactionTypeEnums.SalesOrder;
                                 GlobalPM.Instance.SaveChanges();
                                 SalesOrderCreateParams screenParams = new SalesOrderCreateParams

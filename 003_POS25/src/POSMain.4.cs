@@ -847,9 +847,8 @@ namespace POS2_5
 
                             if (GlobalPM.Instance.Workstation.ActiveSalesOrderScreen == (long)POS2_5.Enums.POS_SaleScreenTypeEnums.ModernRT4)
                             {
-                                // The transaction is converted and saved only on the ModernRT4
-                                // path. The other path passes the estimate to the sales screen
-                                // with its type unchanged.
+                                // The ModernRT4 path converts and saves the transaction here;
+                                // the classic sales screen changes its type as it opens.
                                 tran.TransactionTypeId = 3;
                                 GlobalPM.Instance.SaveChanges();
 

@@ -12,6 +12,7 @@ using POS2_5;
 using POS2_5.Enums;
 using POS2_5.HeldTransactionScreens;
 using POS2_5.Prompts;
+using POS2_5.Sales;
 using POS2_5.UserControls;
 using POS2_5.ViewModels;
 using RT_CoreUi.Forms;
@@ -128,6 +129,31 @@ namespace POS25.Tests
             Assert.Equal(2L, stored[(long)POS_TransactionTypeEnums.Sale]);
             Assert.Equal(1L, stored[(long)POS_TransactionTypeEnums.SalesOrder]);
             Assert.Equal(7L, stored[(long)POS_TransactionTypeEnums.Estimate]);
+        }
+
+        // A held Classic estimate converted under ESTIMATES opens as a sales order with its line
+        // and is held as one.
+        [Fact]
+        public void AHeldEstimateIsConvertedToASalesOrder()
+        {
+            PivotSalesScreen sales = OpenSales(out Panel dock);
+            TestSession.Send((POSMain)dock.FindForm(), POS_ScreenChangeEnums.EstimateCreate);
+            Hold(sales, "010000000007");
+            long id = Held();
+
+            TestSession.Send((POSMain)dock.FindForm(), POS_ScreenChangeEnums.MainMenu);
+            TestSession.Answer<EstimateRecallForm>(form =>
+            {
+                WaitFor(() => TestSession.Field<SimpleButton>(form, "btnApplyFilters").Enabled);
+                Click(TestSession.Field<SimpleButton>(form, "btnConvertToSalesOrder"));
+            });
+            TestSession.Click(dock.Controls[0], "ESTIMATES");
+            sales = dock.Controls.OfType<PivotSalesScreen>().Single();
+            WaitFor(() => !TestSession.Field<BackgroundWorker>(sales, "bgwInitialize").IsBusy && TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").CartItems.Count == 1);
+            Handler(sales, "btnHoldReceipt_Click");
+            WaitFor(() => !TestSession.Field<BackgroundWorker>(sales, "bgwHoldReceipt").IsBusy && TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").CartItems.Count == 0);
+
+            Assert.Equal((long)POS_TransactionTypeEnums.SalesOrder, Stored(id).TransactionTypeId);
         }
 
         private static PivotSalesScreen OpenSales(out Panel dock)

@@ -100,6 +100,11 @@ namespace POS2_5.UserControls
                     _vm.TransactionType = SalesConst;
                     _vm.Transaction.TransactionTypeId = _vm.TransactionTypeId = (long)TransactionTypeEnum.Sale;
                 }
+                else if (_startWrapper.StartType == SalesScreenStartEnum.EstimateConvertToSalesOrder)
+                {
+                    _vm.TransactionType = SalesOrderConst;
+                    _vm.Transaction.TransactionTypeId = _vm.TransactionTypeId = (long)TransactionTypeEnum.SalesOrder;
+                }
                 _vm.RecalculateTotals();
             }
             var isSalesOrder = _vm.TransactionType == SalesOrderConst;
