@@ -188,7 +188,7 @@ namespace POS25.Tests
 
         // An estimate of one tee is saved on the estimate screen, then found under the hub's
         // ESTIMATES and converted to a sales order: the store holds it as a sales order, and it
-        // opens on the sales order screen with its line.
+        // opens on the sales order screen with its line; no empty transaction is stored beside it.
         [Fact]
         public void AnEstimateIsSavedAndConvertedToASalesOrder()
         {
@@ -225,6 +225,8 @@ namespace POS25.Tests
             Assert.Equal(saved.Id, Stored(POS_TransactionTypeEnums.SalesOrder).Id);
             SalesOrderScreen screen = dock.Controls.OfType<SalesOrderScreen>().Single();
             WaitFor(() => TestSession.Field<SalesOrderScreenViewModel>(screen, "_vm").CartItems.Count == 1);
+            // The estimate screen, left for the hub, leaves no empty transaction of its own in the store.
+            Assert.Single(TestSession.Reconnect().GetEntities<Transaction>(QueryStrategy.DataSourceOnly));
         }
 
         // The sales-order screen's Serviced Item Lookup: with no customer chosen, the seeded bike's

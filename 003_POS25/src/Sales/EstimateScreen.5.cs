@@ -275,6 +275,7 @@ namespace POS2_5.Sales
         public EstimateScreen(SalesOrderCreateParams screenParams, Icon icon)
         {
             InitializeComponent();
+            ParentChanged += EstimateScreen_ParentChanged;
 
             _enableSecondScreenDisplay = ((WorkstationDataRow)GlobalPM.Instance.Workstation).EnableSecondScreenDisplay;
             _vm = new SimpleSalesScreenViewModel();

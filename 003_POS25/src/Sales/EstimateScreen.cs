@@ -421,13 +421,13 @@ namespace POS2_5.Sales
         }
 
         /// <summary>
-        /// Saves only when the workstation row is marked Modified. An unchanged workstation costs
-        /// no database write.
+        /// Saves the workstation alone, only when its row is marked Modified. An unchanged
+        /// workstation costs no database write.
         /// </summary>
         private void SaveSplitterPosition()
         {
             if (GlobalPM.Instance.Workstation.RowState == System.Data.DataRowState.Modified)
-                GlobalPM.Instance.SaveEntities_NoRejectChanges(LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
+                GlobalPM.Instance.SaveEntities_NoRejectChanges(new EntityList<Entity> { GlobalPM.Instance.Workstation }, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
         }
 
         private void lblSecurityGroup_Click(object sender, EventArgs e)

@@ -44,6 +44,7 @@ namespace POS2_5.Sales
         public SalesOrderScreen(SalesOrderCreateParams createParams, Icon icon)
         {
             InitializeComponent();
+            ParentChanged += SalesOrderScreen_ParentChanged;
 
             _icon = icon;
             _createParams = createParams ?? new SalesOrderCreateParams();
@@ -192,7 +193,7 @@ namespace POS2_5.Sales
         {
             if (GlobalPM.Instance.Workstation.RowState == DataRowState.Modified)
             {
-                GlobalPM.Instance.SaveEntities_NoRejectChanges(LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
+                GlobalPM.Instance.SaveEntities_NoRejectChanges(new EntityList<Entity> { GlobalPM.Instance.Workstation }, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
             }
         }
 
@@ -495,6 +496,22 @@ namespace POS2_5.Sales
             gvItems_SO.RefreshData();
             _resetForNext = false;
             FocusBarcode();
+        }
+
+        /// <summary>
+        /// Left for another screen, a transaction never saved and still empty leaves the cache, as
+        /// ResetForNext drops it, so no other save stores it; back on the screen, a new one is made.
+        /// </summary>
+        private void SalesOrderScreen_ParentChanged(object sender, EventArgs e)
+        {
+            if (Parent == null && _transaction?.RowState == DataRowState.Added && _vm.CartItems.Count == 0)
+            {
+                GlobalPM.Instance.PersistenceManager.RemoveEntities(new List<Entity> { _transaction });
+            }
+            else if (Parent != null && _transaction?.RowState == DataRowState.Detached)
+            {
+                CreateTransaction();
+            }
         }
 
         /// <summary>

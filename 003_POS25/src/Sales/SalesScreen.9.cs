@@ -640,6 +640,22 @@ namespace POS2_5.Sales
         }
 
         /// <summary>
+        /// Left for another screen, a transaction never saved and still empty leaves the cache, as
+        /// ResetForNext drops it, so no other save stores it; back on the screen, a new one is made.
+        /// </summary>
+        private void SalesScreen_ParentChanged(object sender, EventArgs e)
+        {
+            if (Parent == null && _transaction?.RowState == DataRowState.Added && _vm.CartItems.Count == 0)
+            {
+                GlobalPM.Instance.PersistenceManager.RemoveEntities(new List<Entity> { _transaction });
+            }
+            else if (Parent != null && _transaction?.RowState == DataRowState.Detached)
+            {
+                CreateTransaction();
+            }
+        }
+
+        /// <summary>
         /// A sale never saved is discarded; a saved one is voided.
         /// </summary>
         private void AbandonTransaction()

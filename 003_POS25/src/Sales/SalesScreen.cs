@@ -84,6 +84,7 @@ namespace POS2_5.Sales
     public SalesScreen(SalesScreenStartWrapper createParams, Icon icon)
     {
       InitializeComponent();
+      ParentChanged += SalesScreen_ParentChanged;
 
       _icon = icon;
       // The cache is static, so each new screen replaces the dictionary shared by every instance
