@@ -17,6 +17,7 @@ using EntityServices.Enums;
 using POS2_5;
 using POS2_5.Customers;
 using POS2_5.Enums;
+using POS2_5.HeldTransactionScreens;
 using POS2_5.Products;
 using POS2_5.Reporting.Forms;
 using POS2_5.Returns;
@@ -404,13 +405,14 @@ namespace POS25.Tests
             Assert.All(stored, t => Assert.True(System.Threading.SpinWait.SpinUntil(() => Stored<procAudit>("TransactionId", t.Id).Length > 0, 5000)));
         }
 
-        // A Classic sale saved by its notes, then held, keeps one stored row a line.
+        // A Classic sale saved by its notes, then given a line and held, keeps one stored row a line.
         [Fact]
         public void AClassicSaleSavedTwiceKeepsOneRowALine()
         {
             PivotSalesScreen sales = OpenSales();
-            Scan(sales, Tee, "010000000002", Boot);
+            Scan(sales, Tee, "010000000002");
             long id = SaveByNotes(sales);
+            Scan(sales, Boot);
 
             Handler(sales, "btnHoldReceipt_Click");
             WaitFor(() => !TestSession.Field<BackgroundWorker>(sales, "bgwHoldReceipt").IsBusy && Cart(sales).Count == 0);
@@ -441,7 +443,7 @@ namespace POS25.Tests
         }
 
         // On the Modern screen a second tee scanned, a changed quantity and a changed price are
-        // retaxed (8.75%), and the held sale is stored with that tax.
+        // retaxed (8.75%), and the held sale is stored with that tax and recalled so.
         [Fact]
         public void ModernLinesAreRetaxedWhenQuantityOrPriceChanges()
         {
@@ -469,6 +471,17 @@ namespace POS25.Tests
             Transaction held = Stored<Transaction>("TransactionStatus", "Held").Single();
             Assert.Equal(23.62m, held.Taxes);
             Assert.Equal(23.62m, Stored<TransactionDetail>("TransactionId", held.Id).Sum(d => d.Tax));
+
+            // Recalled from the held list, the lines come back at their held prices and tax.
+            TestSession.Answer<HeldTransactions>(form =>
+            {
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
+                Handler(form, "btnRecover_Click");
+            });
+            Handler(modern, "navBarItemHeldTransactions_LinkClicked", new DevExpress.XtraNavBar.NavBarLinkEventArgs(null));
+            WaitFor(() => !TestSession.Field<BackgroundWorker>(modern, "bgwRecallTransaction").IsBusy && vm.CartItems.Count == 2);
+            Assert.Equal(119.99m, vm.CartItems.Single(i => i.Sku != "1001").Price);
+            Assert.Equal(23.62m, vm.TotalTax);
         }
 
         // Special orders on a Classic sales order: Set All Special Order, then Options' Special
