@@ -206,6 +206,44 @@ namespace POS25.Tests
             Assert.Equal(("GIFT CARD", 20m), (paid.TenderType, paid.Amount));
         }
 
+        // With Shift4 for credit, a sales order paid 20.00 by card on a 14.99 total: Refund CREDIT
+        // CARD on the refund screen gives the 5.01 back to the card and saves the refund tender.
+        [Fact]
+        public void AShift4CardOverpaymentIsRefundedToTheCard()
+        {
+            EndOfDayTests.LogIn(out Panel dock);
+            int port = TestSession.FreePort();
+            Shift4Service service = new Shift4Service();
+            service.Start(port);
+            try
+            {
+                Configure(port);
+                Transaction order = NewSalesOrder(14.99m);
+                Sale(order, 20m);
+                TestSession.Answer<Modern_RefundTenders>(refund =>
+                {
+                    TestSession.Answer<CheckTenderForm>(amount => TestSession.PressKey(amount, "E"));
+                    TestSession.Answer<EpsResponseForm>(response => response.Close());
+                    TestSession.Click(refund, "Refund CREDIT CARD");
+                    TestSession.Click(refund, "Complete");
+                });
+                using (Modern_RefundTenders refunds = new Modern_RefundTenders(order, null, -5.01m))
+                {
+                    refunds.ShowDialog();
+                }
+
+                Assert.Equal(14.99m, service.Cards.Used[service.Cards.ReaderCard]);
+                ReceiptTender refunded = TestSession.Reconnect().GetEntities<ReceiptTender>(QueryStrategy.DataSourceOnly).Single(t => t.TransactionId == order.Id && t.Amount < 0);
+                Assert.Equal(("CREDIT CARD", -5.01m), (refunded.TenderType, refunded.Amount));
+            }
+            finally
+            {
+                service.Stop();
+                ReloadCreditSettings();
+                GlobalPM.Instance.WorkstationLayouts.Clear();
+            }
+        }
+
         // A sales order of customer 1 for that total, saved.
         private static Transaction NewSalesOrder(decimal total)
         {

@@ -102,8 +102,8 @@ namespace POS2_5.Utilities
         }
 
         /// <summary>
-        /// Issues a credit card refund through whichever credit processor is configured. DataCap
-        /// and SigTest go through the card processor. OfflineCredit records a manually entered card
+        /// Issues a credit card refund through whichever credit processor is configured. DataCap,
+        /// SigTest and Shift4 go through the card processor. OfflineCredit records a manually entered card
         /// refund. NoProcessing does nothing and returns the empty result. cashAdvAmt is passed
         /// through to the tender and stored as a negative value.
         /// </summary>
@@ -132,6 +132,7 @@ namespace POS2_5.Utilities
                     //-------------- DataCap REFUND LOGIC ---------------------
                     case EpsProviderEnum.DataCap:
                     case EpsProviderEnum.SigTest:
+                    case EpsProviderEnum.Shift4:
                         // The processor return runs before the transaction is checked. After this
                         // call the card may already have been refunded even if the method then
                         // returns a warning.
