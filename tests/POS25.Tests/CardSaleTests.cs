@@ -33,7 +33,7 @@ namespace POS25.Tests
     {
         // A credit sale goes through the amount prompt to the card device on the port the settings
         // name: the prompt refuses more than is due, and the sale is approved within the card's
-        // credit and declined beyond it.
+        // credit (for what was keyed after C) and declined beyond it.
         [Fact]
         public void ACreditSaleIsApprovedWithinTheCardsCreditAndDeclinedBeyondIt()
         {
@@ -66,6 +66,8 @@ namespace POS25.Tests
                 Assert.Contains("Cannot overpay", refused);
                 Assert.Equal("Approved", approved.CmdStatus);
                 Assert.Equal("12.50", approved.Amount);
+                // C starts a fresh amount: 5, C, 3, 0 charges 30.00.
+                Assert.Equal("30.00", Sale(50m, 1003, "5", "C", "3", "0", "E").Amount);
 
                 EpsCardResponse declined = Sale(95m, 1002, "E");
                 Assert.Equal("Declined", declined.CmdStatus);

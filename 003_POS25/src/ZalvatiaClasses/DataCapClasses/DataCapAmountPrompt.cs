@@ -109,6 +109,7 @@ namespace POS2_5.ZalvatiaClasses.DataCapClasses
             {
                 case "C":
                     txtAmount.EditValue = 0.0M;
+                    _amountFirstKey = true;
 
                     break;
                 case "E":
