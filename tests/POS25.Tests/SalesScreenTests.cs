@@ -358,11 +358,17 @@ namespace POS25.Tests
         }
 
         // Two sales paid in cash on the Classic screen are numbered in turn after the workstation,
-        // and each is stored complete with its payments.
+        // and each is stored complete with its payments; on a workstation that prints without
+        // asking (2, as the Modern screen reads it), each receipt prints and nothing is asked.
         [Fact]
         public void ClassicSalesAreNumberedInTurnAndPaidInFull()
         {
             PivotSalesScreen sales = OpenSales();
+            GlobalPM.Instance.Workstation.DefaultReceiptPrintAction = 2;
+            string printer = GlobalPM.Instance.Workstation.PrinterName = "Receipt" + Guid.NewGuid().ToString("N");
+            List<string> asked = new List<string>();
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { asked.Add(e.Text); e.Result = DialogResult.No; };
+            XtraMessageBox.Showing += answer;
             for (int i = 0; i < 2; i++)
             {
                 Scan(sales, Tee, Boot);
@@ -375,6 +381,10 @@ namespace POS25.Tests
                 Handler(sales, "btnTender_Click");
             }
 
+            XtraMessageBox.Showing -= answer;
+            Assert.Empty(asked);
+            string folder = System.Configuration.ConfigurationManager.AppSettings["PrinterOutputFolder"] ?? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "POS25-printer");
+            Assert.Equal(2, System.IO.Directory.GetFiles(folder, "*" + printer + "*.pdf").Length);
             Transaction[] stored = Stored<Transaction>("WorkstationId", 1L);
             Assert.Equal(new[] { "POS-01-1", "POS-01-2" }, stored.Select(t => t.TransactionNumber));
             Assert.All(stored, t => Assert.Equal(("Complete", true, t.Total), (t.TransactionStatus, t.Total >= 144.98m, t.TotalPayments)));

@@ -2,7 +2,7 @@ namespace EntityServices.Enums
 {
     public enum AutoPrintTypeEnum { NoAutoPrint = 0, Auto = 1, Prompt = 2, NoPrint = NoAutoPrint, AutoPrint = Auto, PromptToPrint = Prompt }
 
-    public enum PrintOptionEnum { NoPrint = 0, AutoPrint = 1 }
+    public enum PrintOptionEnum { NoPrint = 0, AutoPrint = 2 }
 
     public enum CheckUpdateResultEnum { UpToDate, UpdateAvailable, UpdateRequired }
 
@@ -35,7 +35,7 @@ namespace EntityServices.Enums
     public enum OriginEnum { Created, SalesOrder }
 
 
-    public enum ReceiptPrintActionEnum { None, PrintReceipt }
+    public enum ReceiptPrintActionEnum { None, PrintReceipt = 2 }
 
     public enum ReceiptSortFieldEnum { None, Sku, Description, LineNumber }
 
