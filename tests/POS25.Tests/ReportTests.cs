@@ -196,7 +196,8 @@ namespace POS25.Tests
         }
 
         // A card charged through a processor (its token kept on the charge) is listed by the EPS
-        // history report with the fields its pivot reads; Reprint Selected previews its slip.
+        // history report with the fields its pivot reads (the slip's date the tender's); Reprint
+        // Selected previews its slip.
         [Fact]
         public void TheEpsHistoryListsAChargedCardAndReprintsItsSlip()
         {
@@ -221,6 +222,7 @@ namespace POS25.Tests
             Assert.Equal(sale.TransactionNumber, listed.TransactionNumber);
             Assert.Equal("manager", listed.UserName);
             Assert.Equal("Main Street Store", listed.StoreName);
+            Assert.Equal(DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), listed.Date);
             Assert.Equal("EpsReceipt40Col", reprinted);
         }
 

@@ -205,7 +205,8 @@ namespace IdeaBlade.Persistence
             Define("procAudit", "TransactionAudit", "a");
             Define("viewEpsHistory", "ReceiptCharge", "rc").Join("ReceiptTender", "rt", "rc.ReceiptTenderId", "rt.Id").Join("Transaction", "t", "rt.TransactionId", "t.Id")
                 .Join("Employee", "e", "rt.EmployeeId", "e.EmployeeId").Join("InvGroup", "g", "rt.InvGroupId", "g.InvGroupId")
-                .Where(read => Text(read("rc", "Token")).Length > 0).Map("TransactionDate", "rt.TenderTimeStamp").Map("StoreName", "g.RecDisplayName");
+                .Where(read => Text(read("rc", "Token")).Length > 0).Map("TransactionDate", "rt.TenderTimeStamp").Map("StoreName", "g.RecDisplayName")
+                .Map("Date", read => Date(read("rt", "TenderTimeStamp")).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));
         }
 
         private static StoreView Define(string name, string table, string alias)
