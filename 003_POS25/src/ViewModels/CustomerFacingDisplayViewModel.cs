@@ -3,7 +3,8 @@ using RT2_5.Models;
 using RT2_5.Models.Unmapped;
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Reflection;
 
 namespace POS2_5.ViewModels
 {
@@ -20,6 +21,8 @@ namespace POS2_5.ViewModels
 
         public CustomerFacingDisplayViewModel(string terminal, string store, PoleDisplaySettings settings)
         {
+            // Mono's data binding follows <Property>Changed events: each change raises its own too.
+            PropertyChanged += (sender, e) => (GetType().GetField(e.PropertyName + "Changed", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(this) as EventHandler)?.Invoke(this, EventArgs.Empty);
             Terminal = terminal;
             Store = store;
             PoleDisplaySettings = settings;
@@ -33,9 +36,12 @@ namespace POS2_5.ViewModels
 
         public Customer Customer { get; set; }
 
-        public ObservableCollection<PoleDisplayItemViewModel> Items { get; } = new ObservableCollection<PoleDisplayItemViewModel>();
+        public event EventHandler TransactionNumberChanged, CashierChanged, CashierIdChanged, SubtotalBeforeDiscountChanged, SubTotalPrintChanged,
+            DiscountPrintChanged, TaxesPrintChanged, TotalPrintChanged, TotalNonCashPrintChanged, TendersPrintChanged;
 
-        public ObservableCollection<GeneralLookupViewModel> ActivityLog { get; } = new ObservableCollection<GeneralLookupViewModel>();
+        public BindingList<PoleDisplayItemViewModel> Items { get; } = new BindingList<PoleDisplayItemViewModel>();
+
+        public BindingList<GeneralLookupViewModel> ActivityLog { get; } = new BindingList<GeneralLookupViewModel>();
 
         public List<string> InactiveImages { get; } = new List<string>();
 
