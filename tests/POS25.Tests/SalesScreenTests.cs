@@ -357,6 +357,33 @@ namespace POS25.Tests
             Assert.Equal(9m, store.GetEntities<InvStoreQty>(QueryStrategy.DataSourceOnly).Single(q => q.InvGroupId == 1 && q.ProductId == 4).StoreQuantity);
         }
 
+        // With the second screen on, the Classic customer display the main window keeps (a second
+        // monitor's) shows the lines scanned and the total as they change, and, by the seed's pole
+        // display settings, the customer picked.
+        [Fact]
+        public void TheCustomerDisplayShowsTheLinesTheTotalAndTheCustomer()
+        {
+            POSMain main = TestSession.OpenMain(out Panel dock);
+            GlobalPM global = GlobalPM.Instance;
+            global.Workstation.DrawerMustBeOpen = false;
+            global.Workstation.EnableSecondScreenDisplay = true;
+            PoleDisplaySettings settings = new PoleDisplaySettingsService().GetByCompanyCode(global.PersistenceManager, global.CompanyCode, LoggingService.Instance,
+                global.GetQueryStrategy(), global.LoggingLevel).Single();
+            using (POS2_5.PoleDisplay.CustomerFacingDisplay display = new POS2_5.PoleDisplay.CustomerFacingDisplay(settings))
+            {
+                typeof(POSMain).GetField("_customerFacingDisplay", TestSession.Private).SetValue(main, display);
+                TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+                PivotSalesScreen sales = dock.Controls.OfType<PivotSalesScreen>().Single();
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(sales, "bgwInitialize").IsBusy && TestSession.Field<Control>(sales, "btnTender").Enabled);
+                Scan(sales, Tee, Boot, Tee);
+                SelectCustomer(sales, 1);
+
+                Assert.Equal(3, TestSession.Field<ListBoxControl>(display, "listCartItems").Items.Count);
+                Assert.Equal(TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").Total.ToString("C"), TestSession.Field<LabelControl>(display, "lblTotal").Text);
+                Assert.Equal("Jordan", TestSession.Field<LabelControl>(display, "lblFirstName").Text);
+            }
+        }
+
         // Two sales paid in cash on the Classic screen are numbered in turn after the workstation,
         // and each is stored complete with its payments; on a workstation that prints without
         // asking (2, as the Modern screen reads it), each receipt prints and nothing is asked.

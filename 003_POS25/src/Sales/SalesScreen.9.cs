@@ -435,7 +435,7 @@ namespace POS2_5.Sales
                 btnTender.Visible = _vm.CartItems.Any();
                 if (_enableSecondScreenDisplay)
                 {
-                    UpdatePoleDisplay?.Invoke(PoleDisplayActionEnums.ModernPoleDisplaySetCartItems, _vm.CartItems.ToList());
+                    UpdatePoleDisplay?.Invoke(PoleDisplayActionEnums.ModernPoleDisplayRebuild, _vm.CartItems.ToList());
                     UpdatePoleDisplay?.Invoke(PoleDisplayActionEnums.ModernPoleDisplaySetTotals, new PoleDisplayParams
                     {
                         Subtotal = _vm.SubTotal,

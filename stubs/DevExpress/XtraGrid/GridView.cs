@@ -157,7 +157,10 @@ namespace DevExpress.XtraGrid.Views.Card
         {
             g.RowHeadersVisible = false;
             g.ColumnHeadersVisible = OptionsView.ShowFieldCaptions;
-            g.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
+            // A card is a row across the width, two lines of its largest field font high: Mono's
+            // grid neither sizes rows by the fields' fonts nor draws a line its row can't hold.
+            g.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            g.RowTemplate.Height = 2 * VisibleColumns.Select(c => c.AppearanceCell.Options.UseFont && c.AppearanceCell.Font != null ? c.AppearanceCell.Font.Height : g.Font.Height).DefaultIfEmpty(g.Font.Height).Max() + 4;
             g.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
         }
     }
