@@ -359,7 +359,7 @@ namespace POS25.Tests
 
         // With the second screen on, the Classic customer display the main window keeps (a second
         // monitor's) shows the lines scanned and the total as they change, and, by the seed's pole
-        // display settings, the customer picked.
+        // display settings, the customer picked; the Modern screen's pole display each line once.
         [Fact]
         public void TheCustomerDisplayShowsTheLinesTheTotalAndTheCustomer()
         {
@@ -381,6 +381,18 @@ namespace POS25.Tests
                 Assert.Equal(3, TestSession.Field<ListBoxControl>(display, "listCartItems").Items.Count);
                 Assert.Equal(TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").Total.ToString("C"), TestSession.Field<LabelControl>(display, "lblTotal").Text);
                 Assert.Equal("Jordan", TestSession.Field<LabelControl>(display, "lblFirstName").Text);
+            }
+
+            // The Modern screen's pole display lists each line once as the cart grows.
+            global.Workstation.ActiveSalesScreen = 1;
+            using (Modern_PoleDisplay display = new Modern_PoleDisplay(settings))
+            {
+                typeof(POSMain).GetField("_modern_PoleDisplay", TestSession.Private).SetValue(main, display);
+                TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+                SalesScreen modern = dock.Controls.OfType<SalesScreen>().Single();
+                Handler(modern, "SalesScreen_Load");
+                Scan(modern, Tee, Boot);
+                Assert.Equal(2, TestSession.Field<System.Collections.ObjectModel.ObservableCollection<PoleDisplayItemViewModel>>(display, "_cartItems").Count);
             }
         }
 
