@@ -380,12 +380,57 @@ namespace POS25.Tests
             Assert.Equal(9m, store.GetEntities<InvStoreQty>(QueryStrategy.DataSourceOnly).Single(q => q.InvGroupId == 1 && q.ProductId == 4).StoreQuantity);
         }
 
+        // With the second screen on, the Classic customer display the main window keeps (a second
+        // monitor's) shows the lines scanned and the total as they change, and, by the seed's pole
+        // display settings, the customer picked; the Modern screen's pole display each line once.
+        [Fact]
+        public void TheCustomerDisplayShowsTheLinesTheTotalAndTheCustomer()
+        {
+            POSMain main = TestSession.OpenMain(out Panel dock);
+            GlobalPM global = GlobalPM.Instance;
+            global.Workstation.DrawerMustBeOpen = false;
+            global.Workstation.EnableSecondScreenDisplay = true;
+            PoleDisplaySettings settings = new PoleDisplaySettingsService().GetByCompanyCode(global.PersistenceManager, global.CompanyCode, LoggingService.Instance,
+                global.GetQueryStrategy(), global.LoggingLevel).Single();
+            using (POS2_5.PoleDisplay.CustomerFacingDisplay display = new POS2_5.PoleDisplay.CustomerFacingDisplay(settings))
+            {
+                typeof(POSMain).GetField("_customerFacingDisplay", TestSession.Private).SetValue(main, display);
+                TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+                PivotSalesScreen sales = dock.Controls.OfType<PivotSalesScreen>().Single();
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(sales, "bgwInitialize").IsBusy && TestSession.Field<Control>(sales, "btnTender").Enabled);
+                Scan(sales, Tee, Boot, Tee);
+                SelectCustomer(sales, 1);
+
+                Assert.Equal(3, TestSession.Field<ListBoxControl>(display, "listCartItems").Items.Count);
+                Assert.Equal(TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").Total.ToString("C"), TestSession.Field<LabelControl>(display, "lblTotal").Text);
+                Assert.Equal("Jordan", TestSession.Field<LabelControl>(display, "lblFirstName").Text);
+            }
+
+            // The Modern screen's pole display lists each line once as the cart grows.
+            global.Workstation.ActiveSalesScreen = 1;
+            using (Modern_PoleDisplay display = new Modern_PoleDisplay(settings))
+            {
+                typeof(POSMain).GetField("_modern_PoleDisplay", TestSession.Private).SetValue(main, display);
+                TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+                SalesScreen modern = dock.Controls.OfType<SalesScreen>().Single();
+                Handler(modern, "SalesScreen_Load");
+                Scan(modern, Tee, Boot);
+                Assert.Equal(2, TestSession.Field<System.Collections.ObjectModel.ObservableCollection<PoleDisplayItemViewModel>>(display, "_cartItems").Count);
+            }
+        }
+
         // Two sales paid in cash on the Classic screen are numbered in turn after the workstation,
-        // and each is stored complete with its payments and audited.
+        // and each is stored complete with its payments and audited; on a workstation that prints without
+        // asking (2, as the Modern screen reads it), each receipt prints and nothing is asked.
         [Fact]
         public void ClassicSalesAreNumberedInTurnAndPaidInFull()
         {
             PivotSalesScreen sales = OpenSales();
+            GlobalPM.Instance.Workstation.DefaultReceiptPrintAction = 2;
+            string printer = GlobalPM.Instance.Workstation.PrinterName = "Receipt" + Guid.NewGuid().ToString("N");
+            List<string> asked = new List<string>();
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { asked.Add(e.Text); e.Result = DialogResult.No; };
+            XtraMessageBox.Showing += answer;
             for (int i = 0; i < 2; i++)
             {
                 Scan(sales, Tee, Boot);
@@ -398,6 +443,10 @@ namespace POS25.Tests
                 Handler(sales, "btnTender_Click");
             }
 
+            XtraMessageBox.Showing -= answer;
+            Assert.Empty(asked);
+            string folder = System.Configuration.ConfigurationManager.AppSettings["PrinterOutputFolder"] ?? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "POS25-printer");
+            Assert.Equal(2, System.IO.Directory.GetFiles(folder, "*" + printer + "*.pdf").Length);
             Transaction[] stored = Stored<Transaction>("WorkstationId", 1L);
             Assert.Equal(new[] { "POS-01-1", "POS-01-2" }, stored.Select(t => t.TransactionNumber));
             Assert.All(stored, t => Assert.Equal(("Complete", true, t.Total), (t.TransactionStatus, t.Total >= 144.98m, t.TotalPayments)));
