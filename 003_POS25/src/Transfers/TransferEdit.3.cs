@@ -213,11 +213,11 @@ namespace POS2_5.Transfers
                                         var prodVendorRec = products.FirstOrDefault(f => f.Id.Equals(_detail.ProductId));
                                         span006 = span006.Add(DateTime.Now.Subtract(start4));
 
-                                        // With no destination record, one is created with zero
-                                        // quantities and the company default min and max. It has
-                                        // no inbound transit to reduce, so only the stock figure
-                                        // is raised.
-                                        if (storeQtyDestRec == null)
+                                        // With no destination record (Find gives the null entity),
+                                        // one is created with zero quantities and the company
+                                        // default min and max. It has no inbound transit to
+                                        // reduce, so only the stock figure is raised.
+                                        if (storeQtyDestRec == null || storeQtyDestRec.IsNullEntity)
                                         {
                                             // A record can only be created when the product row
                                             // exists, because its SkuExtended is needed.
