@@ -23,13 +23,14 @@ namespace EntityServices.Reports
         private readonly DetailBand _detail = new DetailBand();
         private float _y;
 
-        protected ReceiptReportBase(float width, bool showStoreName, bool consolidate)
+        protected ReceiptReportBase(float width, bool showStoreName, bool consolidate, bool pickTicket = false)
         {
             Width = width;
             ShowStoreName = showStoreName;
             Consolidate = consolidate;
             RollPaper = width < 400;
             PageWidth = (int)width + 50;
+            Margins = new DevExpress.Drawing.DXMargins(25, 25, 25, 25);
             var header = new ReportHeaderBand { HeightF = 130 };
             _logo.BoundsF = new RectangleF(0, 0, Math.Min(200, width / 2), 80);
             _title.BoundsF = new RectangleF(0, 84, width, 22);
@@ -39,15 +40,19 @@ namespace EntityServices.Reports
             if (showStoreName)
                 header.Controls.Add(Bound("StoreName", 0, 108, width));
             Bands.Add(header);
-            foreach (var field in new[] { "TransactionNumber", "EndDate", "CustomerName", "TransactionDetails", "SubTotal", "TotalDiscounts", "TotalTax", "Total",
+            // A pick ticket is dated by its order's start and lists its lines in a band of their own.
+            foreach (var field in new[] { "TransactionNumber", pickTicket ? "StartDate" : "EndDate", "CustomerName", "TransactionDetails", "SubTotal", "TotalDiscounts", "TotalTax", "Total",
                 "TotalPayments", "AmountDue", "Notes" })
-                AddLine(field);
+                if (!pickTicket || field != "TransactionDetails")
+                    AddLine(field);
             _barcode.ExpressionBindings.Add(new ExpressionBinding("Text", "[TransactionNumber]"));
             _barcode.BoundsF = new RectangleF(0, _y, width, 22);
             _detail.Controls.Add(_barcode);
             _y += 24;
             _detail.HeightF = _y;
             Bands.Add(_detail);
+            if (pickTicket)
+                Bands.Add(Lines(consolidate ? "TransactionDetailsConsolidated" : "TransactionDetails", width, "Product"));
         }
 
         protected float Width { get; }
@@ -69,6 +74,23 @@ namespace EntityServices.Reports
         {
             var label = new XRLabel { Name = "lbl" + field, BoundsF = new RectangleF(x, y, width, 20), CanGrow = true, Multiline = true };
             label.ExpressionBindings.Add(new ExpressionBinding("Text", "[" + field + "]"));
+            return label;
+        }
+
+        /// <summary>The rows of the list member, one a line under the captions: SKU, description and quantity (the product's fields under the prefix).</summary>
+        internal static DetailReportBand Lines(string member, float width, string prefix = "")
+        {
+            var band = new DetailReportBand { DataMember = member };
+            band.Bands.Add(new ReportHeaderBand { HeightF = 22, Controls = { Cell("'SKU'", 0, width / 4), Cell("'Description'", width / 4, width / 2), Cell("'Qty'", width * 3 / 4, width / 4) } });
+            band.Bands.Add(new DetailBand { HeightF = 22, Controls = { Cell($"[{prefix}Sku] + ' ' + [{prefix}SkuExtended]", 0, width / 4), Cell($"[{prefix}Description]", width / 4, width / 2),
+                Cell("[Quantity]", width * 3 / 4, width / 4) } });
+            return band;
+        }
+
+        private static XRLabel Cell(string expression, float x, float width)
+        {
+            var label = new XRLabel { BoundsF = new RectangleF(x, 0, width, 20), CanGrow = true, Multiline = true };
+            label.ExpressionBindings.Add(new ExpressionBinding("Text", expression));
             return label;
         }
 
@@ -217,7 +239,7 @@ namespace EntityServices.Reports
     public class ReceiptPickTicketReport : ReceiptReportBase
     {
         public ReceiptPickTicketReport(bool consolidate)
-            : base(280, true, consolidate)
+            : base(280, true, consolidate, true)
         {
             SetTitle("Pick Ticket");
         }
@@ -227,7 +249,7 @@ namespace EntityServices.Reports
     public class ReceiptPickTicketLetterReport : ReceiptReportBase
     {
         public ReceiptPickTicketLetterReport(bool consolidate)
-            : base(750, true, consolidate)
+            : base(750, true, consolidate, true)
         {
             SetTitle("Pick Ticket");
         }
@@ -243,14 +265,14 @@ namespace EntityServices.Reports
         }
     }
 
-    /// <summary>The transfer document: its number, stores and lines.</summary>
+    /// <summary>The transfer document: its number, stores, date and lines.</summary>
     public class TransferPrintout : XtraReport
     {
         public TransferPrintout()
         {
             var detail = new DetailBand();
             float y = 0;
-            foreach (var field in new[] { "TransferNum", "SourceInvGroupName", "DestinationInvGroupName", "CreateDate", "TransferDetails" })
+            foreach (var field in new[] { "TransferNum", "SourceInvGroupName", "DestinationInvGroupName", "StartDate" })
             {
                 var label = new XRLabel { Name = "lbl" + field, BoundsF = new RectangleF(0, y, 750, 20), CanGrow = true, Multiline = true };
                 label.ExpressionBindings.Add(new ExpressionBinding("Text", "[" + field + "]"));
@@ -259,6 +281,7 @@ namespace EntityServices.Reports
             }
             detail.HeightF = y;
             Bands.Add(detail);
+            Bands.Add(ReceiptReportBase.Lines("TransferDetails", 750));
         }
     }
 

@@ -41,6 +41,9 @@ namespace RT2_5.Models
         public static readonly EntityColumn TransactionTypeIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionTypeId", typeof(long));
         public static readonly EntityColumn VoidedDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "VoidedDate", typeof(DateTime));
         public static readonly EntityColumn WorkstationIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "WorkstationId", typeof(long));
+        public static readonly EntityColumn ProductSkuEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "ProductSku", typeof(string));
+        public static readonly EntityColumn ProductSkuExtendedEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "ProductSkuExtended", typeof(string));
+        public static readonly EntityColumn ProductDescriptionEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "ProductDescription", typeof(string));
 
         protected viewTransactionFullDetailDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
@@ -82,6 +85,9 @@ namespace RT2_5.Models
         public long TransactionTypeId { get { return GetColumnValue<long>(TransactionTypeIdEntityColumn); } set { SetColumnValue(TransactionTypeIdEntityColumn, value); } }
         public DateTime VoidedDate { get { return GetColumnValue<DateTime>(VoidedDateEntityColumn); } set { SetColumnValue(VoidedDateEntityColumn, value); } }
         public long WorkstationId { get { return GetColumnValue<long>(WorkstationIdEntityColumn); } set { SetColumnValue(WorkstationIdEntityColumn, value); } }
+        public string ProductSku { get { return GetColumnValue<string>(ProductSkuEntityColumn); } set { SetColumnValue(ProductSkuEntityColumn, value); } }
+        public string ProductSkuExtended { get { return GetColumnValue<string>(ProductSkuExtendedEntityColumn); } set { SetColumnValue(ProductSkuExtendedEntityColumn, value); } }
+        public string ProductDescription { get { return GetColumnValue<string>(ProductDescriptionEntityColumn); } set { SetColumnValue(ProductDescriptionEntityColumn, value); } }
     }
 
     public class viewTransactionFullDetail : viewTransactionFullDetailDataRow
