@@ -490,6 +490,16 @@ namespace EntityServices.ViewModels
         public string SkuExtended { get; set; }
 
         public long InvStoreQtyId { get; set; }
+
+        public string Sku { get; set; }
+
+        public string Description { get; set; }
+
+        public string Size1 { get; set; }
+
+        public string Size2 { get; set; }
+
+        public string Color { get; set; }
     }
 
     public partial class DefectiveItemViewModel : BaseViewModel
@@ -3187,9 +3197,19 @@ namespace EntityServices.ViewModels
             CopyFrom(userName);
             CopyFrom(recievingDocumentReferenceNumber);
             CopyFrom(id);
+            UserName = userName as string;
+            ReferenceNumber = recievingDocumentReferenceNumber as string;
         }
 
         public decimal Quantity { get; set; }
+
+        public string ReferenceNumber { get; set; }
+
+        public string Sku { get; set; }
+
+        public string Description { get; set; }
+
+        public string UserName { get; set; }
     }
 
     public partial class TransferDetailBaseViewModel : BaseViewModel
