@@ -305,6 +305,32 @@ namespace POS25.Tests
             Assert.Equal(new[] { 2L, 2L, 4L }, Cart(reordered).Select(i => i.ProductId).OrderBy(i => i));
         }
 
+        // The pick ticket of a sale in the Modern screen's customer history lists its line (SKU,
+        // description, quantity) in a band of lines, is dated by the sale's start and fits the roll.
+        [Fact]
+        public void APickTicketListsTheLinesOfASaleInTheCustomersHistory()
+        {
+            POSMain main = TestSession.OpenMain(out Panel dock);
+            Transaction past = PastSale(1, 3L);
+            GlobalPM.Instance.Workstation.ActiveSalesScreen = 1;
+            TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+            SalesScreen modern = dock.Controls.OfType<SalesScreen>().Single();
+            Handler(modern, "SalesScreen_Load");
+            modern.GetType().GetMethod("CustomerInfo1_CustomerSelected", TestSession.Private).Invoke(modern, new object[] { new CustomerBaseViewModel { CustomerCode = 1 } });
+            WaitFor(() => TestSession.Field<GridView>(modern, "gvSalesHistory").RowCount > 0);
+            var sale = (EntityServices.ViewModels.TransactionViewModel)modern.GetType().GetMethod("FocusedHistoryTransaction", TestSession.Private).Invoke(modern, null);
+
+            using (var ticket = new EntityServices.Reports.ReceiptPickTicketReport(false) { DataSource = new List<EntityServices.ViewModels.TransactionViewModel> { sale } })
+            {
+                ticket.CreateDocument();
+                var header = ticket.Bands.OfType<DevExpress.XtraReports.UI.DetailBand>().Single().Controls.Cast<DevExpress.XtraReports.UI.XRControl>();
+                Assert.Equal(past.StartDate.ToString(), header.Single(c => c.Name == "lblStartDate").Text);
+                var line = ticket.Bands.OfType<DevExpress.XtraReports.UI.DetailReportBand>().Single().Bands.OfType<DevExpress.XtraReports.UI.DetailBand>().Single();
+                Assert.Equal(new[] { "1001 L", "Cotton Tee", "1" }, line.Controls.Cast<DevExpress.XtraReports.UI.XRControl>().Select(c => c.Text));
+                Assert.True(ticket.Margins.Left + 280 + ticket.Margins.Right <= ticket.PageWidth);
+            }
+        }
+
         // Returns, with a receipt: the sale picked in the sales history and its shirt returned go
         // into the cart as a return line at the price and tax charged; the tender screen refunds
         // it in cash, and the store holds the return, the shirt back on hand and the sold line

@@ -9,11 +9,14 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraPrinting.Preview;
+using DevExpress.XtraReports.UI;
+using EntityServices.Reports;
 using IdeaBlade.Persistence;
 using IdeaBlade.Util;
 using POS2_5;
 using POS2_5.Enums;
 using POS2_5.Transfers;
+using POS2_5.UserControls;
 using POS2_5.ViewModels;
 using RT_CoreUi.Forms;
 using RT2_5.Models;
@@ -91,6 +94,74 @@ namespace POS25.Tests
             Assert.True(Assert.Single(Store().GetEntities<Transfer>(QueryStrategy.DataSourceOnly)).IsReceived);
             Assert.Equal(2, Quantity(River, 1).StoreQuantity);
             Assert.Equal(0, Quantity(Main, 1).OutboundTransitQty);
+        }
+
+        // A product River Road never stocked (the large tee), shipped there and received: the store
+        // gets a stock row of its own holding the two, and the receive's audit names that row.
+        [Fact]
+        public void AProductNeverStockedAtTheReceivingStoreIsReceivedIntoANewStockRow()
+        {
+            TransfersListWrapperUC list = OpenList();
+            Create(list, "Save And Ship", 3);
+            AtStore(River);
+
+            Assert.True(Edit(list, "Receive Transfer"));
+
+            InvStoreQty stock = Quantity(River, 3);
+            Assert.Equal(2, stock.StoreQuantity);
+            Assert.Contains(Store().GetEntities<InvStoreQtyAudit>(QueryStrategy.DataSourceOnly), a => a.InvGroupId == River && a.InvStoreQtyId == stock.Id);
+        }
+
+        // Marked requested, the transfer is printed: its date, then its line (SKU, description,
+        // quantity) in a band of lines.
+        [Fact]
+        public void TheTransferPrintoutListsItsLines()
+        {
+            TransfersListWrapperUC list = OpenList();
+            Create(list, "Save");
+            TransferViewModel printed = null;
+
+            Edit(list, "Mark Requested", after: form => printed = TestSession.Field<TransferViewModel>(form, "_transferVM"));
+
+            using (TransferPrintout printout = new TransferPrintout { DataSource = new List<TransferViewModel> { printed } })
+            {
+                printout.CreateDocument();
+                Assert.Equal(printed.StartDate.ToString(), printout.Bands.OfType<DetailBand>().Single().Controls.Cast<XRControl>().Single(c => c.Name == "lblStartDate").Text);
+                Band line = printout.Bands.OfType<DetailReportBand>().Single().Bands.OfType<DetailBand>().Single();
+                Assert.Equal(new[] { "1001 S", "Cotton Tee", "2" }, line.Controls.Cast<XRControl>().Select(c => c.Text));
+            }
+        }
+
+        // DAMAGED / DEFECTIVE: two flannel shirts added as defective are listed with their SKU and
+        // description; all selected and sent to River Road, they leave the store's defective stock
+        // on a defective transfer.
+        [Fact]
+        public void DefectiveShirtsAreListedAndSentToAnotherStore()
+        {
+            POSMain main = TestSession.OpenMain(out Panel dock);
+            TestSession.Send(main, POS_ScreenChangeEnums.ManageDefectiveProducts);
+            ManageDamagedOrDefective screen = dock.Controls.OfType<ManageDamagedOrDefective>().Single();
+            TestSession.Answer<AddDefectiveOrDamagedProducts>(form =>
+            {
+                TestSession.Field<TextEdit>(form, "txtSku").Text = "1002";
+                TestSession.Field<SpinEdit>(form, "spinQuantity").EditValue = 2m;
+                TestSession.Click(form, "OK");
+            });
+            TestSession.Click(screen, "Add Defective Products");
+            var listed = TestSession.Field<EntityServices.ViewModels.ManageDamagedOrDefectiveViewModel>(screen, "_vm");
+            Wait(() => listed.DefectiveProducts?.Count == 1);
+
+            EntityServices.ViewModels.DamagedOrDefectiveViewModel row = Assert.Single(listed.DefectiveProducts);
+            Assert.Equal(("1002", "Flannel Shirt", 2m), (row.Sku, row.Description, row.Quantity));
+
+            TestSession.Click(screen, "Select All");
+            TestSession.Answer<WarehouseSelection>(form => TestSession.Click(form, "OK"));
+            TestSession.Answer<PrintPreviewFormEx>(preview => preview.Close());
+            TestSession.Click(screen, "Send Selected Defective to Distribution");
+
+            TransferDefective sent = Assert.Single(Store().GetEntities<TransferDefective>(QueryStrategy.DataSourceOnly));
+            Assert.Equal(River, sent.DestinationInvGroupId);
+            Assert.Equal(0, Quantity(Main, 4).DeffectiveQuantity);
         }
 
         // Shipped to River Road, the line is listed in transit there, on the inventory hub's IN
@@ -184,9 +255,9 @@ namespace POS25.Tests
             return dock.Controls.OfType<TransfersListWrapperUC>().Single();
         }
 
-        // Ship Transfer on the list: River Road as the destination, two of product 1, then the
-        // button named; returns what the form said.
-        private static string Create(TransfersListWrapperUC list, string button)
+        // Ship Transfer on the list: River Road as the destination, two of the product (product 1
+        // unless said), then the button named; returns what the form said.
+        private static string Create(TransfersListWrapperUC list, string button, long product = 1)
         {
             string said = null;
             EventHandler<XtraMessageShowingArgs> answer = (s, e) => { said = e.Text; e.Result = DialogResult.OK; };
@@ -199,7 +270,7 @@ namespace POS25.Tests
                 TestSession.Answer<SelectProductsToTransfer>(pick =>
                 {
                     IList rows = (IList)TestSession.Field<GridControl>(pick, "gcProducts").DataSource;
-                    object tee = rows.Cast<object>().Single(r => (long)r.GetType().GetProperty("ProductId").GetValue(r) == 1L);
+                    object tee = rows.Cast<object>().Single(r => (long)r.GetType().GetProperty("ProductId").GetValue(r) == product);
                     tee.GetType().GetProperty("Quantity").SetValue(tee, 2m);
                     TestSession.Click(pick, "Add Selected");
                 });
