@@ -86,7 +86,7 @@ namespace POS25.Tests
             WorkstationPrinterLayout printer = WorkstationPrinterLayout.Create(global.PersistenceManager, global.CompanyCode, global.Workstation.WorkstationId,
                 global.Employee.EmployeeId, LoggingService.Instance, global.LoggingLevel);
             printer.PrinterLayoutId = layout.Id;
-            printer.PrinterName = "FrontCounter";
+            string name = printer.PrinterName = "FrontCounter" + Guid.NewGuid().ToString("N");
             printer.IsEnabled = true;
             Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
             global.Workstation.SalesReceiptLayoutId = layout.Id;
@@ -95,7 +95,7 @@ namespace POS25.Tests
             Shift4Service service = new Shift4Service();
             service.Start(port);
             string folder = ConfigurationManager.AppSettings["PrinterOutputFolder"] ?? Path.Combine(Path.GetTempPath(), "POS25-printer");
-            string[] before = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf") : new string[0];
+            string[] before = Directory.Exists(folder) ? Directory.GetFiles(folder, "*" + name + "*.pdf") : new string[0];
             string[] printed = new string[0];
             try
             {
@@ -105,7 +105,7 @@ namespace POS25.Tests
                     TestSession.Answer<EpsTenderForm>(prompt => TestSession.PressKey(prompt, "E"));
                     TestSession.Field<SimpleButton>(form, "btnCreditDebt").PerformClick();
                     DateTime until = DateTime.Now.AddSeconds(30);
-                    while ((printed = Directory.GetFiles(folder, "*.pdf").Except(before).ToArray()).Length < 2 && DateTime.Now < until)
+                    while ((printed = Directory.GetFiles(folder, "*" + name + "*.pdf").Except(before).ToArray()).Length < 2 && DateTime.Now < until)
                     {
                         Application.DoEvents();
                     }
