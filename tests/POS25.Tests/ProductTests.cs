@@ -132,6 +132,25 @@ namespace POS25.Tests
             Assert.Equal(29.99m, audit.ResultingFieldValue);
         }
 
+        // The product screen's pickers name the product's department, category (among its
+        // department's) and vendor.
+        [Fact]
+        public void TheProductsPickersNameItsChoices()
+        {
+            ViewProductCatalog catalog = OpenCatalog(LogIn(out Panel dock), dock);
+            Focus(catalog, 1L);
+            string[] shown = null;
+            TestSession.Answer<AddProduct>(form =>
+            {
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
+                shown = new[] { "lookupDepartments", "lookupCategory", "lookupVendor" }.Select(n => TestSession.Field<LookUpEdit>(form, n).Text).ToArray();
+                form.Close();
+            });
+            Click(catalog, "btnUpdateProduct");
+
+            Assert.Equal(new[] { "Apparel", "Tops", "Prairie Apparel Co" }, shown);
+        }
+
         // The product screen's "+" on Sub Category adds one under the product's category: it is
         // the picker's choice, and the update saves it on the product.
         [Fact]

@@ -65,7 +65,9 @@ namespace EntityServices.ViewModels
             CopyFrom(item);
         }
 
-        public string BrandCode { get; set; }
+        public long BrandCode { get; set; }
+
+        public string Description { get; set; }
     }
 
     public partial class BuildReceiptPrintViewModel : BaseViewModel
@@ -150,6 +152,10 @@ namespace EntityServices.ViewModels
         }
 
         public long? DepartmentCode { get; set; }
+
+        public long? CategoryCode { get; set; }
+
+        public string Description { get; set; }
     }
 
     public partial class CommentViewModel : BaseViewModel
@@ -3492,9 +3498,12 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(vendor);
             Id = vendor.VendorId;
+            VendorName = vendor.Name;
         }
 
         public long Id { get; set; }
+
+        public string VendorName { get; set; }
     }
 
     public partial class WebQtyPushRequestViewModel : BaseViewModel

@@ -28,5 +28,8 @@ namespace RT2_5.Models
             : base(rowBuilder)
         {
         }
+
+        /// <summary>The code of the department the category is under.</summary>
+        public long? DepartmentCode { get { return GetParent<Department>(DepartmentIdEntityColumn).DepartmentCode; } }
     }
 }

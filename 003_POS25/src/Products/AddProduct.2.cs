@@ -254,7 +254,7 @@ namespace POS2_5.Products
                     Categories.Add(newCategoryViewModel);
                     // The source is filtered again to the selected department so the new category
                     // appears in the picker before it is selected.
-                    bsCategories.DataSource = Categories?.Where(i => i.DepartmentCode == Convert.ToInt64(lookupDepartments.EditValue));
+                    bsCategories.DataSource = Categories?.Where(i => i.DepartmentCode == Convert.ToInt64(lookupDepartments.EditValue)).ToList();
                     lookupCategory.EditValue = category.CategoryCode;
                 }
             }
@@ -286,7 +286,7 @@ namespace POS2_5.Products
                     // visibility is left as it was.
                     if (Categories?.Count > 0)
                     {
-                        bsCategories.DataSource = Categories?.Where(i => i.DepartmentCode == deptCode);
+                        bsCategories.DataSource = Categories?.Where(i => i.DepartmentCode == deptCode).ToList();
                         lookupCategory.Visible = true;
                     }
                     else

@@ -355,7 +355,11 @@ namespace IdeaBlade.Persistence
                 .Select(r => new
                 {
                     TypeEnum = k.Type, Id = (long)Number(Value(r, k.Id)), Code = (long)Number(Value(r, k.Code)), Description = Text(Value(r, k.Description)),
-                    Inactive = Flag(r, "Inactive")
+                    Inactive = Flag(r, "Inactive"),
+                    // The codes under the names the pickers read: a category carries its department's code.
+                    DepartmentCode = k.Type == 1 ? Rows(store, "Department").Where(d => Is(d, "Id", Value(r, "DepartmentId"))).Select(d => Value(d, "DepartmentCode")).FirstOrDefault()
+                        : Value(r, "DepartmentCode"),
+                    CategoryCode = Value(r, "CategoryCode"), BrandCode = Value(r, "BrandCode"), VendorName = k.Type == 4 ? Value(r, "Name") : DBNull.Value
                 })));
         }
 

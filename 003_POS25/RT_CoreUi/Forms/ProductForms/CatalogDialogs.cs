@@ -106,7 +106,7 @@ namespace RT_CoreUi.Forms.ProductForms
         protected override Entity CreateEntity(string description)
         {
             ResultingCategory = Manager.CreateEntity<Category>();
-            ResultingCategory.DepartmentId = _department.DepartmentCode ?? 0;
+            ResultingCategory.DepartmentId = _department.Id;
             ResultingCategory.CategoryCode = NextCode(Manager.GetEntities<Category>(QueryStrategy.DataSourceThenCache).Select(c => c.CategoryCode));
             ResultingCategory.Description = description;
             return ResultingCategory;
