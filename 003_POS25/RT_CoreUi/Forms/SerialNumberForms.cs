@@ -233,6 +233,9 @@ namespace RT_CoreUi.Forms
                     ReceivingDetailId = f.Row.ReceivingDetailId
                 });
             }
+            // Rows left blank (where skipping is allowed) come back blank: their units are received without a serial.
+            SaveList.AddRange(Entry.Details.Where(r => string.IsNullOrWhiteSpace(r.SerialNumber))
+                .Select(r => new SerialNumberReceiveViewModel { SerialNumber = string.Empty, ProductId = r.ProductId, ReceivingDetailId = r.ReceivingDetailId }));
             return true;
         }
     }
