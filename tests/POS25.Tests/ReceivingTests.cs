@@ -65,9 +65,12 @@ namespace POS25.Tests
         }
 
         // A product that requires serial numbers: saving the receiving asks for a serial a unit
-        // received, and the serials are stored against the product.
-        [Fact]
-        public void SerialsAreAskedForAndStoredWithTheReceiving()
+        // received, and the serials are stored against the product; serials skipped (left blank)
+        // still receive the units.
+        [Theory]
+        [InlineData("SN-1", "SN-2")]
+        [InlineData("", "")]
+        public void SerialsAreAskedForAndStoredWithTheReceiving(string first, string second)
         {
             ReviewPurchaseOrders list = Open<ReviewPurchaseOrders>("RECEIVE PURCHASE ORDER");
             PersistenceManager pm = GlobalPM.Instance.PersistenceManager;
@@ -85,15 +88,17 @@ namespace POS25.Tests
                 TestSession.Answer<RT_CoreUi.Forms.SerialNumberReceiveForm>(prompt =>
                 {
                     var entry = (RT_CoreUi.ViewModels.SerialNumberEntryViewModel)prompt.GetType().GetProperty("Entry", TestSession.Private).GetValue(prompt);
-                    entry.Details[0].SerialNumber = "SN-1";
-                    entry.Details[1].SerialNumber = "SN-2";
+                    entry.Details[0].SerialNumber = first;
+                    entry.Details[1].SerialNumber = second;
                     TestSession.Click(prompt, "OK");
                 });
             });
 
             Assert.Contains(said, s => s.StartsWith("Receiving Document MAIN-REC-"));
-            List<SerialNumber> serials = TestSession.Reconnect().GetEntities<SerialNumber>(QueryStrategy.DataSourceOnly).ToList();
-            Assert.Equal(new[] { "SN-1", "SN-2" }, serials.Select(n => n.SerialNumber).OrderBy(n => n));
+            PersistenceManager stored = TestSession.Reconnect();
+            Assert.Equal(14, Row<InvStoreQty>(stored, InvStoreQtyDataRow.IdEntityColumn, 1L).StoreQuantity);
+            List<SerialNumber> serials = stored.GetEntities<SerialNumber>(QueryStrategy.DataSourceOnly).ToList();
+            Assert.Equal(new[] { first, second }.Where(n => n.Length > 0), serials.Select(n => n.SerialNumber).OrderBy(n => n));
             Assert.All(serials, n => Assert.Equal(1L, n.ProductId));
         }
 
