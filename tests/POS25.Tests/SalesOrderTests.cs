@@ -228,20 +228,34 @@ namespace POS25.Tests
         }
 
         // The sales-order screen's Serviced Item Lookup: with no customer chosen, the seeded bike's
-        // id number finds it with its owner; with its owner chosen, an empty search lists it.
+        // id number finds it with its owner, and its Item History lists the turn-in that completing
+        // its work order records; with its owner chosen, an empty search lists it.
         [Fact]
         public void TheServicedItemLookupFindsAnItemWithOrWithoutACustomer()
         {
             POSMain main = LogIn(out Panel dock);
+            GlobalPM global = GlobalPM.Instance;
+            WorkOrder order = global.PersistenceManager.CreateEntity<WorkOrder>();
+            order.WorkOrderNum = "WO-77";
+            global.PersistenceManager.AddEntity(order);
+            ServicedItemAudit.Create(global.PersistenceManager, new RT2_5.Models.Unmapped.ServicedItemAuditParams
+            {
+                ServicedItemId = 1L, WorkOrderId = order.Id, InvGroupId = global.InvGroupId, WorkstationId = global.Workstation.WorkstationId,
+                EmployeeId = global.Employee.EmployeeId, ActionType = (int)RT2_5.Models.Enums.ServicedItemActions.TurnIn
+            }, null, null);
+            global.PersistenceManager.SaveChanges();
             Send(main, POS_ScreenChangeEnums.SalesOrderOptions);
             Click(dock.Controls.OfType<SalesOrderOptions>().Single(), "CREATE SALES ORDER");
             SalesOrderScreen screen = dock.Controls.OfType<SalesOrderScreen>().Single();
 
-            var byNumber = Assert.Single(LookUp(screen, "BK-5501"));
+            var byNumber = Assert.Single(LookUp(screen, "BK-5501", out var history));
             Assert.Equal("Road bike", byNumber.Description1);
             Assert.Equal("Avery", byNumber.LastName);
+            var turnIn = Assert.Single(history);
+            Assert.Equal(new[] { "Main Street Store", "POS-01", "WO-77", "manager", "TurnIn" },
+                new[] { turnIn.StoreName, turnIn.WorkstationName, turnIn.WorkOrderNum, turnIn.Username, turnIn.ActionTypeString });
             ChooseAvery(screen);
-            Assert.Equal("BK-5501", Assert.Single(LookUp(screen, string.Empty)).IdNumber);
+            Assert.Equal("BK-5501", Assert.Single(LookUp(screen, string.Empty, out _)).IdNumber);
         }
 
         private static POSMain LogIn(out Panel dock)
@@ -288,18 +302,22 @@ namespace POS25.Tests
         }
 
         // The screen's Serviced Item Lookup searched for that id number; returns what it lists.
-        private static System.Collections.Generic.List<EntityServices.ViewModels.ServicedItemViewModel> LookUp(SalesOrderScreen screen, string idNumber)
+        private static System.Collections.Generic.List<EntityServices.ViewModels.ServicedItemViewModel> LookUp(SalesOrderScreen screen, string idNumber,
+            out System.Collections.Generic.List<EntityServices.ViewModels.ServicedItemAuditViewModel> history)
         {
             System.Collections.Generic.List<EntityServices.ViewModels.ServicedItemViewModel> found = null;
+            System.Collections.Generic.List<EntityServices.ViewModels.ServicedItemAuditViewModel> audits = null;
             TestSession.Answer<POS2_5.WorkOrders.POSServicedItemReverseLookup>(form =>
             {
                 TestSession.Field<TextEdit>(form, "txtIdNumberSearch").Text = idNumber;
                 Click(form, "btnSearch");
-                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwSearchData").IsBusy);
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwSearchData").IsBusy && !TestSession.Field<BackgroundWorker>(form, "bgwAudits").IsBusy);
                 found = TestSession.Field<System.Collections.Generic.List<EntityServices.ViewModels.ServicedItemViewModel>>(form, "_servicedItemVms");
+                audits = TestSession.Field<System.Collections.Generic.List<EntityServices.ViewModels.ServicedItemAuditViewModel>>(form, "_audits");
                 form.Close();
             });
             TestSession.Field<DevExpress.XtraNavBar.NavBarGroup>(screen, "navSales").ItemLinks.Single(l => l.Caption == "Serviced Item Lookup").PerformClick();
+            history = audits;
             return found;
         }
 

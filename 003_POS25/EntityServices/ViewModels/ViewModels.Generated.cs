@@ -2371,6 +2371,20 @@ namespace EntityServices.ViewModels
         }
 
         public long? WorkOrderId { get; set; }
+
+        public string WorkOrderNum { get; set; }
+
+        public int ActionType { get; set; }
+
+        public string ActionTypeString => ((RT2_5.Models.Enums.ServicedItemActions)ActionType).ToString();
+
+        public DateTime CreateDate { get; set; }
+
+        public string StoreName { get; set; }
+
+        public string WorkstationName { get; set; }
+
+        public string Username { get; set; }
     }
 
     public partial class ServicedItemViewModel : BaseViewModel

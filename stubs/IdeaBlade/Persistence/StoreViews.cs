@@ -44,7 +44,10 @@ namespace IdeaBlade.Persistence
                 .Join("ReceivingDetail", "rd", "a.ReceivingDetailId", "rd.Id").Join("SerialNumber", "sn", "a.SerialNumberId", "sn.Id")
                 .Join("TransferDetail", "td", "sn.TransferDetailId", "td.Id");
             Define("viewServicedItem", "ServicedItem", "s").Join("Customer", "Customer", "s.CustomerCode", "Customer.CustomerCode");
-            Define("viewServicedItemAudit", "ServicedItemAudit", "a").Join("ServicedItem", "s", "a.ServicedItemId", "s.Id");
+            Define("viewServicedItemAudit", "ServicedItemAudit", "a").Join("ServicedItem", "s", "a.ServicedItemId", "s.Id")
+                .Join("WorkOrder", "wo", "a.WorkOrderId", "wo.Id").Join("InvGroup", "g", "a.InvGroupId", "g.InvGroupId")
+                .Join("Workstation", "w", "a.WorkstationId", "w.WorkstationId").Join("Employee", "e", "a.EmployeeId", "e.EmployeeId")
+                .Map("CreateDate", "a.TimeStamp").Map("StoreName", "g.DisplayName").Map("Username", "e.UserName");
             Define("viewStoreProductSearch", "InvStoreQty", "q").Join("Product", "p", "q.ProductId", "p.Id").Map("CatalogPrice", "p.Price");
             Define("viewTransactionTender", "ReceiptTender", "rt").Join("Transaction", "t", "rt.TransactionId", "t.Id")
                 .Join("TransactionType", "tt", "t.TransactionTypeId", "tt.Id").Join("ReceiptCharge", "rc", "rt.Id", "rc.ReceiptTenderId")
