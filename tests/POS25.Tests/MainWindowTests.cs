@@ -58,30 +58,34 @@ namespace POS25.Tests
             Assert.True(opened);
         }
 
-        // Workstation Printer Layouts lists the workstation's layout; a printer named on it is
-        // saved to the store.
+        // Workstation Printer Layouts lists the layouts the seed sets up for the workstation's
+        // printouts; a printer named on the sales receipt's is saved, and the time-card chit
+        // prints on it (with no such printer here, to a PDF).
         [Fact]
-        public void APrinterNamedOnTheWorkstationsLayoutIsSaved()
+        public void APrinterNamedOnTheWorkstationsLayoutIsSavedAndUsed()
         {
             SettingsScreen settings = OpenSettings(out POSMain main);
             GlobalPM global = GlobalPM.Instance;
-            WorkstationPrinterLayout layout = WorkstationPrinterLayout.Create(global.PersistenceManager, global.CompanyCode, global.Workstation.WorkstationId,
-                global.Employee.EmployeeId, LoggingService.Instance, global.LoggingLevel);
-            layout.PrinterLayoutId = 1;
-            layout.PrinterName = "Front Counter";
-            layout.IsEnabled = true;
-            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
             global.LoadWorkstationPrinterLayouts();
-
+            string[] listed = null;
             TestSession.Answer<WorkstationPrinterSettings>(form =>
             {
-                TestSession.Field<GridView>(form, "gvPrinterLayouts").SetRowCellValue(0, "PrinterName", "Back Office Laser");
+                GridView grid = TestSession.Field<GridView>(form, "gvPrinterLayouts");
+                listed = Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellDisplayText(i, "PrinterLayoutName")).ToArray();
+                grid.SetRowCellValue(0, "PrinterName", "Back Office Laser");
                 TestSession.Click(form, "Save");
                 form.Close();
             });
             TestSession.Field<TileItem>(settings, "tileWorkstationPrinterLayouts").PerformItemClick();
+            Timecard card = Timecard.Create(global.PersistenceManager, global.Employee, global.InvGroupId, DateTime.Now, LoggingService.Instance, global.ExCoreInfo);
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            string[] before = TimecardTests.Printed();
+            POS2_5.Common.Utils.ReceiptPrinterTools.PrintTimecardChit(card.Id);
 
-            Assert.Equal("Back Office Laser", TestSession.Reconnect().GetEntities<WorkstationPrinterLayout>(new RdbQuery(typeof(WorkstationPrinterLayout))).Single().PrinterName);
+            Assert.Equal(new[] { "40 Column Receipt", "Letter Receipt" }, listed);
+            Assert.Equal("Back Office Laser", TestSession.Reconnect().GetEntities<WorkstationPrinterLayout>(new RdbQuery(typeof(WorkstationPrinterLayout)))
+                .Single(l => l.PrinterLayoutId == global.Workstation.SalesReceiptLayoutId).PrinterName);
+            Assert.Single(TimecardTests.Printed().Except(before), f => Path.GetFileName(f).StartsWith("TimecardChit40col-Back Office Laser"));
         }
 
         // The developer toolkit's Preload Product Images caches the speed menus' pictures.

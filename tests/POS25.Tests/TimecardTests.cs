@@ -271,7 +271,7 @@ namespace POS25.Tests
         }
 
         // What the printer's stand-in has written: with no printer, each print is a PDF file.
-        private static string[] Printed()
+        internal static string[] Printed()
         {
             string folder = ConfigurationManager.AppSettings["PrinterOutputFolder"] ?? Path.Combine(Path.GetTempPath(), "POS25-printer");
             return Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf") : new string[0];

@@ -3819,6 +3819,10 @@ namespace EntityServices.ViewModels
         public long WorkstationId { get; set; }
 
         public long PrinterLayoutId { get; set; }
+
+        public string PrinterLayoutName { get; set; }
+
+        public string WorkstationName { get; set; }
     }
 
     public partial class ZoutViewModel : BaseViewModel

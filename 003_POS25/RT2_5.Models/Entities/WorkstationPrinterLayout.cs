@@ -55,5 +55,9 @@ namespace RT2_5.Models
         }
 
         public PrinterLayout PrinterLayout { get { return GetParent<PrinterLayout>(PrinterLayoutIdEntityColumn); } }
+
+        public string PrinterLayoutName { get { return PrinterLayout.Name; } }
+
+        public string WorkstationName { get { return GetParent<Workstation>(WorkstationIdEntityColumn).WorkstationName; } }
     }
 }
