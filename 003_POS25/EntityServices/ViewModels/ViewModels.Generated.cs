@@ -65,7 +65,9 @@ namespace EntityServices.ViewModels
             CopyFrom(item);
         }
 
-        public string BrandCode { get; set; }
+        public long BrandCode { get; set; }
+
+        public string Description { get; set; }
     }
 
     public partial class BuildReceiptPrintViewModel : BaseViewModel
@@ -150,6 +152,10 @@ namespace EntityServices.ViewModels
         }
 
         public long? DepartmentCode { get; set; }
+
+        public long? CategoryCode { get; set; }
+
+        public string Description { get; set; }
     }
 
     public partial class CommentViewModel : BaseViewModel
@@ -2375,6 +2381,20 @@ namespace EntityServices.ViewModels
         }
 
         public long? WorkOrderId { get; set; }
+
+        public string WorkOrderNum { get; set; }
+
+        public int ActionType { get; set; }
+
+        public string ActionTypeString => ((RT2_5.Models.Enums.ServicedItemActions)ActionType).ToString();
+
+        public DateTime CreateDate { get; set; }
+
+        public string StoreName { get; set; }
+
+        public string WorkstationName { get; set; }
+
+        public string Username { get; set; }
     }
 
     public partial class ServicedItemViewModel : BaseViewModel
@@ -3512,9 +3532,12 @@ namespace EntityServices.ViewModels
         {
             CopyFrom(vendor);
             Id = vendor.VendorId;
+            VendorName = vendor.Name;
         }
 
         public long Id { get; set; }
+
+        public string VendorName { get; set; }
     }
 
     public partial class WebQtyPushRequestViewModel : BaseViewModel
@@ -3816,6 +3839,10 @@ namespace EntityServices.ViewModels
         public long WorkstationId { get; set; }
 
         public long PrinterLayoutId { get; set; }
+
+        public string PrinterLayoutName { get; set; }
+
+        public string WorkstationName { get; set; }
     }
 
     public partial class ZoutViewModel : BaseViewModel
