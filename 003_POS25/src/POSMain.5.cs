@@ -301,8 +301,11 @@ namespace POS2_5
         private void ClearControls()
         {
             dockPanel.Controls.Clear();
-            // The sales-order screen takes its order's parameters when it is made, so a cleared one is not shown again.
+            // The Modern sales, sales-order and estimate screens take their parameters when they are made, so a
+            // cleared one is not shown again; each holds or abandons its sale as it is left.
+            _ucSimpleSales?.Dispose();
             _ucSalesOrder?.Dispose();
+            _ucEstimates?.Dispose();
 
             btnSalesOrders.Checked = false;
             barButtonWorkOrder.Checked = false;
