@@ -194,40 +194,38 @@ namespace POS25.Tests
         public void AnEstimateIsSavedAndConvertedToASalesOrder()
         {
             POSMain main = LogIn(out Panel dock);
-            Send(main, POS_ScreenChangeEnums.EstimateCreate);
-            EstimateScreen estimate = dock.Controls.OfType<EstimateScreen>().Single();
-            TestSession.Field<TextEdit>(estimate, "txtBarcode").Text = "010000000002";
-            Handler(estimate, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Return));
-            string told = null;
-            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { told = e.Text; e.Result = DialogResult.OK; };
-            XtraMessageBox.Showing += answer;
-            try
-            {
-                Handler(estimate, "btnTender_Click", EventArgs.Empty);
-                WaitFor(() => told != null);
-            }
-            finally
-            {
-                XtraMessageBox.Showing -= answer;
-            }
+            string told = SaveEstimate(main, dock);
 
             Transaction saved = Stored(POS_TransactionTypeEnums.Estimate);
             Assert.Equal("Held", saved.TransactionStatus);
             Assert.Contains(saved.TransactionNumber, told);
 
-            Send(main, POS_ScreenChangeEnums.SalesOrderOptions);
-            TestSession.Answer<EstimateRecallForm>(form =>
-            {
-                WaitFor(() => TestSession.Field<SimpleButton>(form, "btnApplyFilters").Enabled);
-                Click(form, "btnConvertToSalesOrder");
-            });
-            ClickText(dock.Controls.OfType<SalesOrderOptions>().Single(), "ESTIMATES");
+            FromEstimates(main, dock, "btnConvertToSalesOrder");
 
             Assert.Equal(saved.Id, Stored(POS_TransactionTypeEnums.SalesOrder).Id);
             SalesOrderScreen screen = dock.Controls.OfType<SalesOrderScreen>().Single();
             WaitFor(() => TestSession.Field<SalesOrderScreenViewModel>(screen, "_vm").CartItems.Count == 1);
             // The estimate screen, left for the hub, leaves no empty transaction of its own in the store.
             Assert.Single(TestSession.Reconnect().GetEntities<Transaction>(QueryStrategy.DataSourceOnly));
+        }
+
+        // On the Modern screens, with the sales screen opened and left earlier in the login, a saved
+        // estimate converted to a sale under ESTIMATES opens on a new sales screen with its line.
+        [Fact]
+        public void AnEstimateIsConvertedToASaleOnANewModernSalesScreen()
+        {
+            POSMain main = LogIn(out Panel dock);
+            GlobalPM.Instance.Workstation.ActiveSalesScreen = 1;
+            GlobalPM.Instance.Workstation.DrawerMustBeOpen = false;
+            Send(main, POS_ScreenChangeEnums.Sales);
+            Handler(dock.Controls.OfType<SalesScreen>().Single(), "btnMainMenu_Click", EventArgs.Empty);
+            SaveEstimate(main, dock);
+
+            FromEstimates(main, dock, "btnConvertToSales");
+
+            SalesScreen sales = dock.Controls.OfType<SalesScreen>().Single();
+            WaitFor(() => TestSession.Field<SimpleSalesScreenViewModel>(sales, "_vm").CartItems.Count == 1);
+            Assert.Equal("Cotton Tee", TestSession.Field<SimpleSalesScreenViewModel>(sales, "_vm").CartItems.Single().Description);
         }
 
         // The sales-order screen's Serviced Item Lookup: with no customer chosen, the seeded bike's
@@ -277,6 +275,40 @@ namespace POS25.Tests
             TestSession.Field<TextEdit>(screen, "txtBarcode").Text = "010000000002";
             Handler(screen, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Return));
             return screen;
+        }
+
+        // A tee scanned on the Modern estimate screen and saved by its PAY; returns what the program told.
+        private static string SaveEstimate(POSMain main, Panel dock)
+        {
+            Send(main, POS_ScreenChangeEnums.EstimateCreate);
+            EstimateScreen estimate = dock.Controls.OfType<EstimateScreen>().Single();
+            TestSession.Field<TextEdit>(estimate, "txtBarcode").Text = "010000000002";
+            Handler(estimate, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Return));
+            string told = null;
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { told = e.Text; e.Result = DialogResult.OK; };
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                Handler(estimate, "btnTender_Click", EventArgs.Empty);
+                WaitFor(() => told != null);
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+            return told;
+        }
+
+        // The hub's ESTIMATES, its list loaded, and the button of that field clicked.
+        private static void FromEstimates(POSMain main, Panel dock, string button)
+        {
+            Send(main, POS_ScreenChangeEnums.SalesOrderOptions);
+            TestSession.Answer<EstimateRecallForm>(form =>
+            {
+                WaitFor(() => TestSession.Field<SimpleButton>(form, "btnApplyFilters").Enabled);
+                Click(form, button);
+            });
+            ClickText(dock.Controls.OfType<SalesOrderOptions>().Single(), "ESTIMATES");
         }
 
         private static void ChooseAvery(SalesOrderScreen screen)
