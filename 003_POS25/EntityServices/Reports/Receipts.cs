@@ -40,19 +40,17 @@ namespace EntityServices.Reports
             if (showStoreName)
                 header.Controls.Add(Bound("StoreName", 0, 108, width));
             Bands.Add(header);
-            // A pick ticket is dated by its order's start and lists its lines in a band of their own.
-            foreach (var field in new[] { "TransactionNumber", pickTicket ? "StartDate" : "EndDate", "CustomerName", "TransactionDetails", "SubTotal", "TotalDiscounts", "TotalTax", "Total",
+            // A pick ticket is dated by its order's start; every receipt lists its lines in a band of their own.
+            foreach (var field in new[] { "TransactionNumber", pickTicket ? "StartDate" : "EndDate", "CustomerName", "SubTotal", "TotalDiscounts", "TotalTax", "Total",
                 "TotalPayments", "AmountDue", "Notes" })
-                if (!pickTicket || field != "TransactionDetails")
-                    AddLine(field);
+                AddLine(field);
             _barcode.ExpressionBindings.Add(new ExpressionBinding("Text", "[TransactionNumber]"));
             _barcode.BoundsF = new RectangleF(0, _y, width, 22);
             _detail.Controls.Add(_barcode);
             _y += 24;
             _detail.HeightF = _y;
             Bands.Add(_detail);
-            if (pickTicket)
-                Bands.Add(Lines(consolidate ? "TransactionDetailsConsolidated" : "TransactionDetails", width, "Product"));
+            Bands.Add(Lines(consolidate ? "TransactionDetailsConsolidated" : "TransactionDetails", width, "Product"));
         }
 
         protected float Width { get; }
@@ -137,7 +135,8 @@ namespace EntityServices.Reports
         {
             EpsResponses = responses;
             if (responses != null && responses.Count > 0)
-                AddLine("EpsResponses");
+                Bands.Add(new DetailReportBand { DataMember = "EpsResponses", Bands = { new DetailBand { HeightF = 22, Controls = {
+                    Cell("[CopyLabel] + ': ' + [CardType] + ' ' + [CardNumLast4] + ' ' + [AuthCode]", 0, Width * 3 / 4), Cell("[Amount]", Width * 3 / 4, Width / 4) } } } });
         }
 
         public void LoadEpsSubReport(IList responses)
