@@ -429,6 +429,7 @@ namespace POS25.Tests
 
                 Assert.Equal(3, TestSession.Field<ListBoxControl>(display, "listCartItems").Items.Count);
                 Assert.Equal(TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").Total.ToString("C"), TestSession.Field<LabelControl>(display, "lblTotal").Text);
+                Assert.Equal(159.97m.ToString("C"), TestSession.Field<LabelControl>(display, "lblSubtotalBeforTax").Text);
                 Assert.Equal("Jordan", TestSession.Field<LabelControl>(display, "lblFirstName").Text);
             }
 

@@ -47,6 +47,7 @@ namespace POS2_5.ViewModels
                 totalDiscount = CartItems.Sum(i => i.DiscountAmount * i.Quantity);
                 
                 SubTotal = Math.Round(subt, 2);
+                SubtotalBeforeDiscounts = CartItems.Sum(i => i.Price * i.Quantity);
                 CartItemsTax = Math.Round(extTax, 2);
                 TotalTax = CartItemsTax;
 
