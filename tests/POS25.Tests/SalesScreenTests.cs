@@ -476,11 +476,12 @@ namespace POS25.Tests
             Assert.Equal(2, System.IO.Directory.GetFiles(folder, "*" + printer + "*.pdf").Length);
             Transaction[] stored = Stored<Transaction>("WorkstationId", 1L);
             Assert.Equal(new[] { "POS-01-1", "POS-01-2" }, stored.Select(t => t.TransactionNumber));
-            // The receipt report (as e-mailed, or itemized with a card's slip) lists the sale's lines, the last one bound last.
+            // The receipt report (as e-mailed, or itemized with a card's slip) is no return's and lists the sale's lines, the last one bound last.
             using (var receipt = POS2_5.Common.Utils.ReceiptPrinterTools.BuildReceipt(new List<TransactionViewModel> { POS2_5.Common.Utils.ReceiptPrinterTools.BuildReceiptPrintViewModel(stored[0].Id) },
                 true, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo, GlobalPM.Instance.CompanyLabel).Report)
             {
                 receipt.CreateDocument();
+                Assert.False(((EntityServices.Reports.ReceiptReportBase)receipt).IsReturn);
                 Assert.Equal(new[] { "2001 10", "Leather Work Boot", "1" }, receipt.Bands.OfType<DevExpress.XtraReports.UI.DetailReportBand>().Single().Bands.OfType<DevExpress.XtraReports.UI.DetailBand>().Single().Controls.Cast<DevExpress.XtraReports.UI.XRControl>().Select(c => c.Text));
             }
             Assert.All(stored, t => Assert.Equal(("Complete", true, t.Total), (t.TransactionStatus, t.Total >= 144.98m, t.TotalPayments)));

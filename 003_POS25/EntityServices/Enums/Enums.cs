@@ -12,7 +12,8 @@ namespace EntityServices.Enums
 
     public enum DocTypeEnum { TransferManifiest = 1 }
 
-    public enum DocTypes { Sales, Return, Exchange, JobQuotes }
+    /// <summary>The receipts' document types by TransactionTypeId (1 Sales, 2 Return, 3 Sales Order, 6 Exchange).</summary>
+    public enum DocTypes { Sales = 1, Return = 2, Exchange = 6, JobQuotes = 3 }
 
     public enum EmailServiceProviderEnum { SendGrid }
 
