@@ -134,7 +134,7 @@ namespace POS25.Tests
 
         // DAMAGED / DEFECTIVE: two flannel shirts added as defective are listed with their SKU and
         // description; all selected and sent to River Road, they leave the store's defective stock
-        // on a defective transfer.
+        // on a defective transfer, audited against the shirt's stock row.
         [Fact]
         public void DefectiveShirtsAreListedAndSentToAnotherStore()
         {
@@ -162,6 +162,7 @@ namespace POS25.Tests
             TransferDefective sent = Assert.Single(Store().GetEntities<TransferDefective>(QueryStrategy.DataSourceOnly));
             Assert.Equal(River, sent.DestinationInvGroupId);
             Assert.Equal(0, Quantity(Main, 4).DeffectiveQuantity);
+            Assert.Equal(Quantity(Main, 4).Id, Store().GetEntities<InvStoreQtyAudit>(QueryStrategy.DataSourceOnly).Single(a => a.DocType == "Transfer Defective").InvStoreQtyId);
         }
 
         // Shipped to River Road, the line is listed in transit there, on the inventory hub's IN

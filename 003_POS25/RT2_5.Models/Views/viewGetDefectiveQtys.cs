@@ -14,6 +14,8 @@ namespace RT2_5.Models
         public static readonly EntityColumn Size1EntityColumn = new EntityColumn(typeof(viewGetDefectiveQtys), "Size1", typeof(string));
         public static readonly EntityColumn Size2EntityColumn = new EntityColumn(typeof(viewGetDefectiveQtys), "Size2", typeof(string));
         public static readonly EntityColumn ColorEntityColumn = new EntityColumn(typeof(viewGetDefectiveQtys), "Color", typeof(string));
+        public static readonly EntityColumn CommentEntityColumn = new EntityColumn(typeof(viewGetDefectiveQtys), "Comment", typeof(string));
+        public static readonly EntityColumn InvStoreQtyIdEntityColumn = new EntityColumn(typeof(viewGetDefectiveQtys), "InvStoreQtyId", typeof(long));
 
         protected viewGetDefectiveQtysDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
@@ -28,6 +30,8 @@ namespace RT2_5.Models
         public string Size1 { get { return GetColumnValue<string>(Size1EntityColumn); } set { SetColumnValue(Size1EntityColumn, value); } }
         public string Size2 { get { return GetColumnValue<string>(Size2EntityColumn); } set { SetColumnValue(Size2EntityColumn, value); } }
         public string Color { get { return GetColumnValue<string>(ColorEntityColumn); } set { SetColumnValue(ColorEntityColumn, value); } }
+        public string Comment { get { return GetColumnValue<string>(CommentEntityColumn); } set { SetColumnValue(CommentEntityColumn, value); } }
+        public long InvStoreQtyId { get { return GetColumnValue<long>(InvStoreQtyIdEntityColumn); } set { SetColumnValue(InvStoreQtyIdEntityColumn, value); } }
     }
 
     public class viewGetDefectiveQtys : viewGetDefectiveQtysDataRow

@@ -65,7 +65,8 @@ namespace IdeaBlade.Persistence
             Define("viewEmployeeAssignedStore", "EmployeeAssignStore", "EAS").Join("Employee", "Employee", "EAS.EmployeeId", "Employee.EmployeeId")
                 .Join("InvGroup", "InvGroup", "EAS.InvGroupId", "InvGroup.InvGroupId");
             Define("viewEmployeeUsername", "Employee", "e");
-            Define("viewGetDefectiveQtys", "DefectiveItem", "d").Join("Product", "p", "d.ProductId", "p.Id");
+            Define("viewGetDefectiveQtys", "DefectiveItem", "d").Join("Product", "p", "d.ProductId", "p.Id").Map("Comment", "d.ReturnReason")
+                .Map("InvStoreQtyId", Over("InvStoreQty", rows => rows.Select(r => r["Id"]).FirstOrDefault() ?? DBNull.Value, "ProductId=d.ProductId", "InvGroupId=d.InvGroupId"));
             Define("viewHeldSalesDetail", "Transaction", "t").Join("TransactionType", "tt", "t.TransactionTypeId", "tt.Id")
                 .Join("Customer", "Customer", "t.CustomerCode", "Customer.CustomerCode").Map("TransactionType", "t.TransactionTypeId")
                 .Where(read => Text(read("t", "TransactionStatus")) == "Held" || Text(read("t", "TransactionStatus")) == "Recalled");
