@@ -408,7 +408,7 @@ namespace POS25.Tests
 
         // With the second screen on, the Classic customer display the main window keeps (a second
         // monitor's) shows the lines scanned and the total as they change, and, by the seed's pole
-        // display settings, the customer picked; the Modern screen's pole display each line once.
+        // display settings, the cashier and the customer picked; the Modern screen's pole display each line once.
         [Fact]
         public void TheCustomerDisplayShowsTheLinesTheTotalAndTheCustomer()
         {
@@ -431,6 +431,7 @@ namespace POS25.Tests
                 Assert.Equal(TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").Total.ToString("C"), TestSession.Field<LabelControl>(display, "lblTotal").Text);
                 Assert.Equal(159.97m.ToString("C"), TestSession.Field<LabelControl>(display, "lblSubtotalBeforTax").Text);
                 Assert.Equal("Jordan", TestSession.Field<LabelControl>(display, "lblFirstName").Text);
+                Assert.Equal("Morgan", TestSession.Field<LabelControl>(display, "lblCashier").Text);
             }
 
             // The Modern screen's pole display lists each line once as the cart grows.

@@ -378,6 +378,7 @@ namespace POS2_5.UserControls
             {
                 UpdatePoleDisplay?.Invoke(PoleDisplayActionEnums.UpdateTransNumber,
                     _vm.TransactionNumber);
+                UpdatePoleDisplay?.Invoke(PoleDisplayActionEnums.CustomerFacingDisplay_SetCashier, null);
                 if (_vm.SelectedCustomer != null)
                 {
                     UpdatePoleDisplay?.Invoke(PoleDisplayActionEnums.UpdateSelectedCustomer,
