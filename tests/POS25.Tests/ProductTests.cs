@@ -102,7 +102,7 @@ namespace POS25.Tests
         }
 
         // The catalog's Update button opens the product; a new price saved there is the stored
-        // product's price, and the change is audited.
+        // product's price, and the change is audited; the catalog row shows it and the MSRP.
         [Fact]
         public void APriceUpdatedFromTheCatalogIsStored()
         {
@@ -130,10 +130,12 @@ namespace POS25.Tests
             Assert.Equal(29.99m, Stored<Product>(ProductDataRow.IdEntityColumn, 4L).Single().Price);
             PriceChangeAudit audit = Stored<PriceChangeAudit>(PriceChangeAuditDataRow.ProductIdEntityColumn, 4L).Single();
             Assert.Equal(29.99m, audit.ResultingFieldValue);
+            ProductViewModel row = TestSession.Field<ViewProductsCatalogViewModel>(catalog, "_vm").ProductCatalog.Single(p => p.ProductId == 4L);
+            Assert.Equal(new[] { 29.99m, 34.99m }, new[] { row.CatalogPrice, row.MSRP });
         }
 
         // The product screen's pickers name the product's department, category (among its
-        // department's) and vendor.
+        // department's), vendor and status.
         [Fact]
         public void TheProductsPickersNameItsChoices()
         {
@@ -143,12 +145,12 @@ namespace POS25.Tests
             TestSession.Answer<AddProduct>(form =>
             {
                 WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
-                shown = new[] { "lookupDepartments", "lookupCategory", "lookupVendor" }.Select(n => TestSession.Field<LookUpEdit>(form, n).Text).ToArray();
+                shown = new[] { "lookupDepartments", "lookupCategory", "lookupVendor", "lookupProductStatus" }.Select(n => TestSession.Field<LookUpEdit>(form, n).Text).ToArray();
                 form.Close();
             });
             Click(catalog, "btnUpdateProduct");
 
-            Assert.Equal(new[] { "Apparel", "Tops", "Prairie Apparel Co" }, shown);
+            Assert.Equal(new[] { "Apparel", "Tops", "Prairie Apparel Co", "Active" }, shown);
         }
 
         // The product screen's "+" on Sub Category adds one under the product's category: it is

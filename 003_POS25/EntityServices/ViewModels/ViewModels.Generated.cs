@@ -1149,6 +1149,8 @@ namespace EntityServices.ViewModels
         public ProductStatusViewModel(object item)
         {
             CopyFrom(item);
+            if (item is ProductStatus status)
+                DisplayName = status.Name;
         }
 
         public string DisplayName { get; set; }

@@ -427,6 +427,9 @@ namespace POS2_5.Products
             bsImages.DataSource = Images;
             bsProductStatuses.DataSource = ProductStatuses;
             progressPanel1.Hide();
+            // A product being updated keeps its own status, department and category.
+            if (_isUpdate)
+                return;
             // Defaults come from fixed display text. If no status is named "CORE" or no department
             // is described as "DEFAULT", the editor is left empty.
             lookupProductStatus.EditValue = ProductStatuses.FirstOrDefault(i => i.DisplayName.Equals("CORE"))?.Id;

@@ -93,6 +93,8 @@ namespace POS2_5.ViewModels
             if (invStoreQty != null && !invStoreQty.IsNullEntity)
                 AvailableQuantity = IsUOM ? invStoreQty?.UOMStoreQty ?? 0 : invStoreQty?.StoreQuantity ?? 0;
             AverageCost = product.AverageCost;
+            MSRP = product.Msrp;
+            CatalogPrice = product.Price;
             PrimaryImage = product.PrimaryImageUrl;
         }
 
