@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Net.Configuration;
 using System.Windows.Forms;
 using EntityServices.Enums;
@@ -29,6 +30,8 @@ namespace POS25.Tests
             Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
                 global.Employee, global.CurrentCashier, "Complete", (int)TransactionTypeEnums.Sale, "S1001");
             sale.CustomerCode = 1;
+            sale.Subtotal = 13.99m;
+            sale.Taxes = 1.00m;
             TenderType cash = global.GetTenderType("CASH");
             ReceiptTender.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, global.Workstation.WorkstationId,
                 global.Employee.EmployeeId, sale.Id, cash.Id, cash.TenderType, 14.99m);
@@ -52,6 +55,14 @@ namespace POS25.Tests
                 // The receipt goes as a PDF attachment ("%PDF-" in base64).
                 Assert.Contains("content-type: application/pdf; name=Receipt.pdf", message, StringComparison.OrdinalIgnoreCase);
                 Assert.Contains("JVBERi0", message);
+                // The receipt report shows the sale's customer, subtotal and tax.
+                using (var receipt = ReceiptPrinterTools.BuildReceipt(new System.Collections.Generic.List<EntityServices.ViewModels.TransactionViewModel> { ReceiptPrinterTools.BuildReceiptPrintViewModel(sale.Id) },
+                    true, LoggingService.Instance, global.ExCoreInfo, global.CompanyLabel).Report)
+                {
+                    receipt.CreateDocument();
+                    var header = receipt.Bands.OfType<DevExpress.XtraReports.UI.DetailBand>().Single().Controls.Cast<DevExpress.XtraReports.UI.XRControl>();
+                    Assert.Equal(new[] { "Jordan Avery", "13.99", "1.00" }, new[] { "lblCustomerName", "lblSubtotal", "lblTaxes" }.Select(n => header.Single(c => c.Name == n).Text));
+                }
             }
             finally
             {

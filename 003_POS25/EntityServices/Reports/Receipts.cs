@@ -41,7 +41,7 @@ namespace EntityServices.Reports
                 header.Controls.Add(Bound("StoreName", 0, 108, width));
             Bands.Add(header);
             // A pick ticket is dated by its order's start; every receipt lists its lines in a band of their own.
-            foreach (var field in new[] { "TransactionNumber", pickTicket ? "StartDate" : "EndDate", "CustomerName", "SubTotal", "TotalDiscounts", "TotalTax", "Total",
+            foreach (var field in new[] { "TransactionNumber", pickTicket ? "StartDate" : "EndDate", "CustomerName", "Subtotal", "TotalDiscounts", "Taxes", "Total",
                 "TotalPayments", "AmountDue", "Notes" })
                 AddLine(field);
             _barcode.ExpressionBindings.Add(new ExpressionBinding("Text", "[TransactionNumber]"));

@@ -287,6 +287,7 @@ namespace EntityServices.ViewModels
             Flags = new List<bool> { showConsolidated, loadChildren, isReturn };
             TransactionType = transaction?.TransactionType.Display;
             CustomerEmail = transaction?.Customer.Email;
+            CustomerName = transaction?.Customer.FullName;
             if (loadChildren && transaction != null && !transaction.IsNullEntity)
             {
                 AddRows(transaction.TransactionDetails);

@@ -3021,6 +3021,12 @@ namespace EntityServices.ViewModels
 
         public decimal Total { get; set; }
 
+        public decimal Subtotal { get; set; }
+
+        public decimal TotalDiscounts { get; set; }
+
+        public decimal Taxes { get; set; }
+
         public decimal TotalPayments { get; set; }
 
         public decimal AmountDue { get; set; }
