@@ -3023,6 +3023,12 @@ namespace EntityServices.ViewModels
 
         public decimal Total { get; set; }
 
+        public decimal Subtotal { get; set; }
+
+        public decimal TotalDiscounts { get; set; }
+
+        public decimal Taxes { get; set; }
+
         public decimal TotalPayments { get; set; }
 
         public decimal AmountDue { get; set; }
