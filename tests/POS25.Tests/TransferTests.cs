@@ -133,8 +133,8 @@ namespace POS25.Tests
         }
 
         // DAMAGED / DEFECTIVE: two flannel shirts added as defective are listed with their SKU and
-        // description; all selected and sent to River Road, they leave the store's defective stock
-        // on a defective transfer, audited against the shirt's stock row.
+        // description, each unit with its SKU and reason; all selected and sent to River Road, they
+        // leave the store's defective stock on a defective transfer, audited against the shirt's stock row.
         [Fact]
         public void DefectiveShirtsAreListedAndSentToAnotherStore()
         {
@@ -145,6 +145,7 @@ namespace POS25.Tests
             {
                 TestSession.Field<TextEdit>(form, "txtSku").Text = "1002";
                 TestSession.Field<SpinEdit>(form, "spinQuantity").EditValue = 2m;
+                TestSession.Field<TextEdit>(form, "txtReason").Text = "torn seam";
                 TestSession.Click(form, "OK");
             });
             TestSession.Click(screen, "Add Defective Products");
@@ -153,6 +154,7 @@ namespace POS25.Tests
 
             EntityServices.ViewModels.DamagedOrDefectiveViewModel row = Assert.Single(listed.DefectiveProducts);
             Assert.Equal(("1002", "Flannel Shirt", 2m), (row.Sku, row.Description, row.Quantity));
+            Assert.All(row.DefectiveItems, i => Assert.Equal((row.SkuExtended, "torn seam"), (i.SkuExtended, i.Comment)));
 
             TestSession.Click(screen, "Select All");
             TestSession.Answer<WarehouseSelection>(form => TestSession.Click(form, "OK"));

@@ -393,6 +393,9 @@ namespace EntityServices.ViewModels
             CopyFrom(defectiveItem);
             // A defective item is one unit, or its UOM quantity for a product sold by measure.
             Quantity = defectiveItem.UOMQty > 0 ? defectiveItem.UOMQty : 1;
+            // The detail rows show the product's SKU and the reason the item was recorded with.
+            SkuExtended = defectiveItem.Product.SkuExtended;
+            Comment = defectiveItem.ReturnReason;
         }
 
         /// <summary>The defective-item row this line was built from.</summary>

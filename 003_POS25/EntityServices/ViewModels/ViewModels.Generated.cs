@@ -513,6 +513,10 @@ namespace EntityServices.ViewModels
         public decimal Quantity { get; set; }
 
         public bool Selected { get; set; }
+
+        public string SkuExtended { get; set; }
+
+        public string Comment { get; set; }
     }
 
     public partial class DepartmentSalesViewModel : BaseViewModel

@@ -32,6 +32,7 @@ namespace RT2_5.Models
         public string ReturnReason { get { return GetColumnValue<string>(ReturnReasonEntityColumn); } set { SetColumnValue(ReturnReasonEntityColumn, value); } }
         public long SerialNumberId { get { return GetColumnValue<long>(SerialNumberIdEntityColumn); } set { SetColumnValue(SerialNumberIdEntityColumn, value); } }
         public decimal UOMQty { get { return GetColumnValue<decimal>(UOMQtyEntityColumn); } set { SetColumnValue(UOMQtyEntityColumn, value); } }
+        public Product Product { get { return GetParent<Product>(ProductIdEntityColumn); } }
     }
 
     public class DefectiveItem : DefectiveItemDataRow
