@@ -214,6 +214,7 @@ namespace POS2_5
                     ClearModernPoleDisplay();
                     break;
 
+                case PoleDisplayActionEnums.UpdateTransNumber:
                 case PoleDisplayActionEnums.CustomerFacingDisplay_SetTransactionNumber:
                     CustomerFacingDisplay_Show();
 

@@ -432,6 +432,7 @@ namespace POS25.Tests
                 Assert.Equal(159.97m.ToString("C"), TestSession.Field<LabelControl>(display, "lblSubtotalBeforTax").Text);
                 Assert.Equal("Jordan", TestSession.Field<LabelControl>(display, "lblFirstName").Text);
                 Assert.Equal("Morgan", TestSession.Field<LabelControl>(display, "lblCashier").Text);
+                Assert.Equal(TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").TransactionNumber, TestSession.Field<LabelControl>(display, "lblTransactionNum").Text);
             }
 
             // The Modern screen's pole display lists each line once as the cart grows.
