@@ -132,6 +132,7 @@ namespace POS25.Tests
             Assert.Equal(29.99m, audit.ResultingFieldValue);
             ProductViewModel row = TestSession.Field<ViewProductsCatalogViewModel>(catalog, "_vm").ProductCatalog.Single(p => p.ProductId == 4L);
             Assert.Equal(new[] { 29.99m, 34.99m }, new[] { row.CatalogPrice, row.MSRP });
+            Assert.Equal("Prairie Apparel Co", row.PrimaryVendor);
         }
 
         // The product screen's pickers name the product's department, category (among its

@@ -95,6 +95,8 @@ namespace POS2_5.ViewModels
             AverageCost = product.AverageCost;
             MSRP = product.Msrp;
             CatalogPrice = product.Price;
+            MinAdvertisedPrice = product.MinAdvertisedPrice;
+            PrimaryVendor = product.PrimaryVendor;
             PrimaryImage = product.PrimaryImageUrl;
         }
 
