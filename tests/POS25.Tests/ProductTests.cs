@@ -273,63 +273,6 @@ namespace POS25.Tests
             Assert.Equal(3, Stored<InvStoreQty>(InvStoreQtyDataRow.ProductIdEntityColumn, 4L).Single(q => q.InvGroupId == 1).StoreQuantity);
         }
 
-        // The hub's Damaged / Defective screen: two damaged units of a product recorded there are
-        // listed against it.
-        [Fact]
-        public void DamagedUnitsRecordedAreListed()
-        {
-            POSMain main = LogIn(out Panel dock);
-            TestSession.Send(main, POS_ScreenChangeEnums.InventoryManagement);
-            Click(dock.Controls.OfType<InventoryManagementOptions>().Single(), "DAMAGED / DEFECTIVE");
-            ManageDamagedOrDefective screen = dock.Controls.OfType<ManageDamagedOrDefective>().Single();
-            TestSession.Answer<AddDefectiveOrDamagedProducts>(form =>
-            {
-                TestSession.Field<TextEdit>(form, "txtSku").Text = "1002";
-                TestSession.Field<SpinEdit>(form, "spinQuantity").EditValue = 2m;
-                TestSession.Field<TextEdit>(form, "txtReason").Text = "Torn seam";
-                Click(form, "OK");
-            });
-            BackgroundWorker worker = TestSession.Field<BackgroundWorker>(screen, "bgwGetDefective");
-            WaitFor(() => !worker.IsBusy);
-            Click(screen, "btnAddDefective");
-            WaitFor(() => !worker.IsBusy);
-
-            Assert.Equal(2, Stored<DefectiveItem>(DefectiveItemDataRow.ProductIdEntityColumn, 4L).Length);
-            var listed = TestSession.Field<List<EntityServices.ViewModels.DamagedOrDefectiveViewModel>>(screen, "_defective");
-            Assert.Equal(2m, listed.Single(p => p.ProductId == 4L).Quantity);
-        }
-
-        // Damaged units recorded and then sent to distribution: the transfer to the chosen store
-        // carries them, and they leave this store's defective stock.
-        [Fact]
-        public void DamagedUnitsSentToDistributionAreOnTheTransfer()
-        {
-            POSMain main = LogIn(out Panel dock);
-            TestSession.Send(main, POS_ScreenChangeEnums.InventoryManagement);
-            Click(dock.Controls.OfType<InventoryManagementOptions>().Single(), "DAMAGED / DEFECTIVE");
-            ManageDamagedOrDefective screen = dock.Controls.OfType<ManageDamagedOrDefective>().Single();
-            TestSession.Answer<AddDefectiveOrDamagedProducts>(form =>
-            {
-                TestSession.Field<TextEdit>(form, "txtSku").Text = "1002";
-                TestSession.Field<SpinEdit>(form, "spinQuantity").EditValue = 2m;
-                Click(form, "OK");
-            });
-            BackgroundWorker worker = TestSession.Field<BackgroundWorker>(screen, "bgwGetDefective");
-            WaitFor(() => !worker.IsBusy);
-            Click(screen, "btnAddDefective");
-            WaitFor(() => !worker.IsBusy);
-            Click(screen, "Select All");
-            TestSession.Answer<WarehouseSelection>(form => Click(form, "OK"));
-            TestSession.Answer<DevExpress.XtraPrinting.Preview.PrintPreviewFormEx>(preview => preview.Close());
-            Click(screen, "btnSendDefectiveToDistribution");
-            WaitFor(() => !worker.IsBusy);
-
-            TransferDefective sent = Stored<TransferDefective>(TransferDefectiveDataRow.SourceInvGroupIdEntityColumn, 1L).Single();
-            Assert.Equal(2L, sent.DestinationInvGroupId);
-            Assert.Equal(2, Stored<TransferDefectiveItem>(TransferDefectiveItemDataRow.ProductIdEntityColumn, 4L).Single().Quantity);
-            Assert.Equal(0, Stored<InvStoreQty>(InvStoreQtyDataRow.ProductIdEntityColumn, 4L).Single(q => q.InvGroupId == 1).DeffectiveQuantity);
-        }
-
         // The catalog's Print Labels opens the labels of the focused product; its Print prints them
         // through the report printing, so with no printer set up they land as a PDF.
         [Fact]

@@ -134,7 +134,7 @@ namespace POS25.Tests
 
         // DAMAGED / DEFECTIVE: two flannel shirts added as defective are listed with their SKU and
         // description, each unit with its SKU and reason; all selected and sent to River Road, they
-        // leave the store's defective stock on a defective transfer, audited against the shirt's stock row.
+        // leave the store's defective stock on a defective transfer that carries them, audited against the shirt's stock row.
         [Fact]
         public void DefectiveShirtsAreListedAndSentToAnotherStore()
         {
@@ -153,7 +153,7 @@ namespace POS25.Tests
             Wait(() => listed.DefectiveProducts?.Count == 1);
 
             EntityServices.ViewModels.DamagedOrDefectiveViewModel row = Assert.Single(listed.DefectiveProducts);
-            Assert.Equal(("1002", "Flannel Shirt", 2m), (row.Sku, row.Description, row.Quantity));
+            Assert.Equal(("1002", "Flannel Shirt", 2m, 2), (row.Sku, row.Description, row.Quantity, row.DefectiveItems.Count));
             Assert.All(row.DefectiveItems, i => Assert.Equal((row.SkuExtended, "torn seam"), (i.SkuExtended, i.Comment)));
 
             TestSession.Click(screen, "Select All");
@@ -163,6 +163,7 @@ namespace POS25.Tests
 
             TransferDefective sent = Assert.Single(Store().GetEntities<TransferDefective>(QueryStrategy.DataSourceOnly));
             Assert.Equal(River, sent.DestinationInvGroupId);
+            Assert.Equal(2, Assert.Single(Store().GetEntities<TransferDefectiveItem>(QueryStrategy.DataSourceOnly)).Quantity);
             Assert.Equal(0, Quantity(Main, 4).DeffectiveQuantity);
             Assert.Equal(Quantity(Main, 4).Id, Store().GetEntities<InvStoreQtyAudit>(QueryStrategy.DataSourceOnly).Single(a => a.DocType == "Transfer Defective").InvStoreQtyId);
         }
