@@ -433,6 +433,9 @@ namespace POS25.Tests
                 Assert.Equal("Jordan", TestSession.Field<LabelControl>(display, "lblFirstName").Text);
                 Assert.Equal("Morgan", TestSession.Field<LabelControl>(display, "lblCashier").Text);
                 Assert.Equal(TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").TransactionNumber, TestSession.Field<LabelControl>(display, "lblTransactionNum").Text);
+                // The next sale, as after a sale is completed or held, shows its own number.
+                typeof(PivotSalesScreen).GetMethod("ResetForNext", TestSession.Private).Invoke(sales, null);
+                Assert.Equal(TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").TransactionNumber, TestSession.Field<LabelControl>(display, "lblTransactionNum").Text);
             }
 
             // The Modern screen's pole display lists each line once as the cart grows.

@@ -443,7 +443,7 @@ namespace POS2_5.UserControls
             so_CustomerInfoWidget.ResetControl();
             if (_enableSecondScreenDisplay)
             {
-                UpdatePoleDisplay?.Invoke(PoleDisplayActionEnums.CustomerFacingDisplay_Reset, null);
+                UpdatePoleDisplay?.Invoke(PoleDisplayActionEnums.CustomerFacingDisplay_Reset, _vm.TransactionNumber);
             }
             UpdatePoleDisplayNow();
             SetLabelColor();
