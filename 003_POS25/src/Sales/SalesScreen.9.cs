@@ -988,11 +988,21 @@ namespace POS2_5.Sales
             }
             var gpm = GlobalPM.Instance;
             var arProduct = TechnicianFunctions.ConfirmDefaultArPaymentProduct(gpm.PersistenceManager, gpm.CompanyCode, gpm.Employee.EmployeeId, gpm.GetQueryStrategy(), LoggingService.Instance, gpm.ExCoreInfo);
-            AddItemToCart(arProduct.Id, 1M);
-            var line = _vm.CartItems.LastOrDefault(i => i.Id == arProduct.Id);
+            AddLineAtPrice(arProduct.Id, amount);
+        }
+
+        /// <summary>
+        /// A line of the product at the price given (an AR payment, a gift card issued or reloaded), set up first
+        /// by setUp, and the totals recalculated.
+        /// </summary>
+        private void AddLineAtPrice(long productId, decimal price, Action<SimpleCartItemViewModel> setUp = null)
+        {
+            AddItemToCart(productId, 1M);
+            var line = _vm.CartItems.LastOrDefault(i => i.Id == productId);
             if (line != null)
             {
-                line.Price = amount;
+                setUp?.Invoke(line);
+                line.Price = price;
                 line.SetOrUpdateEntityFields();
                 RecalculateTotals();
                 gvItems.RefreshData();
@@ -1024,17 +1034,11 @@ namespace POS2_5.Sales
             {
                 var gpm = GlobalPM.Instance;
                 var giftCard = TechnicianFunctions.ConfirmDefaultGiftCardProduct(gpm.PersistenceManager, gpm.CompanyCode, gpm.Employee.EmployeeId, gpm.GetQueryStrategy(), LoggingService.Instance, gpm.ExCoreInfo);
-                AddItemToCart(giftCard.Id, 1M);
-                var line = _vm.CartItems.LastOrDefault(i => i.Id == giftCard.Id);
-                if (line != null)
+                AddLineAtPrice(giftCard.Id, amount, line =>
                 {
                     line.Description = description;
                     line.EpsCardResponse = card;
-                    line.Price = amount;
-                    line.SetOrUpdateEntityFields();
-                    RecalculateTotals();
-                    gvItems.RefreshData();
-                }
+                });
             });
             FocusBarcode();
         }
