@@ -234,12 +234,12 @@ namespace POS25.Tests
         }
 
         // The pick-a-customer dialog lists the customers by name with their primary address, a customer edited
-        // since it was last opened once.
+        // since it was last opened once; picking one shows its address.
         [Fact]
         public void ThePickACustomerDialogListsCustomersByName()
         {
             CustomerListWrapper list = OpenList(LogIn(out Panel dock), dock);
-            PickList();
+            PickList(out _);
             Search(list, "Riley");
             TestSession.Answer<AddOrUpdateCustomer>(form =>
             {
@@ -248,14 +248,15 @@ namespace POS25.Tests
             });
             Click(typeof(CustomerListWrapper), list, "btnEditCustomer_Click");
 
-            RT_CoreUi.ViewModels.CustomerViewModel[] customers = PickList();
+            RT_CoreUi.ViewModels.CustomerViewModel[] customers = PickList(out string address);
             Assert.Equal(new[] { "Jordan Avery", "Riley Brooks", "Sam Carter" }, customers.Select(c => c.FullName).OrderBy(n => n));
             RT_CoreUi.ViewModels.CustomerViewModel riley = customers.Single(c => c.CustomerCode == 2);
             Assert.Equal(("217-555-0199", "48 Elm Avenue", "Springfield", "IL", "62702"), (riley.Phone, riley.PrimaryAddress1, riley.PrimaryCity, riley.PrimaryState, riley.PrimaryZip));
+            Assert.Equal("48 Elm Avenue , Springfield,IL 62702", address);
         }
 
-        // The customers the pick-a-customer dialog lists, once loaded.
-        private static RT_CoreUi.ViewModels.CustomerViewModel[] PickList()
+        // The customers the pick-a-customer dialog lists, once loaded, and its Address label once Riley Brooks is picked.
+        private static RT_CoreUi.ViewModels.CustomerViewModel[] PickList(out string address)
         {
             using (SelectCustomerPrompt prompt = new SelectCustomerPrompt())
             {
@@ -265,6 +266,8 @@ namespace POS25.Tests
                     Application.DoEvents();
                 }
 
+                TestSession.Field<SearchLookUpEdit>(prompt, "searchLookupCustomer").EditValue = 2L;
+                address = TestSession.Field<LabelControl>(prompt, "lblAddress").Text;
                 return prompt.Customers.ToArray();
             }
         }

@@ -31,6 +31,10 @@ namespace RT_CoreUi.ViewModels
             PrimaryCity = item.City;
             PrimaryState = item.State;
             PrimaryZip = item.Zip;
+            // The row's address is the customer's primary address; a customer without one has none.
+            Addresses = new ObservableCollection<CustomerAddressViewModel>();
+            if (item.Address1 != null)
+                Addresses.Add(new CustomerAddressViewModel(item, item.FullName) { IsPrimary = true });
         }
 
         /// <summary>The name a customer list shows: the full name, or the company when there is none.</summary>
