@@ -433,6 +433,17 @@ namespace POS25.Tests
                 Assert.Equal("Jordan", TestSession.Field<LabelControl>(display, "lblFirstName").Text);
                 Assert.Equal("Morgan", TestSession.Field<LabelControl>(display, "lblCashier").Text);
                 Assert.Equal(TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").TransactionNumber, TestSession.Field<LabelControl>(display, "lblTransactionNum").Text);
+                // Each cell of a line is drawn in its place inside the line, none at the list's corner,
+                // and the line's price at its right end.
+                ListBoxControl list = TestSession.Field<ListBoxControl>(display, "listCartItems");
+                System.Drawing.Rectangle line = list.GetItemRectangle(2);
+                using (System.Drawing.Bitmap drawn = new System.Drawing.Bitmap(list.Width, line.Bottom))
+                {
+                    using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(drawn))
+                        typeof(ListBoxControl).GetMethod("OnDrawItem", TestSession.Private).Invoke(list, new object[] { new DrawItemEventArgs(graphics, list.Font, line, 2, DrawItemState.None) });
+                    Assert.DoesNotContain(Enumerable.Range(0, drawn.Width * line.Top), i => drawn.GetPixel(i % drawn.Width, i / drawn.Width).A != 0);
+                    Assert.Contains(Enumerable.Range(0, 20 * line.Height), i => drawn.GetPixel(line.Right - 20 + i % 20, line.Top + i / 20).ToArgb() != list.BackColor.ToArgb());
+                }
                 // The next sale, as after a sale is completed or held, shows its own number.
                 typeof(PivotSalesScreen).GetMethod("ResetForNext", TestSession.Private).Invoke(sales, null);
                 Assert.Equal(TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").TransactionNumber, TestSession.Field<LabelControl>(display, "lblTransactionNum").Text);

@@ -147,15 +147,21 @@ namespace DevExpress.XtraEditors.TableLayout
                 fixedHeight += (int)Rows[i].Length.Value;
             for (int i = 0; i < rowCount; i++)
                 rowHeights[i] = Rows.Count == 0 ? bounds.Height : fixedHeight <= 0 ? bounds.Height / rowCount : (int)(bounds.Height * (Rows[i].Length.Value / fixedHeight));
+            int[] columnWidths = new int[Columns.Count];
+            int fixedWidth = 0;
+            for (int i = 0; i < Columns.Count; i++)
+                fixedWidth += (int)Columns[i].Length.Value;
+            for (int i = 0; i < Columns.Count; i++)
+                columnWidths[i] = fixedWidth <= 0 ? bounds.Width / Columns.Count : (int)(bounds.Width * (Columns[i].Length.Value / fixedWidth));
             foreach (var element in Elements)
             {
                 if (!element.Visible)
                     continue;
                 int x = bounds.X, width = 0;
                 for (int c = 0; c < Columns.Count && c < element.ColumnIndex; c++)
-                    x += (int)Columns[c].Length.Value;
+                    x += columnWidths[c];
                 for (int c = element.ColumnIndex; c < element.ColumnIndex + element.ColumnSpan && c < Columns.Count; c++)
-                    width += (int)Columns[c].Length.Value;
+                    width += columnWidths[c];
                 if (Columns.Count == 0)
                     width = bounds.Width;
                 int y = bounds.Y, height = 0;
