@@ -91,13 +91,24 @@ namespace POS25.Tests
         }
 
         // The workstation's speed menu: a tile tapped on the Classic screen's menu is added as a
-        // priced line; on the Modern screen the speed-menu tab carries the same tile.
+        // priced line (a product whose status is not allowed on sales, scanned there, is refused);
+        // on the Modern screen the speed-menu tab carries the same tile.
         [Fact]
         public void ASpeedMenuTileAddsItsProductOnBothScreens()
         {
             PivotSalesScreen sales = OpenSales();
+            PersistenceManager pm = GlobalPM.Instance.PersistenceManager;
+            ProductStatus salesOrdersOnly = pm.CreateEntity<ProductStatus>();
+            salesOrdersOnly.Id = 2;
+            salesOrdersOnly.AllowOnSalesOrder = true;
+            pm.AddEntity(salesOrdersOnly);
+            pm.GetEntities<Product>(QueryStrategy.Normal).Single(p => p.Id == 7).ProductStatusId = 2;
+            pm.SaveChanges();
             TestSession.Answer<SpeedMenuForm>(menu =>
             {
+                TestSession.Answer<ScanWarningPrompt>(warning => warning.Close());
+                TestSession.Field<TextEdit>(menu, "txtBarcode").Text = Boot;
+                Handler(menu, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Enter));
                 Tile(menu, "Flannel Shirt").PerformItemClick();
                 Click(TestSession.Field<SimpleButton>(menu, "btnAddItems"));
             });
@@ -193,25 +204,31 @@ namespace POS25.Tests
         }
 
         // Select Tax Rate in the manager's options is offered on a sale (the register sale is the
-        // Invoice type the options offer it for); the rate picked re-taxes the cart.
+        // Invoice type the options offer it for), and on the sale after a held one; the rate picked
+        // re-taxes the cart: the last rate on the first sale, the first (the store's) on the next.
         [Fact]
         public void SelectTaxRateRetaxesTheClassicSale()
         {
             PivotSalesScreen sales = OpenSales();
-            Scan(sales, Tee);
-            TestSession.Answer<ManagerOptions>(options =>
+            foreach (bool first in new[] { true, false })
             {
-                TestSession.Answer<SelectTaxRateForm>(form =>
+                Scan(sales, Tee);
+                TestSession.Answer<ManagerOptions>(options =>
                 {
-                    ListBox rates = TestSession.Field<ListBox>(form, "_rates");
-                    rates.SelectedIndex = rates.Items.Count - 1;
-                    TestSession.Click(form, "OK");
+                    TestSession.Answer<SelectTaxRateForm>(form =>
+                    {
+                        ListBox rates = TestSession.Field<ListBox>(form, "_rates");
+                        rates.SelectedIndex = first ? rates.Items.Count - 1 : 0;
+                        TestSession.Click(form, "OK");
+                    });
+                    TestSession.Click(options, "Select Tax Rate");
                 });
-                TestSession.Click(options, "Select Tax Rate");
-            });
-            Handler(sales, "btnManagers_Click");
+                Handler(sales, "btnManagers_Click");
 
-            Assert.Equal(1.27m, Assert.Single(Cart(sales)).Tax);
+                Assert.Equal(first ? 1.27m : 1.31m, Assert.Single(Cart(sales)).Tax);
+                Handler(sales, "btnHoldReceipt_Click");
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(sales, "bgwHoldReceipt").IsBusy && Cart(sales).Count == 0);
+            }
         }
 
         // A scanned age-restricted product asks for proof of age (declined, it is not added; a

@@ -75,7 +75,7 @@ namespace EntityServices.Enums
 
     public enum WorkOrderOriginEnum { Created, SalesOrderScreen }
 
-    public enum ZedTransactionTypeEnum { Sale, SalesOrder }
+    public enum ZedTransactionTypeEnum { Sale = 1, SalesOrder = 3 }
 
     public enum PoleDisplayActionEnums
     {

@@ -79,7 +79,7 @@ namespace POS2_5.ViewModels
             Transaction = null;
             TransactionCreated = false;
             TransactionType = "Sales";
-            TransactionTypeId = 0;
+            TransactionTypeId = 1L;
             CartItems.Clear();
             CouponsAppliedList.Clear();
             ShowProcessPromos = true;
