@@ -772,7 +772,7 @@ namespace POS25.Tests
         }
 
         // Types the text into the program's input box of that caption and presses OK.
-        private static void AnswerInput(string caption, string text)
+        internal static void AnswerInput(string caption, string text)
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>

@@ -166,7 +166,8 @@ namespace POS25.Tests
         }
 
         // On a sales-order workstation, the list's Add Work Order opens the sales-order screen for
-        // the customer with a new open work order on the order, again for the next one.
+        // the customer with a new open work order on the order (its serviced item shown on its
+        // tab), again for the next one.
         [Fact]
         public void AddWorkOrderOnASalesOrderWorkstationPutsANewWorkOrderOnTheOrder()
         {
@@ -184,6 +185,18 @@ namespace POS25.Tests
             Assert.Equal("OPEN", stored.WorkOrderStatus);
             Assert.Equal((long)POS_TransactionTypeEnums.SalesOrder, TestSession.Reconnect().GetEntities<Transaction>(new RdbQuery(typeof(Transaction)), QueryStrategy.DataSourceOnly)
                 .Single(t => t.Id == stored.TransactionId).TransactionTypeId);
+
+            // Its serviced item, the customer's bike chosen by id number, shows on its tab; completed, its history lists the turn-in.
+            SalesOrderScreen screen = _dock.Controls.OfType<SalesOrderScreen>().Single();
+            SalesScreenTests.AnswerInput("Select Serviced Item", "BK-5501");
+            Invoke(screen, "btnSelectServicedItem_Click", EventArgs.Empty);
+            Assert.Equal(("BK-5501", "Road bike"), (TestSession.Field<LabelControl>(screen, "lblServicedItemIdNumber").Text,
+                TestSession.Field<LabelControl>(screen, "lblServicedItemDesc1").Text));
+            WaitFor(() => !TestSession.Field<BackgroundWorker>(screen, "bgwServicedItemAudit").IsBusy);
+            Invoke(screen, "btnWoComplete_Click", EventArgs.Empty);
+            GridView history = TestSession.Field<GridView>(screen, "gvServicedItem");
+            WaitFor(() => history.RowCount == 1);
+            Assert.Equal("TurnIn", history.GetRowCellValue(0, "ActionTypeString"));
 
             // A second one in the same login opens a new sales-order screen with its own work order.
             TestSession.Send(_main, POS_ScreenChangeEnums.MainMenu);
