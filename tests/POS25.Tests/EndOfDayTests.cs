@@ -101,12 +101,7 @@ namespace POS25.Tests
             OpenSales(LogIn(out Panel dock), dock);
             CashSale(12.34m);
             GlobalPM global = GlobalPM.Instance;
-            Workstation other = global.PersistenceManager.CreateEntity<Workstation>();
-            other.WorkstationId = 2;
-            other.CompanyCode = global.CompanyCode;
-            other.InvGroupId = global.InvGroupId;
-            other.WorkstationName = "POS-02";
-            global.PersistenceManager.AddEntity(other);
+            Workstation other = global.PersistenceManager.GetEntities<Workstation>(QueryStrategy.Normal).Single(w => w.WorkstationName == "POS-02");
             Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, other, global.Employee,
                 global.Employee, "Complete", (int)TransactionTypeEnums.Sale, "POS-02-1");
             sale.Subtotal = sale.Total = 20m;

@@ -198,17 +198,16 @@ namespace POS25.Tests
             return condition();
         }
 
-        // Logs the clerk in on a kiosk workstation (startup has loaded the store's tax rate) whose
-        // speed menu is the seed's, waits for the menu, and goes on as a guest from the customer
-        // search that the kiosk opens when it loads.
+        // Logs the clerk in on the seed's kiosk workstation KIOSK-01 (startup has loaded the store's
+        // tax rate), waits for its speed menu, and goes on as a guest from the customer search that
+        // the kiosk opens when it loads.
         private static KioskUI OpenKiosk(out Panel dock)
         {
             TestSession.StartBehindLicence();
             POSMain main = new POSMain(IdeaBladeConfig.Instance);
             GlobalPM global = TestSession.StartBehindLicence();
             POSQuickRefreshCacheDataUtil.LoadInvGroup(global);
-            global.Workstation.ActiveSalesScreen = SalesScreenEnum.KioskSales;
-            global.Workstation.SpeedMenuId = 1;
+            POSQuickRefreshCacheDataUtil.LoadWorkstation(global, "KIOSK-01");
             dock = TestSession.Field<Panel>(main, "dockPanel");
             TestSession.Send(main, POS_ScreenChangeEnums.Login);
             Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "clerk", "clerk1"));

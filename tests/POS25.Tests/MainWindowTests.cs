@@ -84,7 +84,7 @@ namespace POS25.Tests
 
             Assert.Equal(new[] { "40 Column Receipt", "Letter Receipt" }, listed);
             Assert.Equal("Back Office Laser", TestSession.Reconnect().GetEntities<WorkstationPrinterLayout>(new RdbQuery(typeof(WorkstationPrinterLayout)))
-                .Single(l => l.PrinterLayoutId == global.Workstation.SalesReceiptLayoutId).PrinterName);
+                .Single(l => l.WorkstationId == global.Workstation.WorkstationId && l.PrinterLayoutId == global.Workstation.SalesReceiptLayoutId).PrinterName);
             Assert.Single(TimecardTests.Printed().Except(before), f => Path.GetFileName(f).StartsWith("TimecardChit40col-Back Office Laser"));
         }
 

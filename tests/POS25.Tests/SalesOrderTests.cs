@@ -16,6 +16,7 @@ using POS2_5.Prompts;
 using POS2_5.Sales;
 using POS2_5.TenderScreens;
 using POS2_5.UserControls;
+using POS2_5.Utilities;
 using POS2_5.ViewModels;
 using RT2_5.Models;
 using RT_CoreUi.Controls;
@@ -215,8 +216,6 @@ namespace POS25.Tests
         public void AnEstimateIsConvertedToASaleOnANewModernSalesScreen()
         {
             POSMain main = LogIn(out Panel dock);
-            GlobalPM.Instance.Workstation.ActiveSalesScreen = 1;
-            GlobalPM.Instance.Workstation.DrawerMustBeOpen = false;
             Send(main, POS_ScreenChangeEnums.Sales);
             Handler(dock.Controls.OfType<SalesScreen>().Single(), "btnMainMenu_Click", EventArgs.Empty);
             SaveEstimate(main, dock);
@@ -253,7 +252,7 @@ namespace POS25.Tests
             Assert.Equal("Road bike", byNumber.Description1);
             Assert.Equal("Avery", byNumber.LastName);
             var turnIn = Assert.Single(history);
-            Assert.Equal(new[] { "Main Street Store", "POS-01", "WO-77", "manager", "TurnIn" },
+            Assert.Equal(new[] { "Main Street Store", "POS-02", "WO-77", "manager", "TurnIn" },
                 new[] { turnIn.StoreName, turnIn.WorkstationName, turnIn.WorkOrderNum, turnIn.Username, turnIn.ActionTypeString });
             ChooseAvery(screen);
             Assert.Equal("BK-5501", Assert.Single(LookUp(screen, string.Empty, out _)).IdNumber);
@@ -271,7 +270,7 @@ namespace POS25.Tests
             main.Show();
             Send(main, POS_ScreenChangeEnums.Login);
             Assert.True(LoginTests.LogIn(dock.Controls.OfType<Login>().Single(), "manager", "manager1"));
-            global.Workstation.ActiveSalesOrderScreen = (long)POS_SaleScreenTypeEnums.ModernRT4;
+            POSQuickRefreshCacheDataUtil.LoadWorkstation(global, "POS-02");
 
             // A receipt printer this machine lacks: receipts print to files.
             global.Workstation.PrinterName = "Receipt";

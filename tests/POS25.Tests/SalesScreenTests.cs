@@ -119,7 +119,7 @@ namespace POS25.Tests
             Assert.Equal(34.99m, line.Price);
 
             POSMain main = TestSession.OpenMain(out Panel dock);
-            GlobalPM.Instance.Workstation.ActiveSalesScreen = 1;
+            POSQuickRefreshCacheDataUtil.LoadWorkstation(GlobalPM.Instance, "POS-02");
             TestSession.Send(main, POS_ScreenChangeEnums.Sales);
             SalesScreen modern = dock.Controls.OfType<SalesScreen>().Single();
             Handler(modern, "SalesScreen_Load");
@@ -133,7 +133,7 @@ namespace POS25.Tests
         public void ACouponCodeTakesTheCouponOffTheLine()
         {
             POSMain main = TestSession.OpenMain(out Panel dock);
-            GlobalPM.Instance.Workstation.ActiveSalesScreen = 1;
+            POSQuickRefreshCacheDataUtil.LoadWorkstation(GlobalPM.Instance, "POS-02");
             TestSession.Send(main, POS_ScreenChangeEnums.Sales);
             SalesScreen modern = dock.Controls.OfType<SalesScreen>().Single();
             Handler(modern, "SalesScreen_Load");
@@ -274,7 +274,7 @@ namespace POS25.Tests
         public void ShowAllStoresListsTheLinesStockByStore()
         {
             POSMain main = TestSession.OpenMain(out Panel dock);
-            GlobalPM.Instance.Workstation.ActiveSalesScreen = 1;
+            POSQuickRefreshCacheDataUtil.LoadWorkstation(GlobalPM.Instance, "POS-02");
             TestSession.Send(main, POS_ScreenChangeEnums.Sales);
             SalesScreen modern = dock.Controls.OfType<SalesScreen>().Single();
             Handler(modern, "SalesScreen_Load");
@@ -352,7 +352,7 @@ namespace POS25.Tests
         {
             POSMain main = TestSession.OpenMain(out Panel dock);
             Transaction past = PastSale(1, 3L);
-            GlobalPM.Instance.Workstation.ActiveSalesScreen = 1;
+            POSQuickRefreshCacheDataUtil.LoadWorkstation(GlobalPM.Instance, "POS-02");
             TestSession.Send(main, POS_ScreenChangeEnums.Sales);
             SalesScreen modern = dock.Controls.OfType<SalesScreen>().Single();
             Handler(modern, "SalesScreen_Load");
@@ -466,8 +466,9 @@ namespace POS25.Tests
                 Assert.Equal(TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").TransactionNumber, TestSession.Field<LabelControl>(display, "lblTransactionNum").Text);
             }
 
-            // The Modern screen's pole display lists each line once as the cart grows.
-            global.Workstation.ActiveSalesScreen = 1;
+            // On the seed's Modern workstation, its second screen on, the pole display lists each line once as the cart grows.
+            POSQuickRefreshCacheDataUtil.LoadWorkstation(global, "POS-02");
+            global.Workstation.EnableSecondScreenDisplay = true;
             using (Modern_PoleDisplay display = new Modern_PoleDisplay(settings))
             {
                 typeof(POSMain).GetField("_modern_PoleDisplay", TestSession.Private).SetValue(main, display);
@@ -566,7 +567,7 @@ namespace POS25.Tests
         {
             POSMain main = TestSession.OpenMain(out Panel dock);
             POSQuickRefreshCacheDataUtil.LoadInvGroup(GlobalPM.Instance);
-            GlobalPM.Instance.Workstation.ActiveSalesScreen = 1;
+            POSQuickRefreshCacheDataUtil.LoadWorkstation(GlobalPM.Instance, "POS-02");
             TestSession.Send(main, POS_ScreenChangeEnums.Sales);
             SalesScreen modern = dock.Controls.OfType<SalesScreen>().Single();
             Handler(modern, "SalesScreen_Load");

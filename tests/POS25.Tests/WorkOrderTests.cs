@@ -165,14 +165,14 @@ namespace POS25.Tests
             Assert.Equal(280, roll.PageWidth - roll.Margins.Left - roll.Margins.Right);
         }
 
-        // On a sales-order workstation, the list's Add Work Order opens the sales-order screen for
-        // the customer with a new open work order on the order (its serviced item shown on its
-        // tab), again for the next one.
+        // On the seed's sales-order workstation (POS-02), the list's Add Work Order opens the
+        // sales-order screen for the customer with a new open work order on the order (its
+        // serviced item shown on its tab), again for the next one.
         [Fact]
         public void AddWorkOrderOnASalesOrderWorkstationPutsANewWorkOrderOnTheOrder()
         {
             AllOpenWorkOrders list = OpenList();
-            GlobalPM.Instance.Workstation.ActiveSalesOrderScreen = (long)POS_SaleScreenTypeEnums.ModernRT4;
+            POSQuickRefreshCacheDataUtil.LoadWorkstation(GlobalPM.Instance, "POS-02");
             // Shown, its startup already passed, so the sales-order screen loads as it is docked.
             _main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), _main, "POSMain_Load");
             _main.Show();
