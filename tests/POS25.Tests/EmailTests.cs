@@ -70,14 +70,13 @@ namespace POS25.Tests
             }
         }
 
-        // Completing a Modern sale for a customer with an e-mail address, on a workstation that asks
-        // how to give the receipt: Email sends the receipt, as a PDF, to the customer.
+        // Completing a Modern sale for a customer with an e-mail address, on the seed's workstation,
+        // which asks how to give the receipt: Email sends the receipt, as a PDF, to the customer.
         [Fact]
         public void ACompletedModernSaleIsEmailedToItsCustomer()
         {
             GlobalPM global = TestSession.StartBehindLicence();
             Assert.True(LoginTests.LogIn(new Login(global.CompanyCode.ToString()), "clerk", "clerk1"));
-            global.Workstation.DefaultReceiptPrintAction = 1;
             global.Workstation.PrinterName = "Receipt";
             Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
                 global.Employee, global.CurrentCashier, "Tendering", (int)TransactionTypeEnums.Sale, "S1002");

@@ -386,6 +386,7 @@ namespace POS25.Tests
             Assert.Equal(sold.Id, line.OrigTransactionDetailId);
             Assert.Equal(-38.05m, TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").Total);
 
+            TestSession.Answer<RT_CoreUi.Forms.PrintEmailPrompt>(prompt => TestSession.Click(prompt, "No Receipt"));
             TestSession.Answer<TenderForm>(tender =>
             {
                 TestSession.Answer<RefundDepositForm>(refund =>
@@ -452,16 +453,16 @@ namespace POS25.Tests
         }
 
         // Two sales paid in cash on the Classic screen are numbered in turn after the workstation,
-        // and each is stored complete with its payments and audited; on a workstation that prints without
-        // asking (2, as the Modern screen reads it), each receipt prints and nothing is asked.
+        // and each is stored complete with its payments and audited; the seed's workstation asks (1) and
+        // Yes prints the first receipt; on one that prints without asking (2, as the Modern screen reads
+        // it), the second prints and nothing is asked.
         [Fact]
         public void ClassicSalesAreNumberedInTurnAndPaidInFull()
         {
             PivotSalesScreen sales = OpenSales();
-            GlobalPM.Instance.Workstation.DefaultReceiptPrintAction = 2;
             string printer = GlobalPM.Instance.Workstation.PrinterName = "Receipt" + Guid.NewGuid().ToString("N");
             List<string> asked = new List<string>();
-            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { asked.Add(e.Text); e.Result = DialogResult.No; };
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { asked.Add(e.Text); e.Result = DialogResult.Yes; };
             XtraMessageBox.Showing += answer;
             for (int i = 0; i < 2; i++)
             {
@@ -473,10 +474,11 @@ namespace POS25.Tests
                     Handler(tender, "btnAccept_Click");
                 });
                 Handler(sales, "btnTender_Click");
+                GlobalPM.Instance.Workstation.DefaultReceiptPrintAction = 2;
             }
 
             XtraMessageBox.Showing -= answer;
-            Assert.Empty(asked);
+            Assert.Equal(new[] { "Print Receipt?" }, asked);
             string folder = System.Configuration.ConfigurationManager.AppSettings["PrinterOutputFolder"] ?? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "POS25-printer");
             Assert.Equal(2, System.IO.Directory.GetFiles(folder, "*" + printer + "*.pdf").Length);
             Transaction[] stored = Stored<Transaction>("WorkstationId", 1L);
@@ -685,10 +687,11 @@ namespace POS25.Tests
             widget.GetType().GetMethod("LookUpCustomer_CloseUp", TestSession.Private).Invoke(widget, new object[] { null, new CloseUpEventArgs(customerCode) });
         }
 
-        // Tender: CASH, Exact, ACCEPT; returns the sale as stored.
+        // Tender: CASH, Exact, ACCEPT, No Receipt; returns the sale as stored.
         private static Transaction TenderInCash(PivotSalesScreen sales)
         {
             long id = TestSession.Field<PivotSalesScreenViewModel>(sales, "_vm").Transaction?.Id ?? 0;
+            TestSession.Answer<RT_CoreUi.Forms.PrintEmailPrompt>(prompt => TestSession.Click(prompt, "No Receipt"));
             TestSession.Answer<TenderForm>(tender =>
             {
                 TestSession.Answer<CashTenderForm>(cash => Click(TestSession.Field<SimpleButton>(cash, "btnExact")));
