@@ -424,7 +424,7 @@ namespace POS25.Tests
             Assert.Equal(9m, store.GetEntities<InvStoreQty>(QueryStrategy.DataSourceOnly).Single(q => q.InvGroupId == 1 && q.ProductId == 4).StoreQuantity);
         }
 
-        // With the second screen on, the Classic customer display the main window keeps (a second
+        // With the seed's second screen on, the Classic customer display the main window keeps (a second
         // monitor's) shows the lines scanned and the total as they change, and, by the seed's pole
         // display settings, the cashier and the customer picked; the Modern screen's pole display each line once.
         [Fact]
@@ -433,7 +433,6 @@ namespace POS25.Tests
             POSMain main = TestSession.OpenMain(out Panel dock);
             GlobalPM global = GlobalPM.Instance;
             global.Workstation.DrawerMustBeOpen = false;
-            global.Workstation.EnableSecondScreenDisplay = true;
             PoleDisplaySettings settings = new PoleDisplaySettingsService().GetByCompanyCode(global.PersistenceManager, global.CompanyCode, LoggingService.Instance,
                 global.GetQueryStrategy(), global.LoggingLevel).Single();
             using (POS2_5.PoleDisplay.CustomerFacingDisplay display = new POS2_5.PoleDisplay.CustomerFacingDisplay(settings))
@@ -469,7 +468,6 @@ namespace POS25.Tests
 
             // On the seed's Modern workstation, its second screen on, the pole display lists each line once as the cart grows.
             POSQuickRefreshCacheDataUtil.LoadWorkstation(global, "POS-02");
-            global.Workstation.EnableSecondScreenDisplay = true;
             using (Modern_PoleDisplay display = new Modern_PoleDisplay(settings))
             {
                 typeof(POSMain).GetField("_modern_PoleDisplay", TestSession.Private).SetValue(main, display);
