@@ -20,10 +20,10 @@ namespace POS2_5.EpsClasses
         /// <summary>
         /// The gift card options on the prepaid processor: a card issued or reloaded for the amount the clerk keys, or
         /// a card's balance. An approved issue or reload goes to addLine with its line's description ("Gift Card Issue
-        /// " or "Gift Card Reload " and the card's last four), the amount approved and the card's response, so the sale
-        /// takes the money.
+        /// " or "Gift Card Reload " and the card's last four), the amount approved and the card's response, with the id
+        /// of the company's gift card product that the line sells, so the sale takes the money.
         /// </summary>
-        public static void ProcessOptions(string docName, Action<string, decimal, EpsCardResponse> addLine)
+        public static void ProcessOptions(string docName, Action<long, string, decimal, EpsCardResponse> addLine)
         {
             using (var prompt = new PrePaidSalesPrompt())
             {
@@ -43,7 +43,10 @@ namespace POS2_5.EpsClasses
                 }
                 if (card?.Code == "1" && decimal.TryParse(card.Amount, out var amount))
                 {
-                    addLine($"Gift Card {option} {card.CardNumLast4}", amount, card);
+                    var gpm = GlobalPM.Instance;
+                    var giftCard = EntityServices.Utilities.TechnicianFunctions.ConfirmDefaultGiftCardProduct(gpm.PersistenceManager, gpm.CompanyCode, gpm.Employee.EmployeeId,
+                        gpm.GetQueryStrategy(), EntityServices.Services.LoggingService.Instance, gpm.ExCoreInfo);
+                    addLine(giftCard.Id, $"Gift Card {option} {card.CardNumLast4}", amount, card);
                 }
             }
         }

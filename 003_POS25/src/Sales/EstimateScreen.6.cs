@@ -1045,11 +1045,9 @@ namespace POS2_5.Sales
 
         private void ProcessPrePaidOptions()
         {
-            PrePaidSalesPrompt.ProcessOptions(_transaction?.TransactionNumber, (description, amount, card) =>
+            PrePaidSalesPrompt.ProcessOptions(_transaction?.TransactionNumber, (giftCardId, description, amount, card) =>
             {
-                var gpm = GlobalPM.Instance;
-                var giftCard = TechnicianFunctions.ConfirmDefaultGiftCardProduct(gpm.PersistenceManager, gpm.CompanyCode, gpm.Employee.EmployeeId, gpm.GetQueryStrategy(), LoggingService.Instance, gpm.ExCoreInfo);
-                AddLineAtPrice(giftCard.Id, amount, line =>
+                AddLineAtPrice(giftCardId, amount, line =>
                 {
                     line.Description = description;
                     line.EpsCardResponse = card;

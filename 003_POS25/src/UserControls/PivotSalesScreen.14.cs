@@ -653,11 +653,9 @@ namespace POS2_5.UserControls
         /// </summary>
         private void ProcessPrePaidOptions()
         {
-            PrePaidSalesPrompt.ProcessOptions(_vm.TransactionNumber, (description, amount, card) =>
+            PrePaidSalesPrompt.ProcessOptions(_vm.TransactionNumber, (giftCardId, description, amount, card) =>
             {
-                var gpm = GlobalPM.Instance;
-                var giftCard = TechnicianFunctions.ConfirmDefaultGiftCardProduct(gpm.PersistenceManager, gpm.CompanyCode, gpm.Employee.EmployeeId, gpm.GetQueryStrategy(), LoggingService.Instance, gpm.ExCoreInfo);
-                var line = AddProductToCart(giftCard.Id, 1).FirstOrDefault();
+                var line = AddProductToCart(giftCardId, 1).FirstOrDefault();
                 if (line != null)
                 {
                     line.Description = description;
