@@ -1,6 +1,7 @@
 // Stands in for the DevExpress WinForms suite (list boxes and item templates of DevExpress.XtraEditors).
 using System;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -137,22 +138,20 @@ namespace DevExpress.XtraEditors.TableLayout
         public Collection<TableRowDefinition> Rows { get; } = new Collection<TableRowDefinition>();
         public Collection<TemplatedItemElement> Elements { get; } = new Collection<TemplatedItemElement>();
 
+        // Each length's share of the total; equal shares when no length is set.
+        static int[] Shares(double[] lengths, int total)
+        {
+            int sum = lengths.Sum(l => (int)l);
+            return lengths.Select(l => sum <= 0 ? total / lengths.Length : (int)(total * (l / sum))).ToArray();
+        }
+
         internal void Draw(Graphics graphics, Rectangle bounds, object item, Font font, Color fore, bool selected)
         {
             var properties = TypeDescriptor.GetProperties(item);
-            int rowCount = Math.Max(1, Rows.Count);
-            int[] rowHeights = new int[rowCount];
-            int fixedHeight = 0;
-            for (int i = 0; i < Rows.Count; i++)
-                fixedHeight += (int)Rows[i].Length.Value;
-            for (int i = 0; i < rowCount; i++)
-                rowHeights[i] = Rows.Count == 0 ? bounds.Height : fixedHeight <= 0 ? bounds.Height / rowCount : (int)(bounds.Height * (Rows[i].Length.Value / fixedHeight));
-            int[] columnWidths = new int[Columns.Count];
-            int fixedWidth = 0;
-            for (int i = 0; i < Columns.Count; i++)
-                fixedWidth += (int)Columns[i].Length.Value;
-            for (int i = 0; i < Columns.Count; i++)
-                columnWidths[i] = fixedWidth <= 0 ? bounds.Width / Columns.Count : (int)(bounds.Width * (Columns[i].Length.Value / fixedWidth));
+            // Rows share the item's height and columns its width, each by its length; no rows is one row of the whole height.
+            int[] rowHeights = Rows.Count == 0 ? new[] { bounds.Height } : Shares(Rows.Select(r => r.Length.Value).ToArray(), bounds.Height);
+            int[] columnWidths = Shares(Columns.Select(c => c.Length.Value).ToArray(), bounds.Width);
+            int rowCount = rowHeights.Length;
             foreach (var element in Elements)
             {
                 if (!element.Visible)
