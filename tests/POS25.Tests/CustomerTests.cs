@@ -234,7 +234,8 @@ namespace POS25.Tests
         }
 
         // The pick-a-customer dialog lists the customers by name with their primary address, a customer edited
-        // since it was last opened once; picking one shows its address.
+        // since it was last opened once; picking one shows its address. A customer without an address, picked after
+        // one with an address, shows the designer's "--" again.
         [Fact]
         public void ThePickACustomerDialogListsCustomersByName()
         {
@@ -248,15 +249,25 @@ namespace POS25.Tests
             });
             Click(typeof(CustomerListWrapper), list, "btnEditCustomer_Click");
 
-            RT_CoreUi.ViewModels.CustomerViewModel[] customers = PickList(out string address);
+            RT_CoreUi.ViewModels.CustomerViewModel[] customers = PickList(out string address, 2);
             Assert.Equal(new[] { "Jordan Avery", "Riley Brooks", "Sam Carter" }, customers.Select(c => c.FullName).OrderBy(n => n));
             RT_CoreUi.ViewModels.CustomerViewModel riley = customers.Single(c => c.CustomerCode == 2);
             Assert.Equal(("217-555-0199", "48 Elm Avenue", "Springfield", "IL", "62702"), (riley.Phone, riley.PrimaryAddress1, riley.PrimaryCity, riley.PrimaryState, riley.PrimaryZip));
             Assert.Equal("48 Elm Avenue , Springfield,IL 62702", address);
+
+            TestSession.Answer<AddOrUpdateCustomer>(form =>
+            {
+                TestSession.Field<TextEdit>(form, "txtFirstName").Text = "Dana";
+                TestSession.Field<TextEdit>(form, "txtLastName").Text = "Quill";
+                Click(typeof(AddOrUpdateCustomer), form, "btnSave_Click");
+            });
+            Click(typeof(CustomerListWrapper), list, "btnAddCustomer_Click");
+            PickList(out address, 1, Assert.Single(Rows(list)).CustomerCode);
+            Assert.Equal("--", address);
         }
 
-        // The customers the pick-a-customer dialog lists, once loaded, and its Address label once Riley Brooks is picked.
-        private static RT_CoreUi.ViewModels.CustomerViewModel[] PickList(out string address)
+        // The customers the pick-a-customer dialog lists, once loaded, and its Address label once the given customers are picked in turn.
+        private static RT_CoreUi.ViewModels.CustomerViewModel[] PickList(out string address, params long[] picks)
         {
             using (SelectCustomerPrompt prompt = new SelectCustomerPrompt())
             {
@@ -266,7 +277,11 @@ namespace POS25.Tests
                     Application.DoEvents();
                 }
 
-                TestSession.Field<SearchLookUpEdit>(prompt, "searchLookupCustomer").EditValue = 2L;
+                foreach (long pick in picks)
+                {
+                    TestSession.Field<SearchLookUpEdit>(prompt, "searchLookupCustomer").EditValue = pick;
+                }
+
                 address = TestSession.Field<LabelControl>(prompt, "lblAddress").Text;
                 return prompt.Customers.ToArray();
             }

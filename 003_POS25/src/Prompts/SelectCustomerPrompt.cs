@@ -171,11 +171,13 @@ namespace POS2_5.Prompts
             {
                 selectedCustomer = Customers.FirstOrDefault(i => i.CustomerCode.Equals(selectedId));
                 lblName.Text = selectedCustomer.FullName;
-                // Only a primary address updates the label; when none exists the address label
-                // keeps whatever it showed before.
+                // Without a primary address the label goes back to the designer's "--", as in a
+                // fresh dialog.
                 var address = selectedCustomer.Addresses?.FirstOrDefault(i => i.IsPrimary);
                 if (address is not null)
                     lblAddress.Text = $"{address.Address1} {address.Address2}, {address.City},{address.State} {address.Zip}";
+                else
+                    lblAddress.Text = "--";
                 lblPhone.Text = selectedCustomer.Phone;
                 lblEmail.Text = selectedCustomer.Email;
             }
@@ -352,6 +354,8 @@ namespace POS2_5.Prompts
                         var address = customerVM.Addresses?.FirstOrDefault(i => i.IsPrimary);
                         if (address is not null)
                             lblAddress.Text = $"{address.Address1} {address.Address2}, {address.City},{address.State} {address.Zip}";
+                        else
+                            lblAddress.Text = "--";
                         lblPhone.Text = customerVM.Phone;
                         lblEmail.Text = customerVM.Email;
                     }
@@ -379,6 +383,8 @@ namespace POS2_5.Prompts
                     var address = selectedCustomer.Addresses?.FirstOrDefault(i => i.IsPrimary);
                     if (address is not null)
                         lblAddress.Text = $"{address.Address1} {address.Address2}, {address.City},{address.State} {address.Zip}";
+                    else
+                        lblAddress.Text = "--";
                     lblPhone.Text = selectedCustomer.Phone;
                     lblEmail.Text = selectedCustomer.Email;
                 }
