@@ -39,8 +39,8 @@ namespace POS25.Tests
         }
 
         // The list's Add button opens the customer screen; its Save stores the customer with a
-        // generated id, which a second save (as Browse saves a new customer first) keeps. The list
-        // then shows the new customer, and a later search finds the others again.
+        // generated id and its full name, which a second save (as Browse saves a new customer first) keeps.
+        // The list then shows the new customer by name, and a later search finds the others again.
         [Fact]
         public void ACustomerAddedFromTheListIsStoredAndListed()
         {
@@ -57,16 +57,17 @@ namespace POS25.Tests
             Click(typeof(CustomerListWrapper), list, "btnAddCustomer_Click");
 
             Customer shown = Assert.Single(Rows(list));
-            Assert.Equal("Dunn", shown.LastName);
+            Assert.Equal(("Dunn", "Casey Dunn"), (shown.LastName, shown.FullName));
             Assert.True(shown.CustomerCode > 0);
             Customer stored = Stored(shown.CustomerCode);
-            Assert.Equal("Casey", stored.FirstName);
+            Assert.Equal(("Casey", "Casey Dunn"), (stored.FirstName, stored.FullName));
             Assert.Equal("217-555-0144", stored.Phone);
             Assert.False(string.IsNullOrEmpty(stored.CustomerId));
             Assert.Equal("Avery", Assert.Single(Search(list, "jordan avery")).LastName);
         }
 
-        // Edit Customer opens the selected customer; a changed phone number is saved.
+        // Edit Customer opens the selected customer; a changed phone number and first name are saved, the full name
+        // following the new first name.
         [Fact]
         public void AnEditedCustomerIsSaved()
         {
@@ -75,13 +76,15 @@ namespace POS25.Tests
             TestSession.Answer<AddOrUpdateCustomer>(form =>
             {
                 TestSession.Field<TextEdit>(form, "txtPhone").Text = "217-555-0199";
+                TestSession.Field<TextEdit>(form, "txtFirstName").Text = "Rylee";
                 Click(typeof(AddOrUpdateCustomer), form, "btnSave_Click");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             });
             Click(typeof(CustomerListWrapper), list, "btnEditCustomer_Click");
 
-            Assert.Equal("217-555-0199", Stored(2).Phone);
-            Assert.Equal("217-555-0199", Assert.Single(Rows(list)).Phone);
+            Assert.Equal(("217-555-0199", "Rylee Brooks"), (Stored(2).Phone, Stored(2).FullName));
+            Customer shown = Assert.Single(Rows(list));
+            Assert.Equal(("217-555-0199", "Rylee Brooks"), (shown.Phone, shown.FullName));
         }
 
         // After a sale to a customer, the customer's transaction history recalls it; a completed

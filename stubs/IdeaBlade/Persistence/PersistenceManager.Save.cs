@@ -65,6 +65,7 @@ namespace IdeaBlade.Persistence
                     {
                         WriteToStore(entity);
                     }
+                    KeepFullNames(pending);
                     foreach (Entity entity in pending.Where(e => e.RowState != DataRowState.Deleted))
                     {
                         WriteToStore(entity);
@@ -135,6 +136,16 @@ namespace IdeaBlade.Persistence
                         cached.AcceptChanges();
                     }
                 }
+            }
+        }
+
+        /// <summary>What the database keeps for a customer: its FullName, from its first and last name as the views name it,
+        /// set on the cached customer as it is saved (added or changed), so the store and the cache hold it.</summary>
+        private static void KeepFullNames(List<Entity> saved)
+        {
+            foreach (Entity customer in saved.Where(e => e.RowState != DataRowState.Deleted && e.EntityTable.Schema.TableName == "Customer"))
+            {
+                customer["FullName"] = StoreView.FullName(null)((alias, column) => customer[column]);
             }
         }
 

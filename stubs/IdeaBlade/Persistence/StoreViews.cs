@@ -257,7 +257,7 @@ namespace IdeaBlade.Persistence
             return this;
         }
 
-        private static Func<Func<string, string, object>, object> FullName(string alias)
+        internal static Func<Func<string, string, object>, object> FullName(string alias)
         {
             return read => (Text(read(alias, "FirstName")) + " " + Text(read(alias, "LastName"))).Trim();
         }
