@@ -35,7 +35,8 @@ namespace POS2_5.BackgroundDataHandlers
                     if (!PmUtilities.IsConnected(GlobalPM.Instance.PersistenceManager, LoggingService.Instance, GlobalPM.Instance.LoggingLevel))
                     {
                         LoggingService.Instance.LogInfo("Persistence Manager is not connected!", GlobalPM.Instance.LoggingLevel);
-                        // Returns early while QueryInProgress is still set.
+                        // Clears QueryInProgress before returning early.
+                        QueryInProgress = false;
                         return;
                     }
 
