@@ -142,11 +142,16 @@ namespace POS2_5.BackgroundDataHandlers
                         ItemCount = list.Count;
                     }
 
-                    // The final list is read from the local cache rather than from the paged
-                    // results, so it holds every cached viewProductCatalog, including entities
-                    // fetched by earlier calls.
-                    tempList2 = GlobalPM.Instance.PersistenceManager
-                      .GetEntities<viewProductCatalog>(QueryStrategy.CacheOnly);
+                    // A full load builds the final list from the paged results. A load by date
+                    // reads the local cache, which keeps the products of earlier loads, less
+                    // the inactive ones.
+                    if (dateTime == null)
+                    {
+                        if (list != null) tempList2.AddRange(list);
+                    }
+                    else
+                        tempList2.AddRange(GlobalPM.Instance.PersistenceManager
+                          .GetEntities<viewProductCatalog>(QueryStrategy.CacheOnly).Where(p => !p.Inactive));
                 }
 
                 tempList1.Clear();
