@@ -61,6 +61,13 @@ namespace POS2_5.Bundles
 
         private void bgwGetBundles_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                LoggingService.Instance.LogException(e.Error, GlobalPM.Instance.ExCoreInfo);
+                MessageBox.Show(this, "The bundles could not be loaded.", this.Text,
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+
             // Binding happens here on the UI thread, once the worker has finished filling Bundles.
             this.bsBundles.DataSource = this.Bundles;
             this.gvBundles.RefreshData();
