@@ -295,7 +295,10 @@ namespace POS2_5.Common.Utils
                         printerLayoutId = GetPrinterLayoutId(transactions, true);
 
                         if (printerLayoutId == null)
+                        {
+                            PrintGift40ColReceipt(transactions, printStoreName, logger, exCoreInfo, 1);
                             return;
+                        }
 
                          dto.Id = printerLayoutId.PrinterLayoutId;
                         EntityList<PrinterLayout> pt = pService.SearchBy(GlobalPM.Instance.PersistenceManager, dto, EntityServices.Services.LoggingService.Instance,
