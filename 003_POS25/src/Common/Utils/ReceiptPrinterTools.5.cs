@@ -210,7 +210,7 @@ namespace POS2_5.Common.Utils
 			report.DataSource = epsResponses;
 
 			if (!string.IsNullOrWhiteSpace(printerName))
-				Task.Run(() => PrinterTools.PrintReport(report, printerName, logger, exCoreInfo));
+				PrinterTools.PrintReport(report, printerName, logger, exCoreInfo);
 			else
 				PrinterTools.ShowPreviewDialog(report, logger, exCoreInfo);
 		}
