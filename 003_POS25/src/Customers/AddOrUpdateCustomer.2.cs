@@ -156,8 +156,8 @@ namespace POS2_5.Customers
 
         /// <summary>
         /// A provider value of 1 allows saving as soon as credit and token requests are enabled,
-        /// with no employee permission check. For any other provider this property is false in
-        /// every case, because hasPermission is never set to true.
+        /// with no employee permission check. For any other provider the employee also needs the
+        /// save-card permission.
         /// </summary>
         private bool AllowSaveNewCreditCard
         {
@@ -181,6 +181,7 @@ namespace POS2_5.Customers
                 {
                     return false;
                 }
+                hasPermission = true;
 
                 return hasPermission;
             }
@@ -345,11 +346,12 @@ namespace POS2_5.Customers
 
         private void bgwPriceBook_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            List<PriceBookEntryViewModel> entries = new List<PriceBookEntryViewModel>();
+            e.Result = entries;
             try
             {
-                // Clearing and filling the collection here runs on the worker thread while the
-                // grid may be bound to it. The grid is only refreshed in RunWorkerCompleted.
-                _vm.PriceBookEntries.Clear();
+                // The entries are gathered here on the worker thread and copied into the bound
+                // collection in RunWorkerCompleted, where the grid is refreshed.
 
                 RdbQuery priceBookQuery = new RdbQuery(typeof(viewCustomerPriceBook));
                 priceBookQuery.AddClause(viewCustomerPriceBookDataRow.CustomerCodeEntityColumn, EntityQueryOp.EQ, _customer.CustomerCode);
@@ -367,7 +369,7 @@ namespace POS2_5.Customers
                 {
                     var product = products.FirstOrDefault(p => p.Id.Equals(item.ProductId));
                     // Products that are not found get a catalog price of 0.
-                    _vm.PriceBookEntries.Add(new PriceBookEntryViewModel(item, product?.CatalogPrice ?? 0));
+                    entries.Add(new PriceBookEntryViewModel(item, product?.CatalogPrice ?? 0));
                 }
             }
             catch (Exception ex)
@@ -378,6 +380,14 @@ namespace POS2_5.Customers
 
         private void bgwPriceBook_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error == null && e.Result is List<PriceBookEntryViewModel> entries)
+            {
+                _vm.PriceBookEntries.Clear();
+                foreach (PriceBookEntryViewModel entry in entries)
+                {
+                    _vm.PriceBookEntries.Add(entry);
+                }
+            }
             gvPriceBook.RefreshData();
             progressPanel3.Hide();
         }
