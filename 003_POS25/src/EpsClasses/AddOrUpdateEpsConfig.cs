@@ -51,8 +51,11 @@ namespace POS2_5.EpsClasses
                 }
             }
 
-            if (_dataCapSettings == null) this.Close();
-            if (_dataCapSettings.IsNullEntity) this.Close();
+            if (_dataCapSettings == null || _dataCapSettings.IsNullEntity)
+            {
+                this.Close();
+                return;
+            }
             #endregion
 
             var SecureDevices = new List<DataCapSecureDeviceId>();
@@ -282,8 +285,9 @@ namespace POS2_5.EpsClasses
             }
             catch (Exception ex)
             {
-                // Failures are logged and not rethrown, so the caller sees no exception.
+                // Failures are logged and rethrown, so the caller can stop on them.
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
+                throw;
             }
         }
 
@@ -326,7 +330,14 @@ namespace POS2_5.EpsClasses
             {
                 if (XtraMessageBox.Show("This requires the current settings to be saved. Save and Continue?", "Continue?", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    PerformSaveSettings();
+                    try
+                    {
+                        PerformSaveSettings();
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
                 }
                 else
                 {
@@ -344,7 +355,14 @@ namespace POS2_5.EpsClasses
             {
                 if (XtraMessageBox.Show("This requires the current settings to be saved. Save and Continue?", "Continue?", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    PerformSaveSettings();
+                    try
+                    {
+                        PerformSaveSettings();
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
                 }
                 else
                 {
