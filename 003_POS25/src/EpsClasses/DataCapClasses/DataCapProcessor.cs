@@ -1918,12 +1918,14 @@ namespace POS2_5.EpsClasses.DataCapClasses
         }
 
         /// <summary>
-        /// Return uses tranCode_Return as the TranType and sets no TranCode. The token parameter is
-        /// ignored.
+        /// Return is sent as a Credit TranType with tranCode_Return as the TranCode. The token
+        /// parameter is ignored.
         /// </summary>
         private static string BuildTransaction_CreditReturn(decimal amount, string token = "")
         {
-            TStream tranStream = BuildTransaction_Credit(amount, tranCode_Return);
+            TStream tranStream = BuildTransaction_Credit(amount);
+
+            tranStream.Transaction.TranCode = tranCode_Return;
 
             string result = TStreamXml(tranStream);
             return result;
@@ -2442,15 +2444,16 @@ namespace POS2_5.EpsClasses.DataCapClasses
 
         private static string BuildTransaction_LoyaltyVoidIssue(decimal amount, string refNo, string authCode)
         {
-            // aReceiptNum is set from authCode, not refNo, so the void-issue invoice number
-            // follows a numeric authCode. A non-numeric authCode falls back to the counter. refNo
-            // is not written to RefNo in this builder.
-            bool tryParse = long.TryParse(authCode, out long resultNum);
+            // aReceiptNum is set from refNo before the base is built, so InvoiceNo uses refNo
+            // when it is numeric. A non-numeric refNo falls back to the counter. RefNo is always
+            // the original refNo.
+            bool tryParse = long.TryParse(refNo, out long resultNum);
             if (tryParse) aReceiptNum = resultNum; else aReceiptNum = null;
 
             TStream tranStream = BuildTransaction_Loyalty(amount, "1");
 
             tranStream.Transaction.TranCode = "VoidIssue";
+            tranStream.Transaction.RefNo = refNo.Trim();
             if (tranStream.Transaction.TranInfo == null)
                 tranStream.Transaction.TranInfo = new TStreamTransactionTranInfo();
             tranStream.Transaction.TranInfo.AuthCode = authCode.Trim();
