@@ -8,8 +8,8 @@ namespace POS2_5.EpsClasses.DataCapClasses
     public partial class DataCapPrompt : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Shared across every dialog instance and never reset, so a dialog closed with the window
-        /// X (no button) returns whatever the previous dialog left here.
+        /// Shared across every dialog instance and reset to cancel on each Load, so a dialog closed
+        /// with the window X (no button) returns cancel.
         /// </summary>
         static string mReturn;
         private bool usePrepaid=false;
@@ -58,6 +58,7 @@ namespace POS2_5.EpsClasses.DataCapClasses
 
         private void DataCapPrompt_Load(object sender, EventArgs e)
         {
+            mReturn = "**Cancel**";
             rAmount = new DataCapGetAmount();
 
             rAmount.AllowManual = GlobalPM.Instance.EmployeeHasPermission("ALLOW_MANUAL_CREDIT_CARD");
