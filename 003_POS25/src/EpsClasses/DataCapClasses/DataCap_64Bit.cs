@@ -158,8 +158,7 @@ namespace POS2_5.EpsClasses.DataCapClasses
                             EpsLogging.WriteRawRequest(xml);
                             // Passing 0, a null password and a fixed trace value sends no
                             // Netepay-Password header. This call goes through the overload that
-                            // uses the credit SecureDeviceId to pick the Invoke-Control header,
-                            // even when initializing the prepaid device.
+                            // uses the credit SecureDeviceId to pick the Invoke-Control header.
                             var result_init = CreatePost_M1_O2(xml, 0, null, "123456");
                             EpsLogging.WriteRawResult(result_init);
                         }
@@ -175,7 +174,7 @@ namespace POS2_5.EpsClasses.DataCapClasses
                         {
                             var xml = string.Format(xml_init, DataCapParams.PrePaid_SecureDeviceId);
                             EpsLogging.WriteRawRequest(xml);
-                            var result_init = CreatePost_M1_O2(xml, 0, null, "123456");
+                            var result_init = CreatePost_M1_O2(xml, 0, null, "123456", DataCapParams.PrePaid_SecureDeviceId);
                             EpsLogging.WriteRawResult(result_init);
                         }
                     }
