@@ -159,6 +159,12 @@ namespace POS2_5.EpsClasses
 		{
 			try
 			{
+				bool PermitSet = GlobalPM.Instance.EmployeeHasPermission( "ADD_EDIT_EPS_CONFIG" );
+				if (!PermitSet)
+				{
+					return;
+				}
+
 				var index = gvEpsConfig.FocusedRowHandle;
 				if (index > -1)
 				{
