@@ -20,8 +20,8 @@ namespace POS2_5.EpsClasses
         private EpsCardResponse _response, _responseBG; //_responseBG is used for the printJobs because the pointer to the Global EpsResponse can be replaced if other EPS jobs are active.
         private Transaction _transaction;
         /// <summary>
-        /// Set once the auto-close timer has fired, so the worker's completion handler knows it may
-        /// close the form.
+        /// Set once the auto-close timer has fired or a close was requested, so the worker's
+        /// completion handler knows it may close the form.
         /// </summary>
         private bool _timerDone = false;
         private ReportPrintData _report;
@@ -72,6 +72,11 @@ namespace POS2_5.EpsClasses
         private void EpsResponseForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             timerAutoClose.Stop();
+            if (bgwPrintJob.IsBusy)
+            {
+                _timerDone = true;
+                e.Cancel = true;
+            }
         }
         
         /// <summary>
