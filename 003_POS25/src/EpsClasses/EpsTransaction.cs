@@ -122,9 +122,10 @@ namespace POS2_5.EpsClasses
                     if (retEpsResult.NewEntities.Count() > 0)
                     {
                         var saveResult = GlobalPM.Instance.SaveEntitesSafely(retEpsResult.NewEntities, EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
-                        if (saveResult.SaveResult.Ok)
+                        if (saveResult.SaveResult?.Ok != true)
                         {
-
+                            GlobalPM.Instance.RollbackCheckpoint();
+                            retEpsResult.NewEntities.Clear();
                         }
                     }
                 }
