@@ -364,7 +364,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
         /// <summary>
         /// Gift card calls set CmdStatus "Error" and the gateway message directly, without
         /// ExceptionResponse, so Code stays unset on those errors. An empty reply with no message
-        /// leaves result null.
+        /// gives a blank response with CmdStatus unset.
         /// </summary>
         public static EpsCardResponse Process_PrepaidActivate(decimal amount, Shift4TransInfo transInfo)
         {
@@ -374,6 +374,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                 transInfo.Total = amount;
                 transInfo.TimeoutSeconds = DataCapParams.Credit_TimeoutSeconds;
 
+                result = new EpsCardResponse();
                 var results = Shift4_GiftCards.Activate(
                     GlobalPM.Instance.PersistenceManager,
                     transInfo,
@@ -415,6 +416,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                 transInfo.Total = amount;
                 transInfo.TimeoutSeconds = DataCapParams.Credit_TimeoutSeconds;
 
+                result = new EpsCardResponse();
                 var results = Shift4_GiftCards.Allocate(
                     GlobalPM.Instance.PersistenceManager,
                     transInfo,
@@ -458,6 +460,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
             {
                 transInfo.TimeoutSeconds = DataCapParams.Credit_TimeoutSeconds;
 
+                result = new EpsCardResponse();
                 var results = Shift4_GiftCards.Balance(
                     GlobalPM.Instance.PersistenceManager,
                     transInfo,
@@ -502,6 +505,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
             {
                 transInfo.TimeoutSeconds = DataCapParams.Credit_TimeoutSeconds;
 
+                result = new EpsCardResponse();
                 var results = Shift4_GiftCards.Cancel(
                     transInfo,
                     token,
@@ -544,6 +548,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                 transInfo.Total = amount;
                 transInfo.TimeoutSeconds = DataCapParams.Credit_TimeoutSeconds;
 
+                result = new EpsCardResponse();
                 var results = Shift4_GiftCards.Cashout(
                     GlobalPM.Instance.PersistenceManager,
                     transInfo,
@@ -590,6 +595,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                 transInfo.Total = amount;
                 transInfo.TimeoutSeconds = DataCapParams.Credit_TimeoutSeconds;
 
+                result = new EpsCardResponse();
                 var results = Shift4_GiftCards.Deactivate(
                     GlobalPM.Instance.PersistenceManager,
                     transInfo,
@@ -632,6 +638,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                 transInfo.Total = amount;
                 transInfo.TimeoutSeconds = DataCapParams.Credit_TimeoutSeconds;
 
+                result = new EpsCardResponse();
                 var results = Shift4_GiftCards.Reactivate(
                     GlobalPM.Instance.PersistenceManager,
                     transInfo,
@@ -673,6 +680,7 @@ namespace POS2_5.EpsClasses.Shift4Classes
                 transInfo.Total = amount;
                 transInfo.TimeoutSeconds = DataCapParams.Credit_TimeoutSeconds;
 
+                result = new EpsCardResponse();
                 var results = Shift4_GiftCards.Reload(
                     GlobalPM.Instance.PersistenceManager,
                     transInfo,
