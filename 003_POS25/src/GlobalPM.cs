@@ -211,7 +211,10 @@ namespace POS2_5
                 PmCleanUpTools.RunCleanup(Instance.PersistenceManager, ex, LoggingService.Instance, Instance.ExCoreInfo);
                 logger.LogException(ex, ExCoreInfo, true);
             }
-            saveLock.ReleaseMutex();
+            finally
+            {
+                saveLock.ReleaseMutex();
+            }
             return wrapper;
         }
 
@@ -317,17 +320,20 @@ namespace POS2_5
                 logger.LogException(ex, ExCoreInfo, true);
                 // A retry runs only for the two connection messages that IsConnectionException
                 // recognises, and at most attemptCount more times. With the default of 3 that is
-                // one try plus three retries. The retry's result is not copied into the wrapper,
-                // so the caller gets back the wrapper from the failed attempt.
+                // one try plus three retries. The retry's wrapper replaces this one, so the
+                // caller gets back the wrapper from the last attempt.
                 if (IsConnectionException(ex) && attemptCount > 0)
                 {
                     // This runs while the current call still holds saveLock. A Mutex is re-entrant
                     // for the thread that owns it, so the nested WaitOne does not block, and each
                     // nested call releases only its own acquisition.
-                    SaveEntities_NoRejectChanges(entities, logger, loggingLevel, attemptCount - 1);
+                    wrapper = SaveEntities_NoRejectChanges(entities, logger, loggingLevel, attemptCount - 1);
                 }
             }
-            saveLock.ReleaseMutex();
+            finally
+            {
+                saveLock.ReleaseMutex();
+            }
             return wrapper;
         }
 
@@ -1045,9 +1051,9 @@ Please check your network connection, or try again later. Error: " + dde.Message
                 if (IsConnectionException(ex) && attemptCount > 0)
                 {
                     // This retry follows the same connection-message rule and attempt limit as the
-                    // save overloads above. Its return value is discarded, so the caller receives
-                    // the SaveResult taken from the first exception.
-                    SaveChanges(attemptCount - 1);
+                    // save overloads above. Its return value replaces the result, so the caller
+                    // receives the SaveResult of the last attempt.
+                    result = SaveChanges(attemptCount - 1);
                 }
             }
             timer.Stop();
