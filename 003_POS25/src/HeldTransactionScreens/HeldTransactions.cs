@@ -281,7 +281,7 @@ namespace POS2_5.HeldTransactionScreens
 
                                 // Only the non-Api2Cart path uses this list. It holds one request
                                 // per inventory row, so a product on several lines is queued once.
-                                if (!GlobalPM.Instance.IsApi2Cart_v1_1 && GlobalPM.Instance.CompanyInfo.WebOrderAllowed == true && tmpLine.Product.IsWebItem)
+                                if (!GlobalPM.Instance.IsApi2Cart_v1_1 && GlobalPM.Instance.CompanyInfo.WebOrderAllowed == true && tmpLine.Product?.IsWebItem == true)
                                 {
                                     var existingWQP = wqpList.Find(x => x.InvStoreQtyId == qtyResult.Id);
                                     if (existingWQP == null)
@@ -341,8 +341,9 @@ namespace POS2_5.HeldTransactionScreens
                 }
                 else
                 {
-                    LoggingService.Instance.LogInfo("VOID TRANSACTION", $"Save Result from Voiding Transaction: {resultLogic.SaveResult.SaveOperation}.\r\nException:{resultLogic.SaveResult?.Exception?.Message}", GlobalPM.Instance.LoggingLevel);
-                    return true;
+                    LoggingService.Instance.LogInfo("VOID TRANSACTION", $"Save Result from Voiding Transaction: {resultLogic.SaveResult?.SaveOperation}.\r\nException:{resultLogic.SaveResult?.Exception?.Message}", GlobalPM.Instance.LoggingLevel);
+                    GlobalPM.Instance.RollbackCheckpoint();
+                    return false;
                 }
             }
             catch (Exception ex)
