@@ -42,7 +42,7 @@ namespace POS2_5.Kiosk
             // 
             // tablePanel1
             // 
-            tablePanel1.Columns.AddRange(new TablePanelColumn[] { new TablePanelColumn(TablePanelEntityStyle.Relative, 50F), new TablePanelColumn(TablePanelEntityStyle.Absolute, 11.88F), new TablePanelColumn(TablePanelEntityStyle.Relative, 50F) });
+            tablePanel1.Columns.AddRange(new TablePanelColumn[] { new TablePanelColumn(TablePanelEntityStyle.Relative, 50F), new TablePanelColumn(TablePanelEntityStyle.Absolute, 252F), new TablePanelColumn(TablePanelEntityStyle.Relative, 50F) });
             tablePanel1.Controls.Add(labelControl1);
             tablePanel1.Controls.Add(lblThanks);
             tablePanel1.Dock = System.Windows.Forms.DockStyle.Fill;
