@@ -332,8 +332,8 @@ namespace POS2_5.OfflineMode
                             {
                                 decimal.TryParse(dollars, out decimal dres);
                                 // When the fraction parses to zero, as with "12." or "12.00", the
-                                // edit goes through as text and TenderedAmount keeps its previous
-                                // value.
+                                // edit goes through as text and TenderedAmount is set to the whole
+                                // amount.
                                 if (result > 0)
                                 {
                                     var amount = dres + result;
@@ -341,6 +341,10 @@ namespace POS2_5.OfflineMode
                                     // number rather than the typed text.
                                     e.NewValue = amount;
                                     TenderedAmount = amount;
+                                }
+                                else
+                                {
+                                    TenderedAmount = dres;
                                 }
                             }
                         }
