@@ -317,7 +317,7 @@ namespace POS2_5
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.panel1);
-            this.Controls.Add(this.bar2);
+            this.ribbonControlPofileAvatar.Manager.Bars.Add(this.bar2);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Icon = global::POS2_5.Properties.Resources.AdminMan_Logo;
             this.Name = "POSMain";
