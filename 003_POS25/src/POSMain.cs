@@ -732,11 +732,10 @@ namespace POS2_5 {
                 EntityServices.Services.LoggingService.Instance.LogException(
                             ex,
                             GlobalPM.Instance.ExCoreInfo);
+                drawerIsOpen = false;
             }
 
-            // If an exception is caught, this returns whatever value the flag held when it was
-            // thrown: true if the drawer check was never reached, otherwise the value reached so
-            // far.
+            // If an exception is caught, this returns false.
             return drawerIsOpen;
         }
         /// <summary>
