@@ -83,12 +83,18 @@ public class POS_LoadingScreen : DevExpress.XtraSplashScreen.SplashScreen
     // loaded.
     if (_failedToConnectToServer)
       DialogResult = DialogResult.Abort;
+    else if (e.Error != null)
+    {
+      LoggingService.Instance.LogException(e.Error, GlobalPM.Instance.ExCoreInfo);
+      DialogResult = DialogResult.Abort;
+    }
     else
     {
       var exCount = LoggingService.Instance.GetExceptionCount();
       if (exCount > _preLoadExceptionCount)
         DialogResult = DialogResult.Abort;
-      DialogResult = DialogResult.OK;
+      else
+        DialogResult = DialogResult.OK;
     }
   }
 
