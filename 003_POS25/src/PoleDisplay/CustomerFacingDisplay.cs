@@ -117,7 +117,7 @@ namespace POS2_5.PoleDisplay
             {
                 // With no settings, the cashier id is shown and the panels stay as designed.
                 // Methods that read PoleDisplaySettings, such as SetCustomer or AddActivity,
-                // expect it to be non-null.
+                // do nothing while it is null.
                 lblCashier.DataBindings.Add("Text", _vm, "CashierId");
             }
             
@@ -183,9 +183,9 @@ namespace POS2_5.PoleDisplay
         /// </summary>
         public void SetCustomer(Customer customer)
         {
-            if (_vm.PoleDisplaySettings.ShowCustomerName ||
+            if (_vm.PoleDisplaySettings != null && (_vm.PoleDisplaySettings.ShowCustomerName ||
                 _vm.PoleDisplaySettings.ShowCustomerSavings ||
-                _vm.PoleDisplaySettings.ShowCustomerStatus || _vm.PoleDisplaySettings.ShowCustomerYear)
+                _vm.PoleDisplaySettings.ShowCustomerStatus || _vm.PoleDisplaySettings.ShowCustomerYear))
             {
                 try
                 {
@@ -352,7 +352,7 @@ namespace POS2_5.PoleDisplay
         {
             // Activities are dropped unless the settings enable them. Callers need no check of
             // their own.
-            if (_vm.PoleDisplaySettings.ShowActivity)
+            if (_vm.PoleDisplaySettings?.ShowActivity == true)
             {
                 _vm.AddActivity(activity);
             }
