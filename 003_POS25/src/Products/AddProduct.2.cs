@@ -78,7 +78,7 @@ namespace POS2_5.Products
             chkReturnable.EditValue = !_productToUpdate.NonReturnable;
             chkDiscountable.Checked = !_productToUpdate.Nondiscount;
             chkCommission.Checked = !_productToUpdate.NonCommission;
-            chkPriceLevels.Checked = !_productToUpdate.AllowPriceLevels;
+            chkPriceLevels.Checked = _productToUpdate.AllowPriceLevels;
             chkEnableSN.Checked = _productToUpdate.EnableSN;
             chkPromptSNAtAdd.Checked = _productToUpdate.EnableSNPromptAddItem;
             chkPromptSNAtTender.Checked = _productToUpdate.EnableSNPromptTender;
