@@ -432,8 +432,8 @@ namespace POS2_5.Products
                 return;
             // Defaults come from fixed display text. If no status is named "CORE" or no department
             // is described as "DEFAULT", the editor is left empty.
-            lookupProductStatus.EditValue = ProductStatuses.FirstOrDefault(i => i.DisplayName.Equals("CORE"))?.Id;
-            lookupDepartments.EditValue = Departments.FirstOrDefault(i => i.Description.Equals("DEFAULT"))?.DepartmentCode;
+            lookupProductStatus.EditValue = ProductStatuses?.FirstOrDefault(i => i.DisplayName.Equals("CORE"))?.Id;
+            lookupDepartments.EditValue = Departments?.FirstOrDefault(i => i.Description.Equals("DEFAULT"))?.DepartmentCode;
             // Category and subcategory start unselected so the user picks them after the
             // department.
             lookupCategory.EditValue = null;
