@@ -118,10 +118,10 @@ namespace POS2_5.Products
 
                     }
 
-                    // When no record is found, a new one is created, but it uses the product's
-                    // current primary vendor id, not the vendor picked in the lookup.
+                    // When no record is found, a new one is created for the vendor picked in the
+                    // lookup.
                     if (ResultingProductVendor == null || ResultingProductVendor.IsNullEntity)
-                        ResultingProductVendor = ProductVendor.Create(inst.PersistenceManager, inst.CompanyCode, _productToUpdate.Id, _productToUpdate.PrimaryVendorId ?? 0, _productToUpdate.SkuExtended, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
+                        ResultingProductVendor = ProductVendor.Create(inst.PersistenceManager, inst.CompanyCode, _productToUpdate.Id, vendorId, _productToUpdate.SkuExtended, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
                 }
             }
             catch (Exception ex) { LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo); }
@@ -565,8 +565,9 @@ namespace POS2_5.Products
                     // Create a MemoryStream from the byte array
                     using (MemoryStream imageStream = new MemoryStream(imageBytes))
                     {
-                        // Create a Bitmap from the MemoryStream
-                        return new Bitmap(imageStream);
+                        // Create a Bitmap from the MemoryStream and copy it so it does not rely on the stream
+                        using (Bitmap streamBitmap = new Bitmap(imageStream))
+                            return new Bitmap(streamBitmap);
                     }
                 }
             }
