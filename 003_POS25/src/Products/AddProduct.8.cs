@@ -108,6 +108,7 @@ namespace POS2_5.Products
                     {
                         item.UOMStoreQty = item.StoreQuantity;
                         item.StoreQuantity = 0;
+                        entities.Add(item);
                     }
                 }
 
@@ -127,6 +128,7 @@ namespace POS2_5.Products
                         // both tests compare the checkbox against the stored flag.
                         item.StoreQuantity = (int)Math.Truncate(item.UOMStoreQty);
                         item.UOMStoreQty = 0;
+                        entities.Add(item);
                     }
 
                 }
@@ -177,7 +179,7 @@ namespace POS2_5.Products
                 // ValueForFormula holds the size of the change and Operator its direction. For
                 // example, going from 10.00 to 12.50 gives Add 2.50, and going to 8.00 gives
                 // Subtract 2.00. A change of zero never reaches here.
-                if (_startingPrice != spinPrice.Value)
+                if (!chkIsVariablePrice.Checked && _startingPrice != spinPrice.Value)
                 {
                     // Create the Price Audit Record
                     var amChange = spinPrice.Value - _startingPrice;
@@ -189,7 +191,7 @@ namespace POS2_5.Products
                         ChangedBy = GlobalPM.Instance.Employee.EmployeeId,
                         ModifiedField = "Catalog Price",
                         FieldModifier = "Catalog Price",
-                        ModifierFieldValue = _productToUpdate.Price,
+                        ModifierFieldValue = _startingPrice,
                         PercentUsed = false,
                         ValueForFormula = amChange > decimal.Zero ? amChange : decimal.Zero - amChange,
                         ResultingFieldValue = spinPrice.Value,
@@ -209,11 +211,12 @@ namespace POS2_5.Products
                     entities.Add(priceChangeAudit);
                 }
 
-                // By default the average cost is just the new base cost; it is only blended when
-                // the cost changed.
-                _productToUpdate.AverageCost = spinBaseCost.Value;
+                // The average cost is kept unless the cost changed; then it starts as the new base
+                // cost and is blended.
                 if(_startingCost != spinBaseCost.Value)
                 {
+                    var oldAverageCost = _productToUpdate.AverageCost;
+                    _productToUpdate.AverageCost = spinBaseCost.Value;
                     // oldQty adds the whole-unit and UoM fields together. After the conversions
                     // above, only one of them is normally non-zero.
                     var oldQty = (decimal)ResultingStoreQty.StoreQuantity + ResultingStoreQty.UOMStoreQty;
@@ -225,7 +228,7 @@ namespace POS2_5.Products
                     // case AverageCost keeps the plain base cost. The result is rounded to 2
                     // places.
                     if (newQty > 0)
-                        _productToUpdate.AverageCost = Math.Round( (oldQty * newCost + spinStoreQty.Value * spinBaseCost.Value) / newQty, 2);
+                        _productToUpdate.AverageCost = Math.Round( (oldQty * oldAverageCost + spinStoreQty.Value * spinBaseCost.Value) / newQty, 2);
 
 
 
