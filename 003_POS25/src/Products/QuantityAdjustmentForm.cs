@@ -179,7 +179,7 @@ namespace POS2_5.Products
                 // Keys are compared upper-cased and trimmed on the file side only, so a database
                 // barcode with lower case or spaces will miss here.
                 barcodeDict.TryGetValue(item.SkuExtended.ToUpper().Trim(), out barcode);
-                if (barcode == null)
+                if (barcode == null && item.SkuExtended.Length > 0)
                 {
                     //trim barcode to see if it's in the weird format "020.005.042.044.0.80102"
                     string barcodeTrim = item.SkuExtended.Substring(0, item.SkuExtended.Length - 1).ToUpper().Trim();
@@ -571,6 +571,10 @@ namespace POS2_5.Products
                             List<Entity> recsToSave = invToSave.Where(w => w.RowState == DataRowState.Added
                                                         || w.RowState == DataRowState.Modified).ToList();
                             invToSave.ReplaceRange(recsToSave);
+                            if (GlobalPM.Instance.IsApi2Cart_v1_1)
+                            {
+                                EntityServices.Api2Cart_v1_1.a2cUtilities.CreatePushRequests(GlobalPM.Instance.PersistenceManager, invToSave, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
+                            }
 
                             SaveResultWrapper invSaveResult = GlobalPM.Instance.SaveEntitesSafely(invToSave, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
 
@@ -771,6 +775,7 @@ namespace POS2_5.Products
                                     _barcodes.Add(new ProductBarcodeViewModel(result));
                             }
                             LoggingService.Instance.LogTrace("Qty Adjust Trace", string.Format("Adjust Qtys Load Barcodes Total Milliseconds: {0}", DateTime.Now.Subtract(startTime).TotalMilliseconds), GlobalPM.Instance.LoggingLevel);
+                            var imported = new List<SelectCartItemViewModel>();
 
                             foreach (var item in _importItems)
                             {
@@ -794,6 +799,7 @@ namespace POS2_5.Products
                                     // import, so repeated imports add up.
                                     storeQty.SelectedQuantity += item.Quantity;
                                     storeQty.Selected = true;
+                                    imported.Add(storeQty);
                                     if (!String.IsNullOrWhiteSpace(item.DateTime))
                                     {
                                         DateTime dt;
@@ -810,7 +816,7 @@ namespace POS2_5.Products
                                 }
                             }
 
-                            var scanned = _storeQtys.Where(w => w.ScannedTime.HasValue).ToList();
+                            var scanned = imported.Distinct().Where(w => w.ScannedTime.HasValue).ToList();
                             var productIds = scanned.Select(s => s.ProductId).ToList();
                             var allTransfers = new List<viewInvStoreQtyAuditViewModel>();
                             if (productIds?.Count > 0)
