@@ -245,15 +245,15 @@ namespace POS2_5.Products
                             {
                                 if (item.AllowOnSales)
                                 {
-                                    // The check runs on the quantity before the increment, so with
-                                    // 5 available the count can reach 6 before the next press is
-                                    // refused. Option 2 and non-inventory items are never blocked,
+                                    // The check runs on the quantity after the increment, so with
+                                    // 5 available the count stops at 5. Option 2 and
+                                    // non-inventory items are never blocked,
                                     // and options other than 0 and 2 only pass through.
-                                    if (item.SelectedQuantity > item.AvailableQuantity || item.AvailableQuantity == Decimal.Zero)
+                                    if (item.SelectedQuantity + 1 > item.AvailableQuantity || item.AvailableQuantity == Decimal.Zero)
                                     {
                                         if (GlobalPM.Instance.CompanyInfo.InvManagementOption != 2 && !item.IsNonInventory)
                                         {
-                                            if (item.AvailableQuantity < item.SelectedQuantity)
+                                            if (item.AvailableQuantity < item.SelectedQuantity + 1)
                                             {
                                                 if (GlobalPM.Instance.CompanyInfo.InvManagementOption == 0)
                                                 {
@@ -388,12 +388,12 @@ namespace POS2_5.Products
 
                                 // This is the same stock gate used by the increment button. It
                                 // blocks only under InvManagementOption 0, and only for inventory
-                                // items whose current quantity already exceeds what is available.
-                                if (item.SelectedQuantity > item.AvailableQuantity || item.AvailableQuantity == Decimal.Zero)
+                                // items whose quantity after the increment would exceed what is available.
+                                if (item.SelectedQuantity + 1 > item.AvailableQuantity || item.AvailableQuantity == Decimal.Zero)
                                 {
                                     if (GlobalPM.Instance.CompanyInfo.InvManagementOption != 2 && !item.IsNonInventory)
                                     {
-                                        if (item.AvailableQuantity < item.SelectedQuantity)
+                                        if (item.AvailableQuantity < item.SelectedQuantity + 1)
                                         {
                                             if (GlobalPM.Instance.CompanyInfo.InvManagementOption == 0)
                                             {
