@@ -21,6 +21,7 @@ namespace POS2_5.Prompts
     {
         private CustomerViewModel selectedCustomer;
         private EntityList<Customer> _customerEntities;
+        private string _loadErrorMessage;
 
         /// <summary>
         /// The Accept button stays disabled and the progress panel visible until the background
@@ -76,8 +77,7 @@ namespace POS2_5.Prompts
         }
         private void LoadCustomers()
         {
-            // Wall-clock start time for the trace written at the end, which covers both the fetch
-            // and the layout load.
+            // Wall-clock start time for the trace written at the end, which covers the fetch.
             DateTime start = DateTime.Now;
             try
             {
@@ -99,13 +99,15 @@ namespace POS2_5.Prompts
                         RdbQuery viewCustQuery = new RdbQuery(typeof(RT2_5.Models.viewCustomerByStore));
                         viewCustQuery.AddClause(RT2_5.Models.viewCustomerByStore.CompanyCodeEntityColumn, EntityQueryOp.EQ, GlobalPM.Instance.CompanyCode);
                         viewCustQuery.AddClause(RT2_5.Models.viewCustomerByStoreDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, GlobalPM.Instance.InvGroupId);
+                        var storeMaxModDate = GlobalPM.Instance.PersistenceManager.GetEntities<RT2_5.Models.viewCustomerByStore>(QueryStrategy.CacheOnly)
+                            .OrderByDescending(i => i.ModifyDate)?.FirstOrDefault()?.ModifyDate;
                         // Without a cached date the query has no date clause and pulls every
                         // customer for this company and inventory group.
-                        if (maxModDate is not null)
+                        if (storeMaxModDate is not null)
                         {
                             // The comparison is strictly greater, so a row whose ModifyDate equals
                             // the cached maximum is not fetched again.
-                            viewCustQuery.AddClause(RT2_5.Models.viewCustomerByStoreDataRow.ModifyDateEntityColumn, EntityQueryOp.GT, maxModDate);
+                            viewCustQuery.AddClause(RT2_5.Models.viewCustomerByStoreDataRow.ModifyDateEntityColumn, EntityQueryOp.GT, storeMaxModDate);
                         }
 
                         // PagesShouldOverlap is off so consecutive pages do not return the same
@@ -155,11 +157,8 @@ namespace POS2_5.Prompts
             catch (Exception ex)
             {
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo, true, nameof(LoadCustomers), @"Prompts/SelectCustomerPrompt.cs");
-                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                _loadErrorMessage = ex.Message;
             }
-            // Runs after the catch as well, so the grid layout is applied even when the customer
-            // fetch fails.
-            LoadEmployeeLayout();
             LoggingService.Instance.LogTrace("Message", $"Select Customer Prompt LoadCustomers Total Milliseconds: {DateTime.Now.Subtract(start).TotalMilliseconds}", GlobalPM.Instance.LoggingLevel);
         }
 
@@ -191,6 +190,14 @@ namespace POS2_5.Prompts
             // Binding happens here after loading, so the grid never sees the collection while the
             // worker is still adding to it.
             bsCustomers.DataSource = Customers;
+            if (_loadErrorMessage is not null)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(_loadErrorMessage);
+                _loadErrorMessage = null;
+            }
+            // Runs after a failed load as well, so the grid layout is applied even when the
+            // customer fetch fails.
+            LoadEmployeeLayout();
             // Accept becomes available even if loading threw, since LoadCustomers handles its own
             // exceptions and the worker still completes.
             btnAccept.Enabled = true;
