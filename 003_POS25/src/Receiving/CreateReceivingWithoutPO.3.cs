@@ -47,9 +47,11 @@ namespace POS2_5.Receiving {
                 // The buttons are turned back on here because nothing was queued.
                 totalQty = _receiveWitoutPurchaseOrderVM.ProductsToOrder.Sum(i => i.Quantity);
                 if (totalQty <= 0) {
-                    btnSave.Enabled = true;
-                    btnCancel.Enabled = true;
-                    btnClear.Enabled = true;
+                    this.Invoke((MethodInvoker)delegate {
+                        btnSave.Enabled = true;
+                        btnCancel.Enabled = true;
+                        btnClear.Enabled = true;
+                    });
                     return;
                 }
                 this._eList = new EntityList<Entity>();
