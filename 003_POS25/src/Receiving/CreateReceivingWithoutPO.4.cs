@@ -78,11 +78,18 @@ namespace POS2_5.Receiving
                 {
                     _saveSuccessful = false;
                     // After a lost connection, pending changes are rejected and the method returns
-                    // at once. The rest of this handler does not run, so the progress panel and
-                    // buttons are left as they were.
+                    // at once. The progress panel is hidden, the buttons are re-enabled and the
+                    // failure is reported before returning.
                     if(_srw.ConnectionLostDurringSave)
                     {
                         GlobalPM.Instance.PersistenceManager.RejectChanges();
+                        progresspanelSave.Hide();
+                        btnSave.Enabled = true;
+                        btnCancel.Enabled = true;
+                        btnClear.Enabled = true;
+                        btnOpenProductVendorList.Enabled = true;
+                        btnClearQuantitiesOnly.Enabled = true;
+                        XtraMessageBox.Show("Receiving Document Failed to save! Changes have been reverted.");
                         return;
                     }
                 }
@@ -230,7 +237,7 @@ namespace POS2_5.Receiving
                         AddItemSafely(vo);
                     }
                 }
-
+                CalculateFreightDiscount();
             }
             catch (Exception ex)
             {
