@@ -463,8 +463,9 @@ namespace POS2_5.Receiving
 
 
                             // On the UOM path the storeQty is saved even when the adjustment is
-                            // zero or negative. The receivingDetail is not added to _eList on this
-                            // path.
+                            // zero or negative. The receivingDetail is added to _eList on this
+                            // path as well.
+                            _eList.AddSafe(receivingDetail);
                             _eList.AddSafe(storeQty);
 
                         }
@@ -554,6 +555,7 @@ namespace POS2_5.Receiving
             }
             catch (Exception ex)
             {
+                _errorDurringCreation = true;
                 GlobalPM.Instance.RollbackCheckpoint();
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo, true);
             }
