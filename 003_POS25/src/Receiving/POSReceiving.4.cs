@@ -328,8 +328,8 @@ namespace POS2_5.Receiving
                     // quantity is released.
                     var qtyReceived = x.ReceivingDetails?.Sum(s => s.Quantity) ?? 0;
                     var uomQtyReceive = x.ReceivingDetails?.Sum(s => s.UOMQuantity) ?? 0;
-                    var remainingQty = x.OrderQuantity - qtyReceived;
-                    var uomRemainingQty = x.UOMOrderQuantity - uomQtyReceive;
+                    var remainingQty = Math.Max(x.OrderQuantity - qtyReceived, 0);
+                    var uomRemainingQty = Math.Max(x.UOMOrderQuantity - uomQtyReceive, 0);
 
                     // Lines that are fully received or over-received are skipped. A negative
                     // remainder is never applied, so an over-receipt cannot raise the order
