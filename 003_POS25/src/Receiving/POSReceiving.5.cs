@@ -175,9 +175,14 @@ namespace POS2_5.Receiving
 			else
 			{
 				XtraMessageBox.Show("Cannot receive more than ordered!");
-				// When clamped to the open amount, discount and freight are not recalculated in
-				// this branch; only Recalculate below runs.
+				// When clamped to the open amount, the pallet count, discount and freight are
+				// recalculated for the clamped quantity.
 				_selectedReceivingDetail.QuantityReceived = _selectedReceivingDetail.OrderQuantity - _selectedReceivingDetail.PreviousReceived;
+				if (_selectedReceivingDetail.ByPalletOnly && _selectedReceivingDetail.QtyOnPallet > 0)
+				{
+					_selectedReceivingDetail.QuantityReceived_Pallet = _selectedReceivingDetail.QuantityReceived / (decimal)_selectedReceivingDetail.QtyOnPallet;
+				}
+				CalculateDiscountAndFreight();
 			}
 			Recalculate();
 			gvItemsToReceive.RefreshData();
