@@ -400,7 +400,7 @@ namespace POS2_5.Receiving
 
                     // Stops a scan on a line that is already full before any prompt opens or any
                     // quick-scan increment runs.
-                    if (selected.QuantityReceived >= selected.OrderQuantity)
+                    if (selected.QuantityReceived + selected.PreviousReceived >= selected.OrderQuantity)
                     {
                         XtraMessageBox.Show("Cannot Receive More than was ordered!", "Already Received Max", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
@@ -454,9 +454,9 @@ namespace POS2_5.Receiving
                     // Quantities from the prompt or from a quick scan are not checked by the grid
                     // editors, so this keeps received at or below ordered. For pallet-only items
                     // the pallet count is reset to OrderCaseQty.
-                    if (selected.QuantityReceived > selected.OrderQuantity)
+                    if (selected.QuantityReceived + selected.PreviousReceived > selected.OrderQuantity)
                     {
-                        selected.QuantityReceived = selected.OrderQuantity;
+                        selected.QuantityReceived = selected.OrderQuantity - selected.PreviousReceived;
                         if (selected.ByPalletOnly)
                         {
                             selected.QuantityReceived_Pallet = selected.OrderCaseQty;
