@@ -194,7 +194,7 @@ namespace POS2_5.Receiving
             try
             {
                 // Nothing is reset unless the user confirms with OK.
-                if (DevExpress.XtraEditors.XtraMessageBox.Show("Are you sure you want to reset all selections to 0?") == DialogResult.OK)
+                if (DevExpress.XtraEditors.XtraMessageBox.Show("Are you sure you want to reset all selections to 0?", "Clear Selections", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     gcProductsByVendor.BeginUpdate();
                     for (int i = 0; i < _internalProductSelection.Count; i++)
@@ -240,7 +240,8 @@ namespace POS2_5.Receiving
             Dictionary<long, ProductCountRecord> InventoryStoreQty = GetInvStoreQuantites();
             EntityList<procProductSalesByVendorInvGroupAndDate> ProductSales = EntityTools.GetInvStoreQtySalesData(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.CompanyCode, _invGroupId, _vendor.VendorId, _startDate, _endDate, GlobalPM.Instance.GetQueryStrategy(), EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
 
-            _internalProductSelection.Clear();
+            var rows = new System.Collections.ObjectModel.ObservableCollection<VendorProductOrderViewModel>();
+            e.Result = rows;
             foreach (viewProductVendorSimple item in _viewProductVendorsResults?.ToList())
             {
                 // Sales are matched by product id. A product with no sales row keeps
@@ -260,7 +261,7 @@ namespace POS2_5.Receiving
                     {
                         vpo.TotalSoldInRange = (decimal)xsoldRecord.QuantitySold.GetValueOrDefault();
                     }
-                    _internalProductSelection.Add(vpo);
+                    rows.Add(vpo);
                 }
                 else
                 {
@@ -269,7 +270,7 @@ namespace POS2_5.Receiving
                     {
                         vpo.TotalSoldInRange = (decimal)xsoldRecord.QuantitySold.GetValueOrDefault();
                     }
-                    _internalProductSelection.Add(vpo);
+                    rows.Add(vpo);
                 }               
             }
         }
@@ -282,6 +283,10 @@ namespace POS2_5.Receiving
         {
             this.progressPanel1.Hide();
             DateTime dt = DateTime.Now;
+            if (e.Error == null)
+            {
+                _internalProductSelection = (System.Collections.ObjectModel.ObservableCollection<VendorProductOrderViewModel>)e.Result;
+            }
             bsProductsByVendor.DataSource = _internalProductSelection;
             txtTotalProducts.Text = _internalProductSelection.Count.ToString();
             LoggingService.Instance.LogTrace("Message", String.Format(@"bgwFetchData_RunWorkerCompleted Total Milliseconds: {0}", DateTime.Now.Subtract(dt).TotalMilliseconds), GlobalPM.Instance.LoggingLevel);
@@ -319,7 +324,7 @@ namespace POS2_5.Receiving
             // twice. Sub-items with no store row get min and max of 0.
             using (var svc = new viewUomSubItemQtyService())
             {
-                var qc = new viewUomSubItemQtySearchDTO { InvGroupId = GlobalPM.Instance.InvGroupId };
+                var qc = new viewUomSubItemQtySearchDTO { InvGroupId = _invGroupId };
                 EntityList<viewUomSubItemQty> uomSubItems = svc.SearchBy(GlobalPM.Instance.PersistenceManager, qc, EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
                 foreach (var item in uomSubItems)
                 {
@@ -366,10 +371,6 @@ namespace POS2_5.Receiving
                 }
                 Console.WriteLine("Quantity Changed to:{0}", e.Value);
                 
-                // Both totals are recomputed over every row, not just the edited one, so they stay
-                // correct after bulk fills or clears.
-                txtItemsToAdd.Text = _internalProductSelection.Sum(i => i.Quantity).ToString();
-                txtOrderCost.Text = _internalProductSelection.Sum(i => i.Quantity * i.Cost).ToString();
 
                 if (e.Column == colQuantity)
                 {
@@ -440,6 +441,10 @@ namespace POS2_5.Receiving
                     }
                     
                 }
+                // Both totals are recomputed over every row, not just the edited one, so they stay
+                // correct after bulk fills or clears.
+                txtItemsToAdd.Text = _internalProductSelection.Sum(i => i.Quantity).ToString();
+                txtOrderCost.Text = _internalProductSelection.Sum(i => i.Quantity * i.Cost).ToString();
             }
             catch (Exception ex)
             {
@@ -544,6 +549,10 @@ namespace POS2_5.Receiving
         private void gvProductsByVendor_ShownEditor(object sender, EventArgs e)
         {
             VendorProductOrderViewModel view = (VendorProductOrderViewModel)gvProductsByVendor.GetFocusedRow();
+            if (view == null)
+            {
+                return;
+            }
             DevExpress.XtraEditors.SpinEdit edit = gvProductsByVendor.ActiveEditor as DevExpress.XtraEditors.SpinEdit;
             if (gvProductsByVendor.FocusedColumn == colQuantity)
             {
