@@ -294,6 +294,7 @@ namespace POS2_5.Reporting.Forms
             catch (Exception ex)
             {
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo, true);
+                throw;
             }
         }
 
@@ -309,10 +310,14 @@ namespace POS2_5.Reporting.Forms
                 }
                 // Replacing the reference means the BindingSource has to be pointed at the new
                 // collection. The old one is no longer updated.
-                _dataList = _tempData;
+                _dataList = new ObservableCollection<viewCashDrawerCountViewModel>(_tempData);
                 bsDataList.DataSource = _dataList;
                 progressPanel1.Hide();
                 pivotReportInventory.RefreshData();
+                if (e.Error != null)
+                {
+                    XtraMessageBox.Show(e.Error.Message);
+                }
             }
             catch (Exception ex)
             {
