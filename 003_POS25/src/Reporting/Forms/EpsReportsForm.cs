@@ -254,7 +254,6 @@ namespace POS2_5.Reporting.Forms
             // This runs on the worker thread while the grid may still be bound to _dataList, and
             // only the completed handler rebinds; results are collected in _tempData so the bound
             // list is not refilled off the UI thread.
-            _dataList.Clear();
             try
             {
                 var results = new List<viewEpsHistoryViewModel>();
