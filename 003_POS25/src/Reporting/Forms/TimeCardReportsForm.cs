@@ -268,6 +268,7 @@ namespace POS2_5.Reporting.Forms
             if (!bgwFetchData.IsBusy)
             {
                 progressPanel1.Show();
+                _dataList.Clear();
                 bgwFetchData.RunWorkerAsync();
             }
         }
@@ -277,7 +278,6 @@ namespace POS2_5.Reporting.Forms
         /// </summary>
         private void bgwFetchData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            _dataList.Clear();
             try
             {
                 var list = new List<viewTimeCardViewModel>();
@@ -301,9 +301,11 @@ namespace POS2_5.Reporting.Forms
             }
             catch (Exception ex)
             {
-                // If the query throws, the error is only logged and _tempData keeps the previous
-                // result, so the grid shows the last successful fetch again.
+                // If the query throws, the error is logged and passed on to RunWorkerCompleted,
+                // and _tempData keeps the previous result, so the grid shows the last successful
+                // fetch again.
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
+                throw;
             }
         }
         /// <summary>
@@ -323,10 +325,14 @@ namespace POS2_5.Reporting.Forms
                 
                 // _dataList is replaced rather than filled, so the binding source has to be
                 // pointed at the new collection.
-                _dataList = _tempData;
+                _dataList = new ObservableCollection<viewTimeCardViewModel>(_tempData);
                 bsDataList.DataSource = _dataList;
                 progressPanel1.Hide();
                 pivotReportInventory.RefreshData();
+                if (e.Error != null)
+                {
+                    XtraMessageBox.Show(e.Error.Message);
+                }
             }
             catch (Exception ex)
             {
