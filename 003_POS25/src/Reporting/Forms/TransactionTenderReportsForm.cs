@@ -286,7 +286,7 @@ namespace POS2_5.Reporting.Forms
 
         private void bgwFetchData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            _dataList.Clear();
+            this.Invoke((Action)(() => _dataList.Clear()));
             try
             {
                 var items = new List<viewTransactionTenderViewModel>();
@@ -335,7 +335,7 @@ namespace POS2_5.Reporting.Forms
                 }
                 // Replacing the data source rebinds the grid in one step, rather than adding rows
                 // one by one to the bound collection.
-                _dataList = _tempData;
+                _dataList = new ObservableCollection<viewTransactionTenderViewModel>(_tempData);
                 this.bsDataList.DataSource = _dataList;
                 progressPanel1.Hide();
                 pivotReportInventory.RefreshData();
