@@ -324,9 +324,10 @@ namespace POS2_5.Sales
             if (XtraMessageBox.Show("Are you sure you would like to VOID this Estimate?", "Confrim VOID", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 VoidEstimate(LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
-                // The list is reloaded whether or not the void succeeded, so the grid shows the
-                // stored state either way.
-                LoadData();
+                // The list is reloaded whether or not the void succeeded, unless a load is already
+                // running, so the grid shows the stored state either way.
+                if (!this.bgwLoadData.IsBusy)
+                    LoadData();
             }
         }
 
@@ -395,6 +396,8 @@ namespace POS2_5.Sales
                     else
                     {
                         LoggingService.Instance.LogInfo(string.Format("Save Result from Voiding Transaction: {0}.\r\nException:{1}", result.SaveResult.SaveOperation, result.SaveResult?.Exception?.Message), GlobalPM.Instance.LoggingLevel);
+                        GlobalPM.Instance.RollbackCheckpoint();
+                        XtraMessageBox.Show("The Estimate could not be voided.");
                     }
                 }
             }
