@@ -143,6 +143,7 @@ namespace POS2_5.Sales
             lblDiscountsVal.Text = string.Empty;
             lblTotalVal.Text = string.Empty;
             lblSubtotalVal.Text = string.Empty;
+            lblSubtotalBeforeDisc.Text = string.Empty;
 
             // The non-cash row's visibility is applied again on every reset, alongside clearing
             // its value.
