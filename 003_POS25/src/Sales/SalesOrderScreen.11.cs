@@ -127,15 +127,14 @@ namespace POS2_5.Sales
                                 {
                                     // The new work order starts open, empty and with zero totals.
                                     // Its customer and tax exemption come from the selected
-                                    // customer. This reads SelectedCustomer without a null check,
-                                    // even though the guard above lets through a case where only
-                                    // the transaction's customer code is set.
+                                    // customer. When no customer is selected, the transaction's
+                                    // customer code is used instead.
                                     var wo = WorkOrder.Create(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.CompanyCode, GlobalPM.Instance.InvGroupId
                                         , EntityServices.Services.LoggingService.Instance
                                         , GlobalPM.Instance.ExCoreInfo);
                                     wo.WorkOrderStatus = "OPEN";
                                     wo.CreatedBy = GlobalPM.Instance.Employee.EmployeeId;
-                                    wo.CustomerCode = _vm.SelectedCustomer.CustomerCode;
+                                    wo.CustomerCode = _vm.SelectedCustomer?.CustomerCode ?? _transaction.CustomerCode;
                                     wo.WorkOrderNum = WorkOrderUtils.GetWorkOrderNum(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.InvGroupId
                                         , EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy()
                                         , GlobalPM.Instance.ExCoreInfo);
