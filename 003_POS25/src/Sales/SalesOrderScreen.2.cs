@@ -41,6 +41,7 @@ namespace POS2_5.Sales
         /// </summary>
         private void repositoryItemQuantity_EditValueChanged(object sender, EventArgs e)
         {
+            bool checkpointBegun = false;
             try
             {
                 int focusedIndex = gvItems_SO.GetFocusedDataSourceRowIndex();
@@ -61,6 +62,7 @@ namespace POS2_5.Sales
                 // Entity changes made from here on can be undone with RollbackCheckpoint when a
                 // save fails.
                 GlobalPM.Instance.BeginCheckpoint();
+                checkpointBegun = true;
 
                 decimal oldValue = soCartItemViewModel.LastQuantity;
                 // A null EditValue parses as 0, so clearing the spin box is treated as removing
@@ -299,6 +301,8 @@ namespace POS2_5.Sales
             catch (Exception ex)
             {
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
+                if (checkpointBegun)
+                    GlobalPM.Instance.RollbackCheckpoint();
             }
             finally
             {
