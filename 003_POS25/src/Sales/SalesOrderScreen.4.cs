@@ -367,11 +367,11 @@ namespace POS2_5.Sales
             {
                 // A dollar coupon is capped at the item price. For example, a 10.00 coupon on a
                 // 7.50 item gives a discount of 7.50 and a percent of 1. On a 20.00 item it gives
-                // 10.00 and 0.5. A price of 0 makes the decimal division throw.
+                // 10.00 and 0.5. A price of 0 gives a percent of 0.
                 var amt = c.CouponDollarAmount > cvm.Price ? cvm.Price : c.CouponDollarAmount;
 
                 cvm.DiscountAmount = amt;
-                cvm.DiscountPercent = Math.Round(amt / cvm.Price, 6);
+                cvm.DiscountPercent = cvm.Price == 0 ? 0 : Math.Round(amt / cvm.Price, 6);
             }
             else
             {
