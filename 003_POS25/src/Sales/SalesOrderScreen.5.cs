@@ -106,7 +106,7 @@ namespace POS2_5.Sales
                 }
 
                 // Set Bill to and ship to
-                if (_billToAddress == null && _vm.Addresses.Count > 0)
+                if (_vm.Addresses.Count > 0)
                 {
                     _billToAddress = _vm.Addresses.FirstOrDefault();
                 }
@@ -121,7 +121,7 @@ namespace POS2_5.Sales
                 // always cleared, so the order carries no ship-to.
                 if (GlobalPM.Instance.CompanySettings?.SORequireShipTo ?? false)
                 {
-                    if (_shipToAddress == null && _vm.Addresses.Count > 0)
+                    if (_vm.Addresses.Count > 0)
                     {
                         _shipToAddress = _vm.Addresses.FirstOrDefault();
                     }
