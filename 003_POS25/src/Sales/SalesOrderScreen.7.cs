@@ -238,7 +238,7 @@ namespace POS2_5.Sales
                     wod.DiscPerc = detail.DiscPerc ?? 0m;
                     wod.UnitPrice = detail.UnitPrice;
                     wod.TotalLineItemPrice =
-                        detail.UOMUsed ? detail.TotalLineItemPrice : detail.UnitPrice;
+                        detail.TotalLineItemPrice;
                     wod.Quantity = detail.Quantity;
                     wod.UOMQty = detail.UOMQty;
                 }
