@@ -157,9 +157,9 @@ public partial class SalesOrderScreen : XtraUserControl
                 var rtsTenders = EntityTools.GetTransactionReceiptTenders(GlobalPM.Instance.PersistenceManager,
                     _transaction.Id, GlobalPM.Instance.GetQueryStrategy(), LoggingService.Instance, GlobalPM.Instance.ExCoreInfo)?.ToList();
 
-                // SelectMany will throw if a tender has a null ReceiptCharges list, since it
-                // returns null for that tender instead of an empty list.
-                var rtsCharges = rtsTenders?.SelectMany(i => i.ReceiptCharges?.ToList())?.ToList();
+                // Tenders with a null ReceiptCharges list are skipped, so SelectMany never
+                // receives null for a tender.
+                var rtsCharges = rtsTenders?.Where(i => i.ReceiptCharges != null).SelectMany(i => i.ReceiptCharges!.ToList())?.ToList();
 
                 using (var viewTransactionFullDetailService = new viewTransactionFullDetailService())
                 {
