@@ -298,6 +298,8 @@ namespace POS2_5.Sales
                                         else if (GlobalPM.Instance.CompanyInfo.InvManagementOption == (int)POS2_5.Enums.EnumManager.InventoryManagementOption.Block)
                                         {
                                             XtraMessageBox.Show("Not Enough On hand to fulfill request!");
+                                            product.Quantity = currentQuantity;
+                                            gvItems.RefreshRow(gvItems.FocusedRowHandle);
                                             goto _END_GUARD_;
                                         }
                                     }
