@@ -392,7 +392,7 @@ namespace POS2_5.Sales
                         TransactionViewModel item = null;
                         var transTenders = EntityTools.GetTransactionReceiptTenders(GlobalPM.Instance.PersistenceManager, _transaction.Id, GlobalPM.Instance.GetQueryStrategy(),
                             LoggingService.Instance, GlobalPM.Instance.ExCoreInfo)?.ToList();
-                        var transCharges = transTenders?.SelectMany(i => i.ReceiptCharges?.ToList()).ToList();
+                        var transCharges = transTenders?.Where(i => i.ReceiptCharges != null).SelectMany(i => i.ReceiptCharges.ToList()).ToList();
 
                         using (var ws = new viewTransactionFullDetailService())
                         {
