@@ -37,10 +37,12 @@ namespace POS2_5.Sales
                     case TimeoutActionEnum.Nothing:
                         result.ContinueOn = false;
                         break;
-                    case TimeoutActionEnum.SaveCart:
-                    // SaveCart and AbandonCart share one path: a non-empty cart is always held,
-                    // never abandoned, and only an empty cart is abandoned.
                     case TimeoutActionEnum.AbandonCart:
+                        AbandonTransaction();
+                        result.ContinueOn = true;
+                        break;
+                    case TimeoutActionEnum.SaveCart:
+                    // SaveCart holds a non-empty cart, and only an empty cart is abandoned.
                         if (_vm.CartItems.Count() > 0)
                         {
                             // The pole display is updated before Hold so the customer side shows
