@@ -28,6 +28,7 @@ namespace POS2_5.Sales
         private void HandleCompleteSale()
         {
             var aTrace = "HandleCompleteSale";
+            var saved = false;
             try
             {
                 // Loyalty is booked before anything else. If its save fails, the method returns
@@ -76,6 +77,7 @@ namespace POS2_5.Sales
                 // This one save persists the completed status and the sold flags together. The
                 // quantity worker starts only after the save.
                 GlobalPM.Instance.SaveChanges(3);
+                saved = true;
                 bgwHandleQuantities.RunWorkerAsync();
 
                 var sw = Stopwatch.StartNew();
@@ -240,9 +242,25 @@ namespace POS2_5.Sales
             }
             catch (Exception ex)
             {
-                // Any failure is logged and the form stays open. Steps that already ran, such as
-                // the save or the drawer opening, are not undone.
+                // Any failure is logged. Before the save the form stays open; after the save the
+                // sale is finished as complete. Steps that already ran, such as the save or the
+                // drawer opening, are not undone.
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
+                if (saved)
+                {
+                    ResultingTransaction = _transaction;
+                    if (!bgwHandleQuantities.IsBusy)
+                    {
+                        DialogResult = DialogResult.OK;
+                    }
+                    else
+                    {
+                        btnPlaceOnHold.Enabled = false;
+                        btnComplete.Enabled = false;
+                        SetTenderButtonsEnabled(false);
+                        gcTenders.Enabled = false;
+                    }
+                }
             }
         }
 
@@ -425,6 +443,7 @@ namespace POS2_5.Sales
             catch (Exception ex)
             {
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
+                return false;
             }
             // When there is no customer, or nothing was queued for saving, loyalty counts as
             // handled.
