@@ -199,8 +199,9 @@ namespace POS2_5.Sales
                         {
                             frm.ShowDialog();
                             // _changeGiven is true only when the change tender saves. _changeDue
-                            // is zeroed afterwards so the same change is never recorded twice.
+                            // is zeroed only once it is recorded, so the same change is never recorded twice.
                             _changeGiven = CreateCashChangeReceiptTender(_changeDue);
+                            if (!_changeGiven) { btnComplete.Enabled = true; break; }
                             _changeDue = 0M;
                         }
                     }
