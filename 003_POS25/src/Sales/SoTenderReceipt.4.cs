@@ -302,8 +302,7 @@ namespace POS2_5.Sales
                     }
 
                     // Only code "1" is treated as approval. Any other code stops the loop and
-                    // returns without saving, but charges already marked Voided in earlier passes
-                    // stay changed in memory.
+                    // returns false, after saving the voids already approved in earlier passes.
                     if (voidResult.Code == "1")
                     {
                         card.Voided = true;
@@ -358,6 +357,8 @@ namespace POS2_5.Sales
                     else
                     {
                         XtraMessageBox.Show(No_Response_From_Processor);
+                        if (i > 0)
+                            GlobalPM.Instance.SaveChanges();
                         return false;
                     }
                 }
