@@ -68,13 +68,13 @@ namespace POS2_5.Sales
             }
             else if (response.Code == "1")
             {
-                // This branch reads receiptTender and receiptCharge directly, so it expects both
-                // to be non-null even though the processor calls above allow nulls.
+                // This branch reads receiptTender directly, so it expects it to be non-null even
+                // though the processor calls above allow nulls; a null receiptCharge is allowed.
                 allowRemove = true;
                 CreateVoidCreditAudit(receiptTender, receiptCharge);
                 // The original charge is only flagged here; it is persisted with the new reversal
                 // tender and charge by the SaveChanges call below.
-                receiptCharge.Voided = true;
+                if (receiptCharge != null) receiptCharge.Voided = true;
                 // The reversal tender carries the negated original amount, e.g. an original tender
                 // of 25.00 gives -25.00, so the tenders on the transaction net to zero.
                 decimal amountPositive = decimal.Zero - (receiptTender != null ? receiptTender.Amount : decimal.Zero);
@@ -100,7 +100,7 @@ namespace POS2_5.Sales
                     GlobalPM.Instance.CompanyCode,
                     GlobalPM.Instance.Workstation.WorkstationId,
                     rt.Id,
-                    receiptCharge.OriginalProcessor,
+                    receiptCharge != null ? receiptCharge.OriginalProcessor : default,
                     EntityServices.Services.LoggingService.Instance,
                     GlobalPM.Instance.LoggingLevel);
                 rc.CardType = response.CardType;
@@ -166,12 +166,12 @@ namespace POS2_5.Sales
             // Audit text is built line by line and the amount is formatted as currency with the
             // current culture.
             string tenderAudit = "Receipt Tender Voided: CREDIT CARD";
-            tenderAudit += Environment.NewLine + "CardHolderName:" + charge.CardHolderName;
-            tenderAudit += Environment.NewLine + "MaskedCardNumber:" + charge.MaskedCardNumber;
+            tenderAudit += Environment.NewLine + "CardHolderName:" + charge?.CardHolderName;
+            tenderAudit += Environment.NewLine + "MaskedCardNumber:" + charge?.MaskedCardNumber;
             tenderAudit += string.Format("{0}Amount:{1:C}", Environment.NewLine, thisTender.Amount);
-            tenderAudit += string.Format("{0}Charge DateTime:{1:yyyy-MM-dd HH:mm:ss}", Environment.NewLine, charge.TimeStamp);
-            tenderAudit += Environment.NewLine + "EntryMethod:" + charge.EntryMethod;
-            tenderAudit += Environment.NewLine + "TransNum:" + charge.TransNum;
+            tenderAudit += string.Format("{0}Charge DateTime:{1:yyyy-MM-dd HH:mm:ss}", Environment.NewLine, charge?.TimeStamp);
+            tenderAudit += Environment.NewLine + "EntryMethod:" + charge?.EntryMethod;
+            tenderAudit += Environment.NewLine + "TransNum:" + charge?.TransNum;
             CreateTransactionAudit(tenderAudit);
         }
 
