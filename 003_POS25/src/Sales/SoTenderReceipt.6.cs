@@ -326,6 +326,10 @@ namespace POS2_5.Sales
                     }
                 }
             }
+            else
+            {
+                SetTenderButtonsEnabled(true);
+            }
         }
 
         /// <summary>
