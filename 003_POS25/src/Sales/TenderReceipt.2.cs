@@ -261,6 +261,7 @@ namespace POS2_5.Sales
 			catch (Exception ex)
 			{
 				LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
+				XtraMessageBox.Show("Unable to complete the sale. Check the customer balance before trying again." + Environment.NewLine + ex.Message, "Complete Sale", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 		/// <summary>
