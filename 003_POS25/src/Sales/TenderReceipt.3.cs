@@ -140,8 +140,8 @@ namespace POS2_5.Sales
                             // record the after values.
                             customer.RtLoyaltyPointsBalance -= pointsToDeduct;
                             customer.RtLoyaltyPointsRedeemed += pointsToDeduct;
-                            // When StoreCredit is null, the lifted addition leaves it null.
-                            customer.StoreCredit += dollars;
+                            // A null StoreCredit is treated as 0 before the addition.
+                            customer.StoreCredit = (customer.StoreCredit ?? 0) + dollars;
                             // The customer is already in the basket from the earning step; the
                             // Contains check keeps it from being added twice.
                             if (!changeBasket.Contains(customer))
