@@ -175,6 +175,7 @@ namespace POS2_5.Sales
             this.colTenderType,
             this.colEpsSurchargeAmt,
             this.colCashAdvantageAmt,
+            this.colSelected,
             this.colRemove});
             this.gvTenders.GridControl = this.gcTenders;
             this.gvTenders.GroupPanelText = "Drag your tenders here to group by";
