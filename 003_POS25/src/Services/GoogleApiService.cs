@@ -61,7 +61,7 @@ namespace POS2_5.Services
             // The search URL format takes the trimmed search text as {0} and the key as {1}.
             // Spaces in the text are replaced with the given separator, so with "+" the text "
             // main st " becomes "main+st".
-            string newUrl = String.Format(_textSearchUrl, searchText.Trim().Replace(" ", _space), _apiKey);
+            string newUrl = String.Format(_textSearchUrl, Uri.EscapeDataString(searchText.Trim()).Replace("%20", _space), _apiKey);
             var contains = IgnoreCaseComparisonFunctions.GetContains(CultureInfo.CurrentCulture.CompareInfo, CompareOptions.IgnoreCase);
             string a = await client.GetStringAsync(newUrl);
 
