@@ -301,14 +301,14 @@ namespace POS2_5.SpeedMenu {
                     var cvm = new CartItemViewModel( _vm.SelectedProducts.Count, new SelectProductCatalogViewModel( product ), LoggingService.Instance ,false);
                     timingLine += LogLineUtil.Timing($"{Environment.NewLine}Built CartItemViewModel",ref timingWatch );
                     // An earlier pick counts as proof of age for this product when it is age
-                    // restricted, its MinAgeRestriction is less than or equal to this product's,
-                    // and it captured a DL number or DOB. Example: an existing age-18 pick with a
-                    // captured DOB covers a new age-21 product. An existing age-21 pick does not
-                    // cover a new age-18 product, so the prompt is shown.
+                    // restricted, its MinAgeRestriction is greater than or equal to this product's,
+                    // and it captured a DL number or DOB. Example: an existing age-21 pick with a
+                    // captured DOB covers a new age-18 product. An existing age-18 pick does not
+                    // cover a new age-21 product, so the prompt is shown.
                     if ( product.IsAgeRestricted ) {
                         var restricted =
                             _vm.SelectedProducts?.Where( i => i.IsAgeRestricted &&
-                                                              i.MinAgeRestriction <= product.MinAgeRestriction );
+                                                              i.MinAgeRestriction >= product.MinAgeRestriction );
                         var existing = restricted?.FirstOrDefault( i =>
                             !string.IsNullOrWhiteSpace( i.CapturedDLNumber ) ||
                             !string.IsNullOrWhiteSpace( i.CapturedDOB ) );
@@ -554,12 +554,12 @@ namespace POS2_5.SpeedMenu {
 
                                         if ( firstItem.IsAgeRestricted ) {
                                             // This uses the same reuse rule as tile clicks. An
-                                            // earlier restricted pick with a lower or equal
+                                            // earlier restricted pick with a higher or equal
                                             // minimum age and a captured DL or DOB skips the
                                             // prompt.
                                             var restricted =
                                                 _vm.SelectedProducts?.Where( i => i.IsAgeRestricted &&
-                                                                                  i.MinAgeRestriction <= cvm.MinAgeRestriction );
+                                                                                  i.MinAgeRestriction >= cvm.MinAgeRestriction );
                                             var existing = restricted?.FirstOrDefault( i =>
                                                 !string.IsNullOrWhiteSpace( i.CapturedDLNumber ) ||
                                                 !string.IsNullOrWhiteSpace( i.CapturedDOB ) );
