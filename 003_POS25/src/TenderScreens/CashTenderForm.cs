@@ -69,7 +69,7 @@ namespace POS2_5.TenderScreens
             {
                 case "C":
 
-                    txtAmountReceived.EditValue = 0.00m;
+                    txtAmountReceived.EditValue = 0m;
                     break;
 
                 case "E":
@@ -104,7 +104,7 @@ namespace POS2_5.TenderScreens
                     }
                     else
                     {
-                        txtAmountReceived.EditValue = 0.00m;
+                        txtAmountReceived.EditValue = 0m;
                     }
                     break;
 
