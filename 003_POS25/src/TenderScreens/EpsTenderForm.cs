@@ -85,7 +85,9 @@ namespace POS2_5.TenderScreens
                 }
                 // When the non-cash charge is on, the second box holds the surcharge, so its text
                 // is parsed as that amount. Text that is not a number gives 0.
-                decimal.TryParse(this.txtCheckNumber.Text, out decimal cashAdvantageAmt);
+                decimal cashAdvantageAmt = 0;
+                if (_cashAdvantageEnabled && _cashAdvantagePerc > 0)
+                    decimal.TryParse(this.txtCheckNumber.Text, out cashAdvantageAmt);
                 rAmount.Amount = amt;
                 rAmount.CashAdvantageAmt = cashAdvantageAmt;
                 rAmount.CheckNumber = this.txtCheckNumber.Text;
@@ -120,6 +122,7 @@ namespace POS2_5.TenderScreens
             {
                 case "C":
                     this.txtAmount.EditValue = 0.00M;
+                    _amountFirstKey = true;
                     break;
                 case "E":
                     // This returns rather than breaks, so the surcharge is not recomputed after
@@ -214,7 +217,7 @@ namespace POS2_5.TenderScreens
             }
             // The surcharge is recomputed after every key, so it always tracks the amount now
             // shown.
-            if (decimal.TryParse(this.txtAmount.Text, out decimal total))
+            if (_cashAdvantageEnabled && _cashAdvantagePerc > 0 && decimal.TryParse(this.txtAmount.Text, out decimal total))
             {
                 this.UpdateCashAdvantageAmt(total);
             }
@@ -225,7 +228,7 @@ namespace POS2_5.TenderScreens
             switch (payload != null ? payload.ToString().ToUpper() : "")
             {
                 case "C":
-                    this.txtCheckNumber.EditValue = 0.00M;
+                    this.txtCheckNumber.EditValue = string.Empty;
                     break;
                 case "E":
                     AcceptAmount(true, false);
