@@ -173,7 +173,7 @@ namespace POS2_5.TenderScreens
                             }
                         }
                         // Clamps entry to the amount due. Example: with 25.00 due, typing "2" then
-                        // "6" gives 26, which is replaced by "25". Zero or negative dues use the
+                        // "6" gives 26, which is replaced by "25.00". Zero or negative dues use the
                         // mirrored test below.
                         if (_maxAmount >= 0 && val3 <= _maxAmount)
                         {
@@ -182,7 +182,7 @@ namespace POS2_5.TenderScreens
                         }
                         else if (_maxAmount >= 0 && val3 > _maxAmount)
                         {
-                            txtAmount.EditValue = _maxAmount.ToString(format);
+                            txtAmount.EditValue = _maxAmount.ToString();
                             _validAmount = false;
                         }
                         else if (_maxAmount <= 0 && val3 >= _maxAmount)
@@ -192,7 +192,7 @@ namespace POS2_5.TenderScreens
                         }
                         else if (_maxAmount <= 0 && val3 < _maxAmount)
                         {
-                            txtAmount.EditValue = _maxAmount.ToString(format);
+                            txtAmount.EditValue = _maxAmount.ToString();
                             _validAmount = false;
                         }
                         else
