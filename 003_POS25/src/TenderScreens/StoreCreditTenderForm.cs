@@ -7,8 +7,8 @@ namespace POS2_5.TenderScreens;
 public partial class StoreCreditTenderForm : XtraForm
 {
     /// <summary>
-    /// The first digit key replaces the prefilled amount due instead of appending to it; this flag
-    /// is never set back.
+    /// The first digit key replaces the prefilled amount due instead of appending to it; clearing
+    /// sets this flag back.
     /// </summary>
     private bool _amountFirstKey = true;
     private bool _validAmount;
@@ -58,6 +58,7 @@ public partial class StoreCreditTenderForm : XtraForm
         {
             case "C":
                 this.txtAmount.EditValue = 0.00m;
+                _amountFirstKey = true;
                 break;
             case "E":
                 AcceptAmount(true, false);
@@ -115,9 +116,12 @@ public partial class StoreCreditTenderForm : XtraForm
                 decimal x;
                 if (decimal.TryParse(test, out x))
                 {
-                    // Capped at the amount due: with 20.00 due, typing 25 shows 20.
+                    // Capped at the amount due: with 20.00 due, typing 25 shows 20.00.
                     if (x > _amountDueMax)
+                    {
                         x = _amountDueMax;
+                        test = x.ToString();
+                    }
                     // Format keeps the decimals typed, so "12.5" shows 12.5; more than two places
                     // are cut to two.
                     var format = "0";
