@@ -107,7 +107,7 @@ namespace POS2_5.TenderScreens
 
                                         var saveResultWrapper = GlobalPM.Instance.SaveEntitesSafely(entities, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
 
-                                        if (saveResultWrapper?.SaveResult?.Ok == true)
+                                        if (saveResultWrapper?.SaveResult?.Ok == true && receiptTender != null)
                                         {
                                             if (receiptTender != null)
                                             {
@@ -116,6 +116,10 @@ namespace POS2_5.TenderScreens
                                                 gvPayments.RefreshData();
                                             } 
                                         }                                        
+                                        else
+                                        {
+                                            XtraMessageBox.Show("The gift card was charged, but the payment could not be recorded.");
+                                        }
 
                                         // The receipt prints whenever the code is "1", whether or
                                         // not the save above succeeded.
