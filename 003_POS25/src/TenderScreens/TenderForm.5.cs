@@ -113,10 +113,7 @@ namespace POS2_5.TenderScreens
                     response += Environment.NewLine + "Starting Process to Complete this Transaction.";
 
                     #region Deduct Quantities From Stores RPC
-                    // The task is fired and never awaited or observed here. It runs alongside the
-                    // save below, so any failure inside it does not reach this method's catch.
-                    var frmStp = System.Threading.Tasks.Task.Run(() => EntityServices.Utilities.InvStoreQtyUtil.DeductQuantitiesFromStore_RPC(GlobalPM.Instance.PersistenceManager, _transaction.Id, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo));
-                    response += Environment.NewLine + LogLineUtil.Timing("Deduct Quantities From Store RPC Started", ref sw, true);
+                    // Stock is deducted only after the save below succeeds.
                     #endregion
 
 
@@ -250,6 +247,7 @@ namespace POS2_5.TenderScreens
                     catch (Exception arEx)
                     {
                         LoggingService.Instance.LogException(arEx, GlobalPM.Instance.ExCoreInfo);
+                        throw;
                     }
                     #endregion
 
@@ -433,6 +431,19 @@ namespace POS2_5.TenderScreens
                 {
                     ResultingTransaction = _transaction;
                     ResultingTransaction.CreatedBy = GlobalPM.Instance.Employee.EmployeeId;
+
+                    if (closeOutTransaction)
+                    {
+                        try
+                        {
+                            EntityServices.Utilities.InvStoreQtyUtil.DeductQuantitiesFromStore_RPC(GlobalPM.Instance.PersistenceManager, _transaction.Id, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
+                        }
+                        catch (Exception exQty)
+                        {
+                            LoggingService.Instance.LogException(exQty, GlobalPM.Instance.ExCoreInfo);
+                        }
+                        response += Environment.NewLine + LogLineUtil.Timing("Deduct Quantities From Store RPC", ref sw, true);
+                    }
 
                     var transEmail = ResultingTransaction.Customer?.Email;
                     var cashPmt = ResultingTransaction.ReceiptTenders?.Where(w => w.TenderType.Equals("CASH"))?.Any() ?? false;
