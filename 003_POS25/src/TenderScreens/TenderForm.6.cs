@@ -280,8 +280,8 @@ namespace POS2_5.TenderScreens
 
                         if (result.Code == "1")
                         {
-                            // Gift charges are collected and deleted only after every one
-                            // succeeds. A failure partway leaves all charge records in place.
+                            // Gift charges are collected here. Those already voided are deleted
+                            // after the loop even when a later charge fails.
                             entities.Add(receiptCharge);
 
                             allVoided = true;
@@ -294,15 +294,15 @@ namespace POS2_5.TenderScreens
                         }
                     }
 
+                    foreach (var entity in entities)
+                    {
+                        PmUtilities.DeleteEntity(entity,
+                            $"from Transaction {_vm.TransactionNumber}",
+                            LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
+                    }
+
                     if (allVoided)
                     {
-                        foreach (var entity in entities)
-                        {
-                            PmUtilities.DeleteEntity(entity,
-                                $"from Transaction {_vm.TransactionNumber}",
-                                LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
-                        }
-
                         PmUtilities.DeleteEntity(receiptTender,
                             $"a GiftCard from Transaction {_vm.TransactionNumber}", LoggingService.Instance,
                             GlobalPM.Instance.ExCoreInfo);
