@@ -139,12 +139,20 @@ namespace POS2_5.TenderScreens
                                         rAmount.Amount = customarLimitAmt;
                                         XtraMessageBox.Show("Customer does not have enough on their limit to cover amount. Using remaining limit amount.");
                                     }
+                                    if (rAmount.Amount > openAmt) rAmount.Amount = openAmt;
                                     var tndr = TenderCreation.CreateReceiptTenderArCharge(_transaction, rAmount.Amount);
                                     etl.Add(tndr);
                                     var arAudit = ArAuditUtility.CreateArAuditRecord(_transaction, customer, rAmount.Amount, 0m);
                                     if (arAudit != null && !arAudit.IsNullEntity)
                                     {
                                         etl.Add(arAudit);
+                                    }
+                                    else
+                                    {
+                                        pm.RollbackCheckpoint();
+                                        XtraMessageBox.Show("Unable to create the AR audit record. The AR charge was not applied.");
+                                        _processingTender = false;
+                                        return;
                                     }
 
                                     customer.ARBalance = arAudit.ResultingBalance;
