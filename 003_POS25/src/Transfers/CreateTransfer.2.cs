@@ -37,8 +37,8 @@ namespace POS2_5.Transfers
             DateTime start = DateTime.Now;
             DateTime time = DateTime.Now;
 
-            // A checkpoint is opened here, but only the two null-list paths roll it back; every
-            // other return leaves it open.
+            // A checkpoint is opened here, and every failure path after the shipped and canceled
+            // checks rolls it back.
             GlobalPM.Instance.PersistenceManager.BeginCheckpoint();
             var ret = false;
             if (_transfer.IsShipped)
@@ -106,8 +106,9 @@ namespace POS2_5.Transfers
 
                         if (requestQty > availableQty)
                         {
-                            // A shortfall returns false without a message or a rollback, and the
+                            // A shortfall returns false without a message, and the
                             // caller cannot tell it apart from other failures.
+                            GlobalPM.Instance.RollbackCheckpoint();
                             return false;
                         }
                     }
@@ -138,13 +139,7 @@ namespace POS2_5.Transfers
 
                     using (var svc = new TransferService())
                     {
-                        // The header flags are set before the detail loop runs. If a later detail
-                        // fails, the in-memory transfer already reads as shipped, even though it
-                        // has not yet been added to _eList.
-                        _transfer.IsRequested = true;
-                        _transfer.IsShipped = true;
-                        _transfer.ShipUser = GlobalPM.Instance.Employee.EmployeeId;
-                        _transfer.ShipTimeStamp = DateTime.Now;
+                        // The header flags are set only after every detail has been handled.
 
                         // Queued store-quantity ids are pushed for the logged-in location's
                         // inventory group, which is set here before any requests are added.
@@ -182,19 +177,18 @@ namespace POS2_5.Transfers
                                             _detail.TransferQuantity = 0;
                                             _detail.QtyShipped = 0;
                                             _detail.UOMQtyRequested = detail.UOMQuantityRequested;
-                                            _detail.UOMQtyShipped = detail.UOMQuantityRequested;
+                                            _detail.UOMQtyShipped = detail.Quantity;
                                         }
                                         else
                                         {
-                                            _detail.TransferQuantity = detail.QuantityRequested;
-                                            _detail.QtyShipped = detail.QuantityRequested;
+                                            _detail.TransferQuantity = (int)detail.Quantity;
+                                            _detail.QtyShipped = (int)detail.Quantity;
                                             _detail.UOMQtyRequested = 0;
                                             _detail.UOMTransferQty = 0;
                                         }
 
                                         // The detail is queued before the stock lookup below, so a
-                                        // failure after this point can leave it in _eList along
-                                        // with a shipped-looking transfer.
+                                        // failure after this point can leave it in _eList.
                                         _eList.Add(_detail);
 
                                         var prodStoreQty = prodInvGroupStoreQtyList?.Find(x => x.ProductId == _detail.ProductId);
@@ -203,6 +197,7 @@ namespace POS2_5.Transfers
 
                                         if (prodStoreQty == null)
                                         {
+                                            GlobalPM.Instance.RollbackCheckpoint();
                                             return false;
                                         }
 
@@ -268,15 +263,21 @@ namespace POS2_5.Transfers
                                     }
                                     else
                                     {
+                                        GlobalPM.Instance.RollbackCheckpoint();
                                         return false;
                                     }
                                 }
                             }
                             else
                             {
+                                GlobalPM.Instance.RollbackCheckpoint();
                                 return false;
                             }
                         }
+                        _transfer.IsRequested = true;
+                        _transfer.IsShipped = true;
+                        _transfer.ShipUser = GlobalPM.Instance.Employee.EmployeeId;
+                        _transfer.ShipTimeStamp = DateTime.Now;
                         _eList.Add(_transfer);
 
                         WebQtyPushUtility.Instance.ProcessAll(GlobalPM.Instance.PersistenceManager, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
@@ -296,6 +297,7 @@ namespace POS2_5.Transfers
                 catch (Exception ex)
                 {
                     LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
+                    GlobalPM.Instance.RollbackCheckpoint();
                     ret = false;
                 }
             }
@@ -306,7 +308,7 @@ namespace POS2_5.Transfers
         /// <summary>
         /// When the logged-in location requires verification, shows a scan dialog and overwrites
         /// each detail's Quantity with the scanned count. It then raises a follow-up transfer for
-        /// any lines scanned short of QuantityRequested. Returns false only if the dialog is
+        /// any lines scanned short of their requested quantity. Returns false only if the dialog is
         /// dismissed. Without verification, or with no shortfalls, it returns true and changes
         /// nothing.
         /// </summary>
@@ -335,7 +337,7 @@ namespace POS2_5.Transfers
 
                         // Only shortfalls create a follow-up; an over-scan is not returned
                         // anywhere.
-                        var deltaList = transferDetails?.Where(x => x.Quantity < x.QuantityRequested).ToList();
+                        var deltaList = transferDetails?.Where(x => x.Quantity < (x.IsUOM ? x.UOMQuantityRequested : x.QuantityRequested)).ToList();
                         if (deltaList?.Any() == true)
                         {
                             CreateSubTransferEntities_Requested(deltaList);
@@ -393,7 +395,7 @@ namespace POS2_5.Transfers
                     // For example, 10 requested with 7.5 scanned gives intDiff 3, while uomDiff
                     // gives 2.5.
                     int intDiff = item.QuantityRequested - (int)item.Quantity;
-                    decimal uomDiff = item.QuantityRequested - item.Quantity;
+                    decimal uomDiff = (item.IsUOM ? item.UOMQuantityRequested : item.QuantityRequested) - item.Quantity;
                     // These first assignments are overwritten by the IsUOM branch below, which
                     // keeps only one side.
                     detail.TransferQuantity = intDiff;
