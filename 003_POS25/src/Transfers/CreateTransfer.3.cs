@@ -556,18 +556,18 @@ namespace POS2_5.Transfers
             var gpm = GlobalPM.Instance;
             var qs = gpm.GetQueryStrategy();
             var ei = gpm.ExCoreInfo;
-            // Both store view models are read without null checks, so a missing source or
-            // destination store throws before the dialog opens.
+            // The source store view model is read without a null check, so a missing source
+            // store throws before the dialog opens.
             var brkPt = gpm.PersistenceManager.BeginCheckpoint();
             //Bind the back End List of Product to the outcome of this method to save on the DB pulls
             EntityList<viewProductsForTransfer> entireProducts = new EntityList<viewProductsForTransfer>();
             EntityList<viewInvStoreQty> invStoreQtys = new EntityList<viewInvStoreQty>();
-            using (TransferStyleSelection t = new TransferStyleSelection(_vm.SourceInvGroup.InvGroupId, _vm.DestinationInvGroup.InvGroupId))
+            using (TransferStyleSelection t = new TransferStyleSelection(_vm.SourceInvGroup.InvGroupId, _vm.DestinationInvGroup?.InvGroupId ?? 0))
             {
                 if (t.ShowDialog() == DialogResult.OK)
                 {
                     Dictionary<long, int> styleItems = t.SelectedStyleItems;
-                    // If styleItems is null, the foreach below throws. The product and stock lists
+                    // If styleItems is null, nothing is added. The product and stock lists
                     // stay empty only when the lookup is skipped.
                     if (styleItems != null)
                     {
@@ -591,7 +591,7 @@ namespace POS2_5.Transfers
                             return;
                         }
                     }
-                    foreach (var item in styleItems)
+                    foreach (var item in styleItems ?? new Dictionary<long, int>())
                     {
                         long productId = item.Key;
                         int quantity = item.Value;
