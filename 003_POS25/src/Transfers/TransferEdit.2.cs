@@ -351,6 +351,7 @@ namespace POS2_5.Transfers
                                     // destination row is optional and is handled below.
                                     if (invStoreSource == null)
                                     {
+                                        GlobalPM.Instance.RollbackCheckpoint();
                                         XtraMessageBox.Show("Issue Updating Quantities!");
                                         return false;
                                     }
@@ -425,6 +426,7 @@ namespace POS2_5.Transfers
                                 }
                                 else
                                 {
+                                    GlobalPM.Instance.RollbackCheckpoint();
                                     XtraMessageBox.Show("Please Save Changes Before Shipment.");
                                     return false;
                                 }
@@ -432,6 +434,7 @@ namespace POS2_5.Transfers
                         }
                         else
                         {
+                            GlobalPM.Instance.RollbackCheckpoint();
                             XtraMessageBox.Show("Please Save Changes Before Shipment.");
                             return false;
                         }
