@@ -66,12 +66,12 @@ namespace POS2_5.Transfers
 
                     timespanMessage += $"{Environment.NewLine}Get Destination InvStoreQtys Available Total Milliseconds: {DateTime.Now.Subtract(startComponentTime).TotalMilliseconds}";
                     // Products with no entry here are treated as non-UOM further down. Keys come
-                    // only from products that already have a destination stock record, so a
-                    // product whose record is created in this pass always takes the non-UOM path.
+                    // from every product on the transfer, so a product whose record is created in
+                    // this pass keeps its UOM setting.
                     Dictionary<long, bool> dictIsUOM = new Dictionary<long, bool>();
                     using (EntityServices.Services.viewProductListLiteService svc = new EntityServices.Services.viewProductListLiteService())
                     {
-                        List<long> productIdList = storeQtyDest.Select(s => s.ProductId).ToList();
+                        List<long> productIdList = _transferDetailsTS.Select(x => x.ProductId).ToList();
                         var list = svc.GetByIdList(GlobalPM.Instance.PersistenceManager, productIdList.ToList(), EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
                         // GroupBy before ToDictionary keeps duplicate product rows from throwing
                         // on a repeated key; the first row's IsUOM wins.
@@ -134,7 +134,7 @@ namespace POS2_5.Transfers
                         transfer.ReceiveUser = GlobalPM.Instance.Employee.EmployeeId;
                         transfer.ReceiveTimeStamp = DateTime.Now;
 
-                        var lstProducts = _transferDetailsTS.Select(x => x.ProductId).ToList();
+                        var lstProducts = _transferDetailsTS.Select(x => x.TransferDetailId).ToList();
                         //Get Fill Request orders to add to the qantities
                         IdeaBlade.Persistence.EntityList<RT2_5.Models.FillRequestSo> fillRequestSoLst = new IdeaBlade.Persistence.EntityList<RT2_5.Models.FillRequestSo>();
                         using (EntityServices.Services.FillRequestSoService soService = new EntityServices.Services.FillRequestSoService())
@@ -350,8 +350,8 @@ namespace POS2_5.Transfers
 
                                                 _eList.Add(iqaentity);
 
-                                                storeQtyDestRec.UOMStoreQty += _detail.QuantityReceived;
-                                                storeQtyDestRec.UOMInboundTransitQty -= _detail.QuantityReceived;
+                                                storeQtyDestRec.UOMStoreQty += detail.Quantity;
+                                                storeQtyDestRec.UOMInboundTransitQty -= detail.Quantity;
                                                 _detail.UOMQtyReceived = detail.Quantity;
                                                 // Both the persisted detail and the grid detail are
                                                 // stamped with the UOM quantity received.
