@@ -167,8 +167,12 @@ namespace POS2_5.Transfers
                         }
                         else
                         {
-                            // Cancelling the count returns with the checkpoint opened above still
-                            // active; nothing is rolled back on this path.
+                            // Cancelling the count rolls back the checkpoint opened above and
+                            // returns.
+                            if (GlobalPM.Instance.PersistenceManager.IsCheckpointing)
+                            {
+                                GlobalPM.Instance.RollbackCheckpoint();
+                            }
                             return;
                         }
                     }
@@ -275,6 +279,10 @@ namespace POS2_5.Transfers
                         }
                         else
                         {
+                            if (GlobalPM.Instance.PersistenceManager.IsCheckpointing)
+                            {
+                                GlobalPM.Instance.RollbackCheckpoint();
+                            }
                             return;
                         }
                     }
