@@ -493,7 +493,7 @@ namespace POS2_5.Transfers
                             // stock. Otherwise the whole row is ignored, with no partial amount
                             // applied.
                             var qty = transferDetail.Quantity + item.Quantity;
-                            if (qty <= storeQty.StoreQuantity)
+                            if (qty <= (storeQty.IsUOM ? storeQty.UOMStoreQty : storeQty.StoreQuantity))
                                 transferDetail.Quantity = qty;
                         }
                     }
