@@ -387,7 +387,15 @@ namespace POS2_5.Transfers
                 _eList = new EntityList<Entity>();
             }
 
-            CreateNewEntities();
+            try
+            {
+                CreateNewEntities();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message);
+                return;
+            }
 
             // If click save, enter out before returning transfer
             SaveChangesAndCloseForm("Updated", true);
@@ -397,7 +405,7 @@ namespace POS2_5.Transfers
         /// Copies the grid lines onto stored TransferDetail entities and queues them in _eList for
         /// the save. A line with a stored id is updated, or deleted when its quantity is no longer
         /// above zero. A line without an id, or whose stored row is gone, gets a new detail. Errors
-        /// are only logged, so the save that follows still runs with whatever was queued.
+        /// are logged and passed on to the caller, so no save follows.
         /// </summary>
         private void CreateNewEntities()
         {
@@ -484,6 +492,7 @@ namespace POS2_5.Transfers
             catch (Exception ex) 
             {
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo, true);
+                throw;
             }
         }
 
