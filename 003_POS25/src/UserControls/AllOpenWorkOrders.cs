@@ -190,20 +190,31 @@ namespace POS2_5.UserControls
 
         /// <summary>
         /// Runs back on the UI thread. SetWOList is called before binding so the grid receives the
-        /// completed list; an exception from DoWork is not inspected here.
+        /// completed list; an exception from DoWork is logged and shown instead of binding.
         /// </summary>
         private void bgwGetWorkOrders_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            _vm.SetWOList();
+            if (e.Error == null)
+            {
+                _vm.SetWOList();
+            }
             //Enable Buttons
             btnApplyFilters.Enabled = true;
             btnAddWorkOrder.Enabled = true;
             btnSendToSO.Enabled = true;
             btnUpdateWorkOrder.Enabled = true;
             btnViewSchedule.Enabled = true;
-            //Set grid datasource
-            bsWorkOrders.DataSource = _vm.WorkOrders;
-            gvWOrkOrders.RefreshData();
+            if (e.Error == null)
+            {
+                //Set grid datasource
+                bsWorkOrders.DataSource = _vm.WorkOrders;
+                gvWOrkOrders.RefreshData();
+            }
+            else
+            {
+                LoggingService.Instance.LogException(e.Error, GlobalPM.Instance.ExCoreInfo);
+                XtraMessageBox.Show(e.Error.Message);
+            }
 
             //Hide progress panel
             progressPanel1.Hide();
@@ -353,6 +364,7 @@ namespace POS2_5.UserControls
 
             if (e.KeyCode == Keys.Return)
             {
+                txtWorkOrderBarcode.Text = string.Empty;
                 using (var service = new WorkOrderService())
                 {
                     WorkOrderSearchDTO searchParams = new WorkOrderSearchDTO();
@@ -367,7 +379,7 @@ namespace POS2_5.UserControls
                     }
                     else
                     {
-                        searchParams.WorkOrderNum = txtWorkOrderBarcode.Text;
+                        searchParams.WorkOrderNum = code;
                     }
 
                     var result = service.SearchBy(GlobalPM.Instance.PersistenceManager, searchParams, LoggingService.Instance,
