@@ -105,6 +105,14 @@ namespace POS2_5.UserControls
 
         private void bgwGetDefective_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                progressPanel1.Hide();
+                LoggingService.Instance.LogException(e.Error, GlobalPM.Instance.ExCoreInfo);
+                XtraMessageBox.Show(e.Error.Message);
+                return;
+            }
+
             // The data source is cleared before the new list is bound, so the grid drops its old
             // rows rather than merging them.
             bsDefectiveDamaged.DataSource = null;
