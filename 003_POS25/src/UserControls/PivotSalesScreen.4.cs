@@ -476,7 +476,7 @@ namespace POS2_5.UserControls
                                         if (GlobalPM.Instance.EnableCommissions && emp.Commissions?.Any() == true)
                                         {
                                             // get the transaction commission Ids
-                                            List<long> ids = emp.Commissions?.Where(i => i.IsNew == false)?.Select(i => i.Id)?.ToList();
+                                            List<long> ids = _vm.CartItems.Where(c => c.Commissions != null).SelectMany(c => c.Commissions).Where(i => i.IsNew == false).Select(i => i.Id).ToList();
 
                                             // delete from detail tables
                                             using (TransactionCommissionService comm = new TransactionCommissionService())
@@ -549,7 +549,7 @@ namespace POS2_5.UserControls
                                         if (GlobalPM.Instance.EnableSpiffs && emp.Spiffs?.Any() == true)
                                         {
                                             // get the transaction spiff Ids
-                                            List<long> ids = emp.Spiffs?.Where(i => i.IsNew == false)?.Select(i => i.Id)?.ToList();
+                                            List<long> ids = _vm.CartItems.Where(c => c.Spiffs != null).SelectMany(c => c.Spiffs).Where(i => i.IsNew == false).Select(i => i.Id).ToList();
 
                                             // delete from detail tables
                                             using (TransactionDetailSpiffService spiff = new TransactionDetailSpiffService())
