@@ -79,24 +79,23 @@ public partial class PivotSalesScreen : XtraUserControl
                         // short unless it is non-inventory.
                         qsProduct = InvStoreQtyUtil.CreateStoreQuantity(currentScope.PersistenceManager,
                             currentScope.CompanyCode, currentScope.InvGroupId, bi.ProductId, bi.SkuExtended, 0, 0, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
-                        detail = EntityTools.GetInvStoreQtyFullDetail(
-                            currentScope.PersistenceManager, currentScope.GetQueryStrategy(), currentScope.InvGroupId,
-                            bi.ProductId);
-                        if (detail == null || detail.IsNullEntity)
-                        {
-                            XtraMessageBox.Show("Could not add " + bi.SkuExtended + " - " + bi.Description + ", " +
-                                                Environment.NewLine + "No stock available");
-                            // Leaves without touching the cart, since nothing in ncart has been
-                            // added yet.
-                            return;
-                        }
+                    }
+                    detail = EntityTools.GetInvStoreQtyFullDetail(
+                        currentScope.PersistenceManager, currentScope.GetQueryStrategy(), currentScope.InvGroupId,
+                        bi.ProductId);
+                    if (detail == null || detail.IsNullEntity)
+                    {
+                        XtraMessageBox.Show("Could not add " + bi.SkuExtended + " - " + bi.Description + ", " +
+                                            Environment.NewLine + "No stock available");
+                        // Leaves without touching the cart, since nothing in ncart has been
+                        // added yet.
+                        return;
                     }
                 }
 
 
-                // After the fallback above, detail can still be null here when the direct lookup
-                // returned a row but the full detail was never reloaded; that case is reported as
-                // a failed lookup.
+                // After the fallback above, detail is reloaded whenever the paged view missed it;
+                // a null detail here is reported as a failed lookup.
                 if (detail != null && !detail.IsNullEntity)
                 {
                     if (detail.StoreQuantity < bi.Quantity && !detail.IsNonInventory)
@@ -255,8 +254,8 @@ public partial class PivotSalesScreen : XtraUserControl
 
 
     /// <summary>
-    /// Marks the current sales order Complete, saves it with its customer, and starts the inventory
-    /// deduction for its Id.
+    /// Marks the current sales order Complete, saves it with its customer, and once the save
+    /// succeeds deducts the inventory for its Id.
     /// </summary>
     private void CompleteFullyPaidSalesOrder()
     {
@@ -290,17 +289,16 @@ public partial class PivotSalesScreen : XtraUserControl
                 }
             }
 
-            //Deduct Inventory Before Making it Available for Another Asynchronous Call
-            _ = Task.Run(() => InvStoreQtyUtil.DeductQuantitiesFromStore_RPC(GlobalPM.Instance.PersistenceManager, _vm.Transaction.Id,
-                EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.ExCoreInfo));
-            // The deduction task above is fire-and-forget and is not awaited, so it can run
-            // before, during or after this save, and its failure is not seen here.
+            // Inventory is deducted only after this save succeeds.
             var saveResultWrapper = GlobalPM.Instance.SaveEntitesSafely(entities, EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
 
             // A null SaveResult counts as failure, and the screen is then kept as it is so the
             // order can be tried again.
             if (saveResultWrapper.SaveResult != null && saveResultWrapper.SaveResult.Ok)
             {
+                //Deduct Inventory Before Making it Available for Another Asynchronous Call
+                InvStoreQtyUtil.DeductQuantitiesFromStore_RPC(GlobalPM.Instance.PersistenceManager, _vm.Transaction.Id,
+                    EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
                 // The timer pauses while the message box is open so the logged time leaves out how
                 // long the user takes to close it.
                 stopWatchTotalProcess.Stop();
