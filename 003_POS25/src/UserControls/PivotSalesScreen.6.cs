@@ -112,10 +112,10 @@ namespace POS2_5.UserControls
 
                     foreach (var item in toProcess)
                     {
-                        // Unlike the other branches, return and DISCOUNT lines are not filtered
+                        // As in the other branches, return and DISCOUNT lines are filtered
                         // out here. Non-discountable lines are skipped silently and only bundles
                         // count toward cantApply.
-                        if (!item.IsNonDiscount && item.BundleId == null)
+                        if (!item.IsReturnItem && item.SkuExtended != "DISCOUNT" && !item.IsNonDiscount && item.BundleId == null)
                         {
                             ApplyDiscountResult_CartItem(item, perc, reason, ref workOrders, ref entitiesToSave);
                             var message = $"SkuExt: {item.SkuExtended} Discount Perc Set To: {item.DiscountPercent}";
@@ -150,9 +150,9 @@ namespace POS2_5.UserControls
                         return;
 
                     var prodidstar = toProcess?.Where(i=> !i.IsReturnItem && i.SkuExtended != "DISCOUNT" && !i.IsNonDiscount)?.ToList();
-                    // This lookup passes ProductId values where the other branches pass
-                    // TransactionDetailId values to the same method.
-                    var workOrders = Utilities.WorkOrderUtils.GetWorkOrderDetailsByTransactionDetailIds(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.GetQueryStrategy(), prodidstar?.Select(i=>i.ProductId).ToList(), EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
+                    // Like the other branches, this lookup passes the TransactionDetailId
+                    // values of lines that belong to a saved transaction.
+                    var workOrders = Utilities.WorkOrderUtils.GetWorkOrderDetailsByTransactionDetailIds(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.GetQueryStrategy(), prodidstar?.Where(p=>p.TransactionId > 0)?.Select(i=>i.TransactionDetailId).ToList(), EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
                     foreach (var item in prodidstar)
                     {
                         if (item.BundleId == null)
@@ -188,8 +188,8 @@ namespace POS2_5.UserControls
                         return;
                     var taxCatg = _vm.GetTaxCatg(focused?.CategoryCode);
                     // The line must have a positive price. Return lines and DISCOUNT lines are
-                    // left untouched, and bundles are not checked on this path.
-                    if (focused.Price > 0 && !focused.IsReturnItem && focused.SkuExtended != "DISCOUNT")
+                    // left untouched, as are bundles and non-discountable lines.
+                    if (focused.Price > 0 && !focused.IsReturnItem && focused.SkuExtended != "DISCOUNT" && !focused.IsNonDiscount && focused.BundleId == null)
                     {
                         focused.DiscountPercent = RT2_5.Models.Utilities.DecimalTools.Truncate(promptResult.SelectedDiscount, 6);
                         // The amount comes from the price times the truncated percent, cut to 2
@@ -290,9 +290,9 @@ namespace POS2_5.UserControls
                             }
                             focused.DiscountReason = reason ?? string.Empty;
                             // The percent is derived back from the amount, for example 5 / 20.00
-                            // gives 0.25, and truncated to 6 places. A zero price would divide by
-                            // zero here.
-                            focused.DiscountPercent = RT2_5.Models.Utilities.DecimalTools.Truncate(amt / focused.Price, 6);
+                            // gives 0.25, and truncated to 6 places. A zero price gives a percent
+                            // of zero.
+                            focused.DiscountPercent = focused.Price == 0 ? 0 : RT2_5.Models.Utilities.DecimalTools.Truncate(amt / focused.Price, 6);
                             focused.DiscountAmount = amt;
                             focused.SetTax(_vm.OutOfStateTaxExemption, _vm.IsWholesale, _vm.TaxRate, _vm.SelectedCustomer, taxCatg);
                             focused.RecalculateCommissions();
@@ -301,7 +301,10 @@ namespace POS2_5.UserControls
                                 WorkOrderDetail woDet = Utilities.WorkOrderUtils.GetWorkOrderDetailsByTransactionDetailIds(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.GetQueryStrategy(), new List<long>() { focused.TransactionDetailId }, EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.ExCoreInfo)?.FirstOrDefault();
                                 woDet.DiscountReason = reason;
                                 woDet.DiscPerc = focused.DiscountPercent;
-                                // On this path only the reason and percent are copied to the work
+                                woDet.DiscountAmount = focused.DiscountAmount;
+                                woDet.Tax = focused.Tax;
+                                woDet.TaxRateId = focused.TaxRate?.Id ?? 0;
+                                // On this path the discount and tax are copied to the work
                                 // order, and the detail is saved straight away rather than
                                 // batched.
                                 GlobalPM.Instance.SaveEntitesSafely(new EntityList<Entity>() { woDet }, EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
@@ -343,6 +346,9 @@ namespace POS2_5.UserControls
                                 WorkOrderDetail woDet = Utilities.WorkOrderUtils.GetWorkOrderDetailsByTransactionDetailIds(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.GetQueryStrategy(), new List<long>() { focused.TransactionDetailId }, EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.ExCoreInfo)?.FirstOrDefault();
                                 woDet.DiscountReason = reason;
                                 woDet.DiscPerc = focused.DiscountPercent;
+                                woDet.DiscountAmount = focused.DiscountAmount;
+                                woDet.Tax = focused.Tax;
+                                woDet.TaxRateId = focused.TaxRate?.Id ?? 0;
                                 GlobalPM.Instance.SaveEntitesSafely(new EntityList<Entity>() { woDet }, EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
                             }
                         }
