@@ -283,8 +283,8 @@ namespace POS2_5.UserControls
                                 _vm.Transaction.ArInvoiceBlob = _vm.QbArInvoiceBlob;
                                 saveList.Add(_vm.Transaction);
 
-                                // A failed void save is only logged. The exit still proceeds, so
-                                // the screen closes even if the void was not stored.
+                                // A failed void save is logged and reported, and the screen stays
+                                // open so the void can be tried again.
                                 var result2 = GlobalPM.Instance.SaveEntitesSafely(saveList, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
                                 
                                 if (result2.SaveResult != null && result2.SaveResult.Ok)
@@ -294,6 +294,8 @@ namespace POS2_5.UserControls
                                 else
                                 {
                                     LoggingService.Instance.LogInfo(string.Format("Save Result from Voiding Transaction: {0}.\r\nException:{1}", result2.SaveResult?.SaveOperation,result2.SaveResult?.Exception?.Message), GlobalPM.Instance.LoggingLevel);
+                                    XtraMessageBox.Show("Unable to void the transaction, please try again.");
+                                    return;
                                 }
                             }
                         }
