@@ -59,8 +59,11 @@ namespace POS2_5.UserControls
                     // unchanged.
                     if (frmAddTimeCard.ShowDialog() == DialogResult.OK)
                     {
-                        gvTimecards.RefreshData();
-                        LoadData();
+                        if (!bgwLoadTimecards.IsBusy)
+                        {
+                            progressPanel1.Show();
+                            bgwLoadTimecards.RunWorkerAsync();
+                        }
                     }
                 }
             }
@@ -99,7 +102,8 @@ namespace POS2_5.UserControls
                             // A refresh is skipped while a background load is already running.
                             if (!bgwLoadTimecards.IsBusy)
                             {
-                                LoadData();
+                                progressPanel1.Show();
+                                bgwLoadTimecards.RunWorkerAsync();
                             }
                         }
                     }
@@ -127,8 +131,11 @@ namespace POS2_5.UserControls
                 {
                     _vm.SelectedTimecard = _vm.Timecards[rowHandle];
                     _vm.RemoveSelectedTimecard();
-                    gvTimecards.RefreshData();
-                    LoadData();
+                    if (!bgwLoadTimecards.IsBusy)
+                    {
+                        progressPanel1.Show();
+                        bgwLoadTimecards.RunWorkerAsync();
+                    }
                 }
             }
         }
