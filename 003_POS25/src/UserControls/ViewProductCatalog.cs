@@ -148,7 +148,7 @@ namespace POS2_5.UserControls
         }
 
         /// <summary>
-        /// This runs on the worker thread. It fetches only active rows changed since the newest row
+        /// This runs on the worker thread. It fetches rows changed since the newest row
         /// already cached, then rebuilds the catalog from the whole cache.
         /// </summary>
         private void GetProductViewPaged()
@@ -180,8 +180,10 @@ namespace POS2_5.UserControls
                         // cached date are not fetched again.
                         query.AddClause(viewProductListHO.ModifyDateEntityColumn, EntityQueryOp.GT, mostRecentModifyDate);
                     }
-
-                    query.AddClause(viewProductListHO.InactiveEntityColumn, EntityQueryOp.EQ, false);
+                    else
+                    {
+                        query.AddClause(viewProductListHO.InactiveEntityColumn, EntityQueryOp.EQ, false);
+                    }
 
                     // The server query is read in pages of 5000 rows that do not overlap. For
                     // example, 12,000 changed rows arrive as pages of 5000, 5000 and 2000.
