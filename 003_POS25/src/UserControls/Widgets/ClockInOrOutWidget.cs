@@ -583,7 +583,7 @@ namespace POS2_5.UserControls.Widgets
                         }
 
                         // BACK TO CONFIRMATION PAGE
-                        ClockInComplete?.Invoke();
+                        ClockOutComplete?.Invoke();
                     }
 
                     #endregion
