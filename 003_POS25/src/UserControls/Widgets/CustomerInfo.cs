@@ -742,6 +742,10 @@ namespace POS2_5.UserControls.Widgets
                                     this.CustomerSelected?.Invoke(this.Customer);
                                 }
                             }
+                            else
+                            {
+                                this.SendMessage?.Invoke(POS_ScreenChangeEnums.ShowParent, null);
+                            }
                         }
                     }
                 }
