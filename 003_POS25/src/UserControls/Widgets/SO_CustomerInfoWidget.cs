@@ -539,6 +539,7 @@ namespace POS2_5.UserControls.Widgets
             addressShipTo.ResetControl();
             addressBillTo.ResetControl();
             customerPicture.ImageLocation = string.Empty;
+            _hasArActivity = false;
             SetUI(true);
         }
 
@@ -967,6 +968,12 @@ namespace POS2_5.UserControls.Widgets
                             SelectedShipToAddress = new EntityServices.ViewModels.AddressViewModel(primary);
                             addressShipTo.SetAddress(SelectedShipToAddress);
                             lookupShipTo.ItemIndex = 0;
+                        }
+                        else
+                        {
+                            SelectedShipToAddress = null;
+                            addressShipTo.ResetControl();
+                            lookupShipTo.ItemIndex = -1;
                         }
                     }
                 }
