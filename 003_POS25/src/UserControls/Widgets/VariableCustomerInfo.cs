@@ -416,6 +416,9 @@ namespace POS2_5.UserControls.Widgets
                             var idx = _customers.IndexOf(vmDupe);
                             _customers.RemoveAt(idx);
                             _customers.Insert(idx, new CustomerViewModel(form.ResultingCustomer, false));
+                            bsCustomers.ResetBindings(false);
+                            lookupCustomer.EditValue = null;
+                            SetCustomer(_customers[idx]);
                         }
 
                         // Recall and reorder are checked independently, so a dialog that sets both
@@ -523,6 +526,7 @@ namespace POS2_5.UserControls.Widgets
                                 // The new customer is appended to the shared list before
                                 // selection, so the lookup can resolve its code to a display name.
                                 _customers.Add(vm);
+                                bsCustomers.ResetBindings(false);
                                 SetCustomer(vm);
                             }
                         }
@@ -588,6 +592,7 @@ namespace POS2_5.UserControls.Widgets
                                     if (cvEntity == null)
                                     {
                                         _customers.Add(custVM);
+                                        bsCustomers.ResetBindings(false);
                                     }
 
                                     SetCustomer(custVM);
@@ -656,6 +661,7 @@ namespace POS2_5.UserControls.Widgets
                                             if (cvEntity == null)
                                             {
                                                 _customers.Add(custVM);
+                                                bsCustomers.ResetBindings(false);
                                             }
 
                                             SetCustomer(custVM);
