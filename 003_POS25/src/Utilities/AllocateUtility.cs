@@ -250,7 +250,7 @@ namespace POS2_5.Utilities
                             // removes 2 from the allocation.
                             if (diffUOM != 0)
                             {
-                                workingInventory.Add(productId, diffUOM);
+                                workingInventory[productId] = (workingInventory.ContainsKey(productId) ? workingInventory[productId] : 0M) + diffUOM;
                                 if (tDetail.Product?.IsNonInventory != true)
                                 {
                                     var invsq = foundStoreQuantities.FirstOrDefault(p => p.ProductId.Equals(productId));
