@@ -32,11 +32,11 @@ namespace POS2_5.Utilities
             {
                 if (cartItem.IsAgeRestricted)
                 {
-                    // A prior line counts only if its minimum age is not higher than the new
+                    // A prior line counts only if its minimum age is not lower than the new
                     // line's. An earlier check at 21 covers a new line at 18, but a check at 18
                     // never covers one at 21. If cartItems is null, priors is null and
                     // FirstOrDefault throws, which the catch turns into a false return.
-                    var priors = cartItems?.Where(i => i.IsAgeRestricted && !(i.MinAgeRestriction > cartItem.MinAgeRestriction)); // older or the same age needed on new lines
+                    var priors = cartItems?.Where(i => i.IsAgeRestricted && !(i.MinAgeRestriction < cartItem.MinAgeRestriction)); // older or the same age needed on new lines
                     // Either a captured licence number or a captured date of birth is enough to
                     // reuse the earlier check.
                     var priorValidated = priors.FirstOrDefault(i => !string.IsNullOrWhiteSpace(i.CapturedDLNumber) || !string.IsNullOrWhiteSpace(i.CapturedDOB));
@@ -105,7 +105,7 @@ namespace POS2_5.Utilities
             {
                 if (cartItem.IsAgeRestricted)
                 {
-                    var priors = cartItems?.Where(i => i.IsAgeRestricted && !(i.MinAgeRestriction > cartItem.MinAgeRestriction)); // older or the same age needed on new lines
+                    var priors = cartItems?.Where(i => i.IsAgeRestricted && !(i.MinAgeRestriction < cartItem.MinAgeRestriction)); // older or the same age needed on new lines
                     var priorValidated = priors.FirstOrDefault(i => !string.IsNullOrWhiteSpace(i.CapturedDLNumber) || !string.IsNullOrWhiteSpace(i.CapturedDOB));
                     if (priorValidated == null)
                     {
