@@ -223,12 +223,19 @@ namespace POS2_5.Utilities
                                 {
                                     foreach (var pp in packagePromotionResults.ToList())
                                     {
+                                        // A package is skipped when lines claimed by an earlier
+                                        // package leave too few units for it.
+                                        if (pp.PackageDetails.Any(d => eligibleCartItems.Where(l => l.ProductId.Equals(d.ProductId) && !l.PromotionApplied).Sum(l => l.Quantity) < d.QuantityRequired))
+                                        {
+                                            continue;
+                                        }
+
                                         foreach (var detail in pp.PackageDetails.ToList())
                                         {
-                                            // The first QuantityRequired matching lines are
-                                            // marked, one line per required unit, in cart order.
-                                            var detailMatches = eligibleCartItems.Where(l => l.ProductId.Equals(detail.ProductId)).ToList();
-                                            for (int i = 0; i < detail.QuantityRequired; i++)
+                                            // The first QuantityRequired unclaimed matching lines
+                                            // are marked, one line per required unit, in cart order.
+                                            var detailMatches = eligibleCartItems.Where(l => l.ProductId.Equals(detail.ProductId) && !l.PromotionApplied).ToList();
+                                            for (int i = 0; i < detail.QuantityRequired && i < detailMatches.Count; i++)
                                             {
                                                 detailMatches[i].PromotionGuid = pp.PromotionGuid;
                                                 detailMatches[i].PromotionApplied = true;
@@ -296,10 +303,16 @@ namespace POS2_5.Utilities
 
                                             // The current best is recalculated from the selected
                                             // promotion's raw amount or percent against the cart
-                                            // total, without its cap.
+                                            // total, then limited by its cap.
                                             currentWholeReceiptDiscountAmount = GetDiscountAmount(selectedWholeReceiptPromotion?.DiscountAmount ?? 0,
                                                                                                   selectedWholeReceiptPromotion?.DiscountPercent ?? 0,
                                                                                                   cartTotal);
+                                            if (selectedWholeReceiptPromotion != null
+                                                && selectedWholeReceiptPromotion.MaxDiscountAmount < currentWholeReceiptDiscountAmount
+                                                && selectedWholeReceiptPromotion.MaxDiscountAmount > 0)
+                                            {
+                                                currentWholeReceiptDiscountAmount = selectedWholeReceiptPromotion.MaxDiscountAmount;
+                                            }
 
                                             if (newDiscountAmount > currentWholeReceiptDiscountAmount)
                                             {
@@ -313,8 +326,13 @@ namespace POS2_5.Utilities
                                     {
                                         // The applied discount is calculated again from the
                                         // promotion's amount or percent against the cart total,
-                                        // without the cap used during selection.
+                                        // with the cap used during selection.
                                         decimal totalDiscountAmount = GetDiscountAmount(selectedWholeReceiptPromotion.DiscountAmount, selectedWholeReceiptPromotion.DiscountPercent, cartTotal);
+                                        if (selectedWholeReceiptPromotion.MaxDiscountAmount < totalDiscountAmount
+                                            && selectedWholeReceiptPromotion.MaxDiscountAmount > 0)
+                                        {
+                                            totalDiscountAmount = selectedWholeReceiptPromotion.MaxDiscountAmount;
+                                        }
 
                                         var discountedTotal = cartTotal - totalDiscountAmount;
                                         // Example: a cart total of 100 with a 10% promotion gives
@@ -403,10 +421,11 @@ namespace POS2_5.Utilities
                                 var priceOverides = _promotionList.Where(i => i.IsPriceOverride && i.PriceOverride >= 0)?.ToList();
                                 // Combo promotions are not in this list, so the combo branch below
                                 // is only reached through processedPromotions.
-                                var normalDiscounting = _promotionList.ToList().Where(x => !x.IsPriceOverride && x.DiscountPercent > 0 && !x.IsComboPromo && !x.IsWholeReceiptPromo).OrderByDescending(i => i.DiscountPercent).ToList();
+                                var normalDiscounting = _promotionList.ToList().Where(x => !x.IsPriceOverride && (x.DiscountPercent > 0 || x.DiscountAmount > 0) && !x.IsComboPromo && !x.IsWholeReceiptPromo).OrderByDescending(i => i.DiscountPercent).ToList();
                                 processedPromotions.AddRange(tags);    
                                 processedPromotions.AddRange(priceOverides);
                                 processedPromotions.AddRange(normalDiscounting);
+                                processedPromotions.AddRange(comboPromotions.Except(processedPromotions).ToList());
                                 //Process Discounts
                                 var processString = "Processing Promotions Results:";
                                 var Results = new List<CartItemViewModel>();
@@ -505,6 +524,13 @@ namespace POS2_5.Utilities
                                             // and the whole promotion ends after a single pass.
                                             if (promo.MaxDiscountQuantity == 0)
                                             {
+                                                // A tag promotion has no group size to divide its
+                                                // price across, so it applies nothing here.
+                                                if (promo.IsPromoTag)
+                                                {
+                                                    break;
+                                                }
+
                                                 // -All and Apply Discounts
                                                 var discountableItems = discountables.Count;
                                                 for (int i = 0; i < discountableItems; i++)
