@@ -231,7 +231,7 @@ namespace POS2_5.Utilities
                                             // The first QuantityRequired matching lines are tagged
                                             // with the package. PromotionApplied then keeps those
                                             // lines out of every later promotion.
-                                            for (int d = 0; d < detail.QuantityRequired; d++)
+                                            for (int d = 0; d < detail.QuantityRequired && d < dis.Count; d++)
                                             {
                                                 dis[d].PromotionGuid = package.PromotionGuid;
                                                 dis[d].PromotionApplied = true;
@@ -292,21 +292,19 @@ namespace POS2_5.Utilities
                                                 currentAmount = whRec.MaxDiscountAmount;        // Set to Max Allowable.
                                             }
 
-                                            // The comparison uses the current leader's discount
-                                            // recomputed on the total, not the leader's capped
+                                            // The comparison uses the current leader's capped
                                             // amount.
-                                            largestAmount = GetDiscountAmount(largest?.DiscountAmount ?? 0, largest?.DiscountPercent ?? 0, totalAmount);
-
                                             if (currentAmount > largestAmount)
                                             {
                                                 largest = whRec;     // Set aside incase we find more.
+                                                largestAmount = currentAmount;
                                             }
                                         }
                                     }
 
                                     if (largest != null)
                                     {
-                                        var finalAmount = GetDiscountAmount(largest.DiscountAmount, largest.DiscountPercent, totalAmount);
+                                        var finalAmount = largestAmount;
                                         var matchTotal = totalAmount - finalAmount;
                                         // The percent is the final amount over the total. For
                                         // example, a 20 discount on a 200 total gives 0.10, and a
