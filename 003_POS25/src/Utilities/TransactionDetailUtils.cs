@@ -334,7 +334,7 @@ namespace POS2_5.Utilities
 						var t = DateTime.Now;
 
 						var cList = cartItem.Commissions?.ToList();
-						foreach (var i in cList)
+						foreach (var i in cList ?? [])
 						{
 							// Commissions are matched to existing records by the cart commission's
 							// Id. A match is moved onto this line if needed and updated in place;
@@ -359,7 +359,7 @@ namespace POS2_5.Utilities
 									result.ResultList.Add(otc);
 								}
 							}
-							else
+							else if (!i.DeleteMe)
 							{
 								var comm = TransactionCommission.Create(global.PersistenceManager, global.CompanyCode, global.Employee.EmployeeId, x.Id, i.CommissionAmount, i.CommissionRate, i.EmployeeId, i.SplitPercent, i.UnitPrice, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
 								result.ResultList.Add(comm);
@@ -374,7 +374,7 @@ namespace POS2_5.Utilities
 						if (GlobalPM.Instance.EnableSpiffs)
 						{
 							var sList = cartItem.Spiffs?.ToList();
-							foreach (var i in sList)
+							foreach (var i in sList ?? [])
 							{
 								// Check if this is an existing spiff
 								if (i.Id > 0)
@@ -388,7 +388,7 @@ namespace POS2_5.Utilities
 									// An existing spiff is returned only if its amount actually
 									// changed its row state, so unchanged spiffs are not saved
 									// again.
-									if (ospiff.RowState == DataRowState.Modified)
+									if (ospiff?.RowState == DataRowState.Modified)
 									{
 										result.ResultList.Add(ospiff);
 									}
