@@ -42,6 +42,7 @@ namespace POS2_5.Utilities
           // and empties it. That keeps a single save call from growing without limit on very large
           // carts.
           var checkpointAfter = 5000;
+          var billToPending = false;
 
           //Create the transaction and its details
           if (!vm.TransactionCreated)
@@ -95,10 +96,17 @@ namespace POS2_5.Utilities
               if (vm.SelectedBillToAddress is not null)
                 {
                   // At this point the new transaction may not have a saved id yet.
-                  // BuildBillToAddress returns null for id 0, and a null is then added to the save
-                  // list.
+                  // BuildBillToAddress returns null for id 0, and the address is then added after
+                  // the transaction is saved.
                   var transactionAddress = BuildBillToAddress(vm.Transaction?.Id ?? 0, vm.SelectedBillToAddress);
-                  entitiesToSave.Add(transactionAddress);
+                  if (transactionAddress is not null)
+                    {
+                      entitiesToSave.Add(transactionAddress);
+                    }
+                  else
+                    {
+                      billToPending = true;
+                    }
                 }
 
               if (vm.SelectedShipToAddress is not null)
@@ -203,6 +211,15 @@ namespace POS2_5.Utilities
           if (saveResult.SaveResult is not null && saveResult.SaveResult.Ok)
             {
               vm.TransactionCreated = true;
+
+              if (billToPending)
+                {
+                  var billToAddress = BuildBillToAddress(vm.Transaction.Id, vm.SelectedBillToAddress);
+                  if (billToAddress is not null)
+                    {
+                      GlobalPM.Instance.SaveEntitesSafely(new EntityList<Entity> { billToAddress }, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
+                    }
+                }
               // The saved lines are no longer new: a later save updates them instead of adding them again.
               vm.CartItems.ToList().ForEach(i => i.IsNew = false);
 
@@ -220,10 +237,10 @@ namespace POS2_5.Utilities
             }
 
           // Serial links need TransactionDetail.Id, so they run as a second save after the details
-          // exist. This happens even if the first save failed, and its result is not checked.
+          // exist. This runs only after the first save succeeded, and a failure is reported.
           var cartitemsWithSerial = vm.CartItems.Where(i => i.SerialNumber is not null && !i.SerialNumber.IsNullEntity);
 
-          if (cartitemsWithSerial.Count() > 0)
+          if (methodResult.ContinueOn && cartitemsWithSerial.Count() > 0)
             {
               entitiesToSave.Clear();
               foreach (var item1 in cartitemsWithSerial?.ToList())
@@ -264,6 +281,12 @@ namespace POS2_5.Utilities
                 }
 
               var saveResult1 = GlobalPM.Instance.SaveEntitesSafely(entitiesToSave, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
+              if (saveResult1?.SaveResult is null || !saveResult1.SaveResult.Ok)
+                {
+                  methodResult.ContinueOn = false;
+                  methodResult.Warn = true;
+                  methodResult.WarningMessage = $"Save Result: {saveResult1?.SaveResult?.SaveOperation}";
+                }
 
             }
 
@@ -1058,25 +1081,26 @@ namespace POS2_5.Utilities
                       // Voiding an AR payment puts the line amount back on the customer balance
                       // and records a negative credit audit. The customer lookup is tried 4 times,
                       // and if every try fails the void is cancelled.
-                      if (tempTD.IsArPayment && (trans.CustomerCode > 0))
+                      if (td.Any(x => x.IsArPayment) && (trans.CustomerCode > 0))
                         {
                           using (var service = new CustomerService())
                             {
                               var retryAttempts = 3;
+                              var arTotal = td.Where(x => x.IsArPayment).Sum(x => x.TotalLineItemPrice);
 
                               while (retryAttempts >= 0)
                                 {
                                   var cust = service.GetById(GlobalPM.Instance.PersistenceManager, trans.CustomerCode.GetValueOrDefault(), LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
                                   if (cust != null && !cust.IsNullEntity)
                                     {
-                                      var credit = 0.00M - tempTD.TotalLineItemPrice;
+                                      var credit = 0.00M - arTotal;
                                       var thedoit = ArAuditUtility.CreateArAuditRecord(trans, cust, 0.00M, credit);
                                       if (thedoit != null && !thedoit.IsNullEntity)
                                         {
                                           entitiesToSave.Add(thedoit);
                                         }
 
-                                      cust.ARBalance += tempTD.TotalLineItemPrice;
+                                      cust.ARBalance += arTotal;
                                       entitiesToSave.Add(cust);
 
                                       break;
