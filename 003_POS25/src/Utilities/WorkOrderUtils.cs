@@ -257,14 +257,14 @@ namespace POS2_5.Utilities
                 detail.LineItemCustomerCode = woProduct.LineItemCustomerCode;
                 detail.ManualPriceChange = woProduct.ManualPriceChange;
 
-                // Flash fields and the discount fields are copied only for flash items.
+                // Flash fields are copied only for flash items.
                 if (woProduct.IsFlashItem)
                 {
                     detail.FlashBarcode = woProduct.FlashBarcode;
                     detail.FlashColor = woProduct.Color;
                     detail.FlashDepartment = woProduct.FlashDepartment;
                     detail.FlashDescription = woProduct.FlashDescription;
-                    detail.FlashIsNonReturnable = woProduct.FlashReturnable;
+                    detail.FlashIsNonReturnable = !woProduct.FlashReturnable;
                     // The flag is negated because the view model holds "commissionable" while the
                     // entity holds "non-commission".
                     detail.FlashIsNonCommission = !woProduct.FlashCommissionable;
@@ -273,10 +273,10 @@ namespace POS2_5.Utilities
                     detail.FlashSize1 = woProduct.Size1;
                     detail.FlashSize2 = woProduct.Size2;
                     detail.FlashVendorId = woProduct.PrimaryVendorId;
-                    detail.DiscPerc = (decimal?)woProduct.DiscountPercent;
-                    detail.DiscountReason = woProduct.DiscountReason;
-                    detail.DiscountAmount = woProduct.DiscountAmount;
                 }
+                detail.DiscPerc = (decimal?)woProduct.DiscountPercent;
+                detail.DiscountReason = woProduct.DiscountReason;
+                detail.DiscountAmount = woProduct.DiscountAmount;
 
                 // The line is marked as belonging to a work order regardless of the flash branch.
                 detail.OnWorkOrder = true;
