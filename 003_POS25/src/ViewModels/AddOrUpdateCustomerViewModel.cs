@@ -439,6 +439,7 @@ namespace POS2_5.ViewModels
                     {
                         var priceBookEntry = CustomerPriceBook.Create(GlobalPM.Instance.PersistenceManager, item.ProductId, _customer!.CustomerCode, item.CustomerPrice, item.UsePercentCalc,item.PercentOffCatalog);
                         entities.Add(priceBookEntry);
+                        item.IsNew = false;
                     }
                 }
                 if(existingPriceBookEntries != null && existingPriceBookEntries.Count() > 0)
