@@ -205,15 +205,16 @@ namespace POS2_5.ViewModels
             }
             catch (Exception ex)
             {
-                // The logger is assigned partway through the try block, so an exception thrown
-                // before that assignment is not logged here.
-                _logger?.LogException(ex, GlobalPM.Instance.ExCoreInfo);
+                // The logger is assigned partway through the try block, so the parameter is used
+                // when an exception is thrown before that assignment.
+                (_logger ?? logger)?.LogException(ex, GlobalPM.Instance.ExCoreInfo);
+                throw;
             }
             finally
             {
                 // Runs even when a step above throws, so the original-value snapshot always
-                // exists; after a failure it holds whatever fields were set before the exception,
-                // which later edit detection compares against.
+                // exists; after a failure the exception is rethrown, so no partially built item
+                // reaches the caller.
                 BuildOriginalValues();
             }
         }
