@@ -533,8 +533,9 @@ namespace POS2_5.ViewModels
         /// <summary>
         /// Runs the company-wide sequence script for "TRANSFER" and returns the value it yields.
         /// The method name says the script also advances the sequence, but that depends on the
-        /// script text in SqlScripts. If the query fails or returns nothing parseable, 1001 is
-        /// returned, so callers cannot tell the fallback apart from a real value.
+        /// script text in SqlScripts. If the query fails, the error is logged and rethrown. If it
+        /// returns nothing parseable, 1001 is returned, so callers cannot tell the fallback apart
+        /// from a real value.
         /// </summary>
         public long GetAndIncrementNextTransferSequenceNum()
         {
@@ -575,6 +576,7 @@ namespace POS2_5.ViewModels
             catch (Exception ex)
             {
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo, true);
+                throw;
             }
 
             return nextTransferSequenceNum;
