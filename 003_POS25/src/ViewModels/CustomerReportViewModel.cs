@@ -26,7 +26,7 @@ namespace POS2_5.ViewModels
             Address2 = customer.Address2;
             City = customer.City;
             State = customer.State;
-            Zip = customer.State;
+            Zip = customer.Zip;
         }
         public CustomerReportViewModel(viewCustomerByStore customer) : base(customer) { }
 
