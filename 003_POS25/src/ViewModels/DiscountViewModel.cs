@@ -18,9 +18,9 @@ namespace POS2_5.ViewModels
             DiscountDollar = discountDollar;
         }
 
-        public decimal DiscountDollar { get { return _discountDollar; } set { _discountDollar = value; NotifyPropertyChanged("DiscountDollar"); } }
+        public decimal DiscountDollar { get { return _discountDollar; } set { _discountDollar = value; NotifyPropertyChanged("DiscountDollar"); NotifyPropertyChanged("DiscountedPrice"); } }
         public decimal DiscountPercent { get { return _discountPercent; } set { _discountPercent = value; NotifyPropertyChanged("DiscountPercent"); } }
-        public decimal OriginalPrice { get { return _originalPrice; } set { _originalPrice = value; NotifyPropertyChanged("OriginalPrice"); } }
+        public decimal OriginalPrice { get { return _originalPrice; } set { _originalPrice = value; NotifyPropertyChanged("OriginalPrice"); NotifyPropertyChanged("DiscountedPrice"); } }
 
         /// <summary>
         /// Only the dollar discount is subtracted, so the result can be negative when the discount
