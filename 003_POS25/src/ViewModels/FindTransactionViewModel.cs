@@ -124,7 +124,7 @@ namespace POS2_5.ViewModels
                     TransactionStatus = "Complete",
                     CustomerCode = customerCode ?? 0,
                     TransactionTypeId_exclude = 2,//Layaway Transactions
-                    ElligableDays = 60
+                    ElligableDays = elligibleDays
                 };
                 allTransactions = viewPOSFindTransactionService.SearchBy(GlobalPM.Instance.PersistenceManager, dto, EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
 
