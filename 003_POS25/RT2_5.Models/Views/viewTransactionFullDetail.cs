@@ -15,6 +15,8 @@ namespace RT2_5.Models
         public static readonly EntityColumn CustomerNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerName", typeof(string));
         public static readonly EntityColumn CustomerEmailEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerEmail", typeof(string));
         public static readonly EntityColumn CustomerFirstNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerFirstName", typeof(string));
+        public static readonly EntityColumn CustomerLastNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerLastName", typeof(string));
+        public static readonly EntityColumn CustomerSuffixEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerSuffix", typeof(string));
         public static readonly EntityColumn CustomerPhoneEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerPhone", typeof(string));
         public static readonly EntityColumn DepartmentEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "Department", typeof(string));
         public static readonly EntityColumn EndDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "EndDate", typeof(DateTime));
@@ -59,6 +61,8 @@ namespace RT2_5.Models
         public string CustomerName { get { return GetColumnValue<string>(CustomerNameEntityColumn); } set { SetColumnValue(CustomerNameEntityColumn, value); } }
         public string CustomerEmail { get { return GetColumnValue<string>(CustomerEmailEntityColumn); } set { SetColumnValue(CustomerEmailEntityColumn, value); } }
         public string CustomerFirstName { get { return GetColumnValue<string>(CustomerFirstNameEntityColumn); } set { SetColumnValue(CustomerFirstNameEntityColumn, value); } }
+        public string CustomerLastName { get { return GetColumnValue<string>(CustomerLastNameEntityColumn); } set { SetColumnValue(CustomerLastNameEntityColumn, value); } }
+        public string CustomerSuffix { get { return GetColumnValue<string>(CustomerSuffixEntityColumn); } set { SetColumnValue(CustomerSuffixEntityColumn, value); } }
         public string CustomerPhone { get { return GetColumnValue<string>(CustomerPhoneEntityColumn); } set { SetColumnValue(CustomerPhoneEntityColumn, value); } }
         public string Department { get { return GetColumnValue<string>(DepartmentEntityColumn); } set { SetColumnValue(DepartmentEntityColumn, value); } }
         public DateTime? EndDate { get { return GetColumnValue<DateTime?>(EndDateEntityColumn); } set { SetColumnValue(EndDateEntityColumn, value); } }

@@ -35,7 +35,7 @@ namespace POS2_5.ViewModels
             bool customerInLineItem = viewTransactionFullDetail.LineItemCustomerCode.GetValueOrDefault(0) == 0 ? false : true;
             // Parts are joined with spaces and trimmed, so missing parts leave no leading or
             // trailing space. For example, "Ann" + " " + "Lee" + " " + "" gives "Ann Lee".
-            this.CustomerName = !customerInLineItem ? (viewTransactionFullDetail.CustomerFirstName + " " + viewTransactionFullDetail.LineItemCustomerLastName + " " + viewTransactionFullDetail.LineItemCustomerSuffix).Trim() : (viewTransactionFullDetail.LineItemCustomerFirstName + " " + viewTransactionFullDetail.LineItemCustomerLastName + " " + viewTransactionFullDetail.LineItemCustomerSuffix).Trim();
+            this.CustomerName = !customerInLineItem ? (viewTransactionFullDetail.CustomerFirstName + " " + viewTransactionFullDetail.CustomerLastName + " " + viewTransactionFullDetail.CustomerSuffix).Trim() : (viewTransactionFullDetail.LineItemCustomerFirstName + " " + viewTransactionFullDetail.LineItemCustomerLastName + " " + viewTransactionFullDetail.LineItemCustomerSuffix).Trim();
             // Prepending a space and then trimming turns a null line-item value into an empty
             // string instead of null. The transaction-level value falls back to an empty string
             // with ??.
