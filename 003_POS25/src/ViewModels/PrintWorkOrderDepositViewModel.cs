@@ -147,8 +147,8 @@ namespace POS2_5.ViewModels
         public string CardType { get; set; }
         public string MaskedCardNumber { get; set; }
         /// <summary>
-        /// Has no setter, so it keeps its default value of null.
+        /// Set along with the other card details; null when none was given.
         /// </summary>
-        public string ApprovalCode { get; }
+        public string ApprovalCode { get; set; }
     }
 }
