@@ -70,6 +70,7 @@ namespace POS2_5.ViewModels
                         GlobalPM.Instance.GetQueryStrategy(),
                         GlobalPM.Instance.LoggingLevel);
                     var customers = collViewCustomers?.ToList();
+                    if (customers != null)
                     foreach (var cust in customers)
                     {
                         Customers.Add(new CustomerViewModel(cust));
@@ -89,6 +90,7 @@ namespace POS2_5.ViewModels
                         GlobalPM.Instance.GetQueryStrategy(),
                         GlobalPM.Instance.LoggingLevel);
                     var customers = collViewCustomersSvc?.ToList();
+                    if (customers != null)
                     foreach (var cust in customers)
                     {
                         Customers.Add(new CustomerViewModel(cust));
