@@ -220,8 +220,9 @@ namespace POS2_5.ViewModels
             VariableMinPrice = product.VariableMinPrice ?? 0;
             VariableMaxPrice = product.VariableMaxPrice ?? 0;
             IsUOM = product.IsUOM;
-            // Unlike the constructor, this reads invStoreQty with no null or null-entity check.
-            AvailableQuantity = IsUOM ? invStoreQty.UOMStoreQty : invStoreQty.StoreQuantity;
+            // Unlike the constructor, this reads invStoreQty with no null-entity check; a null record leaves AvailableQuantity as it is.
+            if (invStoreQty != null)
+                AvailableQuantity = IsUOM ? invStoreQty.UOMStoreQty : invStoreQty.StoreQuantity;
             AverageCost = product.AverageCost;
             PrimaryImage = product.PrimaryImageUrl;
         }
