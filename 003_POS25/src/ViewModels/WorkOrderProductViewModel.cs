@@ -656,7 +656,7 @@ namespace POS2_5.ViewModels
             IsVariablePrice = item.IsVariablePrice;
             VariableMaxPrice = item.VariableMaxPrice ?? 0;
             VariableMinPrice = item.VariableMinPrice ?? 0;
-            NonCommission = item.NonReturnable;
+            NonCommission = item.NonCommission;
             Description = item.Description;
             // OrigPrice and Price come from the sales order line rather than the catalog, so a
             // price changed on the sales order carries over.
