@@ -61,6 +61,12 @@ namespace POS2_5.WebOrderForms.OctopusOrders
         {
             // Runs on the thread that started the worker, so the grid is bound here rather than in
             // DoWork.
+            if (e.Error != null)
+            {
+                progressPanel1.Hide();
+                XtraMessageBox.Show("Orders could not be loaded: " + e.Error.Message, "Octopus Orders", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             bsOrders.DataSource = _vm.Orders;
             gvOrders.RefreshData();
             progressPanel1.Hide();
