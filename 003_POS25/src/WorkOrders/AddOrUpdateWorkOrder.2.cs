@@ -100,9 +100,8 @@ namespace POS2_5.WorkOrders
             // The default quantity is 1; CheckVariablePriceAndUOMFlags may replace it with a
             // prompted unit count.
             WorkOrderProductViewModel newWorkOrderProductViewModel = new WorkOrderProductViewModel(product) { Quantity = 1 };
-            // The line is added even when the prompt is cancelled, because the returned flag is
-            // not checked here.
-            CheckVariablePriceAndUOMFlags(newWorkOrderProductViewModel, _vm.Customer);
+            // The line is dropped when the prompt is cancelled or fails.
+            if (!CheckVariablePriceAndUOMFlags(newWorkOrderProductViewModel, _vm.Customer)) return;
             _vm.AddProductToWorkOrder(newWorkOrderProductViewModel);
 
             CalculateTotals();
@@ -366,9 +365,9 @@ namespace POS2_5.WorkOrders
         private void memoNotes1_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
             int len = memoNotes.Text.Length;
-            // The note is capped at 500 characters. Once that length is reached, every further
-            // change is rejected, including deletions.
-            if (len >= 500)
+            // The note is capped at 500 characters. Once that length is reached, only changes
+            // that make the note shorter are accepted.
+            if (len >= 500 && (e.NewValue as string ?? string.Empty).Length >= len)
             {
                 e.Cancel = true;
                 return;
