@@ -149,13 +149,17 @@ namespace POS2_5.WorkOrders
                 
                 //mark this work order as void
                 wo.WorkOrderStatus = "VOIDED";
-                // The view model status is set as well as the entity status, so the finally block
-                // below hides the void button.
-                this._vm.WorkOrderStatus = "VOIDED";               
-                Voided = true;
 
                 //resave WO
-                GlobalPM.Instance.SaveChanges(3);
+                if (GlobalPM.Instance.SaveChanges(3)?.Ok != true)
+                {
+                    GlobalPM.Instance.RollbackCheckpoint();
+                    return;
+                }
+                // The view model status is set as well as the entity status, so the finally block
+                // below hides the void button.
+                this._vm.WorkOrderStatus = "VOIDED";
+                Voided = true;
 
                 //clear viewmodels
                 _vm.WorkOrderTechnicians.Clear();
@@ -544,6 +548,10 @@ namespace POS2_5.WorkOrders
                                         }
 
                                     }
+                                    else
+                                    {
+                                        continue;
+                                    }
                                 }
                             }
                             //Default Operation
@@ -554,7 +562,7 @@ namespace POS2_5.WorkOrders
                                 // the price is above zero. Otherwise the catalog price is used.
                                 // For example, UseStorePrice with a store price of 0 falls back to
                                 // the catalog price.
-                                p.Price = viewqty.UseStorePrice ? viewqty.StorePrice > 0 ? viewqty.StorePrice : product.CatalogPrice : product.CatalogPrice;                            
+                                p.Price = viewqty != null && viewqty.UseStorePrice ? viewqty.StorePrice > 0 ? viewqty.StorePrice : product.CatalogPrice : product.CatalogPrice;                            
                             }
 
 
@@ -565,8 +573,8 @@ namespace POS2_5.WorkOrders
                         }
 
                         // The order is marked unsaved only when at least one product was added. If
-                        // none were added, Saved is set to true.
-                        _vm.Saved = counter == 0;
+                        // none were added, Saved is left as it was.
+                        if (counter > 0) _vm.Saved = false;
                         CalculateTotals();
 
                     }
