@@ -97,8 +97,8 @@ namespace POS2_5.WorkOrders
                             // totals agree.
                             CalculateTotals();
                             // Saved is cleared only when at least one row was added; if the
-                            // product lookup returns nothing, the order counts as unchanged.
-                            _vm.Saved = rowsAdded == 0;
+                            // product lookup returns nothing, Saved is left as it was.
+                            if (rowsAdded > 0) _vm.Saved = false;
                             gvWorkOrderProducts.RefreshData();
                         }
                     }
