@@ -380,6 +380,8 @@ namespace POS2_5.WorkOrders
         {
             try
             {
+                gvWorkOrderProducts.PostEditor();
+
                 var fh = gvWorkOrderProducts.GetFocusedDataSourceRowIndex();
                 if (fh < 0)
                     return;
@@ -423,6 +425,14 @@ namespace POS2_5.WorkOrders
 
         private void bgwLoadWorkOrder_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                LoggingService.Instance.LogException(e.Error, GlobalPM.Instance.ExCoreInfo);
+                progressPanel1.Hide();
+                XtraMessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             SetupUI();
 
             // A loaded order that is still OPEN but has no product lines is offered for
