@@ -280,8 +280,10 @@ namespace POS2_5.WorkOrders
                 logme += LogLineUtil.Timing($"{Environment.NewLine}Full Process", ref swMasterTime, false);
                 LoggingService.Instance.LogTrace("Work Order Edit", logme, GlobalPM.Instance.LoggingLevel);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo, true);
+                XtraMessageBox.Show(ex.Message);
             }
         }
 
