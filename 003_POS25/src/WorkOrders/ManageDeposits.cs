@@ -69,6 +69,14 @@ namespace POS2_5.WorkOrders
 		/// </summary>
 		private void bgwLoadDeposits_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				LoggingService.Instance.LogException(e.Error, GlobalPM.Instance.ExCoreInfo);
+				XtraMessageBox.Show(e.Error.Message);
+				btnExit.Enabled = true;
+				progressPanel1.Hide();
+				return;
+			}
 			bsWorkOrderDeposits.DataSource = _vm.WorkOrderDeposits;
 			gvDeposits.RefreshData();
 			btnAddDeposit.Enabled = (_workOrder.WorkOrderStatus != "VOIDED");
