@@ -29,6 +29,7 @@ namespace POS2_5.WorkOrders
         private List<ServicedItemAuditViewModel> _tempAudits;
         private string _searchText;
         private long _itemId;
+        private bool _auditsReloadPending;
         private List<PrintableWorkOrderViewModel> _printWoData;
         private List<TransactionViewModel> _printSoData;
 
@@ -151,11 +152,15 @@ namespace POS2_5.WorkOrders
                     {
                         // This is stored in a field because bgwAudits_DoWork reads it on the
                         // worker thread. It must be set before RunWorkerAsync starts.
+                        // If the worker is still busy from an earlier focus change, the reload
+                        // is deferred and runs again when that worker completes.
+                        if (bgwAudits.IsBusy)
+                        {
+                            _auditsReloadPending = true;
+                            return;
+                        }
                         _itemId = model.Id;
                         progressPanel1.Show();
-                        // If the worker is still busy from an earlier focus change, RunWorkerAsync
-                        // throws InvalidOperationException. The catch below logs it, the request
-                        // is dropped, and the grid keeps the old history.
                         bgwAudits.RunWorkerAsync();
                     }
                 }
@@ -202,6 +207,12 @@ namespace POS2_5.WorkOrders
             bsAudits.DataSource = _audits;
             gvAudits.RefreshData();
             progressPanel1.Hide();
+
+            if (_auditsReloadPending)
+            {
+                _auditsReloadPending = false;
+                LoadAudits();
+            }
         }
 
         private void gvServicedItems_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
