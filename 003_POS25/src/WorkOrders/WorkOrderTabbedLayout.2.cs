@@ -312,6 +312,7 @@ namespace POS2_5.WorkOrders
 					var msg = result.Log.Substring( pos );
 					XtraMessageBox.Show( msg );
 				}
+				return;
 			}
 
 			SendToSales = false;
@@ -492,7 +493,8 @@ namespace POS2_5.WorkOrders
 				}
 
 				//Save the Changes
-				GlobalPM.Instance.SaveChanges();
+				if ( GlobalPM.Instance.SaveChanges()?.Ok != true )
+					throw new System.InvalidOperationException( "The work order could not be voided." );
 
 				//Modify UI
 				this._vm.WorkOrderTechnicians.Clear();
@@ -501,11 +503,34 @@ namespace POS2_5.WorkOrders
 			catch ( System.Exception ex )
 			{
 				LoggingService.Instance.LogException( ex, GlobalPM.Instance.ExCoreInfo );
+				GlobalPM.Instance.PersistenceManager.RejectChanges();
+				throw;
 			}
 		}
 
 		private void bgwVoidWorkOrder_RunWorkerCompleted( System.Object sender, RunWorkerCompletedEventArgs e )
 		{
+			if ( e.Error != null )
+			{
+				this.progressPanel1.Hide();
+				this.progressPanel1.Description = "Loading Data...";
+				XtraMessageBox.Show( e.Error.Message );
+				//Undo disabling all controls so the user can edit.
+				this.btnVoid.Enabled = true;
+				this.btnTender.Enabled = true;
+				this.btnSaveAndClose.Enabled = true;
+				this.btnSave.Enabled = true;
+				this.btnPrintTag.Enabled = true;
+				this.btnPrint.Enabled = true;
+				this.btnAddComment.Enabled = true;
+				this.btnAddImage.Enabled = true;
+				this.btnAddProperty.Enabled = true;
+				this.contextMenuLabor.Enabled = true;
+				this.contextMenuProducts.Enabled = true;
+				this.contextMenuProperties.Enabled = true;
+				return;
+			}
+
 			this.lblVOID.Visible = true;
 			this.gvLaborRecords.RefreshData();
 			this.gvWorkOrderProducts.RefreshData();
