@@ -26,11 +26,11 @@ namespace POS2_5.WorkOrders
     {
         private void memoNotes_EditValueChanging(object sender, ChangingEventArgs e)
         {
-            var memoCharLength = memoNotes.Text.Length;
+            var memoCharLength = e.NewValue?.ToString().Length ?? 0;
 
-            // The check reads the text as it was before the edit. Once it holds 150 or more
-            // characters, every further change is cancelled.
-            if (memoCharLength >= 150)
+            // The check reads the text as it would be after the edit. A change that would leave
+            // more than 150 characters is cancelled.
+            if (memoCharLength > 150)
             {
                 e.Cancel = true;
             }
@@ -194,7 +194,7 @@ namespace POS2_5.WorkOrders
                     {
                         var vm = new WorkOrderProductViewModel(product, item, !_vm.Customer.IsTaxExempt ?? true, null);
 
-                        var customer = customerVMs.FirstOrDefault(i => i.CustomerCode.Equals(item.LineCustomerId));
+                        var customer = customerVMs.FirstOrDefault(i => i.CustomerCode.Equals(item.LineCustomerId.GetValueOrDefault()));
 
                         // A line is added only when its customer code resolves to a loaded
                         // customer. Other lines are dropped without notice.
@@ -225,9 +225,8 @@ namespace POS2_5.WorkOrders
             if (result.Log.Contains("EXCEPTION:"))
             {
                 var index = result.Log.IndexOf("EXCEPTION:");
-                // The message runs from the marker to the end of the log, and is shown only when
-                // the marker does not start the log.
-                if (index > 0)
+                // The message runs from the marker to the end of the log.
+                if (index >= 0)
                 {
                     var res = result.Log.Substring(index);
                     XtraMessageBox.Show(res);
