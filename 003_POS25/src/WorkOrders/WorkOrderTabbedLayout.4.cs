@@ -80,8 +80,8 @@ namespace POS2_5.WorkOrders
                     temp.WorkOrderNum = GetWorkOrderNum();
                     lblWorkOrderNumber.Text = temp.WorkOrderNum;
 
-                    // EndDate is stamped only when a new order is created already complete. The
-                    // edit path never sets EndDate.
+                    // EndDate is stamped when a new order is created already complete. The edit
+                    // path stamps it when an existing order becomes complete.
                     if (status == "COMPLETE")
                     {
                         temp.EndDate = DateTime.Now;
@@ -392,6 +392,10 @@ namespace POS2_5.WorkOrders
                     temp.Taxes = _vm.Taxes;
                     temp.Total = _vm.Total;
                     temp.TotalDiscounts = _vm.TotalDiscounts;
+                    if (status == "COMPLETE" && temp.WorkOrderStatus != "COMPLETE")
+                    {
+                        temp.EndDate = DateTime.Now;
+                    }
                     temp.WorkOrderStatus = status;
                     temp.DueDate = _vm.DueDate;
 
@@ -635,6 +639,11 @@ namespace POS2_5.WorkOrders
                                             woDetailToUpdate.Tax = Math.Round(woDetailToUpdate.UnitPrice * woDetailToUpdate.RecordedTaxRate, 2);
                                         }
                                     }
+                                    else
+                                    {
+                                        woDetailToUpdate.RecordedTaxRate = 0;
+                                        woDetailToUpdate.Tax = 0;
+                                    }
                                 }
                             }
                         }
@@ -758,8 +767,8 @@ namespace POS2_5.WorkOrders
                 else //we have errors
                 {
                     saveLogString += $@"{Environment.NewLine}SaveOperation: {saveResult?.SaveOperation}";
-                    // A failed save does not roll back here. The pending changes stay in the
-                    // persistence manager and only the failing entity types are logged.
+                    // A failed save discards the pending changes in the persistence manager and
+                    // the failing entity types are logged.
                     if (saveResult != null && (saveResult.EntitiesWithErrors != null && saveResult.EntitiesWithErrors.Any()))
                     {
                         //Save errors
@@ -768,6 +777,7 @@ namespace POS2_5.WorkOrders
                             saveLogString += $@"{Environment.NewLine}Type:{saveError.GetType()} had errors";
                         }
                     }
+                    GlobalPM.Instance.PersistenceManager.RejectChanges();
 
                     var returnObject = new WorkOrderResult(saveLogString, temp);
                     return returnObject;
