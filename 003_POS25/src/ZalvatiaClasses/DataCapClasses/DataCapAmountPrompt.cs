@@ -72,7 +72,7 @@ namespace POS2_5.ZalvatiaClasses.DataCapClasses
                 if (Math.Abs(dA) > _maxAmount)
                 {
                     XtraMessageBox.Show($"Cannot overpay with Credit Card. Max Amount is {_maxAmount}");
-                    txtAmount.Text = _maxAmount.ToString();
+                    txtAmount.Text = (dA < 0 ? -_maxAmount : _maxAmount).ToString();
                     return;
                 }
 
