@@ -180,7 +180,7 @@ namespace POS2_5.ZalvatiaClasses.DataCapClasses
             {
                 foreach (PointF[] pfa in wordsList)
                 {
-                    g.DrawLines(wordPen, pfa);
+                    if (pfa.Length > 1) g.DrawLines(wordPen, pfa);
                 }
 
                 g.DrawRectangle(wordPen, new Rectangle(0, 0, inewx, inewy));
@@ -200,7 +200,7 @@ namespace POS2_5.ZalvatiaClasses.DataCapClasses
 
             foreach (PointF[] pfa in wordsList)
             {
-                e.Graphics.DrawLines(p, pfa);
+                if (pfa.Length > 1) e.Graphics.DrawLines(p, pfa);
             }
         }
     }
