@@ -269,6 +269,23 @@ namespace POS25.Tests
             Assert.Equal("--", address);
         }
 
+        // With card tokens asked for and a card processor other than DataCap, a clerk with the
+        // save-card permission may save a new card to the customer.
+        [Fact]
+        public void AClerkWithTheSaveCardPermissionMaySaveACardToTheCustomer()
+        {
+            GlobalPM global = TestSession.StartBehindLicence();
+            Assert.True(LoginTests.LogIn(new Login(global.CompanyCode.ToString()), "clerk", "clerk1"));
+            typeof(POS2_5.EpsClasses.DataCapClasses.DataCapParams).GetField("_creditSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            POS2_5.EpsClasses.DataCapClasses.DataCapParams.LoadCreditSettings();
+            global.CompanyInfo.EPSRequestToken = true;
+            global.EmployeePermissions.Add("CAN_SAVE_CARD_TO_CUSTOMER");
+            using (AddOrUpdateCustomer form = new AddOrUpdateCustomer())
+            {
+                Assert.True((bool)typeof(AddOrUpdateCustomer).GetProperty("AllowSaveNewCreditCard", TestSession.Private).GetValue(form));
+            }
+        }
+
         // The customers the pick-a-customer dialog lists, once loaded, and its Address label once the given customers are picked in turn.
         private static RT_CoreUi.ViewModels.CustomerViewModel[] PickList(out string address, params long[] picks)
         {
