@@ -244,6 +244,30 @@ namespace POS25.Tests
             }
         }
 
+        // Without the EPS configuration permission, Delete on the EPS config screen leaves the
+        // workstation's card settings stored, as Add and Edit do.
+        [Fact]
+        public void DeleteOnTheEpsConfigScreenNeedsThePermission()
+        {
+            NewSale();
+            try
+            {
+                Configure(TestSession.FreePort());
+                GlobalPM.Instance.EmployeePermissions.Remove("ADD_EDIT_EPS_CONFIG");
+                using (EpsConfigForm form = new EpsConfigForm())
+                {
+                    form.Show();
+                    typeof(EpsConfigForm).GetMethod("btnDelete_Click", TestSession.Private).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+
+                Assert.False(Saved<DataCapSettings>(DataCapSettingsDataRow.WorkstationIdEntityColumn, GlobalPM.Instance.Workstation.WorkstationId).IsNullEntity);
+            }
+            finally
+            {
+                ReloadCreditSettings();
+            }
+        }
+
         // A sales order of customer 1 for that total, saved.
         private static Transaction NewSalesOrder(decimal total)
         {
