@@ -175,8 +175,8 @@ namespace POS2_5.Receiving {
                     InvStoreQty storeQty = qToUpdate.FirstOrDefault(o => o.ProductId.Equals(item.ProductId));
 
                     getStoreQtyTotal = getStoreQtyTotal.Add(DateTime.Now.Subtract(pt));
-                    // A line with no store quantity row ends the whole loop. The items already
-                    // processed stay in _eList, and no web push requests are sent.
+                    // A line with no store quantity row ends the whole loop before ContinueOn is
+                    // set, so nothing is saved and no web push requests are sent.
                     if (storeQty == null || storeQty.IsNullEntity)
                         return;
 
@@ -268,7 +268,7 @@ namespace POS2_5.Receiving {
                     a2cUtilities.CreatePushRequests(GlobalPM.Instance.PersistenceManager, _eList, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
                 }
 
-               
+                _createReceivingResult.ContinueOn = true;
             }
             catch (Exception ex) {
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);

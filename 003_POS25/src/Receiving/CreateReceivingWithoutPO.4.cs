@@ -35,10 +35,11 @@ namespace POS2_5.Receiving
         /// </summary>
         private void bgwSave_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // When ContinueOn is set, the form reports that changes were reverted and re-enables
+            // When ContinueOn is not set, the form reports that changes were reverted and re-enables
             // its buttons. The entity save is not attempted.
-            if (_createReceivingResult.ContinueOn)
+            if (!_createReceivingResult.ContinueOn)
             {
+                progresspanelSave.Hide();
                 XtraMessageBox.Show("Error Creating Store Quantity Records, Changes Reverted. Please Try again.");
                 btnSave.Enabled = true;
                 btnCancel.Enabled = true;
