@@ -259,7 +259,6 @@ namespace POS2_5.Reporting.Forms
         #region BackgroundWorker Events
         private void bgwFetchData_DoWork(object sender, DoWorkEventArgs e)
         {
-            _dataList.Clear();
             try
             {
                 List<viewCashDrawerCountViewModel> allResults = new List<viewCashDrawerCountViewModel>();
