@@ -135,6 +135,34 @@ namespace POS25.Tests
             Assert.Equal("Prairie Apparel Co", row.PrimaryVendor);
         }
 
+        // A new base cost saved from the catalog with no stock added leaves the average cost of
+        // the stock on hand as it was; the last cost takes the new one.
+        [Fact]
+        public void ACostUpdatedWithoutNewStockKeepsTheAverageCost()
+        {
+            ViewProductCatalog catalog = OpenCatalog(LogIn(out Panel dock), dock);
+            Focus(catalog, 4L);
+            TestSession.Answer<AddProduct>(form =>
+            {
+                WaitFor(() => !TestSession.Field<BackgroundWorker>(form, "bgwLoadData").IsBusy);
+                TestSession.Field<SpinEdit>(form, "spinBaseCost").EditValue = 18m;
+                Click(form, "btnUpdate");
+            });
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => e.Result = DialogResult.OK;
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                Click(catalog, "btnUpdateProduct");
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+
+            Product saved = Stored<Product>(ProductDataRow.IdEntityColumn, 4L).Single();
+            Assert.Equal(new[] { 15m, 18m }, new[] { saved.AverageCost, saved.LastCost });
+        }
+
         // The product screen's pickers name the product's department, category (among its
         // department's), vendor and status.
         [Fact]
