@@ -27,6 +27,7 @@ namespace POS2_5.Sales
 	{
 		private void HandleCompleteSale()
 		{
+			var saved = false;
 			try
 			{
 				// Stops before anything is saved when loyalty points fail, so the sale stays
@@ -121,6 +122,7 @@ namespace POS2_5.Sales
 				// One save covers the completed status, employee stamps and sold flags; the AR
 				// audit and customer balance were already saved on their own.
 				GlobalPM.Instance.SaveChanges(3);
+				saved = true;
 				bgwHandleQuantities.RunWorkerAsync();
 				Stopwatch stopwatch = Stopwatch.StartNew();
 				TransactionViewModel transactionVM = null;
@@ -261,6 +263,20 @@ namespace POS2_5.Sales
 			catch (Exception ex)
 			{
 				LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
+				// After the save the sale is complete: the form finishes as on success.
+				if (saved)
+				{
+					ResultingTransaction = _transaction;
+					if (!bgwHandleQuantities.IsBusy)
+					{
+						base.DialogResult = DialogResult.OK;
+						return;
+					}
+					btnComplete.Enabled = false;
+					SetTenderButtonsEnabled(false);
+					gcTenders.Enabled = false;
+					return;
+				}
 				XtraMessageBox.Show("Unable to complete the sale. Check the customer balance before trying again." + Environment.NewLine + ex.Message, "Complete Sale", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
