@@ -356,7 +356,8 @@ namespace POS2_5.Sales
         private void btnPlaceOnHold_Click(object sender, EventArgs e)
         {
             // Before the hold, give any change still due and record it as a cash change tender.
-            // _changeDue is set to 0 after the prompt, so the loop stops after one prompt.
+            // _changeDue is set to 0 once the change is recorded, so the loop stops after one prompt;
+            // when it cannot be recorded, nothing is held.
             while (true)
             {
                 //We still owe transaction there are multiple tenders
@@ -371,6 +372,7 @@ namespace POS2_5.Sales
                     {
                         F.ShowDialog();
                         _changeGiven = CreateCashChangeReceiptTender(_changeDue);
+                        if (!_changeGiven) return;
                         _changeDue = 0;
                     }
                 }
