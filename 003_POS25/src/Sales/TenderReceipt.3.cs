@@ -330,9 +330,9 @@ namespace POS2_5.Sales
                             cf.ShowDialog();
 
                             // _changeGiven only becomes true when the change tender is recorded.
-                            // If it is false, the loop shows the dialog again, now with a change
-                            // amount of 0.
+                            // If it is false, the change due is kept and the sale stays open.
                             _changeGiven = CreateCashChangeReceiptTender(_changeDue);
+                            if (!_changeGiven) { btnComplete.Enabled = true; break; }
 
                             _changeDue = 0;
                         }
