@@ -418,6 +418,7 @@ namespace POS2_5.Sales
                 {
                     LoggingService.Instance.LogInfo("Failure to create ReceiptTender", GlobalPM.Instance.LoggingLevel);
                     XtraMessageBox.Show("Failure to create ReceiptTender");
+                    rt.Delete();
                     return false;
                 }
             }
