@@ -184,6 +184,28 @@ namespace POS25.Tests
             Assert.Equal(10m, Assert.Single(store.GetEntities<ReceiptTender>(new RdbQuery(typeof(ReceiptTender)), QueryStrategy.DataSourceOnly)).Amount);
         }
 
+        // An enrolled customer with no store credit set who crosses the loyalty threshold (100
+        // points, 5.00 each) gets the converted value as store credit.
+        [Fact]
+        public void LoyaltyPointsPastTheThresholdBecomeStoreCreditWhereNoneWasSet()
+        {
+            LogIn(out Panel dock);
+            GlobalPM global = GlobalPM.Instance;
+            global.CompanyInfo.AllowRtLoyalty = true;
+            global.CompanyInfo.RtLoyaltyPointThreshhold = 100;
+            global.CompanyInfo.LoyaltyPointsDollarValue = 5m;
+            Transaction sale = Sale(1, "Tendering");
+            sale.Customer.RtLoyaltyEnabled = true;
+            sale.Customer.RtLoyaltyPointsBalance = 95;
+            sale.Customer.StoreCredit = null;
+            using (TenderReceipt tender = new TenderReceipt(sale, 10))
+            {
+                Assert.True((bool)typeof(TenderReceipt).GetMethod("HandleLoyalty", TestSession.Private).Invoke(tender, null));
+            }
+
+            Assert.Equal(5m, Stored(1).StoreCredit);
+        }
+
         // The customer's Work Order History lists the customer's open work order with its number,
         // name and subtotal; Recall Work Order hands it back to the list, which opens it.
         [Fact]
