@@ -611,7 +611,7 @@ namespace POS2_5.Kiosk
 
         /// <summary>
         /// Returns true when the item needs no age check or has passed one. The check looks through
-        /// _cartItems for a restricted item whose minimum age is at or below this item's and that
+        /// _cartItems for a restricted item whose minimum age is at or above this item's and that
         /// already has a captured licence number or DOB. If one is found, its capture is reused
         /// without prompting. Otherwise the shopper is prompted, and whether licence and DOB are
         /// required comes from company info.
@@ -624,7 +624,7 @@ namespace POS2_5.Kiosk
             {
                 if (cartItem.IsAgeRestricted)
                 {
-                    var ageItems = _cartItems?.Where(i => i.IsAgeRestricted && i.MinAgeRestriction <= cartItem.MinAgeRestriction);
+                    var ageItems = _cartItems?.Where(i => i.IsAgeRestricted && i.MinAgeRestriction >= cartItem.MinAgeRestriction);
                     var validAttemptExists = ageItems?.FirstOrDefault(i => !string.IsNullOrWhiteSpace(i.CapturedDLNumber) || !string.IsNullOrWhiteSpace(i.CapturedDOB));
                     if (validAttemptExists == null)
                     {
