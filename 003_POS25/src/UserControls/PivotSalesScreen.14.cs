@@ -139,7 +139,7 @@ namespace POS2_5.UserControls
 
         /// <summary>
         /// What a new line is checked for, as the speed menu checks it: proof of age for a restricted product
-        /// (an earlier line of the same or a lower minimum age that captured a licence or a date of birth stands
+        /// (an earlier line of the same or a higher minimum age that captured a licence or a date of birth stands
         /// for it; declined, the line is not added) and the price of a variable-priced one. The later units of one
         /// add take what the first was given; a price already chosen (in the product list, or on the line a unit
         /// is added to) is not asked again.
@@ -148,7 +148,7 @@ namespace POS2_5.UserControls
         {
             if (ci.IsAgeRestricted)
             {
-                var proof = first ?? _vm.CartItems.FirstOrDefault(i => i.IsAgeRestricted && i.MinAgeRestriction <= ci.MinAgeRestriction
+                var proof = first ?? _vm.CartItems.FirstOrDefault(i => i.IsAgeRestricted && i.MinAgeRestriction >= ci.MinAgeRestriction
                     && (!string.IsNullOrWhiteSpace(i.CapturedDLNumber) || !string.IsNullOrWhiteSpace(i.CapturedDOB)));
                 if (proof == null)
                 {
