@@ -243,6 +243,7 @@ namespace POS2_5.Transfers
 
                     if (allRequested > loadedOnHand)
                     {
+                        GlobalPM.Instance.RollbackCheckpoint();
                         XtraMessageBox.Show("Cannot Ship More Than On Hand Qty");
                         return false;
                     }
@@ -336,8 +337,8 @@ namespace POS2_5.Transfers
                                     }
                                     else
                                     {
-                                        _detail.TransferQuantity = detail.QuantityRequested;
-                                        _detail.QtyShipped = detail.QuantityRequested;
+                                        _detail.TransferQuantity = (int)detail.Quantity;
+                                        _detail.QtyShipped = (int)detail.Quantity;
                                         _detail.UOMQtyRequested = 0;
                                         _detail.UOMTransferQty = 0;
                                     }
@@ -484,6 +485,7 @@ namespace POS2_5.Transfers
             catch (Exception ex)
             {
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
+                GlobalPM.Instance.RollbackCheckpoint();
                 return false;
             }
             return true;
