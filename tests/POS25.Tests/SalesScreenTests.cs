@@ -268,6 +268,71 @@ namespace POS25.Tests
             Assert.Equal(19.50m, Cart(sales).Single(i => i.ProductId == 11).Price);
         }
 
+        // Proof of age taken for an age-18 line does not stand for a later age-21 product: its
+        // scan asks again, and declined, the line is not added.
+        [Fact]
+        public void ProofForALowerAgeIsAskedAgainForAHigherOne()
+        {
+            PivotSalesScreen sales = OpenSales();
+            List<Product> products = GlobalPM.Instance.PersistenceManager.GetEntities<Product>(QueryStrategy.Normal).ToList();
+            Product hat = products.Single(p => p.Id == 10), belt = products.Single(p => p.Id == 11);
+            hat.IsAgeRestricted = true;
+            hat.MinAgeRestriction = 18;
+            belt.IsAgeRestricted = true;
+            belt.MinAgeRestriction = 21;
+            GlobalPM.Instance.PersistenceManager.SaveChanges();
+
+            TestSession.Answer<AgeRestrictionPrompt>(prompt =>
+            {
+                TestSession.Field<DateEdit>(prompt, "dateDOB").EditValue = DateTime.Today.AddYears(-19);
+                Click(TestSession.Find(prompt, "OK"));
+            });
+            Scan(sales, "010000000010");
+
+            TestSession.Answer<AgeRestrictionPrompt>(prompt => prompt.Close());
+            TestSession.Field<TextEdit>(sales, "txtBarcode").Text = "010000000011";
+            Handler(sales, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Enter));
+            Assert.Equal(new[] { 10L }, Cart(sales).Select(i => i.ProductId));
+        }
+
+        // In the speed menu too, proof taken for an age-18 pick does not stand for an age-21
+        // product scanned next: the scan asks again.
+        [Fact]
+        public void TheSpeedMenuAsksProofAgainForAHigherAge()
+        {
+            PivotSalesScreen sales = OpenSales();
+            List<Product> products = GlobalPM.Instance.PersistenceManager.GetEntities<Product>(QueryStrategy.Normal).ToList();
+            Product shirt = products.Single(p => p.Id == 4), boot = products.Single(p => p.Id == 7);
+            shirt.IsAgeRestricted = true;
+            shirt.MinAgeRestriction = 18;
+            boot.IsAgeRestricted = true;
+            boot.MinAgeRestriction = 21;
+            GlobalPM.Instance.PersistenceManager.SaveChanges();
+            int asked = 0;
+            TestSession.Answer<SpeedMenuForm>(menu =>
+            {
+                TestSession.Answer<AgeRestrictionPrompt>(prompt =>
+                {
+                    asked++;
+                    TestSession.Field<DateEdit>(prompt, "dateDOB").EditValue = DateTime.Today.AddYears(-19);
+                    Click(TestSession.Find(prompt, "OK"));
+                });
+                Tile(menu, "Flannel Shirt").PerformItemClick();
+                TestSession.Answer<AgeRestrictionPrompt>(prompt =>
+                {
+                    asked++;
+                    prompt.Close();
+                });
+                TestSession.Field<TextEdit>(menu, "txtBarcode").Text = Boot;
+                Handler(menu, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Enter));
+                Click(TestSession.Field<SimpleButton>(menu, "btnAddItems"));
+            });
+            Handler(sales, "btnSpeedMenu_Click");
+
+            Assert.Equal(2, asked);
+            Assert.Equal(new[] { 4L }, Cart(sales).Select(i => i.ProductId));
+        }
+
         // Show All Stores on the Modern screen lists the focused product's quantity in each store
         // by the store's name.
         [Fact]
