@@ -224,11 +224,18 @@ namespace POS2_5.Utilities
                                 {
                                     foreach (var package in packageMatch?.ToList())
                                     {
+                                        // A package is skipped when lines claimed by an earlier
+                                        // package leave too few units for it.
+                                        if (package.PackageDetails.Any(d => toEvaluate.Where(l => l.ProductId.Equals(d.ProductId) && !l.PromotionApplied).Sum(l => l.Quantity) < d.QuantityRequired))
+                                        {
+                                            continue;
+                                        }
+
                                         foreach (var detail in package.PackageDetails?.ToList())
                                         {
                                             // Add Promotion to Applied list.
-                                            var dis = toEvaluate.Where(i => i.ProductId.Equals(detail.ProductId))?.ToList();
-                                            // The first QuantityRequired matching lines are tagged
+                                            var dis = toEvaluate.Where(i => i.ProductId.Equals(detail.ProductId) && !i.PromotionApplied)?.ToList();
+                                            // The first QuantityRequired unclaimed matching lines are tagged
                                             // with the package. PromotionApplied then keeps those
                                             // lines out of every later promotion.
                                             for (int d = 0; d < detail.QuantityRequired && d < dis.Count; d++)
@@ -395,17 +402,17 @@ namespace POS2_5.Utilities
                                 // earlier ones win.
                                 var tagPromos = _promotionList.Where(i => i.IsPromoTag);
                                 var priceOverrides = _promotionList.Where(i => i.IsPriceOverride && i.PriceOverride >= 0)?.ToList();
-                                // Percentage promotions with a percent of 0 are left out. Combo
-                                // promotions are only reached here if they are also tag or
-                                // override promotions.
+                                // Promotions with neither a percent nor an amount are left out.
+                                // Combo promotions are added after these.
                                 var normalPromos = _promotionList.Where(x => !x.IsPriceOverride &&
-                                                                           x.DiscountPercent > 0 &&
+                                                                           (x.DiscountPercent > 0 || x.DiscountAmount > 0) &&
                                                                            !x.IsComboPromo &&
                                                                            !x.IsWholeReceiptPromo)?.OrderByDescending(i => i.DiscountPercent)?.ToList();
 
                                 promotions.AddRange(tagPromos);
                                 promotions.AddRange(priceOverrides);
                                 promotions.AddRange(normalPromos);
+                                promotions.AddRange(_promotionList.Where(i => i.IsComboPromo).Except(promotions).ToList());
 
                                 foreach (var promo in promotions?.ToList())
                                 {
@@ -518,6 +525,13 @@ namespace POS2_5.Utilities
                                             // then left unconditionally.
                                             if (promo.MaxDiscountQuantity == 0)
                                             {
+                                                // A tag promotion has no set size to share its
+                                                // price across, so it applies nothing here.
+                                                if (promo.IsPromoTag)
+                                                {
+                                                    break;
+                                                }
+
                                                 var startCount = items.Count();
                                                 for (int i = 0; i < startCount; i++)
                                                 {
