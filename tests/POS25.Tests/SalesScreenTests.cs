@@ -333,6 +333,37 @@ namespace POS25.Tests
             Assert.Equal(new[] { 4L }, Cart(sales).Select(i => i.ProductId));
         }
 
+        // On the Modern screen, proof of age taken for an age-18 line does not stand for an age-21
+        // product: it is asked again, and declined, the product is not added.
+        [Fact]
+        public void ModernAsksProofOfAgeAgainForAHigherAge()
+        {
+            POSMain main = TestSession.OpenMain(out Panel dock);
+            List<Product> products = GlobalPM.Instance.PersistenceManager.GetEntities<Product>(QueryStrategy.Normal).ToList();
+            products.Single(p => p.Id == 10).IsAgeRestricted = products.Single(p => p.Id == 11).IsAgeRestricted = true;
+            products.Single(p => p.Id == 10).MinAgeRestriction = 21;
+            products.Single(p => p.Id == 11).MinAgeRestriction = 18;
+            GlobalPM.Instance.PersistenceManager.SaveChanges();
+            POSQuickRefreshCacheDataUtil.LoadWorkstation(GlobalPM.Instance, "POS-02");
+            TestSession.Send(main, POS_ScreenChangeEnums.Sales);
+            SalesScreen modern = dock.Controls.OfType<SalesScreen>().Single();
+            Handler(modern, "SalesScreen_Load");
+            MethodInfo add = modern.GetType().GetMethod("AddItemToCart", TestSession.Private);
+
+            TestSession.Answer<AgeRestrictionPrompt>(prompt =>
+            {
+                TestSession.Field<DateEdit>(prompt, "dateDOB").EditValue = DateTime.Today.AddYears(-19);
+                Click(TestSession.Find(prompt, "OK"));
+            });
+            add.Invoke(modern, new object[] { 11L, 1m });
+            bool asked = false;
+            TestSession.Answer<AgeRestrictionPrompt>(prompt => { asked = true; prompt.Close(); });
+            add.Invoke(modern, new object[] { 10L, 1m });
+
+            Assert.True(asked);
+            Assert.Equal(11L, Assert.Single(TestSession.Field<SimpleSalesScreenViewModel>(modern, "_vm").CartItems).Id);
+        }
+
         // Show All Stores on the Modern screen lists the focused product's quantity in each store
         // by the store's name.
         [Fact]
