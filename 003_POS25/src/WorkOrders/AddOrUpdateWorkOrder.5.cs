@@ -87,7 +87,7 @@ namespace POS2_5.WorkOrders
                                 var orderItem = new WorkOrderProductViewModel(product, 1);
                                 // Flags must be checked against the order's customer before the
                                 // line joins the work order.
-                                CheckVariablePriceAndUOMFlags(orderItem, _vm.Customer);
+                                if (!CheckVariablePriceAndUOMFlags(orderItem, _vm.Customer)) continue;
 
                                 _vm.AddProductToWorkOrder(orderItem);
                                 rowsAdded++;
