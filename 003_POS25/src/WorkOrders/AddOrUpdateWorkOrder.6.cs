@@ -163,7 +163,7 @@ namespace POS2_5.WorkOrders
                     {
                         var p2 = products.FirstOrDefault();
                         var newProduct = new WorkOrderProductViewModel(p2, 1);
-                        CheckVariablePriceAndUOMFlags(newProduct, _vm.Customer);
+                        if (!CheckVariablePriceAndUOMFlags(newProduct, _vm.Customer)) return;
                         _vm.AddProductToWorkOrder(newProduct);
 
                         CalculateTotals();
@@ -190,7 +190,7 @@ namespace POS2_5.WorkOrders
                                     if (p != null && !p.IsNullEntity)
                                     {
                                         var newProduct = new WorkOrderProductViewModel(p, 1);
-                                        CheckVariablePriceAndUOMFlags(newProduct, _vm.Customer);
+                                        if (!CheckVariablePriceAndUOMFlags(newProduct, _vm.Customer)) continue;
                                         _vm.AddProductToWorkOrder(newProduct);
                                         _vm.Saved = false;
                                     }
@@ -221,7 +221,7 @@ namespace POS2_5.WorkOrders
                             if (products?.FirstOrDefault() is { IsNullEntity: false } p)
                             {
                                 var newProduct = new WorkOrderProductViewModel(p, 1);
-                                CheckVariablePriceAndUOMFlags(newProduct, _vm.Customer);
+                                if (!CheckVariablePriceAndUOMFlags(newProduct, _vm.Customer)) return;
                                 _vm.AddProductToWorkOrder(newProduct);
 
                                 CalculateTotals();
