@@ -81,6 +81,33 @@ namespace POS25.Tests
             }
         }
 
+        // A refund keyed beyond the amount due is reset to the due, still a refund, and accepted so.
+        [Fact]
+        public void ARefundKeyedBeyondTheDueIsResetToTheDueAsARefund()
+        {
+            string reset = null;
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => e.Result = DialogResult.OK;
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                TestSession.Answer<DataCapAmountPrompt>(prompt =>
+                {
+                    TestSession.Field<TextEdit>(prompt, "txtAmount").Text = "-15";
+                    TestSession.PressKey(prompt, "E");
+                    reset = TestSession.Field<TextEdit>(prompt, "txtAmount").Text;
+                    TestSession.PressKey(prompt, "E");
+                });
+                DataCapGetAmount amount = DataCapAmountPrompt.ShowForm(-12.50m, false);
+
+                Assert.Equal("-12.50", reset);
+                Assert.Equal((true, -12.50m), (amount.Proceed, amount.Amount));
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+        }
+
         // With DataCap as the workstation's credit processor, the Modern sale's tender screen (PAY,
         // Credit Card) takes the amount due on the card device; the approved card is saved as the
         // sale's credit card tender with its charge.
