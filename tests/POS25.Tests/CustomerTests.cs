@@ -130,6 +130,19 @@ namespace POS25.Tests
             Assert.IsType<POS2_5.MainMenu>(dock.Controls.Cast<Control>().SingleOrDefault());
         }
 
+        // A history line of a sale with no line-item customer names the sale's customer in full.
+        [Fact]
+        public void AHistoryLineNamesTheSalesCustomerInFull()
+        {
+            LogIn(out Panel dock);
+            Transaction sale = Sale(1);
+            RdbQuery query = new RdbQuery(typeof(viewTransactionFullDetail));
+            query.AddClause(viewTransactionFullDetailDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, sale.Id);
+            viewTransactionFullDetail line = TestSession.Reconnect().GetEntity<viewTransactionFullDetail>(query, QueryStrategy.DataSourceOnly);
+
+            Assert.Equal("Jordan Avery", new POS2_5.ViewModels.FlatTransactionHistoryViewModel(line, null).CustomerName);
+        }
+
         // Modify AR Balance on the customer screen: the balance saved is stored, with an AR audit of
         // the change.
         [Fact]
