@@ -261,6 +261,12 @@ namespace POS25.Tests
                 TestSession.Answer<AddOrUpdateWorkOrder>(opening =>
                 {
                     opened = TestSession.Field<POS2_5.ViewModels.AddOrUpdateWorkOrderViewModel>(opening, "_vm").WorkOrderNum;
+                    System.ComponentModel.BackgroundWorker load = TestSession.Field<System.ComponentModel.BackgroundWorker>(opening, "bgwLoadWorkOrder");
+                    DateTime loaded = DateTime.Now.AddSeconds(30);
+                    while (load.IsBusy && DateTime.Now < loaded)
+                    {
+                        Application.DoEvents();
+                    }
                     opening.Close();
                 });
             });
