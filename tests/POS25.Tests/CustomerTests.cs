@@ -130,6 +130,19 @@ namespace POS25.Tests
             Assert.IsType<POS2_5.MainMenu>(dock.Controls.Cast<Control>().SingleOrDefault());
         }
 
+        // A history line of a sale with no line-item customer names the sale's customer in full.
+        [Fact]
+        public void AHistoryLineNamesTheSalesCustomerInFull()
+        {
+            LogIn(out Panel dock);
+            Transaction sale = Sale(1);
+            RdbQuery query = new RdbQuery(typeof(viewTransactionFullDetail));
+            query.AddClause(viewTransactionFullDetailDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, sale.Id);
+            viewTransactionFullDetail line = TestSession.Reconnect().GetEntity<viewTransactionFullDetail>(query, QueryStrategy.DataSourceOnly);
+
+            Assert.Equal("Jordan Avery", new POS2_5.ViewModels.FlatTransactionHistoryViewModel(line, null).CustomerName);
+        }
+
         // Modify AR Balance on the customer screen: the balance saved is stored, with an AR audit of
         // the change.
         [Fact]
@@ -184,6 +197,28 @@ namespace POS25.Tests
             Assert.Equal(10m, Assert.Single(store.GetEntities<ReceiptTender>(new RdbQuery(typeof(ReceiptTender)), QueryStrategy.DataSourceOnly)).Amount);
         }
 
+        // An enrolled customer with no store credit set who crosses the loyalty threshold (100
+        // points, 5.00 each) gets the converted value as store credit.
+        [Fact]
+        public void LoyaltyPointsPastTheThresholdBecomeStoreCreditWhereNoneWasSet()
+        {
+            LogIn(out Panel dock);
+            GlobalPM global = GlobalPM.Instance;
+            global.CompanyInfo.AllowRtLoyalty = true;
+            global.CompanyInfo.RtLoyaltyPointThreshhold = 100;
+            global.CompanyInfo.LoyaltyPointsDollarValue = 5m;
+            Transaction sale = Sale(1, "Tendering");
+            sale.Customer.RtLoyaltyEnabled = true;
+            sale.Customer.RtLoyaltyPointsBalance = 95;
+            sale.Customer.StoreCredit = null;
+            using (TenderReceipt tender = new TenderReceipt(sale, 10))
+            {
+                Assert.True((bool)typeof(TenderReceipt).GetMethod("HandleLoyalty", TestSession.Private).Invoke(tender, null));
+            }
+
+            Assert.Equal(5m, Stored(1).StoreCredit);
+        }
+
         // The customer's Work Order History lists the customer's open work order with its number,
         // name and subtotal; Recall Work Order hands it back to the list, which opens it.
         [Fact]
@@ -226,6 +261,12 @@ namespace POS25.Tests
                 TestSession.Answer<AddOrUpdateWorkOrder>(opening =>
                 {
                     opened = TestSession.Field<POS2_5.ViewModels.AddOrUpdateWorkOrderViewModel>(opening, "_vm").WorkOrderNum;
+                    System.ComponentModel.BackgroundWorker load = TestSession.Field<System.ComponentModel.BackgroundWorker>(opening, "bgwLoadWorkOrder");
+                    DateTime loaded = DateTime.Now.AddSeconds(30);
+                    while (load.IsBusy && DateTime.Now < loaded)
+                    {
+                        Application.DoEvents();
+                    }
                     opening.Close();
                 });
             });
@@ -267,6 +308,23 @@ namespace POS25.Tests
             Click(typeof(CustomerListWrapper), list, "btnAddCustomer_Click");
             PickList(out address, 1, Assert.Single(Rows(list)).CustomerCode);
             Assert.Equal("--", address);
+        }
+
+        // With card tokens asked for and a card processor other than DataCap, a clerk with the
+        // save-card permission may save a new card to the customer.
+        [Fact]
+        public void AClerkWithTheSaveCardPermissionMaySaveACardToTheCustomer()
+        {
+            GlobalPM global = TestSession.StartBehindLicence();
+            Assert.True(LoginTests.LogIn(new Login(global.CompanyCode.ToString()), "clerk", "clerk1"));
+            typeof(POS2_5.EpsClasses.DataCapClasses.DataCapParams).GetField("_creditSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            POS2_5.EpsClasses.DataCapClasses.DataCapParams.LoadCreditSettings();
+            global.CompanyInfo.EPSRequestToken = true;
+            global.EmployeePermissions.Add("CAN_SAVE_CARD_TO_CUSTOMER");
+            using (AddOrUpdateCustomer form = new AddOrUpdateCustomer())
+            {
+                Assert.True((bool)typeof(AddOrUpdateCustomer).GetProperty("AllowSaveNewCreditCard", TestSession.Private).GetValue(form));
+            }
         }
 
         // The customers the pick-a-customer dialog lists, once loaded, and its Address label once the given customers are picked in turn.

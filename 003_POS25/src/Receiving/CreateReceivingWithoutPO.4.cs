@@ -35,10 +35,11 @@ namespace POS2_5.Receiving
         /// </summary>
         private void bgwSave_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // When ContinueOn is set, the form reports that changes were reverted and re-enables
+            // When ContinueOn is not set, the form reports that changes were reverted and re-enables
             // its buttons. The entity save is not attempted.
-            if (_createReceivingResult.ContinueOn)
+            if (!_createReceivingResult.ContinueOn)
             {
+                progresspanelSave.Hide();
                 XtraMessageBox.Show("Error Creating Store Quantity Records, Changes Reverted. Please Try again.");
                 btnSave.Enabled = true;
                 btnCancel.Enabled = true;
@@ -78,11 +79,18 @@ namespace POS2_5.Receiving
                 {
                     _saveSuccessful = false;
                     // After a lost connection, pending changes are rejected and the method returns
-                    // at once. The rest of this handler does not run, so the progress panel and
-                    // buttons are left as they were.
+                    // at once. The progress panel is hidden, the buttons are re-enabled and the
+                    // failure is reported before returning.
                     if(_srw.ConnectionLostDurringSave)
                     {
                         GlobalPM.Instance.PersistenceManager.RejectChanges();
+                        progresspanelSave.Hide();
+                        btnSave.Enabled = true;
+                        btnCancel.Enabled = true;
+                        btnClear.Enabled = true;
+                        btnOpenProductVendorList.Enabled = true;
+                        btnClearQuantitiesOnly.Enabled = true;
+                        XtraMessageBox.Show("Receiving Document Failed to save! Changes have been reverted.");
                         return;
                     }
                 }
@@ -230,7 +238,7 @@ namespace POS2_5.Receiving
                         AddItemSafely(vo);
                     }
                 }
-
+                CalculateFreightDiscount();
             }
             catch (Exception ex)
             {

@@ -243,6 +243,7 @@ namespace POS2_5.Transfers
 
                     if (allRequested > loadedOnHand)
                     {
+                        GlobalPM.Instance.RollbackCheckpoint();
                         XtraMessageBox.Show("Cannot Ship More Than On Hand Qty");
                         return false;
                     }
@@ -336,8 +337,8 @@ namespace POS2_5.Transfers
                                     }
                                     else
                                     {
-                                        _detail.TransferQuantity = detail.QuantityRequested;
-                                        _detail.QtyShipped = detail.QuantityRequested;
+                                        _detail.TransferQuantity = (int)detail.Quantity;
+                                        _detail.QtyShipped = (int)detail.Quantity;
                                         _detail.UOMQtyRequested = 0;
                                         _detail.UOMTransferQty = 0;
                                     }
@@ -351,6 +352,7 @@ namespace POS2_5.Transfers
                                     // destination row is optional and is handled below.
                                     if (invStoreSource == null)
                                     {
+                                        GlobalPM.Instance.RollbackCheckpoint();
                                         XtraMessageBox.Show("Issue Updating Quantities!");
                                         return false;
                                     }
@@ -425,6 +427,7 @@ namespace POS2_5.Transfers
                                 }
                                 else
                                 {
+                                    GlobalPM.Instance.RollbackCheckpoint();
                                     XtraMessageBox.Show("Please Save Changes Before Shipment.");
                                     return false;
                                 }
@@ -432,6 +435,7 @@ namespace POS2_5.Transfers
                         }
                         else
                         {
+                            GlobalPM.Instance.RollbackCheckpoint();
                             XtraMessageBox.Show("Please Save Changes Before Shipment.");
                             return false;
                         }
@@ -481,6 +485,7 @@ namespace POS2_5.Transfers
             catch (Exception ex)
             {
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
+                GlobalPM.Instance.RollbackCheckpoint();
                 return false;
             }
             return true;

@@ -87,7 +87,7 @@ namespace POS2_5.WorkOrders
                                 var orderItem = new WorkOrderProductViewModel(product, 1);
                                 // Flags must be checked against the order's customer before the
                                 // line joins the work order.
-                                CheckVariablePriceAndUOMFlags(orderItem, _vm.Customer);
+                                if (!CheckVariablePriceAndUOMFlags(orderItem, _vm.Customer)) continue;
 
                                 _vm.AddProductToWorkOrder(orderItem);
                                 rowsAdded++;
@@ -97,8 +97,8 @@ namespace POS2_5.WorkOrders
                             // totals agree.
                             CalculateTotals();
                             // Saved is cleared only when at least one row was added; if the
-                            // product lookup returns nothing, the order counts as unchanged.
-                            _vm.Saved = rowsAdded == 0;
+                            // product lookup returns nothing, Saved is left as it was.
+                            if (rowsAdded > 0) _vm.Saved = false;
                             gvWorkOrderProducts.RefreshData();
                         }
                     }

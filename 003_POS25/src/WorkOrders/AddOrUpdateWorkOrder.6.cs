@@ -163,7 +163,7 @@ namespace POS2_5.WorkOrders
                     {
                         var p2 = products.FirstOrDefault();
                         var newProduct = new WorkOrderProductViewModel(p2, 1);
-                        CheckVariablePriceAndUOMFlags(newProduct, _vm.Customer);
+                        if (!CheckVariablePriceAndUOMFlags(newProduct, _vm.Customer)) return;
                         _vm.AddProductToWorkOrder(newProduct);
 
                         CalculateTotals();
@@ -190,7 +190,7 @@ namespace POS2_5.WorkOrders
                                     if (p != null && !p.IsNullEntity)
                                     {
                                         var newProduct = new WorkOrderProductViewModel(p, 1);
-                                        CheckVariablePriceAndUOMFlags(newProduct, _vm.Customer);
+                                        if (!CheckVariablePriceAndUOMFlags(newProduct, _vm.Customer)) continue;
                                         _vm.AddProductToWorkOrder(newProduct);
                                         _vm.Saved = false;
                                     }
@@ -221,7 +221,7 @@ namespace POS2_5.WorkOrders
                             if (products?.FirstOrDefault() is { IsNullEntity: false } p)
                             {
                                 var newProduct = new WorkOrderProductViewModel(p, 1);
-                                CheckVariablePriceAndUOMFlags(newProduct, _vm.Customer);
+                                if (!CheckVariablePriceAndUOMFlags(newProduct, _vm.Customer)) return;
                                 _vm.AddProductToWorkOrder(newProduct);
 
                                 CalculateTotals();
@@ -380,6 +380,8 @@ namespace POS2_5.WorkOrders
         {
             try
             {
+                gvWorkOrderProducts.PostEditor();
+
                 var fh = gvWorkOrderProducts.GetFocusedDataSourceRowIndex();
                 if (fh < 0)
                     return;
@@ -423,6 +425,14 @@ namespace POS2_5.WorkOrders
 
         private void bgwLoadWorkOrder_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                LoggingService.Instance.LogException(e.Error, GlobalPM.Instance.ExCoreInfo);
+                progressPanel1.Hide();
+                XtraMessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             SetupUI();
 
             // A loaded order that is still OPEN but has no product lines is offered for
