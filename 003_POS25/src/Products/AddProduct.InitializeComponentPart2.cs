@@ -101,7 +101,7 @@ namespace POS2_5.Products
             SetupEditor(table, lookup, lookupName, tabIndex);
             source.DataSource = itemType;
             lookup.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo));
-            // Plus opens the add dialog and Delete clears the choice (the ButtonClick handlers in AddProduct.2.cs).
+            // Plus opens the add dialog and Delete clears the choice (the ButtonClick handlers in AddProduct.Lookups.cs).
             if (addAndClear)
             {
                 lookup.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Plus));
