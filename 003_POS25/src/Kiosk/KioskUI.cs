@@ -1307,9 +1307,9 @@ namespace POS2_5.Kiosk
 
         private void ShowCompletedFromToday()
         {
-            using (var rifkd = new ReprintReceiptFromToday())
+            using (var reprintForm = new ReprintReceiptFromToday())
             {
-                rifkd.ShowDialog();
+                reprintForm.ShowDialog();
             }
         }
 

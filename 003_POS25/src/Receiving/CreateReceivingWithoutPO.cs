@@ -360,22 +360,22 @@ namespace POS2_5.Receiving
                     {
 
 
-                        var startSaafeeParams = new EntityList<Entity>();
-                        var gamPm = GlobalPM.Instance;
-                        var pv = ProductVendor.Create(gamPm.PersistenceManager, gamPm.CompanyCode, foundProductId, _vendorVM.Id, string.Empty,
+                        var toSave = new EntityList<Entity>();
+                        var gpm = GlobalPM.Instance;
+                        var pv = ProductVendor.Create(gpm.PersistenceManager, gpm.CompanyCode, foundProductId, _vendorVM.Id, string.Empty,
                             EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
 
                         // The new vendor link starts at the product's average cost, since the
                         // vendor has no cost of its own for it yet.
                         pv.Cost = pv.Product.AverageCost;
 
-                        startSaafeeParams.Add(pv);
+                        toSave.Add(pv);
 
 
 
 
-                        gamPm.SaveEntitesSafely(startSaafeeParams,  EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.LoggingLevel); //Saved directly so the vendor tag persists even if this receiving is not saved
-                        var vppomItem = new VendorProductOrderViewModel(pv, gamPm.InvGroupId, gamPm.InvGroup.DisplayName, _canSeeCost);
+                        gpm.SaveEntitesSafely(toSave,  EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.LoggingLevel); //Saved directly so the vendor tag persists even if this receiving is not saved
+                        var vppomItem = new VendorProductOrderViewModel(pv, gpm.InvGroupId, gpm.InvGroup.DisplayName, _canSeeCost);
                         // The linked item is added to the search list so later scans and lookups
                         // treat it as belonging to this vendor.
                         _searchItems.Add(vppomItem);

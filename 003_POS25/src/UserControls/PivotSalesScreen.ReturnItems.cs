@@ -249,11 +249,11 @@ namespace POS2_5.UserControls
                     }
                     break;
                 }
-                var isqdeux = EntityTools.GetInvStoreQtyFullDetail(gpm.PersistenceManager, gpm.GetQueryStrategy(), gpm.InvGroupId,
+                var storeQty = EntityTools.GetInvStoreQtyFullDetail(gpm.PersistenceManager, gpm.GetQueryStrategy(), gpm.InvGroupId,
                         returnItem.ProductId);
                 // Same retry as the UOM path, but for plain products. It creates the full store
                 // quantity record rather than the view record.
-                if ((isqdeux == null || isqdeux.IsNullEntity) && limit > 0)
+                if ((storeQty == null || storeQty.IsNullEntity) && limit > 0)
                 {
                     InvStoreQtyUtil.CreateStoreQuantity(GlobalPM.Instance.PersistenceManager,
                         GlobalPM.Instance.CompanyCode, GlobalPM.Instance.InvGroupId, returnItem.ProductId, returnItem.SkuExtended,
@@ -261,9 +261,9 @@ namespace POS2_5.UserControls
                     limit--;
                     continue;
                 }
-                if (isqdeux != null && !isqdeux.IsNullEntity)
+                if (storeQty != null && !storeQty.IsNullEntity)
                 {
-                    if (isqdeux.NonReturnable)
+                    if (storeQty.NonReturnable)
                     {
                         XtraMessageBox.Show("Item is marked as not returnable!");
                         return;
@@ -275,7 +275,7 @@ namespace POS2_5.UserControls
                     {
                         var seqNum = GetSequenceNum();
                         var cartProduct = new CartItemViewModel(decimal.Zero - returnItem.Quantity, seqNum,
-                                isqdeux, isqdeux.AverageCost, LoggingService.Instance, true, false) { AllowTaxRecalc = returnItem.OrigTransactionDetailId == null };
+                                storeQty, storeQty.AverageCost, LoggingService.Instance, true, false) { AllowTaxRecalc = returnItem.OrigTransactionDetailId == null };
                         cartProduct.Price = returnItem.Price;
                         LoggingService.Instance.LogInfo(string.Format("{0} of {1} added for return", cartProduct.Quantity, cartProduct.SkuExtended), GlobalPM.Instance.LoggingLevel);
                         if (returnItem.OrigTransactionDetailId == null || returnItem.OrigTransactionDetailId == 0)
@@ -322,7 +322,7 @@ namespace POS2_5.UserControls
                         {
                             var seqNum = GetSequenceNum();
                             var cartProduct = new CartItemViewModel(1, seqNum,
-                                isqdeux, isqdeux.AverageCost, LoggingService.Instance, true, false) { AllowTaxRecalc = returnItem.OrigTransactionDetailId == null };
+                                storeQty, storeQty.AverageCost, LoggingService.Instance, true, false) { AllowTaxRecalc = returnItem.OrigTransactionDetailId == null };
                             cartProduct.Price = returnItem.Price;
                             LoggingService.Instance.LogInfo(string.Format("{0} of {1} added for return", cartProduct.Quantity, cartProduct.SkuExtended), GlobalPM.Instance.LoggingLevel);
                             if (returnItem.OrigTransactionDetailId == null || returnItem.OrigTransactionDetailId == 0)

@@ -44,7 +44,7 @@ namespace POS2_5.Utilities {
             var log = "Logging:-*-";
 
             try {
-                using (var wourceQuery = new procCheckQtyRecordExistsService()) {
+                using (var qtyRecordQuery = new procCheckQtyRecordExistsService()) {
                     // The loop runs the query again after creating and saving a missing record, so
                     // the created row is confirmed from the server before it is returned. It exits
                     // when the query returns nothing or the row already exists. If the saved row
@@ -60,7 +60,7 @@ namespace POS2_5.Utilities {
                         log += LogLineUtil.Timing(
                             Environment.NewLine + "Build SearchDTO", ref swRecord);
 
-                        var invGroups = wourceQuery.SearchBy(
+                        var invGroups = qtyRecordQuery.SearchBy(
                             GlobalPM.Instance.PersistenceManager, checkQtyDTO,
                             LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(),
                             GlobalPM.Instance.LoggingLevel);

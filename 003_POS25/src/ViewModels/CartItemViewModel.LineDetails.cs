@@ -481,19 +481,19 @@ namespace POS2_5.ViewModels
                     // Child view models are not compared; their changes do not show up here.
                     if (modelValue is BaseViewModel) { continue; }
 
-                    var orialValue = GetValue(modelProperty.Name);
-                    if (orialValue is Entity)
+                    var originalValue = GetValue(modelProperty.Name);
+                    if (originalValue is Entity)
                     {
-                        Entity origEntity = (Entity)orialValue;
+                        Entity origEntity = (Entity)originalValue;
                         if (origEntity.IsNullEntity)
                         {
-                            orialValue = null;
+                            originalValue = null;
                         }
                     }
 
                     // object.Equals uses value equality for boxed numbers and strings, but
                     // reference equality for collections and entities.
-                    if (!object.Equals(modelValue, orialValue))
+                    if (!object.Equals(modelValue, originalValue))
                     {
                         return true;
                     }

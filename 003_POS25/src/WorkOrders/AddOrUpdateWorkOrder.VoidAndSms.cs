@@ -137,11 +137,11 @@ namespace POS2_5.WorkOrders
                 // Each line's sale detail is flagged as no longer on a work order, and the link is
                 // cut from both sides. This frees the sale lines for normal use. ToList takes a
                 // copy, so changing the details does not disturb the loop.
-                foreach (WorkOrderDetail worddet in wo.WorkOrderDetails?.ToList())
+                foreach (WorkOrderDetail woDetail in wo.WorkOrderDetails?.ToList())
                 {
-                    TransactionDetail td = worddet.TransactionDetail;
+                    TransactionDetail td = woDetail.TransactionDetail;
                     td.OnWorkOrder = false;
-                    worddet.TransactionDetailId = null;
+                    woDetail.TransactionDetailId = null;
                 }
                
 

@@ -110,14 +110,14 @@ namespace POS2_5.Common.Utils
                                 if (item.ReceiptTenders?.Where(w => w.Id.Equals(tender.Id)) == null ||
                                 !item.ReceiptTenders.Where(w => w.Id.Equals(tender.Id)).Any())
                                 {
-                                    var rintenin = new ReceiptTenderViewModel(tender);
+                                    var receiptTender = new ReceiptTenderViewModel(tender);
                                     // On a sale, a negative tender is the change given back, so it
                                     // is labelled as change due.
-                                    if (item.TransactionType.Equals(TransactionTypeEnum.Sale.ToString()) && rintenin.Amount < 0)
+                                    if (item.TransactionType.Equals(TransactionTypeEnum.Sale.ToString()) && receiptTender.Amount < 0)
                                     {
-                                        rintenin.TenderType = rintenin.TenderType + " Change Due";
+                                        receiptTender.TenderType = receiptTender.TenderType + " Change Due";
                                     }
-                                    item.ReceiptTenders.Add(rintenin);
+                                    item.ReceiptTenders.Add(receiptTender);
                                     if (tender.ReceiptCharges != null && tender.ReceiptCharges.Count > 0)
                                     {
                                         // Only the first charge of a tender becomes a card

@@ -121,9 +121,9 @@ namespace POS2_5.EpsClasses.DataCapClasses
         public static DataCapSecureDeviceId FindDevice(string pDeviceId)
         {
             DataCapSecureDeviceId ret = null;
-            var dscsd = CreateList();
+            var devices = CreateList();
             Predicate<DataCapSecureDeviceId> test = pDevice => pDevice.DeviceId == pDeviceId;
-            ret = dscsd.Find(test);
+            ret = devices.Find(test);
             return ret;
         }
 
