@@ -386,11 +386,11 @@ namespace POS2_5.Common.Utils
                     // total of TotalLineItemPrice, so the cut drops the smallest departments. A
                     // limit of 0 or less still keeps one group, because the count is checked after
                     // the add.
-                    var deptal = from g in allSoldTrans
+                    var departmentGroups = from g in allSoldTrans
                                  group g by g.Department into grouped
                                  orderby grouped.Sum(s => s.TotalLineItemPrice) descending
                                  select grouped;
-                    foreach (var t in deptal)
+                    foreach (var t in departmentGroups)
                     {
                         var department = new DepartmentSalesViewModel(t);
 

@@ -251,13 +251,13 @@ namespace POS2_5.Common.Utils
                     // templates for the current inventory group. The per-transaction lookup below
                     // chooses between them, so the order they are added does not decide which one
                     // wins.
-                    var query13 =
+                    var companyDefaultsQuery =
                     new EntityServices.DTO.DocTrailerTemplateSearchDTO(GlobalPM.Instance.CompanyCode) { ShowCompanyDefaultOnly = true };
-                    dt.AddRange(srv.SearchBy(GlobalPM.Instance.PersistenceManager, query13, LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel));
+                    dt.AddRange(srv.SearchBy(GlobalPM.Instance.PersistenceManager, companyDefaultsQuery, LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel));
 
-                    var query31 =
+                    var invGroupQuery =
                     new EntityServices.DTO.DocTrailerTemplateSearchDTO(GlobalPM.Instance.CompanyCode) { InvGroupId = invgroupId, ExcludeInactive = true };
-                    dt.AddRange(srv.SearchBy(GlobalPM.Instance.PersistenceManager, query31, LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel));
+                    dt.AddRange(srv.SearchBy(GlobalPM.Instance.PersistenceManager, invGroupQuery, LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel));
 
                 }
 
