@@ -149,11 +149,11 @@ namespace POS2_5.UserControls
                     if (toProcess.Count == 0)
                         return;
 
-                    var prodidstar = toProcess?.Where(i=> !i.IsReturnItem && i.SkuExtended != "DISCOUNT" && !i.IsNonDiscount)?.ToList();
+                    var discountable = toProcess?.Where(i=> !i.IsReturnItem && i.SkuExtended != "DISCOUNT" && !i.IsNonDiscount)?.ToList();
                     // Like the other branches, this lookup passes the TransactionDetailId
                     // values of lines that belong to a saved transaction.
-                    var workOrders = Utilities.WorkOrderUtils.GetWorkOrderDetailsByTransactionDetailIds(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.GetQueryStrategy(), prodidstar?.Where(p=>p.TransactionId > 0)?.Select(i=>i.TransactionDetailId).ToList(), EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
-                    foreach (var item in prodidstar)
+                    var workOrders = Utilities.WorkOrderUtils.GetWorkOrderDetailsByTransactionDetailIds(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.GetQueryStrategy(), discountable?.Where(p=>p.TransactionId > 0)?.Select(i=>i.TransactionDetailId).ToList(), EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
+                    foreach (var item in discountable)
                     {
                         if (item.BundleId == null)
                         {

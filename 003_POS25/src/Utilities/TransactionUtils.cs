@@ -1094,10 +1094,10 @@ namespace POS2_5.Utilities
                                   if (cust != null && !cust.IsNullEntity)
                                     {
                                       var credit = 0.00M - arTotal;
-                                      var thedoit = ArAuditUtility.CreateArAuditRecord(trans, cust, 0.00M, credit);
-                                      if (thedoit != null && !thedoit.IsNullEntity)
+                                      var arAudit = ArAuditUtility.CreateArAuditRecord(trans, cust, 0.00M, credit);
+                                      if (arAudit != null && !arAudit.IsNullEntity)
                                         {
-                                          entitiesToSave.Add(thedoit);
+                                          entitiesToSave.Add(arAudit);
                                         }
 
                                       cust.ARBalance += arTotal;
