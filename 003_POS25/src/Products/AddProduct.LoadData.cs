@@ -371,8 +371,8 @@ namespace POS2_5.Products
                 // Only the lower-cased form is checked against SkuExtended; an extended SKU stored
                 // in upper or mixed case is not matched by this clause.
                 query.AddClause(ProductDataRow.SkuExtendedEntityColumn, IdeaBlade.Persistence.EntityQueryOp.EQ, manuallyEnteredSku.ToLower());
-                // Or joins all the clauses above, so a product matching the company code alone
-                // already counts as a hit; the company code does not restrict the other clauses.
+                // Or joins the last two clauses (the lower-cased Sku and SkuExtended); the company
+                // code and the other Sku clauses must match as well.
                 query.AddOperator(IdeaBlade.Persistence.EntityBooleanOp.Or);
                 list = service.ToEntityList(GlobalPM.Instance.PersistenceManager, LoggingService.Instance, query, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
             }
