@@ -78,20 +78,11 @@ namespace POS2_5.Receiving
                 else
                 {
                     _saveSuccessful = false;
-                    // After a lost connection, pending changes are rejected and the method returns
-                    // at once. The progress panel is hidden, the buttons are re-enabled and the
-                    // failure is reported before returning.
+                    // After a lost connection, pending changes are rejected; the panel, the
+                    // buttons and the failure message are then handled below as for any failure.
                     if(_srw.ConnectionLostDurringSave)
                     {
                         GlobalPM.Instance.PersistenceManager.RejectChanges();
-                        progresspanelSave.Hide();
-                        btnSave.Enabled = true;
-                        btnCancel.Enabled = true;
-                        btnClear.Enabled = true;
-                        btnOpenProductVendorList.Enabled = true;
-                        btnClearQuantitiesOnly.Enabled = true;
-                        XtraMessageBox.Show("Receiving Document Failed to save! Changes have been reverted.");
-                        return;
                     }
                 }
                 timespan = timespan.Add(DateTime.Now.Subtract(beforeSave));
