@@ -134,13 +134,13 @@ namespace POS2_5.Transfers
                         transfer.ReceiveUser = GlobalPM.Instance.Employee.EmployeeId;
                         transfer.ReceiveTimeStamp = DateTime.Now;
 
-                        var lstProducts = _transferDetailsTS.Select(x => x.TransferDetailId).ToList();
+                        var transferDetailIds = _transferDetailsTS.Select(x => x.TransferDetailId).ToList();
                         //Get Fill Request orders to add to the qantities
                         IdeaBlade.Persistence.EntityList<RT2_5.Models.FillRequestSo> fillRequestSoLst = new IdeaBlade.Persistence.EntityList<RT2_5.Models.FillRequestSo>();
                         using (EntityServices.Services.FillRequestSoService soService = new EntityServices.Services.FillRequestSoService())
                         {
                             fillRequestSoLst = soService.GetByTransferDetailIdList(GlobalPM.Instance.PersistenceManager,
-                                lstProducts,
+                                transferDetailIds,
                                 EntityServices.Services.LoggingService.Instance,
                                 GlobalPM.Instance.GetQueryStrategy(),
                                 GlobalPM.Instance.LoggingLevel);
