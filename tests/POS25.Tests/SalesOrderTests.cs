@@ -258,6 +258,22 @@ namespace POS25.Tests
             Assert.Equal("BK-5501", Assert.Single(LookUp(screen, string.Empty, out _)).IdNumber);
         }
 
+        // The store-quantity step of a sales order (InvStoreQtyTools) for a tee sold plain: it comes
+        // off its row's plain allocation, and the UOM allocation the row also holds is kept.
+        [Fact]
+        public void ATeeSoldPlainOnAnOrderKeepsItsRowsUomAllocation()
+        {
+            TestSession.OpenMain(out _);
+            InvStoreQty row = GlobalPM.Instance.PersistenceManager.GetEntities<InvStoreQty>(QueryStrategy.Normal).Single(q => q.InvGroupId == 1 && q.ProductId == 2);
+            row.AllocatedSalesOrderQty = 3;
+            row.UOMAllocatedForSOQty = 24;
+
+            InvStoreQtyTools.DeductQuantitiesFromStore_view(OpenOrder());
+            InvStoreQty stored = TestSession.Reconnect().GetEntities<InvStoreQty>(QueryStrategy.DataSourceOnly).Single(q => q.Id == row.Id);
+            Assert.Equal(2m, stored.AllocatedSalesOrderQty);
+            Assert.Equal(24m, stored.UOMAllocatedForSOQty);
+        }
+
         private static POSMain LogIn(out Panel dock)
         {
             TestSession.StartBehindLicence();

@@ -520,6 +520,34 @@ namespace POS25.Tests
             Assert.Equal(9m, store.GetEntities<InvStoreQty>(QueryStrategy.DataSourceOnly).Single(q => q.InvGroupId == 1 && q.ProductId == 4).StoreQuantity);
         }
 
+        // The store-quantity step of a return (InvStoreQtyTools) for a resellable tee and a gift
+        // card (non-inventory, which the quantity view leaves out): the tee is back on hand.
+        [Fact]
+        public void ATeeReturnedWithAGiftCardIsBackOnHand()
+        {
+            TestSession.OpenMain(out _);
+            Assert.Equal(13m, ReturnWithATee(12L, false).Single(q => q.ProductId == 1).StoreQuantity);
+        }
+
+        // A pack of 12 of a UOM product whose base product has no store row yet, returned with a
+        // tee: the base product's new row holds the pack's 24 units, and the pack gets no row.
+        [Fact]
+        public void AReturnedPackGoesOnItsBaseProductsNewRow()
+        {
+            TestSession.OpenMain(out _);
+            GlobalPM global = GlobalPM.Instance;
+            Product single = Product.Create(global.PersistenceManager, "Sock", "SOCK", "1", global.CompanyCode, 1, false, 0);
+            global.PersistenceManager.SaveChanges(new[] { single });
+            Product pack = Product.Create(global.PersistenceManager, "Sock 12 Pack", "SOCK12", "12", global.CompanyCode, 1, false, 0);
+            pack.IsUOM = true;
+            pack.UomBaseProductId = single.Id;
+            pack.UomBaseQtyMultiplier = 12;
+
+            List<InvStoreQty> rows = ReturnWithATee(pack.Id, true);
+            Assert.Equal(24m, rows.Single(q => q.ProductId == single.Id).UOMStoreQty);
+            Assert.DoesNotContain(rows, q => q.ProductId == pack.Id);
+        }
+
         // With the seed's second screen on, the Classic customer display the main window keeps (a second
         // monitor's) shows the lines scanned and the total as they change, and, by the seed's pole
         // display settings, the cashier and the customer picked; the Modern screen's pole display each line once.
@@ -790,6 +818,28 @@ namespace POS25.Tests
             sale.EndDate = DateTime.Now;
             Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
             return sale;
+        }
+
+        // A return of a resellable tee and one unit (two packs when uom) of the product, put through
+        // InvStoreQtyTools' store-quantity step; the store's quantity rows afterwards.
+        private static List<InvStoreQty> ReturnWithATee(long productId, bool uom)
+        {
+            GlobalPM global = GlobalPM.Instance;
+            Transaction refund = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Complete", (int)TransactionTypeEnums.Sale, string.Empty);
+            foreach (long id in new[] { 1L, productId })
+            {
+                TransactionDetail line = TransactionDetail.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, refund.Id);
+                line.ProductId = id;
+                line.ReturnTypeId = 1;
+                line.UOMUsed = uom && id != 1L;
+                line.Quantity = line.UOMUsed ? 0 : -1;
+                line.UOMQty = line.UOMUsed ? -2 : 0;
+            }
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+
+            InvStoreQtyTools.DeductQuantitiesFromStore_view(refund);
+            return TestSession.Reconnect().GetEntities<InvStoreQty>(QueryStrategy.DataSourceOnly).Where(q => q.InvGroupId == 1).ToList();
         }
 
         private static void MainMessagePump(Control dock, POS_ScreenChangeEnums screen, object payload)

@@ -319,9 +319,9 @@ namespace POS2_5.Utilities {
                     viewTransQtysToDeduct qtyToDeduct =
                         transQtysToDeduct.FirstOrDefault(f => f.ProductId.Equals(i.ProductId));
 
-                    // qtyToDeduct can be null for a line that is not a flash item, and the next
-                    // lines dereference it without a check.
-                    if (!i.IsFlashItem || (qtyToDeduct != null && qtyToDeduct.IsNonInventory != true)) {
+                    // qtyToDeduct is null for a line the view leaves out (a non-inventory item),
+                    // and such a line moves no quantity.
+                    if (qtyToDeduct != null && (!i.IsFlashItem || qtyToDeduct.IsNonInventory != true)) {
                         var qty = Math.Abs(i.UOMQty);
                         // A return of 3 UOM units with a multiplier of 12 restores 36 base units.
                         var conversionFactor = Math.Max(qtyToDeduct.UomBaseQtyMultiplier ?? itemDenom, itemDenom);
@@ -337,13 +337,12 @@ namespace POS2_5.Utilities {
                                  x.InvGroupId.Equals(i.InvGroupId));
 
                         if (invStoreQty == null || invStoreQty.IsNullEntity) {
-                            // This creates the record under the line's ProductId even when
-                            // productId was resolved to the UOM base product, so the lookup that
-                            // follows will not match it by productId.
+                            // The record is created under productId, the UOM base product for a
+                            // UOM line, so later lookups by productId find it.
                             invStoreQty = InvStoreQty.Create(
                                 methodGlobal.PersistenceManager, methodGlobal.CompanyCode,
                                 i.InvGroupId,
-                                i.ProductId, i.Product.SkuExtended, 0, 0, 0,
+                                productId, i.Product.SkuExtended, 0, 0, 0,
                                 i.Product.DefaultMin, i.Product.DefaultMax);
 
                             if (invStoreQty != null && !invStoreQty.IsNullEntity &&
@@ -562,16 +561,15 @@ namespace POS2_5.Utilities {
 
                             invAudit.TransactionId = transaction.Id;
 
-                            // Only one unit system is kept per record: the non-UOM branch sets the
-                            // UOM allocation to zero, and the UOM branch sets the plain allocation
-                            // to zero.
+                            // A record can hold both allocations: each line reduces the one of its
+                            // own unit and keeps the other.
                             invStoreQty.AllocatedSalesOrderQty = transQtyToDeduct.UOMUsed
-                                ? 0
+                                ? invStoreQty.AllocatedSalesOrderQty
                                 : invStoreQty.AllocatedSalesOrderQty - Convert.ToInt32(qty);
 
                             invStoreQty.UOMAllocatedForSOQty = transQtyToDeduct.UOMUsed
                                 ? invStoreQty.UOMAllocatedForSOQty - uomQtyConv
-                                : Decimal.Zero;
+                                : invStoreQty.UOMAllocatedForSOQty;
 
                             invStoreQty.LastSold = DateTime.Now;
                             invStoreQty.ModifyDate = DateTime.Now;
@@ -596,12 +594,12 @@ namespace POS2_5.Utilities {
                             invAudit.TransactionId = transaction.Id;
 
                             invStoreQty.AllocatedWebOrderQty = transQtyToDeduct.UOMUsed
-                                ? 0
+                                ? invStoreQty.AllocatedWebOrderQty
                                 : invStoreQty.AllocatedWebOrderQty - Convert.ToInt32(qty);
 
                             invStoreQty.UOMAllocatedForWebOrder = transQtyToDeduct.UOMUsed
                                 ? invStoreQty.UOMAllocatedForWebOrder - uomQtyConv
-                                : Decimal.Zero;
+                                : invStoreQty.UOMAllocatedForWebOrder;
 
                             invStoreQty.LastSold = DateTime.Now;
                             invStoreQty.ModifyDate = DateTime.Now;
@@ -715,13 +713,13 @@ namespace POS2_5.Utilities {
                         auditHistory.TransactionId = transaction.Id;
 
                         invStoreQty.AllocatedSalesOrderQty = item.UOMUsed
-                            ? 0
+                            ? invStoreQty.AllocatedSalesOrderQty
                             : invStoreQty.AllocatedSalesOrderQty - Convert.ToInt32(qty);
 
                         // On this path the raw quantity is subtracted with no UOM conversion.
                         invStoreQty.UOMAllocatedForSOQty = item.UOMUsed
                             ? invStoreQty.UOMAllocatedForSOQty - qty
-                            : Decimal.Zero;
+                            : invStoreQty.UOMAllocatedForSOQty;
 
                         invStoreQty.LastSold = DateTime.Now;
                         invStoreQty.ModifyDate = DateTime.Now;
