@@ -111,7 +111,8 @@ namespace POS25.Tests
             WaitFor(() => Printed().Except(before).Any());
         }
 
-        // A completed work order, opened again from the list, is voided by a manager.
+        // A completed work order, opened again from the list, is voided by a manager; the loader of
+        // open work orders no longer lists it.
         [Fact]
         public void ACompletedWorkOrderOpenedFromTheListIsVoided()
         {
@@ -134,6 +135,7 @@ namespace POS25.Tests
             Assert.Equal("VOIDED", stored.WorkOrderStatus);
             Assert.True(stored.IsVoided);
             Assert.Equal(GlobalPM.Instance.Employee.EmployeeId, stored.VoidedBy);
+            Assert.Empty(WorkOrderUtils.LoadOpenWorkOrderViews());
         }
 
         // The login sets up the company's flash product; a flash item added to a work order is
@@ -245,7 +247,7 @@ namespace POS25.Tests
         }
 
         // The main menu's work-order dashboard lists the open work order under the technician
-        // whose labour is on it.
+        // whose labour is on it, as the loader of open work orders does.
         [Fact]
         public void TheDashboardShowsATechniciansOpenWorkOrder()
         {
@@ -262,6 +264,7 @@ namespace POS25.Tests
             GridView workLoad = TestSession.Field<GridView>(dashboard, "gvWorkLoad");
             Assert.Equal(1, workLoad.RowCount);
             Assert.Equal(StoredWorkOrders(1).Single().Id, (long?)workLoad.GetRowCellValue(0, "WorkOrderId"));
+            Assert.Equal(StoredWorkOrders(1).Single().Id, Assert.Single(WorkOrderUtils.LoadOpenWorkOrderViews()).Id);
         }
 
         // The list's Add Work Order for customer 1: the tee is scanned onto the new order, then

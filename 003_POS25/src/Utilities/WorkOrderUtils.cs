@@ -933,8 +933,7 @@ namespace POS2_5.Utilities
         }
 
         /// <summary>
-        /// Unlike its name suggests, no status clause is added here, so this returns every work
-        /// order in the inventory group.
+        /// Loads the OPEN work orders of the current company and inventory group.
         /// </summary>
         public static List<WorkOrderViewModel> LoadOpenWorkOrderViews(bool loadDetails = false)
         {
@@ -947,6 +946,7 @@ namespace POS2_5.Utilities
                     RdbQuery query = new RdbQuery(typeof(RT2_5.Models.viewWorkOrderLite));
                     query.AddClause(RT2_5.Models.viewWorkOrderLiteDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, GlobalPM.Instance.CompanyCode);
                     query.AddClause(RT2_5.Models.viewWorkOrderLiteDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, GlobalPM.Instance.InvGroupId);
+                    query.AddClause(RT2_5.Models.viewWorkOrderLiteDataRow.WorkOrderStatusEntityColumn, EntityQueryOp.EQ, "OPEN");
 
                     var workOrders = svc.ToEntityList(GlobalPM.Instance.PersistenceManager, LoggingService.Instance, query, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
                     Dictionary<long, List<RT2_5.Models.viewWorkOrderDetailFull>> woDetailsDict = new Dictionary<long, List<RT2_5.Models.viewWorkOrderDetailFull>>();
