@@ -103,7 +103,7 @@ namespace POS25.Tests
         }
 
         // The hub's Receive Without PO for the store's vendor: Import Counts reads a file of sizes and
-        // quantities, and the saved receiving adds them to the store's stock.
+        // quantities, and the saved receiving adds them to the store's stock, audited as store quantity.
         [Fact]
         public void CountsImportedWithoutAPurchaseOrderAreReceived()
         {
@@ -129,6 +129,9 @@ namespace POS25.Tests
             PersistenceManager pm = TestSession.Reconnect();
             Assert.Equal(15, Row<InvStoreQty>(pm, InvStoreQtyDataRow.IdEntityColumn, 1L).StoreQuantity);
             Assert.Equal(20, Row<InvStoreQty>(pm, InvStoreQtyDataRow.IdEntityColumn, 2L).StoreQuantity);
+            List<InvStoreQtyAudit> audits = pm.GetEntities<InvStoreQtyAudit>(QueryStrategy.DataSourceOnly).Where(a => a.ReceivingId != null).ToList();
+            Assert.Equal(new[] { 1L, 2L }, audits.Select(a => a.ProductId).OrderBy(p => p));
+            Assert.All(audits, a => Assert.Equal((long)EntityServices.Enums.QuantityTypeEnums.StoreQty, a.QtyType));
         }
 
         // Opens the store's purchase order from the hub, lets the clerk enter what came and saves

@@ -231,7 +231,7 @@ namespace POS2_5.Receiving {
                         //Standard Store Quantity Update
                         InvStoreQtyAudit newAudit = CreateAuditRecord(GlobalPM.Instance.CompanyCode, _selectedInvGroup.InvGroupId, 
                             storeQty.Id, item.ProductId, item.ProductVendorId, item.Quantity_Int, 
-                            storeQty.StoreQuantity, true, newItem.Cost, product != null ? product.Price : 0m, QuantityTypeEnums.UOM, QuantityChangedReasonEnums.Receiving);
+                            storeQty.StoreQuantity, true, newItem.Cost, product != null ? product.Price : 0m, QuantityTypeEnums.StoreQty, QuantityChangedReasonEnums.Receiving);
                         newAudit.ReceivingId = _receivingDoc.Id; newAudit.POId = null; newAudit.TransactionId = null;
                         _eList.AddSafe(newAudit);
                         storeQty.StoreQuantity = storeQty.StoreQuantity + newItem.Quantity;
