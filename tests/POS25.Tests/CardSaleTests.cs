@@ -245,6 +245,111 @@ namespace POS25.Tests
             Assert.Equal("1111", store.GetEntities<ReceiptCharge>(charges, QueryStrategy.DataSourceOnly).Single().MaskedCardNumber);
         }
 
+        // A sales order's 20.00 gift card tender, paid on an earlier day through two charges,
+        // removed on its tender screen, DataCap taking prepaid cards: the card is reloaded with
+        // the 20.00 once in all, and the void tenders come to -20.00.
+        [Fact]
+        public void AGiftCardTenderOfTwoChargesRemovedReloadsTheCardWithItsAmountOnce()
+        {
+            EndOfDayTests.LogIn(out Panel dock);
+            GlobalPM global = GlobalPM.Instance;
+            Transaction order = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Held", 3, string.Empty);
+            order.CustomerCode = 1;
+            order.Subtotal = order.Total = 54.35m;
+            ReceiptTender paid = TenderCreation.CreateReceiptTender(order.Id, global.GetTenderType("GIFT CARD"), 20m, 0m);
+            for (int i = 0; i < 2; i++)
+            {
+                ReceiptCharge.Create(global.PersistenceManager, global.CompanyCode, global.Workstation.WorkstationId, paid.Id, "DataCap",
+                    LoggingService.Instance, global.LoggingLevel).TimeStamp = DateTime.Now.AddDays(-1);
+            }
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            EventHandler<XtraMessageShowingArgs> yes = (s, e) => e.Result = DialogResult.Yes;
+            XtraMessageBox.Showing += yes;
+            try
+            {
+                WithPrepaidDevice(terminal =>
+                {
+                    terminal.Process("<TStream><Transaction><TranType>PrePaid</TranType><TranCode>Issue</TranCode><Amount><Purchase>5.00</Purchase></Amount></Transaction></TStream>");
+                    Action<int> swipe = null;
+                    swipe = left =>
+                    {
+                        TestSession.Answer<DataCapPrompt>(card => TestSession.Click(card, "Swipe"));
+                        TestSession.Answer<EpsResponseForm>(response => { response.Close(); if (left > 1) swipe(left - 1); });
+                    };
+                    swipe(2);
+                    using (SoTenderReceipt tender = new SoTenderReceipt(order, 0, 0))
+                    {
+                        tender.Show();
+                        TestSession.Field<GridView>(tender, "gvTenders").FocusedRowHandle = 0;
+                        tender.GetType().GetMethod("repositoryItemButtonEdit1_ButtonClick", TestSession.Private).Invoke(tender, new object[] { null, null });
+                    }
+
+                    Assert.Equal("25.00", Balance(terminal));
+                });
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= yes;
+            }
+
+            RdbQuery query = new RdbQuery(typeof(ReceiptTender));
+            query.AddClause(ReceiptTenderDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, order.Id);
+            ReceiptTender[] tenders = TestSession.Reconnect().GetEntities<ReceiptTender>(query, QueryStrategy.DataSourceOnly).ToArray();
+            Assert.Equal(-20m, tenders.Where(t => t.Amount < 0).Sum(t => t.Amount));
+        }
+
+        // The same with a 20.00 credit card tender of two charges, the workstation taking credit
+        // offline: the reversal tenders come to -20.00.
+        [Fact]
+        public void ACardTenderOfTwoChargesRemovedIsReversedForItsAmountOnce()
+        {
+            EndOfDayTests.LogIn(out Panel dock);
+            GlobalPM global = GlobalPM.Instance;
+            Transaction order = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Held", 3, string.Empty);
+            order.CustomerCode = 1;
+            order.Subtotal = order.Total = 54.35m;
+            ReceiptTender paid = TenderCreation.CreateReceiptTender(order.Id, global.GetTenderType("CREDIT CARD"), 20m, 0m);
+            for (int i = 0; i < 2; i++)
+            {
+                ReceiptCharge.Create(global.PersistenceManager, global.CompanyCode, global.Workstation.WorkstationId, paid.Id, "DataCap",
+                    LoggingService.Instance, global.LoggingLevel).TimeStamp = DateTime.Now.AddDays(-1);
+            }
+            DataCapSettings credit = global.PersistenceManager.CreateEntity<DataCapSettings>();
+            credit.CompanyCode = global.CompanyCode;
+            credit.WorkstationId = global.Workstation.WorkstationId;
+            credit.EnableCredit = true;
+            credit.IsOfflineCredit = true;
+            credit.SuppressMerchantCopy = true;
+            global.PersistenceManager.AddEntity(credit);
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            FieldInfo loaded = typeof(DataCapParams).GetField("_creditSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static);
+            EventHandler<XtraMessageShowingArgs> yes = (s, e) => e.Result = DialogResult.Yes;
+            XtraMessageBox.Showing += yes;
+            try
+            {
+                loaded.SetValue(null, false);
+                DataCapParams.LoadCreditSettings();
+                using (SoTenderReceipt tender = new SoTenderReceipt(order, 0, 0))
+                {
+                    tender.Show();
+                    TestSession.Field<GridView>(tender, "gvTenders").FocusedRowHandle = 0;
+                    tender.GetType().GetMethod("repositoryItemButtonEdit1_ButtonClick", TestSession.Private).Invoke(tender, new object[] { null, null });
+                }
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= yes;
+                loaded.SetValue(null, false);
+            }
+
+            RdbQuery query = new RdbQuery(typeof(ReceiptTender));
+            query.AddClause(ReceiptTenderDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, order.Id);
+            ReceiptTender[] tenders = TestSession.Reconnect().GetEntities<ReceiptTender>(query, QueryStrategy.DataSourceOnly).ToArray();
+            Assert.Equal(-20m, tenders.Where(t => t.Amount < 0).Sum(t => t.Amount));
+        }
+
         // DataCap takes prepaid cards on the card device, run in this process on a port of its
         // own: the workstation's prepaid settings saved and read afresh.
         private static void WithPrepaidDevice(Action<CardTerminal> use)

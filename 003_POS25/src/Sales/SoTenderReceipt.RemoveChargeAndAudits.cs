@@ -38,6 +38,10 @@ namespace POS2_5.Sales
         private bool RemoveCharge(bool allowRemove, ReceiptTender receiptTender, ReceiptCharge receiptCharge)
         {
             EpsCardResponse response = null;
+            // A tender paid through several charges gives each charge back its share of the amount.
+            var chargeCount = receiptTender != null ? receiptTender.ReceiptCharges.Count : 1;
+            var chargeIndex = receiptTender != null ? receiptTender.ReceiptCharges.IndexOf(receiptCharge) : 0;
+            var chargeAmount = ChargeShare(receiptTender != null ? receiptTender.Amount : decimal.Zero, chargeIndex, chargeCount);
             // Offline credit and Clover skip the processor call and act as an approval with Code
             // "1", so the reversal records below are still written.
             if(DataCapParams.Credit_IsOfflineCredit || DataCapParams.Credit_Provider == EpsProviderEnum.CLOVER)
@@ -50,13 +54,13 @@ namespace POS2_5.Sales
                 // yesterday), is refunded as a return instead.
                 if((receiptCharge != null ? receiptCharge.TimeStamp.Date : DateTime.Today.AddDays(-1)) >= DateTime.Today) //void
                 {
-                    response = EpsTransaction.Instance.RunVoid(receiptCharge, receiptTender != null ? receiptTender.Amount : decimal.Zero,
+                    response = EpsTransaction.Instance.RunVoid(receiptCharge, chargeAmount,
                         _transaction.TransactionNumber, null, string.Empty);
                 }
                 else //return
                 {
                     response = EpsTransaction.Instance.RunReturn(
-                        receiptTender != null ? receiptTender.Amount : decimal.Zero,
+                        chargeAmount,
                         _transaction.TransactionNumber,
                         null, _transaction.CustomerCode.GetValueOrDefault(), decimal.Zero, true, string.Empty, string.Empty);
                 }
@@ -75,9 +79,9 @@ namespace POS2_5.Sales
                 // The original charge is only flagged here; it is persisted with the new reversal
                 // tender and charge by the SaveChanges call below.
                 if (receiptCharge != null) receiptCharge.Voided = true;
-                // The reversal tender carries the negated original amount, e.g. an original tender
-                // of 25.00 gives -25.00, so the tenders on the transaction net to zero.
-                decimal amountPositive = decimal.Zero - (receiptTender != null ? receiptTender.Amount : decimal.Zero);
+                // The reversal tender carries the negated share, e.g. an original tender of 25.00
+                // with one charge gives -25.00, so the tenders on the transaction net to zero.
+                decimal amountPositive = decimal.Zero - chargeAmount;
                 ReceiptTender rt = ReceiptTender.Create(
                     GlobalPM.Instance.PersistenceManager,
                     GlobalPM.Instance.CompanyCode, GlobalPM.Instance.InvGroupId,
@@ -89,9 +93,9 @@ namespace POS2_5.Sales
                     EntityServices.Services.LoggingService.Instance,
                     GlobalPM.Instance.ExCoreInfo);
                 rt.InvGroupId = GlobalPM.Instance.InvGroupId;
-                // The cash advantage amount is negated the same way as the tender amount so both
-                // totals net out.
-                rt.CashAdvantageAmt = decimal.Zero - receiptTender.CashAdvantageAmt;
+                // The cash advantage amount is shared and negated the same way as the tender amount
+                // so both totals net out.
+                rt.CashAdvantageAmt = decimal.Zero - ChargeShare(receiptTender.CashAdvantageAmt, chargeIndex, chargeCount);
                 rt.IsRefunded = true;
                 // The reversal charge keeps the original processor of the charge being reversed,
                 // while its card details come from the new processor response.

@@ -267,9 +267,9 @@ namespace POS2_5.Sales
         }
 
         /// <summary>
-        /// Voids a gift card tender by calling the processor for each charge on it. Each approved
-        /// call adds a negative tender and a new charge row. Changes are saved only after every
-        /// charge has been approved.
+        /// Voids a gift card tender by calling the processor for each charge on it, each for its
+        /// share of the tender amount. Each approved call adds a negative tender of that share and
+        /// a new charge row. Changes are saved only after every charge has been approved.
         /// </summary>
         private bool VoidGiftCardTender(long transactionId, ReceiptTenderDisplayViewModel selectedItem)
         {
@@ -286,19 +286,18 @@ namespace POS2_5.Sales
                 {
                     var card = receiptCharges[i];
                     EpsCardResponse voidResult = null;
+                    var chargeAmount = ChargeShare(receiptTender?.Amount ?? 0, i, receiptCharges.Count);
                     // A null charge is treated as dated yesterday. Same-day charges are voided at
                     // the processor, while older ones are reversed by reloading the card for the
-                    // tender amount.
+                    // charge's share.
                     var cardDate = card?.TimeStamp.Date ?? DateTime.Today.AddDays(-1);
                     if (cardDate >= DateTime.Today)
                     {
-                        // The full tender amount is sent for every charge, not each charge's own
-                        // amount.
-                        voidResult = EpsTransaction.Instance.PrepaidVoidSale(card, receiptTender?.Amount ?? 0, _transaction.TransactionNumber, null);
+                        voidResult = EpsTransaction.Instance.PrepaidVoidSale(card, chargeAmount, _transaction.TransactionNumber, null);
                     }
                     else
                     {
-                        voidResult = EpsTransaction.Instance.PrepaidReload(receiptTender?.Amount ?? 0, _transaction.TransactionNumber, null);
+                        voidResult = EpsTransaction.Instance.PrepaidReload(chargeAmount, _transaction.TransactionNumber, null);
                     }
 
                     // Only code "1" is treated as approval. Any other code stops the loop and
@@ -306,9 +305,9 @@ namespace POS2_5.Sales
                     if (voidResult.Code == "1")
                     {
                         card.Voided = true;
-                        var val = 0 - (receiptTender?.Amount ?? 0);
+                        var val = 0 - chargeAmount;
                         // A negative tender is created for each approved charge. With two charges,
-                        // two void tenders of the full amount are added.
+                        // the two void tenders together come to the tender amount.
                         var voidTender = ReceiptTender.Create(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.CompanyCode,
                             GlobalPM.Instance.InvGroupId,
                             GlobalPM.Instance.Workstation.WorkstationId,
@@ -382,6 +381,18 @@ namespace POS2_5.Sales
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// The part of a tender's amount that one of its charges gives back: the amount split
+        /// evenly over the charges, the last one taking what rounding leaves, so that together
+        /// they give back the amount once. For example, 10.00 over three charges is 3.33, 3.33
+        /// and 3.34.
+        /// </summary>
+        private static decimal ChargeShare(decimal amount, int index, int count)
+        {
+            var share = Math.Round(amount / count, 2);
+            return index < count - 1 ? share : amount - share * (count - 1);
         }
 
         private bool VoidCheckTender(long transactionId, ReceiptTenderDisplayViewModel selectedItem)
