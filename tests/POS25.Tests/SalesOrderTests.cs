@@ -126,6 +126,33 @@ namespace POS25.Tests
             Assert.Equal(total, stored.TotalPayments);
         }
 
+        // An order its deposit pays in full opens its tender screen with the deposit paid; while a
+        // work order of it is still open, or a non-cash surcharge is still owed, Complete stays off.
+        [Fact]
+        public void AnOrderPaidInFullCompletesOnlyWithNoOpenWorkOrderOrSurchargeOwed()
+        {
+            LogIn(out Panel dock);
+            Transaction order = OpenOrder();
+            Deposit(order, 14.99m);
+
+            using (SoTenderReceipt tender = new SoTenderReceipt(order, 1, 1))
+            {
+                Assert.Equal($"{14.99m:C}", TestSession.Field<LabelControl>(tender, "lblPaid").Text);
+                Assert.False(TestSession.Field<SimpleButton>(tender, "btnComplete").Enabled);
+            }
+
+            using (SoTenderReceipt tender = new SoTenderReceipt(order, 1, 0))
+            {
+                Assert.True(TestSession.Field<SimpleButton>(tender, "btnComplete").Enabled);
+            }
+
+            order.CashAdvantageAmt = 0.45m;
+            using (SoTenderReceipt tender = new SoTenderReceipt(order, 0, 0))
+            {
+                Assert.False(TestSession.Field<SimpleButton>(tender, "btnComplete").Enabled);
+            }
+        }
+
         // Every line taken off an order holding a deposit: PAY refunds the whole deposit and the
         // order abandoned is voided, the deposit refunded once.
         [Fact]

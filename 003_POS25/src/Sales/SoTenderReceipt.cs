@@ -160,10 +160,10 @@ namespace POS2_5.Sales
             lblOpenWoWarning.Visible = _openWoCount > 0;
 
 
-            // Existing tenders are loaded before the button states are set. However, _paid is not
-            // recalculated here, so the labels above still show the value _paid had at
-            // construction.
+            // Existing tenders are loaded and counted into _paid, and the labels above refreshed,
+            // before the button states are set.
             LoadExistingTenders();
+            SetPaidAmount();
             bsTenders.DataSource = _tenders;
             SetUIState(customer);
             UpdateCompleteButtonState();
@@ -197,12 +197,12 @@ namespace POS2_5.Sales
             // minimum is 0, so Hold is always available.
             btnPlaceOnHold.Enabled = _paid >= _minDepositAmt;
 
-            // Complete is enabled only when the paid amount reaches the transaction total. The
-            // work-order branch runs only when that is already true.
-            var allowSave = _paid < _transaction.Total;
+            // Complete is enabled only when the paid amount reaches the transaction total with its
+            // cash advantage amount, and no associated work order is still open.
+            var allowSave = _paid < _transaction.Total + _transaction.CashAdvantageAmt;
             if ((!allowSave) && _woCount > 0)
             {
-                allowSave = _paid<_transaction.Total && _openWoCount > 0;
+                allowSave = _openWoCount > 0;
             }
             
             btnComplete.Enabled = !allowSave;
