@@ -197,6 +197,43 @@ namespace POS25.Tests
             Assert.Equal(10m, Assert.Single(store.GetEntities<ReceiptTender>(new RdbQuery(typeof(ReceiptTender)), QueryStrategy.DataSourceOnly)).Amount);
         }
 
+        // An AR payment whose save fails when the sale is completed on the Modern tender screen:
+        // the sale is not completed, the cashier is told, and the customer's balance is as it was.
+        [Fact]
+        public void AnArPaymentNotSavedLeavesTheSaleOpenAndTheBalanceAsItWas()
+        {
+            LogIn(out Panel dock);
+            GlobalPM global = GlobalPM.Instance;
+            global.Workstation.DefaultReceiptPrintAction = 0;
+            Transaction sale = Sale(1, "Tendering");
+            sale.TransactionDetails.Single().IsArPayment = true;
+            POS2_5.Common.TenderCreation.CreateReceiptTender(sale.Id, global.GetTenderType("CASH"), 12.34m, 0m);
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            // The store file cannot be written from here on.
+            string blocked = IdeaBladeConfig.Instance.DataStoreFile + ".tmp";
+            System.IO.Directory.CreateDirectory(blocked);
+            string shown = null;
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { shown = e.Text; e.Result = DialogResult.OK; };
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                using (TenderReceipt tender = new TenderReceipt(sale))
+                {
+                    typeof(TenderReceipt).GetMethod("HandleCompleteSale", TestSession.Private).Invoke(tender, null);
+                    Assert.Null(tender.ResultingTransaction);
+                }
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+                System.IO.Directory.Delete(blocked);
+            }
+
+            Assert.Equal("Tendering", sale.TransactionStatus);
+            Assert.Equal(0m, sale.Customer.ARBalance);
+            Assert.Contains("Unable to complete the sale", shown);
+        }
+
         // An enrolled customer with no store credit set who crosses the loyalty threshold (100
         // points, 5.00 each) gets the converted value as store credit.
         [Fact]

@@ -95,6 +95,15 @@ namespace POS2_5.Sales
 						SaveResultWrapper saveResultWrapper = GlobalPM.Instance.SaveEntitesSafely(entityList, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
 						arg += $"{Environment.NewLine}New Customer Balance After Save: {customer.ARBalance}";
 						LoggingService.Instance.LogTrace("AR Handling", arg, GlobalPM.Instance.LoggingLevel);
+						// A payment that was not saved is taken back from the customer and its
+						// audit dropped, and the sale is not completed.
+						if (!(saveResultWrapper.SaveResult?.Ok ?? false))
+						{
+							customer.RejectChanges();
+							arAudit.RejectChanges();
+							XtraMessageBox.Show("Unable to complete the sale. Check the customer balance before trying again.", "Complete Sale", MessageBoxButtons.OK, MessageBoxIcon.Error);
+							return;
+						}
 					}
 				}
 				_transaction.EndDate = DateTime.Now;
