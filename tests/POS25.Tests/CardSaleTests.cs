@@ -245,6 +245,82 @@ namespace POS25.Tests
             Assert.Equal("1111", store.GetEntities<ReceiptCharge>(charges, QueryStrategy.DataSourceOnly).Single().MaskedCardNumber);
         }
 
+        // A sale's 20.00 card tender and 17.00 gift card tender, each taken in two charges the day
+        // before, removed on the Classic tender screen with DataCap for credit and prepaid cards:
+        // the card gets 20.00 back and the gift card 17.00, once for each tender.
+        [Fact]
+        public void ATenderOfAnEarlierDayIsGivenBackOnceWhateverItsCharges()
+        {
+            EndOfDayTests.LogIn(out Panel dock);
+            GlobalPM global = GlobalPM.Instance;
+            Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Tendering", (int)TransactionTypeEnums.Sale, "S2002");
+            sale.Total = 37m;
+            foreach ((string type, decimal amount) in new[] { ("CREDIT CARD", 20m), ("GIFT CARD", 17m) })
+            {
+                ReceiptTender tender = TenderCreation.CreateReceiptTender(sale.Id, global.GetTenderType(type), amount, 0m);
+                for (int i = 0; i < 2; i++)
+                {
+                    ReceiptCharge.Create(global.PersistenceManager, global.CompanyCode, global.Workstation.WorkstationId, tender.Id, "DATACAP",
+                        LoggingService.Instance, global.LoggingLevel).TimeStamp = DateTime.Now.AddDays(-1);
+                }
+            }
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            EventHandler<XtraMessageShowingArgs> yes = (s, e) => e.Result = DialogResult.Yes;
+            XtraMessageBox.Showing += yes;
+            // The clerk swipes at every card prompt and closes every response, however many come.
+            Timer clerk = new Timer { Interval = 50 };
+            clerk.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                {
+                    if (form is DataCapPrompt) TestSession.Click(form, "Swipe");
+                    if (form is EpsResponseForm) form.Close();
+                }
+            };
+            try
+            {
+                WithPrepaidDevice(terminal =>
+                {
+                    DataCapSettings settings = global.PersistenceManager.GetEntities<DataCapSettings>(QueryStrategy.Normal).Single(c => c.EnablePrePaid);
+                    settings.EnableCredit = true;
+                    settings.SuppressMerchantCopy = true;
+                    settings.SecureDeviceId = "EMV_VX805_MERCURY";
+                    Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+                    typeof(DataCapParams).GetField("_creditSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+                    terminal.Process("<TStream><Transaction><TranType>Credit</TranType><TranCode>Sale</TranCode><Amount><Purchase>50.00</Purchase></Amount></Transaction></TStream>");
+                    terminal.Process("<TStream><Transaction><TranType>PrePaid</TranType><TranCode>Issue</TranCode><Amount><Purchase>5.00</Purchase></Amount></Transaction></TStream>");
+                    clerk.Start();
+                    TestSession.Answer<TenderForm>(tender =>
+                    {
+                        for (int i = 0; i < 2; i++)
+                        {
+                            TestSession.Field<GridView>(tender, "gvPayments").FocusedRowHandle = 0;
+                            tender.GetType().GetMethod("btnRemoveSelected_Click", TestSession.Private).Invoke(tender, new object[] { null, EventArgs.Empty });
+                        }
+                        tender.Close();
+                    });
+                    using (TenderForm tenders = new TenderForm(sale))
+                    {
+                        tenders.ShowDialog();
+                    }
+
+                    Assert.Equal(30m, TestSession.Field<System.Collections.Generic.Dictionary<string, decimal>>(terminal, "creditUsed")[terminal.Card]);
+                    Assert.Equal("22.00", Balance(terminal));
+                });
+            }
+            finally
+            {
+                clerk.Dispose();
+                XtraMessageBox.Showing -= yes;
+                typeof(DataCapParams).GetField("_creditSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            }
+
+            RdbQuery query = new RdbQuery(typeof(ReceiptTender));
+            query.AddClause(ReceiptTenderDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, sale.Id);
+            Assert.Empty(TestSession.Reconnect().GetEntities<ReceiptTender>(query, QueryStrategy.DataSourceOnly));
+        }
+
         // DataCap takes prepaid cards on the card device, run in this process on a port of its
         // own: the workstation's prepaid settings saved and read afresh.
         private static void WithPrepaidDevice(Action<CardTerminal> use)

@@ -124,6 +124,8 @@ namespace POS2_5.TenderScreens
 
                     var allVoided = false;
 
+                    var returned = false;
+
                     // A card tender with no charges counts as fully voided and only the tender
                     // record is deleted.
                     if (receiptCharges == null || receiptCharges.Count == 0)
@@ -162,6 +164,16 @@ namespace POS2_5.TenderScreens
                                         receiptTender?.Amount ?? 0.00m, 
                                         _transaction.TransactionNumber, null);
                                 }
+                                else if (returned)
+                                {
+                                    // The return is for the whole tender amount, so once one is
+                                    // approved the tender's other older charges are only removed.
+                                    PmUtilities.DeleteEntity(receiptCharge,
+                                        $"from Transaction {_vm.TransactionNumber}",
+                                        LoggingService.Instance, GlobalPM.Instance.ExCoreInfo);
+
+                                    continue;
+                                }
                                 else
                                 {
                                     result = EpsTransaction.Instance.RunReturn(receiptTender?.Amount ?? 0.00m, 
@@ -170,6 +182,8 @@ namespace POS2_5.TenderScreens
                                         _transaction.CustomerCode ?? 0,
                                         0.00m, 
                                         true);
+
+                                    returned = result?.Code == "1";
                                 }
                             }
 
@@ -248,6 +262,8 @@ namespace POS2_5.TenderScreens
                     // deleted directly.
                     var allVoided = receiptCharges?.Count == 0;
 
+                    var reloaded = false;
+
                     while (receiptCharges.Count > 0)
                     {
                         var receiptCharge = receiptCharges[0];
@@ -257,16 +273,25 @@ namespace POS2_5.TenderScreens
                         EpsCardResponse result = null;
 
                         // As with cards: a gift charge from today is voided, while an older or
-                        // null charge is reloaded onto the card for the tender amount.
+                        // null charge is reloaded onto the card for the tender amount, once for
+                        // the tender.
                         if (receiptCharge != null && receiptCharge.TimeStamp.Date >= DateTime.Today)
                         {
                             result = EpsTransaction.Instance.PrepaidVoidSale(receiptCharge,
                                 receiptTender?.Amount ?? 0.00m, _transaction.TransactionNumber, null);
                         }
+                        else if (reloaded)
+                        {
+                            entities.Add(receiptCharge);
+
+                            continue;
+                        }
                         else
                         {
                             result = EpsTransaction.Instance.PrepaidReload(receiptTender?.Amount ?? 0.00m, 
                                 _transaction.TransactionNumber, null);
+
+                            reloaded = result?.Code == "1";
                         }
 
                         if (result == null)
