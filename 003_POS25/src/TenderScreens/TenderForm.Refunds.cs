@@ -214,7 +214,6 @@ namespace POS2_5.TenderScreens
                                 // minus a 25.00 refund leaves 75.00.
                                 var newBalance = amount;
                                 var newBalanceTotal = currBalance + newBalance;
-                                var saveResult = new EntityList<Entity>();
 
                                 var audit = POS2_5.Utilities.ArAuditUtility.CreateArAuditRecord(_transaction, cust, newBalance, 0);
                                 savelist.Add(audit);
@@ -225,13 +224,6 @@ namespace POS2_5.TenderScreens
 
                                 cust.ARBalance = newBalanceTotal;
                                 savelist.Add(cust);
-
-                                saveResult.Add(audit);
-                                saveResult.Add(cust);
-
-                                // The audit and the customer are saved here at once, and are also
-                                // still in savelist for the shared save below.
-                                GlobalPM.Instance.SaveEntitesSafely(saveResult, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
                             }
                         }
                     }
