@@ -244,6 +244,40 @@ namespace POS25.Tests
             }
         }
 
+        // A 5.00 refund to the card for a sale the lookup does not find (no sale stored under its
+        // id) is turned away with a warning before the Shift4 service is asked: the card keeps
+        // the 20.00 it was charged.
+        [Fact]
+        public void ACardRefundForASaleNotFoundIsNotSentToTheCard()
+        {
+            EndOfDayTests.LogIn(out Panel dock);
+            int port = TestSession.FreePort();
+            Shift4Service service = new Shift4Service();
+            service.Start(port);
+            // The clerk closes any card response shown.
+            Timer clerk = new Timer { Interval = 50 };
+            clerk.Tick += (s, e) => Application.OpenForms.OfType<EpsResponseForm>().FirstOrDefault(f => f.Visible)?.Close();
+            try
+            {
+                Configure(port);
+                Sale(NewSalesOrder(20m), 20m);
+                GlobalPM gpm = GlobalPM.Instance;
+                clerk.Start();
+                TestSession.Answer<CheckTenderForm>(amount => TestSession.PressKey(amount, "E"));
+                var result = POS2_5.Utilities.RefundTenderUtil.ProcessRefund_Split(gpm.PersistenceManager, gpm.GetQueryStrategy(), "CREDIT CARD", -5m, gpm.CompanyInfo,
+                    gpm.InvGroupId, gpm.Workstation.WorkstationId, gpm.Employee.EmployeeId, 987654L, "S987654", 1L, null, null, LoggingService.Instance, gpm.ExCoreInfo);
+
+                Assert.Equal((false, "Transaction was not found by Id."), (result.ContinueOn, result.WarningMessage));
+                Assert.Equal(20m, service.Cards.Used[service.Cards.ReaderCard]);
+            }
+            finally
+            {
+                clerk.Dispose();
+                service.Stop();
+                ReloadCreditSettings();
+            }
+        }
+
         // Without the EPS configuration permission, Delete on the EPS config screen leaves the
         // workstation's card settings stored, as Add and Edit do.
         [Fact]

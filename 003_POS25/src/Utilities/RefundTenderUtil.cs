@@ -133,15 +133,8 @@ namespace POS2_5.Utilities
                     case EpsProviderEnum.DataCap:
                     case EpsProviderEnum.SigTest:
                     case EpsProviderEnum.Shift4:
-                        // The processor return runs before the transaction is checked. After this
-                        // call the card may already have been refunded even if the method then
-                        // returns a warning.
-                        var epsResponse = EpsTransaction.Instance.RunReturn((refundAmount), "", transactionId, customerCode, default, false, token, expDate);
-
-                        if (EpsTransaction.Instance == null)
-                        {
-                            XtraMessageBox.Show(@"No Response From Processor");
-                        }
+                        // The transaction is checked before the processor return runs, so a card
+                        // is never refunded for a refund that cannot be recorded.
                         if (transaction == null || transaction.IsNullEntity)
                         {
                             rslt.ContinueOn = false;
@@ -149,6 +142,13 @@ namespace POS2_5.Utilities
                             rslt.Warn = true;
                             rslt.WarningMessage = @"Transaction was not found by Id.";
                             return rslt;
+                        }
+
+                        var epsResponse = EpsTransaction.Instance.RunReturn((refundAmount), "", transactionId, customerCode, default, false, token, expDate);
+
+                        if (EpsTransaction.Instance == null)
+                        {
+                            XtraMessageBox.Show(@"No Response From Processor");
                         }
 
                         // A response code of "1" is the only outcome treated as approved. A tender
