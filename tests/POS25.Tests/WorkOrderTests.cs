@@ -2,18 +2,23 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DataCapDevice;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using EntityServices.Enums;
 using EntityServices.Services;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
 using POS2_5;
 using POS2_5.Enums;
+using POS2_5.EpsClasses;
+using POS2_5.EpsClasses.DataCapClasses;
 using POS2_5.FlashItem;
 using POS2_5.Prompts;
 using POS2_5.Sales;
@@ -262,6 +267,83 @@ namespace POS25.Tests
             GridView workLoad = TestSession.Field<GridView>(dashboard, "gvWorkLoad");
             Assert.Equal(1, workLoad.RowCount);
             Assert.Equal(StoredWorkOrders(1).Single().Id, (long?)workLoad.GetRowCellValue(0, "WorkOrderId"));
+        }
+
+        // A work order's 20.00 card deposit, refunded on Manage Deposits with DataCap taking credit
+        // on the card device: the card gets 20.00 back, the deposit is voided, and the refund is
+        // stored as a -20.00 CREDIT/DEBIT deposit with the card's charge.
+        [Fact]
+        public void ACardDepositRefundedOnTheCardDeviceIsStored()
+        {
+            GlobalPM global = TestSession.StartBehindLicence();
+            Assert.True(LoginTests.LogIn(new Login(global.CompanyCode.ToString()), "manager", "manager1"));
+            WorkOrder workOrder = WorkOrder.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, LoggingService.Instance, global.ExCoreInfo);
+            workOrder.CustomerCode = 1;
+            WorkOrderDeposit.Create(global.PersistenceManager, 1, global.Workstation.WorkstationId, workOrder.Id, "CREDIT/DEBIT", 20m, LoggingService.Instance, global.ExCoreInfo);
+            DataCapSettings credit = global.PersistenceManager.CreateEntity<DataCapSettings>();
+            credit.CompanyCode = global.CompanyCode;
+            credit.WorkstationId = global.Workstation.WorkstationId;
+            credit.EnableCredit = true;
+            credit.ProviderEnum = (int)EpsProviderEnum.DATACAP;
+            credit.MerchantId = "POS";
+            credit.SecureDeviceId = "EMV_VX805_MERCURY";
+            credit.SuppressMerchantCopy = true;
+            global.PersistenceManager.AddEntity(credit);
+            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+            int port = TestSession.FreePort();
+            CardTerminal terminal = new CardTerminal();
+            terminal.Start(port);
+            terminal.Process("<TStream><Transaction><TranType>Credit</TranType><TranCode>Sale</TranCode><Amount><Purchase>20.00</Purchase></Amount></Transaction></TStream>");
+            FieldInfo listener = typeof(DataCap_64Bit).GetField("dataCapListener", BindingFlags.NonPublic | BindingFlags.Static);
+            FieldInfo loaded = typeof(DataCapParams).GetField("_creditSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static);
+            // The clerk swipes the card at the prompt and closes the response.
+            Timer clerk = new Timer { Interval = 50 };
+            clerk.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                {
+                    if (form is DataCapPrompt) TestSession.Click(form, "Swipe");
+                    if (form is EpsResponseForm) form.Close();
+                }
+            };
+            try
+            {
+                POS2_5.Properties.Settings.Default["DataCapListenerPort"] = port;
+                listener.SetValue(null, Process.GetCurrentProcess());
+                DataCapProcessor.mProcessor = new DataCapSwitch();
+                loaded.SetValue(null, false);
+                clerk.Start();
+                TestSession.Answer<ManageDeposits>(form =>
+                {
+                    WaitFor(() => TestSession.Field<SimpleButton>(form, "btnRefundDeposit").Enabled);
+                    TestSession.Field<GridView>(form, "gvDeposits").FocusedRowHandle = 0;
+                    Invoke(form, "btnRefundDeposit_Click", EventArgs.Empty);
+                    form.Close();
+                });
+                using (ManageDeposits form = new ManageDeposits(workOrder))
+                {
+                    form.ShowDialog();
+                }
+
+                Assert.Equal(0m, TestSession.Field<Dictionary<string, decimal>>(terminal, "creditUsed")[terminal.Card]);
+            }
+            finally
+            {
+                clerk.Dispose();
+                listener.SetValue(null, null);
+                DataCapProcessor.mProcessor = null;
+                loaded.SetValue(null, false);
+                terminal.Stop();
+            }
+
+            PersistenceManager store = TestSession.Reconnect();
+            RdbQuery query = new RdbQuery(typeof(WorkOrderDeposit));
+            query.AddClause(WorkOrderDepositDataRow.WorkOrderIdEntityColumn, EntityQueryOp.EQ, workOrder.Id);
+            WorkOrderDeposit[] deposits = store.GetEntities<WorkOrderDeposit>(query, QueryStrategy.DataSourceOnly).OrderBy(d => d.Id).ToArray();
+            Assert.Equal(new[] { ("CREDIT/DEBIT", 20m, true), ("CREDIT/DEBIT", -20m, false) }, deposits.Select(d => (d.TenderType, d.Amount, d.Voided)));
+            RdbQuery charges = new RdbQuery(typeof(WorkOrderDepositCharge));
+            charges.AddClause(WorkOrderDepositChargeDataRow.WorkOrderDepositIdEntityColumn, EntityQueryOp.EQ, deposits[1].Id);
+            Assert.Equal("1111", store.GetEntities<WorkOrderDepositCharge>(charges, QueryStrategy.DataSourceOnly).Single().MaskedCardNumber);
         }
 
         // The list's Add Work Order for customer 1: the tee is scanned onto the new order, then

@@ -352,7 +352,8 @@ namespace POS2_5.WorkOrders
 		/// <summary>
 		/// Card refund through the EpsTransaction path. The return is run for the negated deposit
 		/// amount, so a 25.00 deposit goes out as -25.00. Only a response code of "1" counts as
-		/// success; a null response reports no answer from the processor and returns false.
+		/// success, and saves the refund as a CREDIT/DEBIT deposit with its card charge; a null
+		/// response reports no answer from the processor and returns false.
 		/// </summary>
 		private bool HandleEpsRefund(WorkOrderDepositViewModel vm)
 		{
@@ -376,6 +377,26 @@ namespace POS2_5.WorkOrders
 					amt = 0 - amt;
 					response.Amount = amt.ToString();
 				}
+
+				var gpm = GlobalPM.Instance;
+				var workOrderDeposit = WorkOrderDeposit.Create(gpm.PersistenceManager, _workOrder.CustomerCode, gpm.Workstation.WorkstationId, _workOrder.Id, "CREDIT/DEBIT", amt, LoggingService.Instance, gpm.ExCoreInfo);
+				workOrderDeposit.TenderTimeStamp = DateTime.Now;
+				workOrderDeposit.CheckNumber = string.Empty;
+				workOrderDeposit.EmployeeId = gpm.Employee.EmployeeId;
+				var workOrderDepositCharge = WorkOrderDepositCharge.Create(gpm.PersistenceManager, workOrderDeposit.Id, gpm.Workstation.WorkstationId, LoggingService.Instance, gpm.ExCoreInfo);
+				workOrderDepositCharge.CardType = response.CardType;
+				workOrderDepositCharge.MaskedCardNumber = response.CardNumLast4;
+				workOrderDepositCharge.ApprovalCode = response.AuthCode;
+				workOrderDepositCharge.TransNum = response.TransId;
+				workOrderDepositCharge.Token = response.Token;
+				workOrderDepositCharge.InvoiceNumber = response.InvoiceNumber;
+				workOrderDepositCharge.AcqRefData = response.AcqRefData;
+				workOrderDepositCharge.ProcessData = response.ProcessData;
+				workOrderDepositCharge.TextResponse = response.ReasonText;
+				workOrderDepositCharge.TimeStamp = DateTime.Now;
+				workOrderDepositCharge.TimeStampUTC = DateTime.UtcNow;
+				workOrderDepositCharge.OriginalProcessor = Enum.GetName(typeof(EpsProviderEnum), EpsSettings.GetProcessor_Credit());
+				gpm.SaveEntitesSafely(new EntityList<Entity> { workOrderDeposit, workOrderDepositCharge }, LoggingService.Instance, gpm.ExCoreInfo.LoggingLevel);
 
 				return true;
 			}
