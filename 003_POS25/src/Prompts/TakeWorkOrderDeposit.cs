@@ -130,8 +130,17 @@ namespace POS2_5.Prompts
                 XtraMessageBox.Show("The card was not approved.", "Deposit");
                 return null;
             }
+            return CreateCardDeposit(_workOrder, amount, card, entitiesToSave);
+        }
+
+        /// <summary>
+        /// Builds a CREDIT/DEBIT deposit of the work order for the amount, with its card charge
+        /// from the processor's approval, and adds both to the entities to save.
+        /// </summary>
+        internal static WorkOrderDeposit CreateCardDeposit(WorkOrder workOrder, decimal amount, EpsCardResponse card, EntityList<Entity> entitiesToSave)
+        {
             var gpm = GlobalPM.Instance;
-            WorkOrderDeposit deposit = WorkOrderDeposit.Create(gpm.PersistenceManager, _workOrder.CustomerCode, gpm.Workstation.WorkstationId, _workOrder.Id, "CREDIT/DEBIT", amount, LoggingService.Instance, gpm.ExCoreInfo);
+            WorkOrderDeposit deposit = WorkOrderDeposit.Create(gpm.PersistenceManager, workOrder.CustomerCode, gpm.Workstation.WorkstationId, workOrder.Id, "CREDIT/DEBIT", amount, LoggingService.Instance, gpm.ExCoreInfo);
             deposit.TenderTimeStamp = DateTime.Now;
             deposit.CheckNumber = string.Empty;
             deposit.EmployeeId = gpm.Employee.EmployeeId;

@@ -378,25 +378,9 @@ namespace POS2_5.WorkOrders
 					response.Amount = amt.ToString();
 				}
 
-				var gpm = GlobalPM.Instance;
-				var workOrderDeposit = WorkOrderDeposit.Create(gpm.PersistenceManager, _workOrder.CustomerCode, gpm.Workstation.WorkstationId, _workOrder.Id, "CREDIT/DEBIT", amt, LoggingService.Instance, gpm.ExCoreInfo);
-				workOrderDeposit.TenderTimeStamp = DateTime.Now;
-				workOrderDeposit.CheckNumber = string.Empty;
-				workOrderDeposit.EmployeeId = gpm.Employee.EmployeeId;
-				var workOrderDepositCharge = WorkOrderDepositCharge.Create(gpm.PersistenceManager, workOrderDeposit.Id, gpm.Workstation.WorkstationId, LoggingService.Instance, gpm.ExCoreInfo);
-				workOrderDepositCharge.CardType = response.CardType;
-				workOrderDepositCharge.MaskedCardNumber = response.CardNumLast4;
-				workOrderDepositCharge.ApprovalCode = response.AuthCode;
-				workOrderDepositCharge.TransNum = response.TransId;
-				workOrderDepositCharge.Token = response.Token;
-				workOrderDepositCharge.InvoiceNumber = response.InvoiceNumber;
-				workOrderDepositCharge.AcqRefData = response.AcqRefData;
-				workOrderDepositCharge.ProcessData = response.ProcessData;
-				workOrderDepositCharge.TextResponse = response.ReasonText;
-				workOrderDepositCharge.TimeStamp = DateTime.Now;
-				workOrderDepositCharge.TimeStampUTC = DateTime.UtcNow;
-				workOrderDepositCharge.OriginalProcessor = Enum.GetName(typeof(EpsProviderEnum), EpsSettings.GetProcessor_Credit());
-				gpm.SaveEntitesSafely(new EntityList<Entity> { workOrderDeposit, workOrderDepositCharge }, LoggingService.Instance, gpm.ExCoreInfo.LoggingLevel);
+				var entitiesToSave = new EntityList<Entity>();
+				TakeWorkOrderDeposit.CreateCardDeposit(_workOrder, amt, response, entitiesToSave);
+				GlobalPM.Instance.SaveEntitesSafely(entitiesToSave, LoggingService.Instance, GlobalPM.Instance.ExCoreInfo.LoggingLevel);
 
 				return true;
 			}
