@@ -9,12 +9,14 @@ using System.Xml.Linq;
 using DataCapDevice;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraPrinting.Preview;
 using EntityServices.Enums;
 using EntityServices.Services;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using POS2_5;
 using POS2_5.Common;
+using POS2_5.Common.Utils;
 using POS2_5.Enums;
 using POS2_5.EpsClasses;
 using POS2_5.EpsClasses.DataCapClasses;
@@ -243,6 +245,25 @@ namespace POS25.Tests
             RdbQuery charges = new RdbQuery(typeof(ReceiptCharge));
             charges.AddClause(ReceiptChargeDataRow.ReceiptTenderIdEntityColumn, EntityQueryOp.EQ, tendersStored[1].Id);
             Assert.Equal("1111", store.GetEntities<ReceiptCharge>(charges, QueryStrategy.DataSourceOnly).Single().MaskedCardNumber);
+        }
+
+        // An approved card's slip with the merchant copy suppressed still gives the customer's copy
+        // (previewed, the workstation naming no printer).
+        [Fact]
+        public void AnApprovedCardsSlipGivesTheCustomersCopy()
+        {
+            GlobalPM global = TestSession.StartBehindLicence();
+            Assert.True(LoginTests.LogIn(new Login(global.CompanyCode.ToString()), "clerk", "clerk1"));
+            Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Tendering", (int)TransactionTypeEnums.Sale, "S2002");
+            int previewed = 0;
+            TestSession.Answer<PrintPreviewFormEx>(slip =>
+            {
+                previewed++;
+                slip.Close();
+            });
+            ReceiptPrinterTools.PrintEpsReceipt(new EpsCardResponse { CmdStatus = "Approved" }, sale, LoggingService.Instance, global.ExCoreInfo, true);
+            Assert.Equal(1, previewed);
         }
 
         // DataCap takes prepaid cards on the card device, run in this process on a port of its

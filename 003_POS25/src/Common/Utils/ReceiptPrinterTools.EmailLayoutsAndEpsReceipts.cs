@@ -459,13 +459,6 @@ namespace POS2_5.Common.Utils
 
         public static void PrintEpsReceipt(EpsCardResponse epsResponse, RT2_5.Models.Transaction transaction, ILoggingService logger, ExCoreInfo exCoreInfo, bool suppressMerchantCopy = false)
         {
-            // Suppressing the merchant copy also skips the customer slip, because the method
-            // returns before anything prints.
-            if (suppressMerchantCopy)
-            {
-                return;
-            }
-
             epsResponse.SetTransactionFields(transaction);
             List<EpsCardResponse> receipts = new List<EpsCardResponse>() { epsResponse };
             // The customer slip prints first and keeps whatever CopyLabel the response already
