@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
@@ -248,9 +249,10 @@ namespace POS25.Tests
         }
 
         // An approved card's slip with the merchant copy suppressed still gives the customer's copy
-        // (previewed, the workstation naming no printer).
+        // (previewed, the workstation naming no printer); built with both copies, each keeps its
+        // own label.
         [Fact]
-        public void AnApprovedCardsSlipGivesTheCustomersCopy()
+        public void AnApprovedCardsSlipGivesTheCustomersCopyEachWithItsOwnLabel()
         {
             GlobalPM global = TestSession.StartBehindLicence();
             Assert.True(LoginTests.LogIn(new Login(global.CompanyCode.ToString()), "clerk", "clerk1"));
@@ -264,6 +266,11 @@ namespace POS25.Tests
             });
             ReceiptPrinterTools.PrintEpsReceipt(new EpsCardResponse { CmdStatus = "Approved" }, sale, LoggingService.Instance, global.ExCoreInfo, true);
             Assert.Equal(1, previewed);
+
+            RT2_5.Models.Unmapped.ReportPrintData slips = ReceiptPrinterTools.BuildEpsReceipt(new EpsCardResponse { CmdStatus = "Approved", CopyLabel = "Customer Copy" },
+                sale, LoggingService.Instance, global.ExCoreInfo);
+            Assert.Equal(new[] { "Customer Copy", "Merchant Copy" },
+                new[] { slips.Report, slips.Report2 }.Select(r => ((List<EpsCardResponse>)r.DataSource).Single().CopyLabel));
         }
 
         // DataCap takes prepaid cards on the card device, run in this process on a port of its

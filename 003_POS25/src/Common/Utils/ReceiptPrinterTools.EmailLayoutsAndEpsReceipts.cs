@@ -465,12 +465,13 @@ namespace POS2_5.Common.Utils
             // had.
             PrintEpsReceipt(receipts, logger, exCoreInfo);
 
-            // The merchant copy prints only for an "Approved" status. It reuses the same response
-            // object, so its CopyLabel stays "Merchant Copy" after this call returns.
+            // The merchant copy prints only for an "Approved" status. It prints from a copy of the
+            // response, so the customer slip, which may still be printing, keeps its CopyLabel.
             if (epsResponse.CmdStatus == "Approved" && !suppressMerchantCopy)
             {
-                epsResponse.CopyLabel = "Merchant Copy";
-                PrintEpsReceipt(receipts, logger, exCoreInfo);
+                var merchantResponse = Newtonsoft.Json.JsonConvert.DeserializeObject<EpsCardResponse>(Newtonsoft.Json.JsonConvert.SerializeObject(epsResponse));
+                merchantResponse.CopyLabel = "Merchant Copy";
+                PrintEpsReceipt(new List<EpsCardResponse>() { merchantResponse }, logger, exCoreInfo);
             }
         }
 

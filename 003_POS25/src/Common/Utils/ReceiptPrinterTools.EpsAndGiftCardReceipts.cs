@@ -65,10 +65,11 @@ namespace POS2_5.Common.Utils
 			// Setup For Merchant's Copy
 			if (epsResponse.CmdStatus == "Approved" && !suppressMerchantCopy)
 			{
-				epsResponse.CopyLabel = "Merchant Copy";
-				// The second report is built from the same list and the same response object. Only
-				// CopyLabel differs from the customer copy, and it is set just before this build.
-				var printData2 = BuildEpsReceipt(epsResponses, logger, exCoreInfo);
+				// The second report is built from a copy of the response, so the customer copy keeps
+				// its own CopyLabel. Only CopyLabel differs from the customer copy.
+				var merchantResponse = Newtonsoft.Json.JsonConvert.DeserializeObject<EpsCardResponse>(Newtonsoft.Json.JsonConvert.SerializeObject(epsResponse));
+				merchantResponse.CopyLabel = "Merchant Copy";
+				var printData2 = BuildEpsReceipt(new List<EpsCardResponse>() { merchantResponse }, logger, exCoreInfo);
 				printData.Report2 = printData2.Report;
 			}
 
