@@ -630,10 +630,10 @@ namespace POS2_5
                         }
                         break;
                     case POS2_5.Enums.POS_ScreenChangeEnums.PreLoadProductImages:
-                        // RunWorkerAsync throws if the image worker is still busy from an earlier
-                        // preload. _productImageUrls is replaced before the check, so the running
-                        // worker may see the new list.
-                        if (payload is List<string>)
+                        // A preload that arrives while the image worker is still busy with an
+                        // earlier one is dropped, because RunWorkerAsync throws on a busy
+                        // BackgroundWorker and the running worker keeps its list.
+                        if (payload is List<string> && !bgwSpeedMenuImages.IsBusy)
                         {
                             _productImageUrls = payload as List<string>;
                             bgwSpeedMenuImages.RunWorkerAsync();

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -88,7 +89,8 @@ namespace POS25.Tests
             Assert.Single(TimecardTests.Printed().Except(before), f => Path.GetFileName(f).StartsWith("TimecardChit40col-Back Office Laser"));
         }
 
-        // The developer toolkit's Preload Product Images caches the speed menus' pictures.
+        // The developer toolkit's Preload Product Images caches the speed menus' pictures; asked
+        // again while the first preload still runs, it leaves the main window switching screens.
         [Fact]
         public void TheToolkitPreloadsTheSpeedMenuImages()
         {
@@ -105,14 +107,20 @@ namespace POS25.Tests
             global.ProductImages.Clear();
 
             BackgroundWorker images = TestSession.Field<BackgroundWorker>(main, "bgwSpeedMenuImages");
+            ManualResetEventSlim running = new ManualResetEventSlim();
+            images.DoWork += (s, e) => running.Wait(10000);
             TestSession.Answer<ToolkitForm>(form =>
             {
                 TestSession.Click(form, "Preload Product Images");
+                TestSession.Click(form, "Preload Product Images");
+                running.Set();
                 Wait(images, w => !w.IsBusy);
                 form.Close();
             });
             TestSession.Field<TileItem>(settings, "tileDevelopersOnly").PerformItemClick();
             Assert.True(global.ProductImages.ContainsKey(url));
+            TestSession.Send(main, POS_ScreenChangeEnums.MainMenu);
+            Assert.IsType<POS2_5.MainMenu>(TestSession.Field<Panel>(main, "dockPanel").Controls.Cast<Control>().SingleOrDefault());
         }
 
         // The status bar counts the unread notifications; Mark Read on the notifications screen
