@@ -156,6 +156,14 @@ namespace POS25.Tests
             Assert.Equal(31.50m, held.UnitPrice);
         }
 
+        // A discount built with a price, a dollar and a percent discount keeps all three.
+        [Fact]
+        public void ADiscountKeepsThePercentItIsGiven()
+        {
+            DiscountViewModel discount = new DiscountViewModel(40m, 4m, 10m);
+            Assert.Equal((40m, 4m, 10m), (discount.OriginalPrice, discount.DiscountDollar, discount.DiscountPercent));
+        }
+
         // An AR payment taken for an AR-enabled customer is a line of the amount entered, not a
         // stocked item; paid in cash, the sale is stored complete with the line and the tender.
         [Fact]

@@ -8,14 +8,11 @@ namespace POS2_5.ViewModels
         private decimal _discountPercent;
         private decimal _discountDollar;
 
-        /// <summary>
-        /// Only the price and the dollar discount are set here; DiscountPercent keeps its default
-        /// of 0.
-        /// </summary>
         public DiscountViewModel(decimal originalPrice, decimal discountDollar, decimal discountPercent)
         {
             OriginalPrice = originalPrice;
             DiscountDollar = discountDollar;
+            DiscountPercent = discountPercent;
         }
 
         public decimal DiscountDollar { get { return _discountDollar; } set { _discountDollar = value; NotifyPropertyChanged("DiscountDollar"); NotifyPropertyChanged("DiscountedPrice"); } }
