@@ -130,7 +130,8 @@ namespace POS25.Tests
             Assert.IsType<POS2_5.MainMenu>(dock.Controls.Cast<Control>().SingleOrDefault());
         }
 
-        // A history line of a sale with no line-item customer names the sale's customer in full.
+        // A history line of a sale with no line-item customer names the sale's customer in full,
+        // with the customer's phone and email.
         [Fact]
         public void AHistoryLineNamesTheSalesCustomerInFull()
         {
@@ -140,7 +141,8 @@ namespace POS25.Tests
             query.AddClause(viewTransactionFullDetailDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, sale.Id);
             viewTransactionFullDetail line = TestSession.Reconnect().GetEntity<viewTransactionFullDetail>(query, QueryStrategy.DataSourceOnly);
 
-            Assert.Equal("Jordan Avery", new POS2_5.ViewModels.FlatTransactionHistoryViewModel(line, null).CustomerName);
+            POS2_5.ViewModels.FlatTransactionHistoryViewModel flat = new POS2_5.ViewModels.FlatTransactionHistoryViewModel(line, null);
+            Assert.Equal(("Jordan Avery", "217-555-0111", "jordan.avery@example.com"), (flat.CustomerName, flat.CustomerPhone, flat.CustomerEmail));
         }
 
         // Modify AR Balance on the customer screen: the balance saved is stored, with an AR audit of

@@ -38,9 +38,9 @@ namespace POS2_5.ViewModels
             this.CustomerName = !customerInLineItem ? (viewTransactionFullDetail.CustomerFirstName + " " + viewTransactionFullDetail.CustomerLastName + " " + viewTransactionFullDetail.CustomerSuffix).Trim() : (viewTransactionFullDetail.LineItemCustomerFirstName + " " + viewTransactionFullDetail.LineItemCustomerLastName + " " + viewTransactionFullDetail.LineItemCustomerSuffix).Trim();
             // Prepending a space and then trimming turns a null line-item value into an empty
             // string instead of null. The transaction-level value falls back to an empty string
-            // with ??.
+            // with ??. The view holds no email of the line item's customer, so that email is empty.
             this.CustomerPhone = customerInLineItem ? (" " + viewTransactionFullDetail.LineCustPhone).Trim() : (viewTransactionFullDetail.CustomerPhone ?? "");
-            this.CustomerEmail = customerInLineItem ? (" " + viewTransactionFullDetail.LineCustPhone).Trim() : (viewTransactionFullDetail.CustomerPhone ?? "");
+            this.CustomerEmail = customerInLineItem ? "" : (viewTransactionFullDetail.CustomerEmail ?? "");
             this.StartDate = viewTransactionFullDetail.StartDate;
             this.EndDate = viewTransactionFullDetail.EndDate;
             this.VoidedDate = viewTransactionFullDetail.VoidedDate;
