@@ -258,6 +258,7 @@ namespace POS25.Tests
             Assert.True(LoginTests.LogIn(new Login(global.CompanyCode.ToString()), "clerk", "clerk1"));
             Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
                 global.Employee, global.CurrentCashier, "Tendering", (int)TransactionTypeEnums.Sale, "S2002");
+            global.LoadWorkstationPrinterLayouts();
             int previewed = 0;
             TestSession.Answer<PrintPreviewFormEx>(slip =>
             {
