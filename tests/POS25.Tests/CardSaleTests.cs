@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
@@ -9,12 +10,14 @@ using System.Xml.Linq;
 using DataCapDevice;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraPrinting.Preview;
 using EntityServices.Enums;
 using EntityServices.Services;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using POS2_5;
 using POS2_5.Common;
+using POS2_5.Common.Utils;
 using POS2_5.Enums;
 using POS2_5.EpsClasses;
 using POS2_5.EpsClasses.DataCapClasses;
@@ -424,6 +427,32 @@ namespace POS25.Tests
             RdbQuery query = new RdbQuery(typeof(ReceiptTender));
             query.AddClause(ReceiptTenderDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, sale.Id);
             Assert.Empty(TestSession.Reconnect().GetEntities<ReceiptTender>(query, QueryStrategy.DataSourceOnly));
+        }
+
+        // An approved card's slip with the merchant copy suppressed still gives the customer's copy
+        // (previewed, the workstation naming no printer); built with both copies, each keeps its
+        // own label.
+        [Fact]
+        public void AnApprovedCardsSlipGivesTheCustomersCopyEachWithItsOwnLabel()
+        {
+            GlobalPM global = TestSession.StartBehindLicence();
+            Assert.True(LoginTests.LogIn(new Login(global.CompanyCode.ToString()), "clerk", "clerk1"));
+            Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Tendering", (int)TransactionTypeEnums.Sale, "S2002");
+            global.LoadWorkstationPrinterLayouts();
+            int previewed = 0;
+            TestSession.Answer<PrintPreviewFormEx>(slip =>
+            {
+                previewed++;
+                slip.Close();
+            });
+            ReceiptPrinterTools.PrintEpsReceipt(new EpsCardResponse { CmdStatus = "Approved" }, sale, LoggingService.Instance, global.ExCoreInfo, true);
+            Assert.Equal(1, previewed);
+
+            RT2_5.Models.Unmapped.ReportPrintData slips = ReceiptPrinterTools.BuildEpsReceipt(new EpsCardResponse { CmdStatus = "Approved", CopyLabel = "Customer Copy" },
+                sale, LoggingService.Instance, global.ExCoreInfo);
+            Assert.Equal(new[] { "Customer Copy", "Merchant Copy" },
+                new[] { slips.Report, slips.Report2 }.Select(r => ((List<EpsCardResponse>)r.DataSource).Single().CopyLabel));
         }
 
         // DataCap takes prepaid cards on the card device, run in this process on a port of its
