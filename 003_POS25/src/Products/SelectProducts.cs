@@ -5,6 +5,7 @@ using EntityServices.Models;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
 using POS2_5.Common;
 using POS2_5.Prompts;
 using POS2_5.ViewModels;
@@ -650,20 +651,23 @@ namespace POS2_5.Products
                             {
                                 using (viewStoreProductListItemsService sr = new viewStoreProductListItemsService())
                                 {
-                                    viewListItems = sr.GetByIdList(GlobalPM.Instance.PersistenceManager, existingStyle, LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
+                                    // The view has no Id column, so the rows are read by product id.
+                                    var query = new RdbQuery(typeof(viewStoreProductListItems));
+                                    query.AddClause(viewStoreProductListItemsDataRow.ProductIdEntityColumn, EntityQueryOp.In, existingStyle);
+                                    viewListItems = sr.ToEntityList(GlobalPM.Instance.PersistenceManager, LoggingService.Instance, query, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
                                 }
                             }
                             // Style items already in the grid get the picked quantity added to the
-                            // amount already there.
+                            // amount already there; the others are added as rows holding it.
                             foreach (var sItem in prompt.StyleItems?.ToList())
                             {
                                 var found = _vm.ProductsToSelect.FirstOrDefault(i => i.ProductId.Equals(sItem.ProductId));
                                 if (found == null)
                                 {
-                                    viewStoreProductListItems existingItem = viewListItems?.FirstOrDefault(i => i.ProductId.Equals(found.ProductId));
+                                    viewStoreProductListItems existingItem = viewListItems?.FirstOrDefault(i => i.ProductId.Equals(sItem.ProductId));
 
-                                    _vm.ProductsToSelect.Add(new SelectCartItemViewModel((int)found.ProductId, existingItem,
-                                        found.AverageCost, LoggingService.Instance, false, false, true));
+                                    _vm.ProductsToSelect.Add(new SelectCartItemViewModel((int)sItem.ProductId, existingItem,
+                                        existingItem.AverageCost, LoggingService.Instance, false, false, true) { SelectedQuantity = (Decimal)sItem.Qty });
                                 }
                                 else
                                 {
