@@ -63,6 +63,35 @@ namespace POS25.Tests
             Assert.Equal((3L, 2m), (row.ProductId, row.SelectedQuantity));
         }
 
+        // A double click on a row keeps the rules of the Increment button: a product whose status
+        // is not allowed on sales is refused there too and the dialog stays open; a tee double
+        // clicked then is returned alone.
+        [Fact]
+        public void ADoubleClickedRowKeepsTheIncrementButtonsRules()
+        {
+            TestSession.StartBehindLicence();
+            PersistenceManager pm = GlobalPM.Instance.PersistenceManager;
+            ProductStatus salesOrdersOnly = pm.CreateEntity<ProductStatus>();
+            salesOrdersOnly.Id = 2;
+            salesOrdersOnly.AllowOnSalesOrder = true;
+            pm.AddEntity(salesOrdersOnly);
+            pm.GetEntities<Product>(QueryStrategy.Normal).Single(p => p.Id == 7).ProductStatusId = 2;
+            pm.SaveChanges();
+
+            List<SelectCartItemViewModel> picked = PickFromList("Sales", form =>
+            {
+                Focus(form, 7);
+                Handler(form, "gvProductSelectionList_DoubleClick");
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Focus(form, 1);
+                Handler(form, "gvProductSelectionList_DoubleClick");
+            }, out List<string> shown);
+
+            SelectCartItemViewModel row = Assert.Single(picked);
+            Assert.Equal((1L, 1m), (row.ProductId, row.SelectedQuantity));
+            Assert.Equal("Product is not allowed on Sales Receipts!", Assert.Single(shown));
+        }
+
         // The product list of that transaction type, opened by the clerk: the steps are taken once
         // it has loaded, and it is closed unless they closed it; returns what it hands back and
         // what it told.

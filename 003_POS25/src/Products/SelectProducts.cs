@@ -387,28 +387,17 @@ namespace POS2_5.Products
                             {
                                 var item = _vm.ProductsToSelect[index];
 
-                                // This is the same stock gate used by the increment button. It
-                                // blocks only under InvManagementOption 0, and only for inventory
-                                // items whose quantity after the increment would exceed what is available.
-                                if (item.SelectedQuantity + 1 > item.AvailableQuantity || item.AvailableQuantity == Decimal.Zero)
+                                // The row gets one more unit through the increment button, with its
+                                // transaction-type, stock and variable-price rules; a refused row
+                                // keeps the dialog open. The quantity is floored at 1 before
+                                // confirming. The double click then acts as "add this row" and
+                                // closes the dialog through the Add Quantities path.
+                                decimal before = item.SelectedQuantity;
+                                btnAddQuantity_Click(sender, e);
+                                if (item.SelectedQuantity <= before)
                                 {
-                                    if (GlobalPM.Instance.CompanyInfo.InvManagementOption != 2 && !item.IsNonInventory)
-                                    {
-                                        if (item.AvailableQuantity < item.SelectedQuantity + 1)
-                                        {
-                                            if (GlobalPM.Instance.CompanyInfo.InvManagementOption == 0)
-                                            {
-                                                XtraMessageBox.Show("Not Enough On hand to fulfill request!");
-                                                return;
-                                            }
-                                        }
-                                    }
+                                    return;
                                 }
-                                // The row gets one more unit and the quantity is floored at 1
-                                // before confirming. The double click then acts as "add this row"
-                                // and closes the dialog through the Add Quantities path.
-                                item.SelectedQuantity += 1;
-                                gvProductSelectionList.RefreshRow(rowHandle);
                                 if (item.SelectedQuantity <= Decimal.Zero)
                                 {
                                     item.SelectedQuantity = Decimal.One;
