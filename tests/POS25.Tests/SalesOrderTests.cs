@@ -159,6 +159,27 @@ namespace POS25.Tests
             Assert.Equal(new[] { (5m, true), (-5m, true) }, Tenders(stored).Select(t => (t.Amount, t.IsRefunded)));
         }
 
+        // A size sold by unit of measure, picked in the style picker at 2.5 units, comes to the
+        // order with no line of it yet: it is added as a line of its own with that amount.
+        [Fact]
+        public void AUnitOfMeasureSizePickedFromAStyleIsAddedToTheOrder()
+        {
+            POSMain main = LogIn(out Panel dock);
+            PersistenceManager pm = GlobalPM.Instance.PersistenceManager;
+            Product large = pm.GetEntities<Product>(QueryStrategy.Normal).Single(p => p.Id == 3);
+            large.IsUOM = true;
+            large.UomBaseProductId = 2;
+            pm.SaveChanges();
+            SalesOrderScreen screen = NewSalesOrder(main, dock);
+
+            viewUomQtyProductDetail detail = EntityServices.Utilities.EntityTools.Query<viewUomQtyProductDetail>(pm, QueryStrategy.DataSourceOnly, "Id", 3L).First();
+            screen.AddUOMBaseItemToCart(3, 2.5m, null, detail);
+
+            SoCartItemViewModel line = TestSession.Field<SalesOrderScreenViewModel>(screen, "_vm").CartItems.Single(i => i.Id == 3);
+            Assert.True(line.IsUOM);
+            Assert.Equal(2.5m, line.UOMQty);
+        }
+
         // Reopened, the tender screen lists the deposit already taken, and the options of its row
         // remove it: it leaves the list and the store.
         [Fact]

@@ -309,7 +309,7 @@ namespace POS2_5.Sales
 
         /// <summary>
         /// When existingItem is given, its quantity is increased and it is appended to CartItems.
-        /// When it is null, nothing is appended.
+        /// When it is null, a new line of the product with that quantity is added.
         /// </summary>
         public void AddUOMBaseItemToCart(long id, decimal quantity, SoCartItemViewModel existingItem, viewUomQtyProductDetail storeQtyProduct, bool uomSet = false)
         {
@@ -342,6 +342,16 @@ namespace POS2_5.Sales
                     {
                         res = null;
                         return;
+                    }
+                    else if (InvStoreQtyUtil.CheckQtyRecordExists(globals.PersistenceManager, id, globals.InvGroupId, LoggingService.Instance, globals.GetQueryStrategy(), globals.ExCoreInfo).ResultList.FirstOrDefault() is procCheckQtyRecordExists record)
+                    {
+                        // A new line is built from the quantity record, as a scan builds it, and
+                        // takes the picked amount as its unit count.
+                        SoCartItemViewModel line = new SoCartItemViewModel(globals.CompanySettings, record) { UOMSet = true };
+                        if (CheckUOMAndVarPrice(line))
+                        {
+                            AddVM(line, quantity);
+                        }
                     }
 
                     if (res is not null)
