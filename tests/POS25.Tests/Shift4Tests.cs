@@ -268,6 +268,41 @@ namespace POS25.Tests
             }
         }
 
+        // Send Params on a new DataCap configuration, not yet saved, asks to save it first;
+        // answered Yes, the workstation's settings are stored before the device download.
+        [Fact]
+        public void SendParamsOnANewConfigurationSavesItFirst()
+        {
+            NewSale();
+            System.Collections.Generic.List<string> asked = new System.Collections.Generic.List<string>();
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) =>
+            {
+                asked.Add(e.Text);
+                e.Result = e.Buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
+            };
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                using (AddOrUpdateEpsConfig form = new AddOrUpdateEpsConfig(-1))
+                {
+                    form.Show();
+                    EpsConfigProperties properties = TestSession.Field<EpsConfigProperties>(form, "_epsConfigProperties");
+                    properties.Provider = new EpsProviderFilterService().GetProviderTypes().First(p => p.Id == (long)EpsProviderEnum.DATACAP);
+                    properties.Server1 = "127.0.0.1";
+                    typeof(AddOrUpdateEpsConfig).GetMethod("btnSendParams_Click", TestSession.Private).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+                DataCapProcessor.mProcessor = null;
+                ReloadCreditSettings();
+            }
+
+            Assert.Equal("This requires the current settings to be saved. Save and Continue?", asked.FirstOrDefault());
+            Assert.Equal("127.0.0.1", Saved<DataCapSettings>(DataCapSettingsDataRow.WorkstationIdEntityColumn, GlobalPM.Instance.Workstation.WorkstationId).Server1);
+        }
+
         // A sales order of customer 1 for that total, saved.
         private static Transaction NewSalesOrder(decimal total)
         {

@@ -323,10 +323,10 @@ namespace POS2_5.EpsClasses
 
         private void btnSendParams_Click(object sender, EventArgs e)
         {
-            // Only the Modified state triggers the prompt. A record in the Added state goes
-            // straight to the parameter download without it. Declining the prompt aborts, so the
-            // device is never sent settings that differ from what is stored.
-            if (_dataCapSettings.RowState == DataRowState.Modified)
+            // A record in the Modified or Added state triggers the prompt, so a new record is
+            // stored before the parameter download. Declining the prompt aborts, so the device is
+            // never sent settings that differ from what is stored.
+            if (_dataCapSettings.RowState == DataRowState.Modified || _dataCapSettings.RowState == DataRowState.Added)
             {
                 if (XtraMessageBox.Show("This requires the current settings to be saved. Save and Continue?", "Continue?", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
@@ -351,7 +351,7 @@ namespace POS2_5.EpsClasses
         private void btnResetDevice_Click(object sender, EventArgs e)
         {
             // Same save-before-use rule as Send Params, here applied before the PIN pad reset.
-            if (_dataCapSettings.RowState == DataRowState.Modified)
+            if (_dataCapSettings.RowState == DataRowState.Modified || _dataCapSettings.RowState == DataRowState.Added)
             {
                 if (XtraMessageBox.Show("This requires the current settings to be saved. Save and Continue?", "Continue?", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
