@@ -136,6 +136,16 @@ namespace POS25.Tests
             Assert.Equal(GlobalPM.Instance.Employee.EmployeeId, stored.VoidedBy);
         }
 
+        // A product picked in the editor's product search, the flannel shirt, is added as a line
+        // beside the scanned tee and saved with the work order.
+        [Fact]
+        public void AProductPickedInTheSearchIsAddedToTheWorkOrder()
+        {
+            AddWorkOrder(OpenList(), form => form.GetType().GetMethod("AsyncProductSearch_ProductSelected", TestSession.Private).Invoke(form, new object[] { 4L }));
+
+            Assert.Equal(new[] { 1L, 4L }, StoredWorkOrders(1).Single().WorkOrderDetails.Select(d => d.ProductId).OrderBy(i => i));
+        }
+
         // The login sets up the company's flash product; a flash item added to a work order is
         // stored under it with the description and price entered, and printed with them.
         [Fact]

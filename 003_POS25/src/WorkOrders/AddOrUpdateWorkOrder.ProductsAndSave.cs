@@ -1,6 +1,7 @@
 using EntityServices.Enums;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
 using POS2_5.ViewModels;
 using POS2_5.WorkOrders;
 using System;
@@ -62,13 +63,16 @@ namespace POS2_5.WorkOrders
             Stopwatch sw = new Stopwatch();
             sw.Start();
             viewGetProductForWorkOrder product = null;
+            // The view is keyed by ProductId; a product it does not show leaves product null.
+            RdbQuery query = new RdbQuery(typeof(viewGetProductForWorkOrder));
+            query.AddClause(viewGetProductForWorkOrderDataRow.ProductIdEntityColumn, EntityQueryOp.EQ, id);
             using (EntityServices.Services.viewGetProductForWorkOrderService svcP = new EntityServices.Services.viewGetProductForWorkOrderService())
             {
-                product = svcP.GetById(GlobalPM.Instance.PersistenceManager,
-                    id,
+                product = svcP.ToEntityList(GlobalPM.Instance.PersistenceManager,
                     LoggingService.Instance,
+                    query,
                     GlobalPM.Instance.GetQueryStrategy(),
-                    GlobalPM.Instance.LoggingLevel);
+                    GlobalPM.Instance.LoggingLevel).FirstOrDefault();
                 
             }
             LoggingService.Instance.LogTrace(EntityServices.LogLineUtil.Timing(
@@ -84,12 +88,15 @@ namespace POS2_5.WorkOrders
                         gl.CompanyCode,
                         gl.InvGroupId,
                         id,
-                        product.SkuExtended,
+                        EntityTools.GetProductById(gl.PersistenceManager, gl.GetQueryStrategy(), id).SkuExtended,
                         0,
                         0,LoggingService.Instance,gl.ExCoreInfo);
 
                     GlobalPM.Instance.SaveEntitesSafely(new EntityList<Entity> { storeQty }, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
-                    
+                    // The product is read again now that it has a stock record here; one still
+                    // not shown is not added.
+                    product = gl.PersistenceManager.GetEntities<viewGetProductForWorkOrder>(query, QueryStrategy.DataSourceOnly).FirstOrDefault();
+                    if (product == null) return;
                 }
                 else
                 {
