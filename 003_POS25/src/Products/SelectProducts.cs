@@ -5,6 +5,7 @@ using EntityServices.Models;
 using EntityServices.Services;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
 using POS2_5.Common;
 using POS2_5.Prompts;
 using POS2_5.ViewModels;
@@ -386,28 +387,17 @@ namespace POS2_5.Products
                             {
                                 var item = _vm.ProductsToSelect[index];
 
-                                // This is the same stock gate used by the increment button. It
-                                // blocks only under InvManagementOption 0, and only for inventory
-                                // items whose quantity after the increment would exceed what is available.
-                                if (item.SelectedQuantity + 1 > item.AvailableQuantity || item.AvailableQuantity == Decimal.Zero)
+                                // The row gets one more unit through the increment button, with its
+                                // transaction-type, stock and variable-price rules; a refused row
+                                // keeps the dialog open. The quantity is floored at 1 before
+                                // confirming. The double click then acts as "add this row" and
+                                // closes the dialog through the Add Quantities path.
+                                decimal before = item.SelectedQuantity;
+                                btnAddQuantity_Click(sender, e);
+                                if (item.SelectedQuantity <= before)
                                 {
-                                    if (GlobalPM.Instance.CompanyInfo.InvManagementOption != 2 && !item.IsNonInventory)
-                                    {
-                                        if (item.AvailableQuantity < item.SelectedQuantity + 1)
-                                        {
-                                            if (GlobalPM.Instance.CompanyInfo.InvManagementOption == 0)
-                                            {
-                                                XtraMessageBox.Show("Not Enough On hand to fulfill request!");
-                                                return;
-                                            }
-                                        }
-                                    }
+                                    return;
                                 }
-                                // The row gets one more unit and the quantity is floored at 1
-                                // before confirming. The double click then acts as "add this row"
-                                // and closes the dialog through the Add Quantities path.
-                                item.SelectedQuantity += 1;
-                                gvProductSelectionList.RefreshRow(rowHandle);
                                 if (item.SelectedQuantity <= Decimal.Zero)
                                 {
                                     item.SelectedQuantity = Decimal.One;
@@ -650,20 +640,23 @@ namespace POS2_5.Products
                             {
                                 using (viewStoreProductListItemsService sr = new viewStoreProductListItemsService())
                                 {
-                                    viewListItems = sr.GetByIdList(GlobalPM.Instance.PersistenceManager, existingStyle, LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
+                                    // The view has no Id column, so the rows are read by product id.
+                                    var query = new RdbQuery(typeof(viewStoreProductListItems));
+                                    query.AddClause(viewStoreProductListItemsDataRow.ProductIdEntityColumn, EntityQueryOp.In, existingStyle);
+                                    viewListItems = sr.ToEntityList(GlobalPM.Instance.PersistenceManager, LoggingService.Instance, query, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
                                 }
                             }
                             // Style items already in the grid get the picked quantity added to the
-                            // amount already there.
+                            // amount already there; the others are added as rows holding it.
                             foreach (var sItem in prompt.StyleItems?.ToList())
                             {
                                 var found = _vm.ProductsToSelect.FirstOrDefault(i => i.ProductId.Equals(sItem.ProductId));
                                 if (found == null)
                                 {
-                                    viewStoreProductListItems existingItem = viewListItems?.FirstOrDefault(i => i.ProductId.Equals(found.ProductId));
+                                    viewStoreProductListItems existingItem = viewListItems?.FirstOrDefault(i => i.ProductId.Equals(sItem.ProductId));
 
-                                    _vm.ProductsToSelect.Add(new SelectCartItemViewModel((int)found.ProductId, existingItem,
-                                        found.AverageCost, LoggingService.Instance, false, false, true));
+                                    _vm.ProductsToSelect.Add(new SelectCartItemViewModel((int)sItem.ProductId, existingItem,
+                                        existingItem.AverageCost, LoggingService.Instance, false, false, true) { SelectedQuantity = (Decimal)sItem.Qty });
                                 }
                                 else
                                 {
