@@ -199,7 +199,8 @@ namespace POS25.Tests
             pm.SaveChanges();
             SalesOrderScreen screen = NewSalesOrder(main, dock);
 
-            viewUomQtyProductDetail detail = EntityServices.Utilities.EntityTools.Query<viewUomQtyProductDetail>(pm, QueryStrategy.DataSourceOnly, "Id", 3L).First();
+            viewUomQtyProductDetail detail = new EntityServices.Services.viewUomQtyProductDetailService().GetByProductIdListStore(pm, new[] { 3L },
+                GlobalPM.Instance.InvGroupId, EntityServices.Services.LoggingService.Instance, QueryStrategy.DataSourceOnly, GlobalPM.Instance.LoggingLevel).Single();
             screen.AddUOMBaseItemToCart(3, 2.5m, null, detail);
 
             SoCartItemViewModel line = TestSession.Field<SalesOrderScreenViewModel>(screen, "_vm").CartItems.Single(i => i.Id == 3);

@@ -10,6 +10,8 @@ namespace RT2_5.Models
         public static readonly EntityColumn AverageCostEntityColumn = new EntityColumn(typeof(viewUomQtyProductDetail), "AverageCost", typeof(decimal));
         public static readonly EntityColumn IsUOMEntityColumn = new EntityColumn(typeof(viewUomQtyProductDetail), "IsUOM", typeof(bool));
         public static readonly EntityColumn NonReturnableEntityColumn = new EntityColumn(typeof(viewUomQtyProductDetail), "NonReturnable", typeof(bool));
+        public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewUomQtyProductDetail), "ProductId", typeof(long));
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewUomQtyProductDetail), "InvGroupId", typeof(long));
 
         protected viewUomQtyProductDetailDataRow(DataRowBuilder rowBuilder)
             : base(rowBuilder)
@@ -20,6 +22,8 @@ namespace RT2_5.Models
         public decimal AverageCost { get { return GetColumnValue<decimal>(AverageCostEntityColumn); } set { SetColumnValue(AverageCostEntityColumn, value); } }
         public bool IsUOM { get { return GetColumnValue<bool>(IsUOMEntityColumn); } set { SetColumnValue(IsUOMEntityColumn, value); } }
         public bool NonReturnable { get { return GetColumnValue<bool>(NonReturnableEntityColumn); } set { SetColumnValue(NonReturnableEntityColumn, value); } }
+        public long ProductId { get { return GetColumnValue<long>(ProductIdEntityColumn); } set { SetColumnValue(ProductIdEntityColumn, value); } }
+        public long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
     }
 
     public class viewUomQtyProductDetail : viewUomQtyProductDetailDataRow
