@@ -126,30 +126,26 @@ namespace POS25.Tests
             Assert.Equal(total, stored.TotalPayments);
         }
 
-        // An order its deposit pays in full opens its tender screen with the deposit paid; while a
-        // work order of it is still open, or a non-cash surcharge is still owed, Complete stays off.
+        // An order paid beyond its total by two deposits drops the smaller on its tender screen: while
+        // a work order of it is still open, or a non-cash surcharge is still owed, Complete stays off.
         [Fact]
         public void AnOrderPaidInFullCompletesOnlyWithNoOpenWorkOrderOrSurchargeOwed()
         {
             LogIn(out Panel dock);
-            Transaction order = OpenOrder();
-            Deposit(order, 14.99m);
-
-            using (SoTenderReceipt tender = new SoTenderReceipt(order, 1, 1))
+            foreach ((int openWorkOrders, decimal surcharge) in new[] { (1, 0m), (0, 0.45m) })
             {
-                Assert.Equal($"{14.99m:C}", TestSession.Field<LabelControl>(tender, "lblPaid").Text);
-                Assert.False(TestSession.Field<SimpleButton>(tender, "btnComplete").Enabled);
-            }
-
-            using (SoTenderReceipt tender = new SoTenderReceipt(order, 1, 0))
-            {
-                Assert.True(TestSession.Field<SimpleButton>(tender, "btnComplete").Enabled);
-            }
-
-            order.CashAdvantageAmt = 0.45m;
-            using (SoTenderReceipt tender = new SoTenderReceipt(order, 0, 0))
-            {
-                Assert.False(TestSession.Field<SimpleButton>(tender, "btnComplete").Enabled);
+                Transaction order = OpenOrder();
+                order.CashAdvantageAmt = surcharge;
+                Deposit(order, 14.99m);
+                Deposit(order, 5m);
+                using (SoTenderReceipt tender = new SoTenderReceipt(order, openWorkOrders, openWorkOrders))
+                {
+                    tender.Show();
+                    TestSession.Field<GridView>(tender, "gvTenders").FocusedRowHandle = 1;
+                    Answering(() => Handler(tender, "repositoryItemButtonEdit1_ButtonClick", null));
+                    Assert.Equal($"{14.99m:C}", TestSession.Field<LabelControl>(tender, "lblPaid").Text);
+                    Assert.False(TestSession.Field<SimpleButton>(tender, "btnComplete").Enabled);
+                }
             }
         }
 

@@ -160,10 +160,10 @@ namespace POS2_5.Sales
             lblOpenWoWarning.Visible = _openWoCount > 0;
 
 
-            // Existing tenders are loaded and counted into _paid, and the labels above refreshed,
-            // before the button states are set.
+            // Existing tenders are loaded before the button states are set. However, _paid is not
+            // recalculated here, so the labels above still show the value _paid had at
+            // construction until the Load handler's SetPaidAmount refreshes them and the buttons.
             LoadExistingTenders();
-            SetPaidAmount();
             bsTenders.DataSource = _tenders;
             SetUIState(customer);
             UpdateCompleteButtonState();
