@@ -256,16 +256,7 @@ namespace POS25.Tests
         {
             EndOfDayTests.LogIn(out Panel dock);
             GlobalPM global = GlobalPM.Instance;
-            Transaction order = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
-                global.Employee, global.CurrentCashier, "Held", 3, string.Empty);
-            order.CustomerCode = 1;
-            order.Subtotal = order.Total = 54.35m;
-            ReceiptTender paid = TenderCreation.CreateReceiptTender(order.Id, global.GetTenderType("GIFT CARD"), 20m, 0m);
-            for (int i = 0; i < 2; i++)
-            {
-                ReceiptCharge.Create(global.PersistenceManager, global.CompanyCode, global.Workstation.WorkstationId, paid.Id, "DataCap",
-                    LoggingService.Instance, global.LoggingLevel).TimeStamp = DateTime.Now.AddDays(-1);
-            }
+            Transaction order = OrderPaidInTwoCharges("GIFT CARD");
             Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
             EventHandler<XtraMessageShowingArgs> yes = (s, e) => e.Result = DialogResult.Yes;
             XtraMessageBox.Showing += yes;
@@ -309,16 +300,7 @@ namespace POS25.Tests
         {
             EndOfDayTests.LogIn(out Panel dock);
             GlobalPM global = GlobalPM.Instance;
-            Transaction order = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
-                global.Employee, global.CurrentCashier, "Held", 3, string.Empty);
-            order.CustomerCode = 1;
-            order.Subtotal = order.Total = 54.35m;
-            ReceiptTender paid = TenderCreation.CreateReceiptTender(order.Id, global.GetTenderType("CREDIT CARD"), 20m, 0m);
-            for (int i = 0; i < 2; i++)
-            {
-                ReceiptCharge.Create(global.PersistenceManager, global.CompanyCode, global.Workstation.WorkstationId, paid.Id, "DataCap",
-                    LoggingService.Instance, global.LoggingLevel).TimeStamp = DateTime.Now.AddDays(-1);
-            }
+            Transaction order = OrderPaidInTwoCharges("CREDIT CARD");
             DataCapSettings credit = global.PersistenceManager.CreateEntity<DataCapSettings>();
             credit.CompanyCode = global.CompanyCode;
             credit.WorkstationId = global.Workstation.WorkstationId;
@@ -351,6 +333,23 @@ namespace POS25.Tests
             query.AddClause(ReceiptTenderDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, order.Id);
             ReceiptTender[] tenders = TestSession.Reconnect().GetEntities<ReceiptTender>(query, QueryStrategy.DataSourceOnly).ToArray();
             Assert.Equal(-20m, tenders.Where(t => t.Amount < 0).Sum(t => t.Amount));
+        }
+
+        // A held sales order of customer 1 with a 20.00 tender of that type, paid through two charges the day before.
+        private static Transaction OrderPaidInTwoCharges(string tenderType)
+        {
+            GlobalPM global = GlobalPM.Instance;
+            Transaction order = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
+                global.Employee, global.CurrentCashier, "Held", 3, string.Empty);
+            order.CustomerCode = 1;
+            order.Subtotal = order.Total = 54.35m;
+            ReceiptTender paid = TenderCreation.CreateReceiptTender(order.Id, global.GetTenderType(tenderType), 20m, 0m);
+            for (int i = 0; i < 2; i++)
+            {
+                ReceiptCharge.Create(global.PersistenceManager, global.CompanyCode, global.Workstation.WorkstationId, paid.Id, "DataCap",
+                    LoggingService.Instance, global.LoggingLevel).TimeStamp = DateTime.Now.AddDays(-1);
+            }
+            return order;
         }
 
         // A sale's 20.00 card tender and 17.00 gift card tender, each taken in two charges the day
