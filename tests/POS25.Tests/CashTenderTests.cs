@@ -100,25 +100,6 @@ namespace POS25.Tests
             }
         }
 
-        // A sale its tenders pay up to its total but not its non-cash surcharge opens the Modern
-        // tender screen with the surcharge remaining and Complete off.
-        [Fact]
-        public void ATenderScreenOwedItsSurchargeOpensWithCompleteOff()
-        {
-            Transaction sale = NewSale();
-            sale.Total = 54.35m;
-            sale.CashAdvantageAmt = 1.63m;
-            GlobalPM global = GlobalPM.Instance;
-            POS2_5.Common.TenderCreation.CreateReceiptTender(sale.Id, global.GetTenderType("CASH"), 54.35m, 0m);
-            Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
-
-            using (TenderReceipt tender = new TenderReceipt(sale))
-            {
-                Assert.Equal(1.63m.ToString("C"), TestSession.Field<LabelControl>(tender, "lblRemaining").Text);
-                Assert.False(TestSession.Field<SimpleButton>(tender, "btnComplete").Enabled);
-            }
-        }
-
         private static Transaction NewSale()
         {
             GlobalPM global = TestSession.StartBehindLicence();

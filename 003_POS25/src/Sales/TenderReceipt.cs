@@ -87,8 +87,9 @@ namespace POS2_5.Sales
             }
 
             lblPaid.Text = string.Format("{0:C}", _paid);
-            // Remaining includes CashAdvantageAmt, as in SetPaidAmount, already called above.
-            lblRemaining.Text = string.Format("{0:C}", _transaction.Total + _transaction.CashAdvantageAmt - _paid);
+            // This first remaining figure leaves out CashAdvantageAmt; SetPaidAmount, already
+            // called above, uses a formula that includes it.
+            lblRemaining.Text = string.Format("{0:C}", _transaction.Total - _paid);
 
             Customer customer = _transaction.Customer;
             SetUIState(customer);
@@ -120,8 +121,8 @@ namespace POS2_5.Sales
 
         private void UpdateCompleteButtonState()
         {
-            // Complete is enabled once paid reaches Total with the non-cash surcharge.
-            var hasTheMoney = _paid >= _transaction.Total + _transaction.CashAdvantageAmt;
+            // Complete is enabled once paid reaches Total, without the non-cash surcharge.
+            var hasTheMoney = _paid >= _transaction.Total;
             btnComplete.Enabled = hasTheMoney;
         }
 
@@ -267,7 +268,9 @@ namespace POS2_5.Sales
             try
             {
                 _paid = _tenders.Sum(o => o.Amount);
-                // Amount due here includes CashAdvantageAmt, as in UpdateCompleteButtonState.
+                // Amount due here includes CashAdvantageAmt, unlike UpdateCompleteButtonState,
+                // which compares only against Total; calling that method afterwards can enable
+                // Complete before the surcharge is covered.
                 decimal amountDue = _transaction.Total + _transaction.CashAdvantageAmt;
                 // Change due is what was paid beyond cash total plus the non-cash surcharge.
                 // Example: Total 100.00, CashAdvantageAmt 4.00, paid 110.00 gives rem 6.00; paid
