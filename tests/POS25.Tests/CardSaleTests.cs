@@ -123,14 +123,7 @@ namespace POS25.Tests
             Transaction sale = Transaction.Create(global.PersistenceManager, global.CompanyCode, global.InvGroup, global.Workstation,
                 global.Employee, global.CurrentCashier, "Tendering", (int)TransactionTypeEnums.Sale, "S2001");
             sale.Total = 54.35m;
-            DataCapSettings credit = global.PersistenceManager.CreateEntity<DataCapSettings>();
-            credit.CompanyCode = global.CompanyCode;
-            credit.WorkstationId = global.Workstation.WorkstationId;
-            credit.EnableCredit = true;
-            credit.ProviderEnum = (int)EpsProviderEnum.DATACAP;
-            credit.MerchantId = "POS";
-            credit.SuppressMerchantCopy = true;
-            global.PersistenceManager.AddEntity(credit);
+            DataCapCredit(global);
             Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
             int port = TestSession.FreePort();
             CardTerminal terminal = new CardTerminal();
@@ -375,16 +368,7 @@ namespace POS25.Tests
             Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
             EventHandler<XtraMessageShowingArgs> yes = (s, e) => e.Result = DialogResult.Yes;
             XtraMessageBox.Showing += yes;
-            // The clerk swipes at every card prompt and closes every response, however many come.
-            Timer clerk = new Timer { Interval = 50 };
-            clerk.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                {
-                    if (form is DataCapPrompt) TestSession.Click(form, "Swipe");
-                    if (form is EpsResponseForm) form.Close();
-                }
-            };
+            Timer clerk = SwipingClerk();
             try
             {
                 WithPrepaidDevice(terminal =>
@@ -452,6 +436,35 @@ namespace POS25.Tests
                 sale, LoggingService.Instance, global.ExCoreInfo);
             Assert.Equal(new[] { "Customer Copy", "Merchant Copy" },
                 new[] { slips.Report, slips.Report2 }.Select(r => ((List<EpsCardResponse>)r.DataSource).Single().CopyLabel));
+        }
+
+        // The workstation takes credit through DataCap, its merchant copy suppressed (added, not yet saved).
+        internal static DataCapSettings DataCapCredit(GlobalPM global)
+        {
+            DataCapSettings credit = global.PersistenceManager.CreateEntity<DataCapSettings>();
+            credit.CompanyCode = global.CompanyCode;
+            credit.WorkstationId = global.Workstation.WorkstationId;
+            credit.EnableCredit = true;
+            credit.ProviderEnum = (int)EpsProviderEnum.DATACAP;
+            credit.MerchantId = "POS";
+            credit.SuppressMerchantCopy = true;
+            global.PersistenceManager.AddEntity(credit);
+            return credit;
+        }
+
+        // The clerk swipes at every card prompt and closes every response, however many come, once started.
+        internal static Timer SwipingClerk()
+        {
+            Timer clerk = new Timer { Interval = 50 };
+            clerk.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                {
+                    if (form is DataCapPrompt) TestSession.Click(form, "Swipe");
+                    if (form is EpsResponseForm) form.Close();
+                }
+            };
+            return clerk;
         }
 
         // DataCap takes prepaid cards on the card device, run in this process on a port of its

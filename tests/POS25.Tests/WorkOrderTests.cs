@@ -293,15 +293,7 @@ namespace POS25.Tests
             WorkOrder workOrder = WorkOrder.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, LoggingService.Instance, global.ExCoreInfo);
             workOrder.CustomerCode = 1;
             WorkOrderDeposit.Create(global.PersistenceManager, 1, global.Workstation.WorkstationId, workOrder.Id, "CREDIT/DEBIT", 20m, LoggingService.Instance, global.ExCoreInfo);
-            DataCapSettings credit = global.PersistenceManager.CreateEntity<DataCapSettings>();
-            credit.CompanyCode = global.CompanyCode;
-            credit.WorkstationId = global.Workstation.WorkstationId;
-            credit.EnableCredit = true;
-            credit.ProviderEnum = (int)EpsProviderEnum.DATACAP;
-            credit.MerchantId = "POS";
-            credit.SecureDeviceId = "EMV_VX805_MERCURY";
-            credit.SuppressMerchantCopy = true;
-            global.PersistenceManager.AddEntity(credit);
+            CardSaleTests.DataCapCredit(global).SecureDeviceId = "EMV_VX805_MERCURY";
             Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
             int port = TestSession.FreePort();
             CardTerminal terminal = new CardTerminal();
@@ -309,16 +301,7 @@ namespace POS25.Tests
             terminal.Process("<TStream><Transaction><TranType>Credit</TranType><TranCode>Sale</TranCode><Amount><Purchase>20.00</Purchase></Amount></Transaction></TStream>");
             FieldInfo listener = typeof(DataCap_64Bit).GetField("dataCapListener", BindingFlags.NonPublic | BindingFlags.Static);
             FieldInfo loaded = typeof(DataCapParams).GetField("_creditSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static);
-            // The clerk swipes the card at the prompt and closes the response.
-            Timer clerk = new Timer { Interval = 50 };
-            clerk.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                {
-                    if (form is DataCapPrompt) TestSession.Click(form, "Swipe");
-                    if (form is EpsResponseForm) form.Close();
-                }
-            };
+            Timer clerk = CardSaleTests.SwipingClerk();
             try
             {
                 POS2_5.Properties.Settings.Default["DataCapListenerPort"] = port;
