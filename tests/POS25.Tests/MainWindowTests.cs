@@ -138,6 +138,9 @@ namespace POS25.Tests
 
             Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
             BarButtonItem count = TestSession.Field<BarButtonItem>(main, "barButtonNotifications");
+            // A query the window started itself may still run, read before the two were saved; the
+            // tick is given once it is done, as the tick skips a busy worker.
+            Wait(TestSession.Field<BackgroundWorker>(main, "bgwNotifications"), w => !w.IsBusy);
             typeof(POSMain).GetMethod("timerNotificationQueryInterval_Tick", TestSession.Private).Invoke(main, new object[] { null, EventArgs.Empty });
             Assert.Equal("UNREAD NOTIFICATIONS :2", Wait(count, c => c.Caption.EndsWith("2")).Caption);
 
