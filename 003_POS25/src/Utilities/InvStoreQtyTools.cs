@@ -507,8 +507,8 @@ namespace POS2_5.Utilities {
 
                         if (invStoreQty == null || invStoreQty.IsNullEntity) {
                             // Falls back to a direct query for records that were not in the bulk
-                            // fetch. A failure here stops the whole method without rolling back
-                            // the checkpoint; edits already made to entities stay pending.
+                            // fetch. A failure here rolls back the checkpoint and stops the whole
+                            // method.
                             invStoreQty = GetInvStoreQty(productId, GlobalPM.Instance.InvGroupId);
 
                             if (invStoreQty == null || invStoreQty.IsNullEntity) {
@@ -522,6 +522,7 @@ namespace POS2_5.Utilities {
                                 result.ContinueOn = false;
                                 result.Warn = true;
                                 result.WarningMessage = "Could not fetch store quantity. Check Server connection";
+                                GlobalPM.Instance.RollbackCheckpoint();
                                 return result;
                             }
                         }
