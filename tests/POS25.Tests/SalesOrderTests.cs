@@ -304,19 +304,36 @@ namespace POS25.Tests
         }
 
         // The store-quantity step of a sales order (InvStoreQtyTools) for a tee sold plain: it comes
-        // off its row's plain allocation, and the UOM allocation the row also holds is kept.
+        // off its row's plain allocation, and the UOM allocation the row also holds is kept. With a
+        // sock that has no store row here, sold plain or allocated, the step reports a failure and
+        // leaves no change to the tee's row for a later save.
         [Fact]
         public void ATeeSoldPlainOnAnOrderKeepsItsRowsUomAllocation()
         {
             TestSession.OpenMain(out _);
-            InvStoreQty row = GlobalPM.Instance.PersistenceManager.GetEntities<InvStoreQty>(QueryStrategy.Normal).Single(q => q.InvGroupId == 1 && q.ProductId == 2);
+            GlobalPM global = GlobalPM.Instance;
+            InvStoreQty row = global.PersistenceManager.GetEntities<InvStoreQty>(QueryStrategy.Normal).Single(q => q.InvGroupId == 1 && q.ProductId == 2);
             row.AllocatedSalesOrderQty = 3;
             row.UOMAllocatedForSOQty = 24;
 
-            InvStoreQtyTools.DeductQuantitiesFromStore_view(OpenOrder());
+            Assert.True(InvStoreQtyTools.DeductQuantitiesFromStore_view(OpenOrder()).ContinueOn);
             InvStoreQty stored = TestSession.Reconnect().GetEntities<InvStoreQty>(QueryStrategy.DataSourceOnly).Single(q => q.Id == row.Id);
             Assert.Equal(2m, stored.AllocatedSalesOrderQty);
             Assert.Equal(24m, stored.UOMAllocatedForSOQty);
+
+            Product sock = Product.Create(global.PersistenceManager, "Sock", "SOCK", "1", global.CompanyCode, 1, false, 0);
+            Transaction order = OpenOrder();
+            TransactionDetail line = TransactionDetail.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, order.Id);
+            line.ProductId = sock.Id;
+            line.Quantity = 1;
+            foreach (bool allocated in new[] { false, true })
+            {
+                line.IsAllocated = allocated;
+                global.PersistenceManager.SaveChanges();
+                Assert.False(InvStoreQtyTools.DeductQuantitiesFromStore_view(order).ContinueOn);
+            }
+            global.PersistenceManager.SaveChanges();
+            Assert.Equal(2m, TestSession.Reconnect().GetEntities<InvStoreQty>(QueryStrategy.DataSourceOnly).Single(q => q.Id == row.Id).AllocatedSalesOrderQty);
         }
 
         private static POSMain LogIn(out Panel dock)

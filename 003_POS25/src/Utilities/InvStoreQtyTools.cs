@@ -741,10 +741,15 @@ namespace POS2_5.Utilities {
                     "DeductQty", $@"Final Save List Count: {saveList.Count}",
                     GlobalPM.Instance.LoggingLevel);
 
-                // One save covers every pending change. If it fails, the catch rolls back the
+                // One save covers every pending change. SaveEntitesSafely logs a failed save
+                // instead of throwing, so it is thrown here for the catch to roll back the
                 // checkpoint.
-                GlobalPM.Instance.SaveEntitesSafely(
+                var saved = GlobalPM.Instance.SaveEntitesSafely(
                     saveList, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
+
+                if (saveList.Count > 0 && saved.SaveResult?.Ok != true) {
+                    throw new Exception("Qty Update Failed. Please Try Again.");
+                }
 
                 log += $"{Environment.NewLine}Save Updated Quantities Total Milliseconds: {DateTime.Now.Subtract(currentLogTime).TotalMilliseconds}";
                 // Cached quantities are cleared on both success and failure so the next read
@@ -752,6 +757,7 @@ namespace POS2_5.Utilities {
                 GlobalPM.Instance.RemoveQuantitiesFromCache();
             } catch (Exception ex) {
                 GlobalPM.Instance.RollbackCheckpoint();
+                result.Exception = ex;
                 LoggingService.Instance.LogException(
                     ex, GlobalPM.Instance.ExCoreInfo, false, nameof(DeductQuantitiesFromStore_view));
                 GlobalPM.Instance.RemoveQuantitiesFromCache();
@@ -760,9 +766,9 @@ namespace POS2_5.Utilities {
             log += $"{Environment.NewLine}{nameof(DeductQuantitiesFromStore_view)} Total Milliseconds: {DateTime.Now.Subtract(methodStart).TotalMilliseconds}";
 
             LoggingService.Instance.LogInfo(log, GlobalPM.Instance.LoggingLevel);
-            // ContinueOn is true even when an exception was caught and rolled back. Only the early
-            // returns report a failure.
-            result.ContinueOn = true;
+            // ContinueOn is false when an exception was caught and rolled back, as on the early
+            // returns.
+            result.ContinueOn = result.Exception == null;
             return result;
         }
 
