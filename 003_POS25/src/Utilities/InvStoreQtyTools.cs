@@ -47,10 +47,10 @@ namespace POS2_5.Utilities {
                 using (var qtyRecordQuery = new procCheckQtyRecordExistsService()) {
                     // The loop runs the query again after creating and saving a missing record, so
                     // the created row is confirmed from the server before it is returned. It exits
-                    // when the query returns nothing or the row already exists. If the saved row
-                    // never comes back with an InvStoreQtyId, the loop repeats the create and save
-                    // with no limit.
-                    while (true) {
+                    // when the query returns nothing or the row already exists, and creates at most
+                    // once: if the saved row does not come back with an InvStoreQtyId, it exits
+                    // with ContinueOn still false.
+                    for (var created = false; ; created = true) {
                         swRecord.Restart();
                         var checkQtyDTO =
                             new procCheckQtyRecordExistsSearchDTO {
@@ -89,6 +89,10 @@ namespace POS2_5.Utilities {
                             result.ResultList.Add(source);
                             result.ContinueOn = true;
 
+                            break;
+                        }
+
+                        if (created) {
                             break;
                         }
 
@@ -716,7 +720,8 @@ namespace POS2_5.Utilities {
                             ? invStoreQty.AllocatedSalesOrderQty
                             : invStoreQty.AllocatedSalesOrderQty - Convert.ToInt32(qty);
 
-                        // On this path the raw quantity is subtracted with no UOM conversion.
+                        // The allocation is kept on the line's own product row in its own units (the
+                        // sales order screen adds the raw UOMQty there), so the raw quantity comes off.
                         invStoreQty.UOMAllocatedForSOQty = item.UOMUsed
                             ? invStoreQty.UOMAllocatedForSOQty - qty
                             : invStoreQty.UOMAllocatedForSOQty;
