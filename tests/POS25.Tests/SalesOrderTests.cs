@@ -319,6 +319,25 @@ namespace POS25.Tests
             Assert.Equal(24m, stored.UOMAllocatedForSOQty);
         }
 
+        // Allocating an order's lines (AllocateUtility) when its second product has no stock row in the store fails
+        // partway: none of it is stored, so the tee's row keeps its allocation and no audit is written.
+        [Fact]
+        public void AnAllocationThatFailsPartwayStoresNoneOfIt()
+        {
+            TestSession.OpenMain(out _);
+            GlobalPM global = GlobalPM.Instance;
+            global.CompanyInfo.SOInventoryAction = 1;
+            Transaction order = OpenOrder();
+            TransactionDetail line = TransactionDetail.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, order.Id);
+            line.ProductId = Product.Create(global.PersistenceManager, "Sock", "SOCK", "1", global.CompanyCode, 1, false, 0).Id;
+            line.Quantity = 1;
+
+            AllocateUtility.ProcessAllocate(global.PersistenceManager, order.Id, new EntityList<TransactionDetail>(order.TransactionDetails), new System.Collections.Generic.List<CartItemViewModel>());
+            PersistenceManager stored = TestSession.Reconnect();
+            Assert.Equal(0m, stored.GetEntities<InvStoreQty>(QueryStrategy.DataSourceOnly).Single(q => q.InvGroupId == 1 && q.ProductId == 2).AllocatedSalesOrderQty);
+            Assert.Empty(stored.GetEntities<InvStoreQtyAudit>(QueryStrategy.DataSourceOnly));
+        }
+
         private static POSMain LogIn(out Panel dock)
         {
             TestSession.StartBehindLicence();

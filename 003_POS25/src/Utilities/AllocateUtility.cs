@@ -31,7 +31,9 @@ namespace POS2_5.Utilities
         private const string _logPrepend = "AllocateUtility";
         /// <summary>
         /// Only created lines and updated unit-of-measure lines are handled. Every changed entity
-        /// goes into pushRequests, and the finally block saves them together.
+        /// goes into pushRequests, and the finally block saves them together. When allocation
+        /// fails partway, its changes are rolled back and nothing is saved, so no line is left
+        /// flagged allocated.
         /// </summary>
         public static void ProcessAllocate(PersistenceManager persistenceManager, long transactionId, EntityList<TransactionDetail> createdDetails, List<CartItemViewModel> updatedDetails)
         {
@@ -41,6 +43,9 @@ namespace POS2_5.Utilities
             Stopwatch sw = Stopwatch.StartNew();
             Stopwatch localSw = Stopwatch.StartNew();
 
+            // Every entity change from here on is inside this checkpoint, so a failure partway
+            // rolls all of them back.
+            globalPM.PersistenceManager.BeginCheckpoint();
             try
             {
                 var webPushRequests = new List<WebQtyPushRequestParams>();
@@ -355,14 +360,15 @@ namespace POS2_5.Utilities
             }
             catch (Exception ex)
             {
-                // The exception is logged and not rethrown, so callers do not learn that
-                // allocation stopped partway.
+                // The audits and quantity changes made before the failure are rolled back and
+                // dropped from pushRequests, so the finally block saves none of them.
+                globalPM.RollbackCheckpoint();
+                pushRequests.Clear();
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
             }
             finally
             {
-                // This runs even after an exception, so entities changed before the failure are
-                // still queued for push and saved.
+                // After an exception pushRequests is empty, so nothing is pushed or saved.
                 if (pushRequests.Count > 0)
                 {
                     // Push requests are created from the entity list before the save, with both
