@@ -338,6 +338,32 @@ namespace POS25.Tests
             Assert.Empty(stored.GetEntities<InvStoreQtyAudit>(QueryStrategy.DataSourceOnly));
         }
 
+        // A note typed on a new order's line, then its value taken away: the edit fails, the line's detail keeps the
+        // note, and the clerk is told rather than left to think it went through.
+        [Fact]
+        public void ALineEditThatFailsIsReported()
+        {
+            POSMain main = LogIn(out Panel dock);
+            SalesOrderScreen screen = NewSalesOrder(main, dock);
+            GridView items = TestSession.Field<GridView>(screen, "gvItems_SO");
+            items.FocusedColumn = TestSession.Field<DevExpress.XtraGrid.Columns.GridColumn>(screen, "colNotes");
+            items.SetFocusedRowCellValue(items.FocusedColumn, "Gift wrap");
+            string told = null;
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { told = e.Text; e.Result = DialogResult.OK; };
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                items.SetFocusedRowCellValue(items.FocusedColumn, null);
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+
+            Assert.NotNull(told);
+            Assert.Equal("Gift wrap", TestSession.Field<SalesOrderScreenViewModel>(screen, "_vm").CartItems.Single().TransactionDetails.Single().Notes);
+        }
+
         private static POSMain LogIn(out Panel dock)
         {
             TestSession.StartBehindLicence();

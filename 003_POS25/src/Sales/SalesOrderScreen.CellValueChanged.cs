@@ -37,11 +37,15 @@ namespace POS2_5.Sales
 
         /// <summary>
         /// Handles an edit to one cell of the items grid. The branch taken depends on the focused
-        /// column, and each branch touches only the focused row. Exceptions are logged and not
-        /// shown to the user, and focus always goes back to the barcode field afterwards.
+        /// column, and each branch touches only the focused row. An exception rolls back the
+        /// edit's entity changes and is shown to the user, and focus always goes back to the
+        /// barcode field afterwards.
         /// </summary>
         private async void gvItems_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
+            // Entity changes made from here on are undone with RollbackCheckpoint when the edit
+            // fails partway.
+            GlobalPM.Instance.BeginCheckpoint();
             try
             {
                 if (gvItems_SO.FocusedColumn == colPrice)
@@ -477,6 +481,8 @@ namespace POS2_5.Sales
             catch (Exception ex)
             {
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
+                GlobalPM.Instance.RollbackCheckpoint();
+                XtraMessageBox.Show(ex.Message);
             }
 
             FocusBarcode();
