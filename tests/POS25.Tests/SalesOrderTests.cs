@@ -336,6 +336,51 @@ namespace POS25.Tests
             Assert.Equal(2m, TestSession.Reconnect().GetEntities<InvStoreQty>(QueryStrategy.DataSourceOnly).Single(q => q.Id == row.Id).AllocatedSalesOrderQty);
         }
 
+        // Allocating an order's lines (AllocateUtility) when its second product has no stock row in the store fails
+        // partway: none of it is stored, so the tee's row keeps its allocation and no audit is written.
+        [Fact]
+        public void AnAllocationThatFailsPartwayStoresNoneOfIt()
+        {
+            TestSession.OpenMain(out _);
+            GlobalPM global = GlobalPM.Instance;
+            global.CompanyInfo.SOInventoryAction = 1;
+            Transaction order = OpenOrder();
+            TransactionDetail line = TransactionDetail.Create(global.PersistenceManager, global.CompanyCode, global.InvGroupId, order.Id);
+            line.ProductId = Product.Create(global.PersistenceManager, "Sock", "SOCK", "1", global.CompanyCode, 1, false, 0).Id;
+            line.Quantity = 1;
+
+            AllocateUtility.ProcessAllocate(global.PersistenceManager, order.Id, new EntityList<TransactionDetail>(order.TransactionDetails), new System.Collections.Generic.List<CartItemViewModel>());
+            PersistenceManager stored = TestSession.Reconnect();
+            Assert.Equal(0m, stored.GetEntities<InvStoreQty>(QueryStrategy.DataSourceOnly).Single(q => q.InvGroupId == 1 && q.ProductId == 2).AllocatedSalesOrderQty);
+            Assert.Empty(stored.GetEntities<InvStoreQtyAudit>(QueryStrategy.DataSourceOnly));
+        }
+
+        // A note typed on a new order's line, then its value taken away: the edit fails, the line's detail keeps the
+        // note, and the clerk is told rather than left to think it went through.
+        [Fact]
+        public void ALineEditThatFailsIsReported()
+        {
+            POSMain main = LogIn(out Panel dock);
+            SalesOrderScreen screen = NewSalesOrder(main, dock);
+            GridView items = TestSession.Field<GridView>(screen, "gvItems_SO");
+            items.FocusedColumn = TestSession.Field<DevExpress.XtraGrid.Columns.GridColumn>(screen, "colNotes");
+            items.SetFocusedRowCellValue(items.FocusedColumn, "Gift wrap");
+            string told = null;
+            EventHandler<XtraMessageShowingArgs> answer = (s, e) => { told = e.Text; e.Result = DialogResult.OK; };
+            XtraMessageBox.Showing += answer;
+            try
+            {
+                items.SetFocusedRowCellValue(items.FocusedColumn, null);
+            }
+            finally
+            {
+                XtraMessageBox.Showing -= answer;
+            }
+
+            Assert.NotNull(told);
+            Assert.Equal("Gift wrap", TestSession.Field<SalesOrderScreenViewModel>(screen, "_vm").CartItems.Single().TransactionDetails.Single().Notes);
+        }
+
         private static POSMain LogIn(out Panel dock)
         {
             TestSession.StartBehindLicence();
