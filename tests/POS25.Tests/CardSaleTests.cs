@@ -328,6 +328,52 @@ namespace POS25.Tests
             Assert.Equal(-20m, tenders.Where(t => t.Amount < 0).Sum(t => t.Amount));
         }
 
+        // The same with both charges taken today, the credit provider setting 1 on the card device:
+        // the first charge's void is approved, the second's declined (the device knows no record of
+        // it), so the tender is not refunded.
+        [Fact]
+        public void ACardTenderWhoseSecondVoidIsDeclinedIsNotRefunded()
+        {
+            EndOfDayTests.LogIn(out Panel dock);
+            GlobalPM global = GlobalPM.Instance;
+            Transaction order = OrderPaidInTwoCharges("CREDIT CARD");
+            DataCapCredit(global).ProviderEnum = (int)EpsProviderEnum.Manual;
+            FieldInfo loaded = typeof(DataCapParams).GetField("_creditSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static);
+            EventHandler<XtraMessageShowingArgs> yes = (s, e) => e.Result = DialogResult.Yes;
+            XtraMessageBox.Showing += yes;
+            Timer clerk = SwipingClerk();
+            try
+            {
+                WithPrepaidDevice(terminal =>
+                {
+                    ReceiptCharge[] charges = order.ReceiptTenders.Single().ReceiptCharges.OrderBy(c => c.Id).ToArray();
+                    XElement sale = XElement.Parse(terminal.Process("<TStream><Transaction><TranType>Credit</TranType><TranCode>Sale</TranCode><Amount><Purchase>10.00</Purchase></Amount></Transaction></TStream>"));
+                    (charges[0].TransNum, charges[0].ApprovalCode) = (sale.Descendants("RefNo").Single().Value, sale.Descendants("AuthCode").Single().Value);
+                    (charges[1].TransNum, charges[1].ApprovalCode) = ("999", "000999");
+                    charges[0].TimeStamp = charges[1].TimeStamp = DateTime.Now;
+                    Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
+                    loaded.SetValue(null, false);
+                    clerk.Start();
+                    using (SoTenderReceipt tender = new SoTenderReceipt(order, 0, 0))
+                    {
+                        tender.Show();
+                        TestSession.Field<GridView>(tender, "gvTenders").FocusedRowHandle = 0;
+                        tender.GetType().GetMethod("repositoryItemButtonEdit1_ButtonClick", TestSession.Private).Invoke(tender, new object[] { null, null });
+                    }
+                });
+            }
+            finally
+            {
+                clerk.Dispose();
+                XtraMessageBox.Showing -= yes;
+                loaded.SetValue(null, false);
+            }
+
+            RdbQuery query = new RdbQuery(typeof(ReceiptTender));
+            query.AddClause(ReceiptTenderDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, order.Id);
+            Assert.False(TestSession.Reconnect().GetEntities<ReceiptTender>(query, QueryStrategy.DataSourceOnly).Single(t => t.Amount == 20m).IsRefunded);
+        }
+
         // A held sales order of customer 1 with a 20.00 tender of that type, paid through two charges the day before.
         private static Transaction OrderPaidInTwoCharges(string tenderType)
         {

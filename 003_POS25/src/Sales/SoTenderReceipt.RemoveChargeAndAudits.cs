@@ -148,6 +148,9 @@ namespace POS2_5.Sales
             }
             else if(DataCapParams.Credit_ProviderInt.Equals(1))
             {
+                // A decline blocks removal here too, even after an earlier charge was voided; this
+                // provider also prints the decline.
+                allowRemove = false;
                 Utils.ReceiptPrinterTools.PrintEpsReceipt(response, _transaction,
                         EntityServices.Services.LoggingService.Instance,
                         GlobalPM.Instance.ExCoreInfo, DataCapParams.Credit_SuppressMerchantCopy);
