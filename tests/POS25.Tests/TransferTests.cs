@@ -96,6 +96,31 @@ namespace POS25.Tests
             Assert.Equal(0, Quantity(Main, 1).OutboundTransitQty);
         }
 
+        // A tee sold by unit of measure, shipped to River Road at once or marked requested and
+        // shipped from its screen, then received there: the two leave Main Street's UOM stock (so
+        // audited) into transit, and River Road's UOM transit gives them up to its UOM stock.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AUnitOfMeasureTeeShipsFromItsUomStockAndIsReceivedOutOfTransit(bool fromItsScreen)
+        {
+            TransfersListWrapperUC list = OpenList();
+            PersistenceManager pm = GlobalPM.Instance.PersistenceManager;
+            pm.GetEntities<Product>(QueryStrategy.Normal).Single(p => p.Id == 1).IsUOM = true;
+            pm.SaveChanges();
+            Create(list, fromItsScreen ? "Save" : "Save And Ship");
+            Assert.True(!fromItsScreen || Edit(list, "Mark Requested") && Edit(list, "Ship Transfer"));
+
+            InvStoreQty here = Quantity(Main, 1);
+            Assert.Equal((12, 10m, 2m, 2m), (here.StoreQuantity, here.UOMStoreQty, here.OutboundTransitQty, Quantity(River, 1).UOMInboundTransitQty));
+            Assert.Equal(2m, Store().GetEntities<InvStoreQtyAudit>(QueryStrategy.DataSourceOnly).Single(a => a.InvGroupId == Main).QtyChanged);
+            AtStore(River);
+            Assert.True(Edit(list, "Receive Transfer"));
+
+            InvStoreQty there = Quantity(River, 1);
+            Assert.Equal((2m, 0m, 0m, 0m), (there.UOMStoreQty, there.UOMInboundTransitQty, there.InboundTransitQty, Quantity(Main, 1).OutboundTransitQty));
+        }
+
         // A product River Road never stocked (the large tee), shipped there and received: the store
         // gets a stock row of its own holding the two, and the receive's audit names that row.
         [Fact]

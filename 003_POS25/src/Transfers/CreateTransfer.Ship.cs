@@ -23,8 +23,9 @@ namespace POS2_5.Transfers
     {
         /// <summary>
         /// Ships the current transfer: checks that the source location holds enough stock for every
-        /// product, then moves each detail's quantity from StoreQuantity into OutboundTransitQty at
-        /// the source and into InboundTransitQty at the destination, adding the changed entities
+        /// product, then moves each detail's quantity from StoreQuantity (UOMStoreQty for a
+        /// unit-of-measure product) into OutboundTransitQty at the source and into InboundTransitQty
+        /// (UOMInboundTransitQty) at the destination, adding the changed entities
         /// and an audit record per detail to _eList. Returns false when the transfer is already
         /// shipped or canceled, when stock is short, when any detail cannot be matched, or when an
         /// exception is caught.
@@ -203,19 +204,21 @@ namespace POS2_5.Transfers
 
                                         var span003Trace = DateTime.Now;
                                         InvStoreQtyAudit iqa = null;
+                                        // The line's quantity is on whichever side the split
+                                        // above kept, as the receive reads it back.
+                                        var shipQty = _detail.TransferQuantity + _detail.UOMTransferQty;
 
-                                        // The audit branch follows the product's IsUOM flag, while
-                                        // the quantity split above follows the line's IsUOM flag.
-                                        // If the two disagree, the audit records the side that was
-                                        // zeroed.
+                                        // The audit and the stock moves below follow the
+                                        // product's IsUOM flag, as the receive does, while the
+                                        // quantity split above follows the line's IsUOM flag.
                                         if (_detail.Product.IsUOM)
                                         {
-                                            // The audit is written against the source store
+                                            // The audit is written against the source UOM store
                                             // quantity as it stood before the decrement below,
                                             // with the TransferHold reason.
                                             iqa = CreateAuditRecord(GlobalPM.Instance.CompanyCode, _transfer.SourceInvGroupId,
                                                 prodStoreQty.Id, _detail.Product.Id,
-                                                _detail.Product.SkuExtended, _detail.UOMTransferQty, prodStoreQty.StoreQuantity,
+                                                _detail.Product.SkuExtended, shipQty, prodStoreQty.UOMStoreQty,
                                                 false, _detail.UnitCost, detail.CatalogPrice,
                                                 QuantityTypeEnums.StoreQty, QuantityChangedReasonEnums.TransferHold);
                                         }
@@ -239,11 +242,13 @@ namespace POS2_5.Transfers
                                         _eList.Add(iqa);
                                         span003 = span003.Add(DateTime.Now.Subtract(span003Trace));
                                         var span004Trace = DateTime.Now;
-                                        // Only TransferQuantity moves stock. For UOM lines it is
-                                        // 0, so their quantities are audited but neither store nor
-                                        // transit totals change.
-                                        prodStoreQty.StoreQuantity -= _detail.TransferQuantity;
-                                        prodStoreQty.OutboundTransitQty += _detail.TransferQuantity;
+                                        // A unit-of-measure product's stock is its UOMStoreQty,
+                                        // as the availability check counted it.
+                                        if (_detail.Product.IsUOM)
+                                            prodStoreQty.UOMStoreQty -= shipQty;
+                                        else
+                                            prodStoreQty.StoreQuantity -= _detail.TransferQuantity;
+                                        prodStoreQty.OutboundTransitQty += shipQty;
                                         _eList.Add(prodStoreQty);
                                         // Registers the source row for the web quantity push; the
                                         // push is sent in ProcessAll after every detail has been
@@ -256,7 +261,10 @@ namespace POS2_5.Transfers
                                         // succeeds.
                                         if (prodStoreQtyDest != null && !prodStoreQtyDest.IsNullEntity)
                                         {
-                                            prodStoreQtyDest.InboundTransitQty += _detail.TransferQuantity;
+                                            if (_detail.Product.IsUOM)
+                                                prodStoreQtyDest.UOMInboundTransitQty += shipQty;
+                                            else
+                                                prodStoreQtyDest.InboundTransitQty += _detail.TransferQuantity;
                                             _eList.Add(prodStoreQtyDest);
                                         }
                                         span005 = span005.Add(DateTime.Now.Subtract(span005Trace));

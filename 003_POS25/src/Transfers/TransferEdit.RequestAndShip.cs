@@ -167,7 +167,8 @@ namespace POS2_5.Transfers
         /// <summary>
         /// Ships the transfer. It checks that source stock covers the requested quantities, writes
         /// an outbound audit record per line, and moves quantity from source on-hand into source
-        /// outbound transit and destination inbound transit. It also marks the transfer shipped and
+        /// outbound transit and destination inbound transit (the UOM on-hand and inbound transit for
+        /// a unit-of-measure product). It also marks the transfer shipped and
         /// queues web stock updates for the source rows. Changed entities are collected in _eList.
         /// Any validation failure returns false partway through the loop.
         /// </summary>
@@ -324,10 +325,8 @@ namespace POS2_5.Transfers
                                 if (!_detail.IsNullEntity)
                                 {
                                     var span007 = DateTime.Now;
-                                    // UOM lines set the unit quantities to 0. As a result, the
-                                    // subtraction and transit additions below move 0 for them. For
-                                    // example, a UOM line with UOMQuantityRequested 5 leaves
-                                    // StoreQuantity unchanged.
+                                    // UOM lines set the unit quantities to 0 and keep their
+                                    // quantity on the UOM side.
                                     if (detail.IsUOM)
                                     {
                                         _detail.TransferQuantity = 0;
@@ -357,11 +356,14 @@ namespace POS2_5.Transfers
                                         return false;
                                     }
 
-                                    // The audit record is built before StoreQuantity is reduced.
+                                    // The audit record is built before the stock is reduced.
                                     // It therefore receives the source quantity as it was before
-                                    // this line's move.
+                                    // this line's move. The audit and the moves below follow the
+                                    // product's IsUOM flag, as the receive does, and move the
+                                    // line's quantity from whichever side the split above kept.
                                     var span008 = DateTime.Now;
                                     InvStoreQtyAudit au = null;
+                                    var shipQty = _detail.TransferQuantity + _detail.UOMTransferQty;
                                     if (_detail.Product.IsUOM)
                                     {
                                         au = CreateAuditRecord(GlobalPM.Instance.CompanyCode,
@@ -369,8 +371,8 @@ namespace POS2_5.Transfers
                                                                invStoreSource.Id,
                                                                _detail.Product.Id,
                                                                _detail.Product.SkuExtended,
-                                                               _detail.UOMTransferQty,
-                                                               invStoreSource.StoreQuantity,
+                                                               shipQty,
+                                                               invStoreSource.UOMStoreQty,
                                                                false,
                                                                _detail.UnitCost,
                                                                detail.CatalogPrice,
@@ -405,10 +407,14 @@ namespace POS2_5.Transfers
 
                                     var span009 = DateTime.Now;
                                     // Example: StoreQuantity 10 with TransferQuantity 3 becomes 7,
-                                    // and OutboundTransitQty rises by 3. A product on several
-                                    // lines is reduced once per line.
-                                    invStoreSource.StoreQuantity -= _detail.TransferQuantity;
-                                    invStoreSource.OutboundTransitQty += _detail.TransferQuantity;
+                                    // and OutboundTransitQty rises by 3; a unit-of-measure
+                                    // product's UOMStoreQty is reduced instead. A product on
+                                    // several lines is reduced once per line.
+                                    if (_detail.Product.IsUOM)
+                                        invStoreSource.UOMStoreQty -= shipQty;
+                                    else
+                                        invStoreSource.StoreQuantity -= _detail.TransferQuantity;
+                                    invStoreSource.OutboundTransitQty += shipQty;
                                     this._eList.Add(invStoreSource);
                                     // Only the source row is queued for the web push. The
                                     // destination change is not queued.
@@ -420,7 +426,10 @@ namespace POS2_5.Transfers
                                     // or null destination row is skipped without error.
                                     if (invStoreDestination != null && !invStoreDestination.IsNullEntity)
                                     {
-                                        invStoreDestination.InboundTransitQty += _detail.TransferQuantity;
+                                        if (_detail.Product.IsUOM)
+                                            invStoreDestination.UOMInboundTransitQty += shipQty;
+                                        else
+                                            invStoreDestination.InboundTransitQty += _detail.TransferQuantity;
                                         this._eList.Add(invStoreDestination);
                                     }
                                     span005 = span005.Add(DateTime.Now.Subtract(span010));
