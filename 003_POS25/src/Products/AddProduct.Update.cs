@@ -487,8 +487,8 @@ namespace POS2_5.Products
                 }
 
                 // The quantity entered on the form is added to the stock, not set as the new
-                // stock. An audit is written only when the resulting total is positive, and it
-                // records that total as the initial addition.
+                // stock. An audit is written only when the quantity entered is positive, and it
+                // records that quantity as the addition to the stock held before.
                 if (_allowQtyUpdate)
                 {
                     InvStoreQtyAudit qtyAudit = null;
@@ -498,7 +498,7 @@ namespace POS2_5.Products
                         // have produced it whenever _allowQtyUpdate is set.
                         ResultingStoreQty.UOMStoreQty += spinStoreQty.Value;
 
-                        if (ResultingStoreQty.UOMStoreQty > decimal.Zero)
+                        if (spinStoreQty.Value > decimal.Zero)
                         {
                             qtyAudit = EntityTools.CreateUOMQuantityAuditRecord(
                                 pm.PersistenceManager,
@@ -509,8 +509,8 @@ namespace POS2_5.Products
                                 pm.Workstation.WorkstationId,
                                 pm.Employee.EmployeeId,
                                 _productToUpdate.PrimaryVendorId,
-                                ResultingStoreQty.UOMStoreQty,
-                                decimal.Zero,
+                                spinStoreQty.Value,
+                                ResultingStoreQty.UOMStoreQty - spinStoreQty.Value,
                                 isInitial: true,
                                 (long)InvAdjustType.Addition,
                                 (long)InvMoveType.Delivery,
@@ -526,7 +526,7 @@ namespace POS2_5.Products
                     {
                         ResultingStoreQty.StoreQuantity += Convert.ToInt32(spinStoreQty.Value);
 
-                        if (ResultingStoreQty.StoreQuantity > 0)
+                        if (Convert.ToInt32(spinStoreQty.Value) > 0)
                         {
                             qtyAudit = EntityTools.CreateQuantityAuditRecord(
                                 pm.PersistenceManager,
@@ -537,8 +537,8 @@ namespace POS2_5.Products
                                 pm.Workstation.WorkstationId,
                                 pm.Employee.EmployeeId,
                                 _productToUpdate.PrimaryVendorId,
-                                ResultingStoreQty.StoreQuantity,
-                                0,
+                                Convert.ToInt32(spinStoreQty.Value),
+                                ResultingStoreQty.StoreQuantity - Convert.ToInt32(spinStoreQty.Value),
                                 isInitial: true,
                                 (long)InvAdjustType.Addition,
                                 (long)InvMoveType.Delivery,
