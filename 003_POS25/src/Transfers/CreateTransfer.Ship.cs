@@ -245,9 +245,13 @@ namespace POS2_5.Transfers
                                         // A unit-of-measure product's stock is its UOMStoreQty,
                                         // as the availability check counted it.
                                         if (_detail.Product.IsUOM)
+                                        {
                                             prodStoreQty.UOMStoreQty -= shipQty;
+                                        }
                                         else
+                                        {
                                             prodStoreQty.StoreQuantity -= _detail.TransferQuantity;
+                                        }
                                         prodStoreQty.OutboundTransitQty += shipQty;
                                         _eList.Add(prodStoreQty);
                                         // Registers the source row for the web quantity push; the
@@ -262,9 +266,13 @@ namespace POS2_5.Transfers
                                         if (prodStoreQtyDest != null && !prodStoreQtyDest.IsNullEntity)
                                         {
                                             if (_detail.Product.IsUOM)
+                                            {
                                                 prodStoreQtyDest.UOMInboundTransitQty += shipQty;
+                                            }
                                             else
+                                            {
                                                 prodStoreQtyDest.InboundTransitQty += _detail.TransferQuantity;
+                                            }
                                             _eList.Add(prodStoreQtyDest);
                                         }
                                         span005 = span005.Add(DateTime.Now.Subtract(span005Trace));

@@ -411,9 +411,13 @@ namespace POS2_5.Transfers
                                     // product's UOMStoreQty is reduced instead. A product on
                                     // several lines is reduced once per line.
                                     if (_detail.Product.IsUOM)
+                                    {
                                         invStoreSource.UOMStoreQty -= shipQty;
+                                    }
                                     else
+                                    {
                                         invStoreSource.StoreQuantity -= _detail.TransferQuantity;
+                                    }
                                     invStoreSource.OutboundTransitQty += shipQty;
                                     this._eList.Add(invStoreSource);
                                     // Only the source row is queued for the web push. The
@@ -427,9 +431,13 @@ namespace POS2_5.Transfers
                                     if (invStoreDestination != null && !invStoreDestination.IsNullEntity)
                                     {
                                         if (_detail.Product.IsUOM)
+                                        {
                                             invStoreDestination.UOMInboundTransitQty += shipQty;
+                                        }
                                         else
+                                        {
                                             invStoreDestination.InboundTransitQty += _detail.TransferQuantity;
+                                        }
                                         this._eList.Add(invStoreDestination);
                                     }
                                     span005 = span005.Add(DateTime.Now.Subtract(span010));
