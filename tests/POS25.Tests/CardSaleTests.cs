@@ -231,14 +231,11 @@ namespace POS25.Tests
                 XtraMessageBox.Showing -= yes;
             }
 
-            RdbQuery query = new RdbQuery(typeof(ReceiptTender));
-            query.AddClause(ReceiptTenderDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, order.Id);
-            PersistenceManager store = TestSession.Reconnect();
-            ReceiptTender[] tendersStored = store.GetEntities<ReceiptTender>(query, QueryStrategy.DataSourceOnly).OrderBy(t => t.Id).ToArray();
+            ReceiptTender[] tendersStored = SalesOrderTests.Tenders(order).ToArray();
             Assert.Equal(new[] { ("CASH", 17m, true), ("GIFT CARD", -17m, true) }, tendersStored.Select(t => (t.TenderType, t.Amount, t.IsRefunded)));
             RdbQuery charges = new RdbQuery(typeof(ReceiptCharge));
             charges.AddClause(ReceiptChargeDataRow.ReceiptTenderIdEntityColumn, EntityQueryOp.EQ, tendersStored[1].Id);
-            Assert.Equal("1111", store.GetEntities<ReceiptCharge>(charges, QueryStrategy.DataSourceOnly).Single().MaskedCardNumber);
+            Assert.Equal("1111", TestSession.Reconnect().GetEntities<ReceiptCharge>(charges, QueryStrategy.DataSourceOnly).Single().MaskedCardNumber);
         }
 
         // A sales order's 20.00 gift card tender, paid on an earlier day through two charges,
@@ -265,12 +262,7 @@ namespace POS25.Tests
                         TestSession.Answer<EpsResponseForm>(response => { response.Close(); if (left > 1) swipe(left - 1); });
                     };
                     swipe(2);
-                    using (SoTenderReceipt tender = new SoTenderReceipt(order, 0, 0))
-                    {
-                        tender.Show();
-                        TestSession.Field<GridView>(tender, "gvTenders").FocusedRowHandle = 0;
-                        tender.GetType().GetMethod("repositoryItemButtonEdit1_ButtonClick", TestSession.Private).Invoke(tender, new object[] { null, null });
-                    }
+                    RemoveFirstTender(order);
 
                     Assert.Equal("25.00", Balance(terminal));
                 });
@@ -280,9 +272,7 @@ namespace POS25.Tests
                 XtraMessageBox.Showing -= yes;
             }
 
-            RdbQuery query = new RdbQuery(typeof(ReceiptTender));
-            query.AddClause(ReceiptTenderDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, order.Id);
-            ReceiptTender[] tenders = TestSession.Reconnect().GetEntities<ReceiptTender>(query, QueryStrategy.DataSourceOnly).ToArray();
+            ReceiptTender[] tenders = SalesOrderTests.Tenders(order).ToArray();
             Assert.Equal(-20m, tenders.Where(t => t.Amount < 0).Sum(t => t.Amount));
         }
 
@@ -309,12 +299,7 @@ namespace POS25.Tests
             {
                 loaded.SetValue(null, false);
                 DataCapParams.LoadCreditSettings();
-                using (SoTenderReceipt tender = new SoTenderReceipt(order, 0, 0))
-                {
-                    tender.Show();
-                    TestSession.Field<GridView>(tender, "gvTenders").FocusedRowHandle = 0;
-                    tender.GetType().GetMethod("repositoryItemButtonEdit1_ButtonClick", TestSession.Private).Invoke(tender, new object[] { null, null });
-                }
+                RemoveFirstTender(order);
             }
             finally
             {
@@ -322,9 +307,7 @@ namespace POS25.Tests
                 loaded.SetValue(null, false);
             }
 
-            RdbQuery query = new RdbQuery(typeof(ReceiptTender));
-            query.AddClause(ReceiptTenderDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, order.Id);
-            ReceiptTender[] tenders = TestSession.Reconnect().GetEntities<ReceiptTender>(query, QueryStrategy.DataSourceOnly).ToArray();
+            ReceiptTender[] tenders = SalesOrderTests.Tenders(order).ToArray();
             Assert.Equal(-20m, tenders.Where(t => t.Amount < 0).Sum(t => t.Amount));
         }
 
@@ -354,12 +337,7 @@ namespace POS25.Tests
                     Assert.True(global.SaveEntities_NoRejectChanges(LoggingService.Instance, global.LoggingLevel).SaveResult.Ok);
                     loaded.SetValue(null, false);
                     clerk.Start();
-                    using (SoTenderReceipt tender = new SoTenderReceipt(order, 0, 0))
-                    {
-                        tender.Show();
-                        TestSession.Field<GridView>(tender, "gvTenders").FocusedRowHandle = 0;
-                        tender.GetType().GetMethod("repositoryItemButtonEdit1_ButtonClick", TestSession.Private).Invoke(tender, new object[] { null, null });
-                    }
+                    RemoveFirstTender(order);
                 });
             }
             finally
@@ -369,9 +347,18 @@ namespace POS25.Tests
                 loaded.SetValue(null, false);
             }
 
-            RdbQuery query = new RdbQuery(typeof(ReceiptTender));
-            query.AddClause(ReceiptTenderDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, order.Id);
-            Assert.False(TestSession.Reconnect().GetEntities<ReceiptTender>(query, QueryStrategy.DataSourceOnly).Single(t => t.Amount == 20m).IsRefunded);
+            Assert.False(SalesOrderTests.Tenders(order).Single(t => t.Amount == 20m).IsRefunded);
+        }
+
+        // The order's tender screen with Remove clicked on its first tender.
+        private static void RemoveFirstTender(Transaction order)
+        {
+            using (SoTenderReceipt tender = new SoTenderReceipt(order, 0, 0))
+            {
+                tender.Show();
+                TestSession.Field<GridView>(tender, "gvTenders").FocusedRowHandle = 0;
+                tender.GetType().GetMethod("repositoryItemButtonEdit1_ButtonClick", TestSession.Private).Invoke(tender, new object[] { null, null });
+            }
         }
 
         // A held sales order of customer 1 with a 20.00 tender of that type, paid through two charges the day before.
@@ -453,9 +440,7 @@ namespace POS25.Tests
                 typeof(DataCapParams).GetField("_creditSettingsLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             }
 
-            RdbQuery query = new RdbQuery(typeof(ReceiptTender));
-            query.AddClause(ReceiptTenderDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, sale.Id);
-            Assert.Empty(TestSession.Reconnect().GetEntities<ReceiptTender>(query, QueryStrategy.DataSourceOnly));
+            Assert.Empty(SalesOrderTests.Tenders(sale));
         }
 
         // An approved card's slip with the merchant copy suppressed still gives the customer's copy

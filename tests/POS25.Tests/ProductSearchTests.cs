@@ -71,12 +71,7 @@ namespace POS25.Tests
         {
             TestSession.StartBehindLicence();
             PersistenceManager pm = GlobalPM.Instance.PersistenceManager;
-            ProductStatus salesOrdersOnly = pm.CreateEntity<ProductStatus>();
-            salesOrdersOnly.Id = 2;
-            salesOrdersOnly.AllowOnSalesOrder = true;
-            pm.AddEntity(salesOrdersOnly);
-            pm.GetEntities<Product>(QueryStrategy.Normal).Single(p => p.Id == 7).ProductStatusId = 2;
-            pm.SaveChanges();
+            SalesScreenTests.MakeProductSevenSalesOrdersOnly(pm);
 
             List<SelectCartItemViewModel> picked = PickFromList("Sales", form =>
             {

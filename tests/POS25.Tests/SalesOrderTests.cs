@@ -517,7 +517,8 @@ namespace POS25.Tests
             }
         }
 
-        private static System.Collections.Generic.List<ReceiptTender> Tenders(Transaction order)
+        // The order's tenders as stored, in the order they were saved.
+        internal static System.Collections.Generic.List<ReceiptTender> Tenders(Transaction order)
         {
             RdbQuery query = new RdbQuery(typeof(ReceiptTender));
             query.AddClause(ReceiptTenderDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, order.Id);

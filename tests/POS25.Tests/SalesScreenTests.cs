@@ -98,12 +98,7 @@ namespace POS25.Tests
         {
             PivotSalesScreen sales = OpenSales();
             PersistenceManager pm = GlobalPM.Instance.PersistenceManager;
-            ProductStatus salesOrdersOnly = pm.CreateEntity<ProductStatus>();
-            salesOrdersOnly.Id = 2;
-            salesOrdersOnly.AllowOnSalesOrder = true;
-            pm.AddEntity(salesOrdersOnly);
-            pm.GetEntities<Product>(QueryStrategy.Normal).Single(p => p.Id == 7).ProductStatusId = 2;
-            pm.SaveChanges();
+            MakeProductSevenSalesOrdersOnly(pm);
             TestSession.Answer<SpeedMenuForm>(menu =>
             {
                 TestSession.Answer<ScanWarningPrompt>(warning => warning.Close());
@@ -797,6 +792,17 @@ namespace POS25.Tests
         }
 
         // The main window is shown (as on a desk) when shown is set.
+        // Product 7 given a status allowed on sales orders only, so a sale refuses it.
+        internal static void MakeProductSevenSalesOrdersOnly(PersistenceManager pm)
+        {
+            ProductStatus salesOrdersOnly = pm.CreateEntity<ProductStatus>();
+            salesOrdersOnly.Id = 2;
+            salesOrdersOnly.AllowOnSalesOrder = true;
+            pm.AddEntity(salesOrdersOnly);
+            pm.GetEntities<Product>(QueryStrategy.Normal).Single(p => p.Id == 7).ProductStatusId = 2;
+            pm.SaveChanges();
+        }
+
         private static PivotSalesScreen OpenSales(bool shown = false, POS_ScreenChangeEnums screen = POS_ScreenChangeEnums.Sales)
         {
             Panel dock;

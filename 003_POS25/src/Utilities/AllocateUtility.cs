@@ -45,7 +45,7 @@ namespace POS2_5.Utilities
 
             // Every entity change from here on is inside this checkpoint, so a failure partway
             // rolls all of them back.
-            globalPM.PersistenceManager.BeginCheckpoint();
+            globalPM.BeginCheckpoint();
             try
             {
                 var webPushRequests = new List<WebQtyPushRequestParams>();
